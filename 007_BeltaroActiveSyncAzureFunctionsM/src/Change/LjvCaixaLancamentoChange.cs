@@ -1,0 +1,13 @@
+using Beltaro.ActiveSync.AzureFunctions.Models.Interfaces;
+using Newtonsoft.Json;
+
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Change;
+
+public class LjvCaixaLancamentoChange:LoteIntegracao
+{
+    public long ID_CAIXA_LANCAMENTO { get; set; }
+    /// <summary>
+    /// Exposes ID_CAIXA_LANCAMENTO as the ID that LoteIntegracao requires.
+    /// </summary>
+    public override long ID => ID_CAIXA_LANCAMENTO;
+}

@@ -1,0 +1,14 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Enum;
+/// <summary>
+/// Values skip 5 to 8 and jump to 100, so do not treat them as a contiguous range.
+/// </summary>
+public enum FretePagoAPagar
+{
+    POR_CONTA_DO_DESTINATARIO = 0,
+    POR_CONTA_DO_EMITENTE = 1,
+    POR_CONTA_DO_TERCEIRO = 2,
+    TRANSPORTE_PROPRIO_POR_CONTA_DO_REMETENTE = 3,
+    TRANSPORTE_PROPRIO_POR_CONTA_DO_DESTINATARIO = 4,
+    SEM_FRETE = 9,
+    POR_CONTA_DO_REMETENTE_CIF = 100
+}

@@ -1,0 +1,15 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
+
+/// <summary>
+/// Indefinido is 0. Each long member name describes how the tax is applied to the invoice total.
+/// </summary>
+public enum Incidencia
+{
+    Indefinido = 0,
+    AgregarAoValorTotalDaNotaIPISobreOValorDoItem = 1,
+    DescontarDoValorTotalDaNotaIRRFASerRecolhido = 2,
+    DestacaValorDoImpostoICMSSobreValorDaNota = 3,
+    DesembutiReagregarOValordoImpostoIPIsVendaCupom = 4,
+    EmbutirEDestacarOValorDoImpostoICMSQuandoTabelaDeprecaoLiquidaDeICMSEmbutido = 5,
+    AgregarSomenteNoTotalDaNotaIPIEeICMSSTSNDaDevolucao = 6
+}

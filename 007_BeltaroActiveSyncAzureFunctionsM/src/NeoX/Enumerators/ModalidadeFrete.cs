@@ -1,0 +1,16 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
+
+/// <summary>
+/// Members are declared out of order. The value 100 is kept separate from 1 and 2, so map each code
+/// explicitly.
+/// </summary>
+public enum ModalidadeFrete
+{
+    Indefinido = 0,
+    ContratacaoFretePoContaDoRemetenteCIF = 100,
+    ContratacaFretePorcontaDoDestinatarioFOB = 1,
+    ContratacaFretePorContaDoRemetenteFOB = 2,
+    SemOcorrenciaDeTransporte = 9,
+    TransporteProprioPorContaDeTerceiro = 3,
+    TransporteProprioPorContaDoDestinatario = 4
+}

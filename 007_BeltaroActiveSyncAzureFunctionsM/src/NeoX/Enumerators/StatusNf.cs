@@ -1,0 +1,15 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
+
+/// <summary>
+/// These are simplified states, distinct from StatusNfe's values.
+/// </summary>
+public enum StatusNf
+{
+    Indefinido = 0,
+    Pendente = 1,
+    Autorizado = 2,
+    Cancelado = 3,
+    Inutilizado = 4,
+    Denegado = 5,
+    ContingenciaOffline = 6
+}

@@ -1,0 +1,11 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
+{
+    /// <summary>
+    /// Sale operation code and description.
+    /// </summary>
+    public class LjvOperacaoVendaView
+    {
+        public string CodOperacao { get; set; }
+        public string DescOperacao { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using Beltaro.Engine.Infrastructure.Abstraction.Handler;
+using Beltaro.TeltaRen.Domain.Abstraction.Commands;
+using Beltaro.TeltaRen.Domain.Abstraction.Queries;
+using Beltaro.TeltaRen.Entity;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Beltaro.TeltaRen.Api.Controllers;
+
+[Route("[controller]")]
+[ApiController]
+[ApiExplorerSettings(IgnoreApi = true)]
+public class ClientesAtacadoController : ControllerBase
+{
+    [HttpGet]
+    public async Task<List<ClientesAtacado>> GetAll([FromServices] IQueryHandler<GetAllClientesAtacadoQuery, List<ClientesAtacado>> handler, [FromQuery] GetAllClientesAtacadoQuery query)
+    {
+        var result = await handler.Handle(query);
+        return result;
+    }
+
+    [HttpPost]
+    public async Task<ClientesAtacado> Post([FromServices] ICommandHandler<AddClientesAtacadoCommand, ClientesAtacado> handler, [FromBody] AddClientesAtacadoCommand command)
+    {
+        var result = await handler.Handle(command);
+        return result;
+    }
+}

@@ -1,0 +1,26 @@
+using Asp.Versioning;
+using Beltaro.Engine.Infrastructure.Abstraction.Handler;
+using Beltaro.TeltaRen.Domain.Abstraction.Commands;
+using Beltaro.TeltaRen.Domain.Abstraction.QueryResults;
+using Beltaro.TeltaRen.Entity;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Beltaro.TeltaRen.Api.Controllers;
+
+[Route("v{version:apiVersion}/[controller]")]
+[ApiController]
+public class LoginController : ControllerBase
+{
+    [ApiVersion("1.0")]
+    [HttpPost]
+    [AllowAnonymous]
+    [ProducesResponseType(typeof(LoginResult), 200)]
+    [ProducesResponseType(401)]
+    public async Task<LoginResult> Login([FromServices] ICommandHandler<LoginCommand, LoginResult> handler,
+        [FromBody] LoginCommand query,  CancellationToken cancellationToken)
+    {
+        var r = await handler.Handle(query, cancellationToken);
+        return r;
+    }
+}

@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using Beltaro.Engine.Infrastructure.Abstraction.Handler;
+using Beltaro.TeltaRen.Domain.Abstraction.Commands;
+using Beltaro.TeltaRen.Domain.Abstraction.Queries;
+using Beltaro.TeltaRen.Entity;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Beltaro.TeltaRen.Api.Controllers;
+
+[Route("[controller]")]
+[ApiController]
+[ApiExplorerSettings(IgnoreApi = true)]
+public class LojaNotaFiscalItemNveController : ControllerBase
+{
+    [HttpGet]
+    public async Task<List<LojaNotaFiscalItemNve>> GetAll([FromServices] IQueryHandler<GetAllLojaNotaFiscalItemNveQuery, List<LojaNotaFiscalItemNve>> handler, [FromQuery] GetAllLojaNotaFiscalItemNveQuery query)
+    {
+        var result = await handler.Handle(query);
+        return result;
+    }
+
+    [HttpPost]
+    public async Task<LojaNotaFiscalItemNve> Post([FromKeyedServices] ICommandHandler<AddLojaNotaFiscalItemNveCommand, LojaNotaFiscalItemNve> handler, [FromBody] AddLojaNotaFiscalItemNveCommand command)
+    {
+        var result = await handler.Handle(command);
+        return result;
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using Beltaro.Engine.Infrastructure.Abstraction.Handler;
+using Beltaro.TeltaRen.Domain.Abstraction.Commands;
+using Beltaro.TeltaRen.Domain.Abstraction.Queries;
+using Beltaro.TeltaRen.Entity;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Beltaro.TeltaRen.Api.Controllers;
+
+[Route("[controller]")]
+[ApiController]
+[ApiExplorerSettings(IgnoreApi = true)]
+public class LojaNotaFiscalPagamentoController : ControllerBase
+{
+    [HttpGet]
+    public async Task<List<LojaNotaFiscalPagamento>> GetAll([FromServices] IQueryHandler<GetAllLojaNotaFiscalPagamentoQuery, List<LojaNotaFiscalPagamento>> handler, [FromQuery] GetAllLojaNotaFiscalPagamentoQuery query)
+    {
+        var result = await handler.Handle(query);
+        return result;
+    }
+
+    [HttpPost]
+    public async Task<LojaNotaFiscalPagamento> Post([FromServices] ICommandHandler<AddLojaNotaFiscalPagamentoCommand, LojaNotaFiscalPagamento> handler, [FromBody] AddLojaNotaFiscalPagamentoCommand command)
+    {
+        var result = await handler.Handle(command);
+        return result;
+    }
+}

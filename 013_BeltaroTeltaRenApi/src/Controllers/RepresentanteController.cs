@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using Beltaro.Engine.Infrastructure.Abstraction.Handler;
+using Beltaro.TeltaRen.Domain.Abstraction.Commands;
+using Beltaro.TeltaRen.Domain.Abstraction.Queries;
+using Beltaro.TeltaRen.Entity;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Beltaro.TeltaRen.Api.Controllers;
+
+[Route("[controller]")]
+[ApiController]
+[ApiExplorerSettings(IgnoreApi = true)]
+public class RepresentanteController : ControllerBase
+{
+    [HttpGet]
+    public async Task<List<Representante>> GetAll([FromServices] IQueryHandler<GetAllRepresentanteQuery, List<Representante>> handler, [FromQuery] GetAllRepresentanteQuery query)
+    {
+        var result = await handler.Handle(query);
+        return result;
+    }
+
+    [HttpPost]
+    public async Task<Representante> Post([FromServices] ICommandHandler<AddRepresentanteCommand, Representante> handler, [FromBody] AddRepresentanteCommand command)
+    {
+        var result = await handler.Handle(command);
+        return result;
+    }
+}

@@ -1,0 +1,32 @@
+using Beltaro.Engine.Infrastructure.Abstraction.Handler;
+using Beltaro.TeltaRen.Domain.Abstraction.Queries;
+using Beltaro.TeltaRen.Domain.Abstraction.QueryResults;
+using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Beltaro.TeltaRen.Domain.QueryHandlers;
+
+/// <summary>
+/// Returns branch changes between the two sync markers.
+/// </summary>
+public class GetFiliaisChangeTrackHandler : IQueryHandler<GetFilialChangeTrackQuery, List<FilialChangeTrackQueryResult>>
+{
+    private readonly IChangeTrackFilialRepository _query;
+
+    public GetFiliaisChangeTrackHandler(IChangeTrackFilialRepository query)
+    {
+        _query = query;
+    }
+
+    public async Task<List<FilialChangeTrackQueryResult>> Handle(GetFilialChangeTrackQuery request, CancellationToken cancellationToken = default)
+    {
+        // The variable name says customers, but the rows are branch change results from the branch
+        // repository.
+        var clientesVarejos = await _query.ObterChangeTrackFilial(request.IdBeltaro, request.IdMelravia);
+
+        return clientesVarejos.ToList();
+    }
+}

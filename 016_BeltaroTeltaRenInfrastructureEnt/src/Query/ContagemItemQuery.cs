@@ -1,0 +1,38 @@
+using Beltaro.Engine.EntityFrameworkCore;
+using Beltaro.Engine.Infrastructure;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+using Beltaro.TeltaRen.Infrastructure.Abstraction;
+
+namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.Query
+{
+    public class ContagemItemQuery : Engine.Infrastructure.Query<ContagemItem>, IContagemItemQuery
+    {
+        public ContagemItemQuery(TeltaRenEstoqueContext context) : base(context)
+        {
+        }
+
+        /// <summary>
+        /// The two lists are matched independently, so any product paired with any listed colour
+        /// matches, not only the given pairs.
+        /// </summary>
+        public IContagemItemQuery ByChavePrimariaList(
+            string nomeContagem,
+            IList<string> produtos,
+            IList<string> coresProduto)
+        {
+            // Needs both lists non-null, since Any() on null throws; an empty list or name leaves
+            // the query unfiltered.
+            if (!string.IsNullOrEmpty(nomeContagem) &&
+                produtos.Any() && coresProduto.Any())
+            {
+                Queryable = Queryable.Where(x =>
+                    x.NomeContagem.Equals(nomeContagem) &&
+                    produtos.Contains(x.Produto) &&
+                    coresProduto.Contains(x.CorProduto));
+            }
+
+            return this;
+        }
+    }
+}

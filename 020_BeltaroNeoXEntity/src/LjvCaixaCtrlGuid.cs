@@ -1,0 +1,17 @@
+using System;
+
+namespace Beltaro.NeoX.Entity
+{
+    /// <summary>
+    /// Maps an old Guid session key to its new long key.
+    /// </summary>
+    public class LjvCaixaCtrlGuid
+    {
+        #region Campos
+        public long ValorNovo { get; set; }
+        public Guid ValorAntigo { get; set; }
+        #endregion
+
+        
+    }
+}

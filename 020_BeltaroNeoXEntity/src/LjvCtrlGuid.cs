@@ -1,0 +1,13 @@
+using System;
+
+namespace Beltaro.NeoX.Entity;
+
+/// <summary>
+/// Maps a Guid key (ValorAntigo) to its numeric replacement (ValorNovo).
+/// </summary>
+public class LjvCtrlGuid
+{
+    public long ValorNovo { get; set; }
+
+    public Guid ValorAntigo { get; set; }
+}

@@ -1,0 +1,48 @@
+namespace Beltaro.NeoX.Entity;
+
+/// <summary>
+/// Tabela associativa que distribui os acessos por coluna à um Usuário. (Este usuário solicita a hierarquia: Colunas => Transações => Módulos. Para comodidade do usuário, no dicionário, ela está na mesma ordem que nas telas. Mas, vale ressaltar que caso o formulário para inserção dos campos possua o recurso de colocar default, por boas práticas, este deve obedecer esta ordem para que o valor default seja mantido durante as mudanças de campo.)Por padrão, uma coluna iniciará sem regras de acesso no perfil em questão. Caso sua regra de acesso seja 0 (Invisível), ou 1 (Somente Leitura), toda transação que possuir vinculo com a coluno herdará esta regra, e qualquer alteração no painel de Regra de Acesso da coluna modificará o painel de acesso dela em todas as transações que utilizam esta coluna. Caso seja definido a tela de Coluna que a regra de acesso seja diferente de "Indefinido", isso por tramutar o campo REGRA_TRANSACAO para False. Ação que será mantida dado que o campo REGRA_TRANSACAO será destinado exclusivamente regras inseridas pelo usuário. Devido a este fato, caso a regra de acesso de uma coluna seja NULA, significa que, a restrição deste está contida em todas as transações que possuem relação com ela.
+/// </summary>
+public partial class TcsUsuarioRegraColuna
+{
+    /// <summary>
+    /// Uses an int key, unlike the long key of the profile equivalent, TcsPerfilRegraColuna.
+    /// </summary>
+    public int IdUsuarioRegraColuna { get; set; }
+
+    /// <summary>
+    /// The user the column rule applies to directly, separate from the user's profiles.
+    /// </summary>
+    public long IdUsuario { get; set; }
+
+    /// <summary>
+    /// Identifies the column as text and is not a foreign key; it must match the naming used in
+    /// TcsPerfilRegraColuna.
+    /// </summary>
+    public string TransacaoColuna { get; set; } = null!;
+
+    /// <summary>
+    /// Armazena a regra que será definida para uma transação, onde: \n\n\n            0: Invisível \n\n\n            1: Somente Leitura \n\n\n            2: Edição. \n\n\n            Beneficiários das informações deste campo: \n\n\n            Colunas no caso da Regra_Transacao estar marcada como False, significando que o valores foram definidos no momento da criação do vinculo serão válidos apenas para transações. \n\n\n            Transações\n\n\n            Módulos. \n\n\n            Objeto_In_Bo_Principal Caso seja True, e na tela de Módulo seja alterado o valor do campo, o painel de Regra dos Usuário será atualizado. No caso da atribuição de regra de acesso em regra_Transacao, segue a mesma cartilha de Colunas. 
+    /// </summary>
+    public byte LxRegraAcessoColuna { get; set; }
+
+    /// <summary>
+    /// Indica se a regra de acesso em questão foi definida por transação, ou foi herdada por regra da coluna, logo, este campo controla se sua the regra_acesso acompanhará as mudanças feitas a ela no gerenciador de regra de colunas. No caso de transações, ela também controla a herança dos filtros por transações, logo, um valor True de numero 1, fará com que os valores de nome de filtro e especificação destes não possam ser modificadas na transação de Módulo. Logo, ser 2 exige a edição das mesma através exclusivamente do cadastro de transações. No caso da tabela de módulos, True sempre herdará informações da transação associada ao módulo, apenas o identificador deste campo será definido por transações. No caso da tabela de Colunas, True significará que o valor foi definido pelo usuário, mas não implicará em nenhuma alteração em relação a transação e a filtros. \n\n\n            Transações\n\n\n            Módulos\n\n\n            Objeto_In_Bo_Principal
+    /// </summary>
+    public string RegraTransacao { get; set; } = null!;
+
+    /// <summary>
+    /// The transaction where this column rule applies.
+    /// </summary>
+    public long IdTransacao { get; set; }
+
+    /// <summary>
+    /// Controle de sincronismo com RM. Plugins previstos para utilização em um próximo release para restringir a publicação de plugins.
+    /// </summary>
+    public int IdBeltaro { get; set; }
+
+    /// <summary>
+    /// Required relation back to the user.
+    /// </summary>
+    public virtual TcsUsuario IdUsuarioNavigation { get; set; } = null!;
+}

@@ -1,0 +1,82 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure;
+using Beltaro.NeoX.Entity;
+using Beltaro.NeoX.Infrastructure.Abstraction;
+
+namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries;
+
+public class LnfNotaFiscalRelacionadoQuery : Query<LnfNotaFiscalRelacionado>, ILnfNotaFiscalRelacionadoQuery
+{
+    public LnfNotaFiscalRelacionadoQuery(NeoXContext context) : base(context) { }
+
+    public ILnfNotaFiscalRelacionadoQuery ByChaveAcessoNf(string chaveAcesso)
+    {
+        Queryable = Queryable.Where(w => w.ChaveAcessoNf == chaveAcesso);
+
+        return this;
+    }
+
+    public ILnfNotaFiscalRelacionadoQuery ByCnpjEmitenteNf(string cnpj)
+    {
+        Queryable = Queryable.Where(w => w.CnpjEmitenteNf == cnpj);
+
+        return this;
+    }
+
+    public ILnfNotaFiscalRelacionadoQuery ByIdModeloFiscal(int idModeloFiscal)
+    {
+        Queryable = Queryable.Where(w => w.IdModeloFiscal == idModeloFiscal);
+
+        return this;
+    }
+
+    public ILnfNotaFiscalRelacionadoQuery ByNumeroNf(string numeroNf)
+    {
+        Queryable = Queryable.Where(w => w.NumeroNf == numeroNf);
+
+        return this;
+    }
+
+    public ILnfNotaFiscalRelacionadoQuery BySerieNf(string serieNf)
+    {
+        Queryable = Queryable.Where(w => w.SerieNf == serieNf);
+
+        return this;
+    }
+
+    public LnfNotaFiscalRelacionado NotaFiscalRelacionada(string serieNf, string nfNumero, string cnpjEmitente, int idModeloFiscal, string chaveNf, long? exIdAtendimento)
+    {
+        // FirstOrDefault with no ordering means that when several rows match, which one is
+        // returned is not fixed.
+        var x = BySerieNf(serieNf)
+            .ByNumeroNf(nfNumero)
+            .ByCnpjEmitenteNf(cnpjEmitente)
+            .ByIdModeloFiscal(idModeloFiscal)
+            .AsQueryable()
+            .FirstOrDefault();
+
+        // The access key lookup runs only when the series, number, issuer and model lookup found
+        // nothing and a key was given. Its filters are added to the same Queryable, so it also
+        // keeps the earlier series, number and issuer filters.
+        if (x == null && !string.IsNullOrEmpty(chaveNf))
+        {
+            x = ByChaveAcessoNf(chaveNf)
+                .ByIdModeloFiscal(idModeloFiscal)
+                .AsQueryable()
+                .FirstOrDefault();
+        }
+
+        if (x != null)
+        {
+            // When no candidate is found, or the found row's ExIdAtendimento differs from the one
+            // given, the result is null. Null equals only null, so a row linked to a service
+            // record is rejected when none is given.
+            if ((exIdAtendimento == null && x.ExIdAtendimento == null) || exIdAtendimento == x.ExIdAtendimento)
+                return x;
+            else
+                return null;
+        }
+        else
+            return null;
+    }
+}

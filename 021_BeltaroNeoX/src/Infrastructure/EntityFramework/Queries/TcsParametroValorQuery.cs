@@ -1,0 +1,12 @@
+using Beltaro.NeoX.Entity;
+using Beltaro.NeoX.Infrastructure.Abstraction;
+using Beltaro.Engine.Infrastructure;
+
+namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries;
+
+/// <summary>
+/// Adds no filters; callers use only the base Query members.
+/// </summary>
+public class TcsParametroValorQuery(NeoXContext context) : Query<TcsParametroValor>(context), ITcsParametroValorQuery
+{
+}
