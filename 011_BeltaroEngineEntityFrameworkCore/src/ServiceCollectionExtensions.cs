@@ -57,7 +57,7 @@ public static class ServiceCollectionExtensions
         ProviderActions<TDbContext>() where TDbContext : DbContextBase => new()
         {
             [DatabaseProviders.SqlServer] = services => services.UseSqlServer().AddDbContext<TDbContext>(),
-            [DatabaseProviders.InMemoryDatabase] = services => services.UseInMemoryDatabase().AddDbContext<TDbContext>(ServiceLifetime.Singleton),
+            [DatabaseProviders.InMemory] = services => services.UseInMemoryDatabase().AddDbContext<TDbContext>(ServiceLifetime.Singleton),
             [DatabaseProviders.CosmosDB] = services => services.UseCosmosDB().AddDbContext<TDbContext>()
         };
 }
