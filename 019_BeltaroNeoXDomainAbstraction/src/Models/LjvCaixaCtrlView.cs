@@ -1,0 +1,10 @@
+namespace Beltaro.NeoX.Domain.Abstraction.Models;
+
+/// <summary>
+/// Cash register period of a sale: its manager and terminal.
+/// </summary>
+public class LjvCaixaCtrlView
+{
+    public LjvVendedorView LjvVendedorGerentePeriodo { get; set; }
+    public LjvTerminalView LjvTerminal { get; set; }
+}

@@ -1,0 +1,17 @@
+namespace Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml
+{
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe", IncludeInSchema = false)]
+    public enum ItemChoiceType1
+    {
+        refNFe,
+
+        refNF,
+
+        refNFP,
+
+        refCTe,
+
+        [System.Xml.Serialization.XmlEnum("refECF")]
+        RefECF,
+    }
+}

@@ -1,0 +1,16 @@
+namespace Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml
+{
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe", IncludeInSchema = false)]
+    public enum ItemsChoiceType4
+    {
+        pCOFINS,
+
+        qBCProd,
+
+        vAliqProd,
+
+        vBC,
+
+        vCOFINS,
+    }
+}
