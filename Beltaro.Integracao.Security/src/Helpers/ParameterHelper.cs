@@ -1,0 +1,11 @@
+using Beltaro.Integracao.Security.Contracts;
+
+namespace Beltaro.Integracao.Security.Helpers
+{
+    /// <summary>
+    /// Parameter helper registered for the request scope; the callers use none of its members yet.
+    /// </summary>
+    public class ParameterHelper : IParameterHelper
+    {
+    }
+}
