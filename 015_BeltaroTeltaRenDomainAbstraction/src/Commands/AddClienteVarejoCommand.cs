@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Beltaro.TeltaRen.Entity;
+using MediatR;
 
 namespace Beltaro.TeltaRen.Domain.Abstraction.Commands
 {
@@ -9,7 +10,7 @@ namespace Beltaro.TeltaRen.Domain.Abstraction.Commands
     /// guaranteed non-null at runtime: a deserialised or mapped instance leaves them null unless
     /// the source sets them.
     /// </summary>
-    public class AddClienteVarejoCommand
+    public class AddClienteVarejoCommand : IRequest<ClientesVarejo>
     {
         /// <summary>
         /// CodigoTerceiro, NomeTerceiro and CodigoContato default to an empty string rather than

@@ -1,9 +1,12 @@
+using Beltaro.TeltaRen.Entity;
+using MediatR;
+
 namespace Beltaro.TeltaRen.Domain.Abstraction.Commands
 {
     /// <summary>
     /// Stock movement input wrapping one fiscal invoice command.
     /// </summary>
-    public class AddLojaEstoqueMovimentoCommand
+    public class AddLojaEstoqueMovimentoCommand : IRequest<LojaNotaFiscal>
     {
         /// <summary>
         /// Created eagerly, so LojaNotaFiscal is not null unless null is assigned.

@@ -1,4 +1,5 @@
 using Beltaro.TeltaRen.Entity;
+using MediatR;
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Serialization;
 
@@ -8,7 +9,7 @@ namespace Beltaro.TeltaRen.Domain.Abstraction.Commands
     /// Request to record a store invoice with its items; every field is a plain settable property,
     /// so nothing here checks totals, dates or required values.
     /// </summary>
-    public class AddLojaNotaFiscalCommand
+    public class AddLojaNotaFiscalCommand : IRequest<LojaNotaFiscal>
     {
         public string NfNumero { get; set; }
         public string SerieNf { get; set; }
