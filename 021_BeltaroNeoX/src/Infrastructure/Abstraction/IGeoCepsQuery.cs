@@ -1,0 +1,12 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface IGeoCepsQuery : IQuery<GeoCep>
+    {
+        IGeoCepsQuery ByCep(string Cep);
+        IQueryable<GeoCep> AsQueryable();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface IGeoMunicipioQuery : IQuery<GeoMunicipio>
+    {
+        IGeoMunicipioQuery ByDescMunicipio(string descMunicipio);
+        IGeoMunicipioQuery ByIdUf(short idUf);
+        IQueryable<GeoMunicipio> AsQueryable();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ILcfClassificacaoFiscalQuery : IQuery<LcfClassificacaoFiscal>
+    {
+        ILcfClassificacaoFiscalQuery ByNcm(string ncm);
+        ILcfClassificacaoFiscalQuery ByTipi(string tipi);
+        IQueryable<LcfClassificacaoFiscal> AsQueryable();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ILjvAdmCartaoQuery : IQuery<LjvAdmCartao>
+    {
+        ILjvAdmCartaoQuery ByDescAdmCartao(string DescAdmCartao);
+        ILjvAdmCartaoQuery ByDescending();
+        IQueryable<LjvAdmCartao> AsQueryable();
+    }
+}

@@ -1,0 +1,14 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ILjvLojasQuery : IQuery<LjvLoja>
+    {
+        ILjvLojasQuery ByCodLoja(string CodLoja);
+        ILjvLojasQuery ById(int? IdLoja);
+        ILjvLojasQuery ByInativo(bool inativo);
+        IQueryable<LjvLoja> AsQueryable();
+    }
+}

@@ -1,0 +1,12 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ILjvMotivoDescontoQuery : IQuery<LjvMotivoDesconto>
+    {
+        ILjvMotivoDescontoQuery ByDescMotivoDesconto(string DescMotivoDesconto);
+        IQueryable<LjvMotivoDesconto> AsQueryable();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ILjvPedidoEntregaQuery : IQuery<LjvPedidoEntrega>
+    {
+        ILjvPedidoEntregaQuery ByIdPedidoIdSeqEntrega(long idPedido, int id);
+        ILjvPedidoEntregaQuery ByDescending();
+        IQueryable<LjvPedidoEntrega> AsQueryable();
+    }
+}

@@ -1,0 +1,12 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ILnfNotaFiscalEntradaRomaneioQuery : IQuery<LnfNotaFiscalEntradaRomaneio>
+    {
+        ILnfNotaFiscalEntradaRomaneioQuery ByIdNotaFiscalEntrada(long idNotaFiscalEntrada);
+        IQueryable<LnfNotaFiscalEntradaRomaneio> AsQueryable();
+    }
+}

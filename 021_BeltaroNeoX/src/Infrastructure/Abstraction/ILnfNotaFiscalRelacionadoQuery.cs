@@ -1,0 +1,17 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ILnfNotaFiscalRelacionadoQuery : IQuery<LnfNotaFiscalRelacionado>
+    {
+        ILnfNotaFiscalRelacionadoQuery ByChaveAcessoNf(string chaveAcesso);
+        ILnfNotaFiscalRelacionadoQuery ByCnpjEmitenteNf(string cnpj);
+        ILnfNotaFiscalRelacionadoQuery ByIdModeloFiscal(int idModeloFiscal);
+        ILnfNotaFiscalRelacionadoQuery ByNumeroNf(string numeroNf);
+        ILnfNotaFiscalRelacionadoQuery BySerieNf(string serieNf);
+        LnfNotaFiscalRelacionado NotaFiscalRelacionada(string serieNf, string nfNumero, string cnpjEmitente, int idModeloFiscal, string chaveNf, long? exIdAtendimento);
+        IQueryable<LnfNotaFiscalRelacionado> AsQueryable();
+    }
+}

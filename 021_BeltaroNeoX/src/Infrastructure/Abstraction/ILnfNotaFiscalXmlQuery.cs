@@ -1,0 +1,12 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ILnfNotaFiscalXmlQuery : IQuery<LnfNotaFiscalXml>
+    {
+        ILnfNotaFiscalXmlQuery ByIdNotaFiscalEntradaSaida(long idNotaFiscal, string TipoNotaFiscal);
+        IQueryable<LnfNotaFiscalXml> AsQueryable();
+    }
+}

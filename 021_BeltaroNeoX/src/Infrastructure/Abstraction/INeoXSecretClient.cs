@@ -1,0 +1,8 @@
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface INeoXSecretClient
+    {
+        string UserID();
+        string Password();
+    }
+}

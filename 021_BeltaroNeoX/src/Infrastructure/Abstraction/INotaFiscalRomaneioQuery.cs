@@ -1,0 +1,13 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface INotaFiscalRomaneioQuery : IQuery<StkRomaneioNf>
+    {
+        INotaFiscalRomaneioQuery ByIdStkRomaneio(long? idStkRomaneio);
+        INotaFiscalRomaneioQuery WithAllJoins();
+        IQueryable<StkRomaneioNf> AsQueryable();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface IPrdItemFiscalSkuQuery : IQuery<PrdItemFiscalSku>
+    {
+        IPrdItemFiscalSkuQuery ByIdItemFiscal(int idItemFiscal);
+        IPrdItemFiscalSkuQuery ByIdBeltaro(int idBeltaro);
+        IQueryable<PrdItemFiscalSku> AsQueryable();
+    }
+}

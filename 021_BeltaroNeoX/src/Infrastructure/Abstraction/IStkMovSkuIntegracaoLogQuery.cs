@@ -1,0 +1,12 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface IStkMovSkuIntegracaoLogQuery : IQuery<StkMovSkuIntegracaoLog>
+    {
+        IStkMovSkuIntegracaoLogQuery ByIdStkRomaneio(long idStkRomaneio);
+        IQueryable<StkMovSkuIntegracaoLog> AsQueryable();
+    }
+}

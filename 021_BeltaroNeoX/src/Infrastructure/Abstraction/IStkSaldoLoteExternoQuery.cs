@@ -1,0 +1,12 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface IStkSaldoLoteExternoQuery : IQuery<StkSaldoLoteExterno>
+    {
+        IStkSaldoLoteExternoQuery GetStkSaldoLoteExterno(int idBeltaro, int idLoja, long idLoteExterno);
+        IQueryable<StkSaldoLoteExterno> AsQueryable();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ITbcBandeiraRedeQuery : IQuery<TbcBandeiraRede>
+    {
+        ITbcBandeiraRedeQuery ById(int? IdBandeiraRede);
+        ITbcBandeiraRedeQuery ByIdBeltaro(int IdBeltaro);
+        IQueryable<TbcBandeiraRede> AsQueryable();
+    }
+}

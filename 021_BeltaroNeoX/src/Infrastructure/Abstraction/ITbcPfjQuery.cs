@@ -1,0 +1,11 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ITbcPfjQuery : IQuery<TbcPfj>
+    {
+        IQueryable<TbcPfj> AsQueryable();
+    }
+}

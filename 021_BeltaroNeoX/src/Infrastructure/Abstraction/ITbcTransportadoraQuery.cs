@@ -1,0 +1,12 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ITbcTransportadoraQuery : IQuery<TbcTransportadora>
+    {
+        ITbcTransportadoraQuery ByTbcPfjCnpjCpf(string cnpjCpf);
+        IQueryable<TbcTransportadora> AsQueryable();
+    }
+}

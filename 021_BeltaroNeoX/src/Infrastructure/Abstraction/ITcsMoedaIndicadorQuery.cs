@@ -1,0 +1,14 @@
+using System.Linq;
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.NeoX.Entity;
+
+namespace Beltaro.NeoX.Infrastructure.Abstraction
+{
+    public interface ITcsMoedaIndicadorQuery : IQuery<TcsMoedaIndicador>
+    {
+        ITcsMoedaIndicadorQuery ByNomeMoeda(string NomeMoeda);
+        ITcsMoedaIndicadorQuery BySiglaMoedaIndicador(string siglaMoedaIndicador);
+        ITcsMoedaIndicadorQuery ByDescending();
+        IQueryable<TcsMoedaIndicador> AsQueryable();
+    }
+}

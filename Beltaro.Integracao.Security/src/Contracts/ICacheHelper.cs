@@ -1,0 +1,6 @@
+namespace Beltaro.Integracao.Security.Contracts
+{
+    public interface ICacheHelper
+    {
+    }
+}
