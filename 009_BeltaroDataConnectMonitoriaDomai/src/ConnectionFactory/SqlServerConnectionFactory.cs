@@ -2,7 +2,7 @@ using Beltaro.DataConnect.Monitoria.Domain.Abstraction.ConnectionFactory;
 using Microsoft.Extensions.Configuration;
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 
 namespace Beltaro.DataConnect.Monitoria.Domain.ConnectionFactory
 {
