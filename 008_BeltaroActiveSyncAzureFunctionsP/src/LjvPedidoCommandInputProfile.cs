@@ -1,4 +1,4 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.AddLjvPedidoCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.AddLjvPedidoCommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;

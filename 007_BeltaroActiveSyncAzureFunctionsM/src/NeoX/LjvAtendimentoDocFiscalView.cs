@@ -1,4 +1,3 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.DicionarioDominio;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using System;
 

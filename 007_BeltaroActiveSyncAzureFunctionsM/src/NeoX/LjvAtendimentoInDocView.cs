@@ -1,4 +1,3 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.DicionarioDominio;
 using System;
 
 #nullable disable

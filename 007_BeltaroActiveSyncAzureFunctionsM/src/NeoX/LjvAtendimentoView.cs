@@ -1,4 +1,3 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.DicionarioDominio;
 using System;
 using System.Collections.Generic;
 

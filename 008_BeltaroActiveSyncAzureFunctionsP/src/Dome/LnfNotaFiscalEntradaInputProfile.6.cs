@@ -1,4 +1,3 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using System;

@@ -2,7 +2,7 @@ using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.LnfNotaFiscalEntradaRequestQuery;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.LnfNotaFiscalEntradaRequestQuery;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,7 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Models.Enums;
-using Beltaro.ActiveSync.AzureFunctions.Models.ERP.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Converter.Dome;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
 {

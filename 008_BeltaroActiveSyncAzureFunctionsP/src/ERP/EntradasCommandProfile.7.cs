@@ -1,6 +1,5 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Enum;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Internal;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP

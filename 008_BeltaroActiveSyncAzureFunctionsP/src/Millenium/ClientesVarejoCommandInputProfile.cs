@@ -1,5 +1,5 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.CommandInput.AddClienteCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.CommandInput.AddClienteCommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 

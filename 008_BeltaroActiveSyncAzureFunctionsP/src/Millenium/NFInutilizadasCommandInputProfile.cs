@@ -1,6 +1,6 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandInput.AddNFInutilizadasCommandInput;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandOutput.NFInutilizadasRequest;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandInput.AddNFInutilizadasCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandOutput.NFInutilizadasRequest;
 using System;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Millenium

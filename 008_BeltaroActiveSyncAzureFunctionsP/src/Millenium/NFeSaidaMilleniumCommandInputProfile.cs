@@ -1,7 +1,7 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandOutput.ListaFaturamentosNFeRequest;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandOutput.ListaFaturamentosNFeRequest;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.CommandInput.AddNotaFiscalCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.CommandInput.AddNotaFiscalCommandInput;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Millenium;
 

@@ -1,6 +1,6 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.Command;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandInput.AddPrdProdutoCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandInput.AddPrdProdutoCommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using System.Collections.Generic;
 using System.Linq;

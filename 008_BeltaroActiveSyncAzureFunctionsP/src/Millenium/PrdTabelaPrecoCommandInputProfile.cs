@@ -1,7 +1,7 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandInput.AddTabelaPrecoCommandInput;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandOutput.TabelaPrecoRequest;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandInput.AddTabelaPrecoCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.CommandOutput.TabelaPrecoRequest;
 
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Millenium

@@ -1,4 +1,3 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Pipe;
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command
 {

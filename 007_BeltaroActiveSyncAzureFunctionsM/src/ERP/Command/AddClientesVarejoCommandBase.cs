@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Base;
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command
 {

@@ -1,4 +1,3 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Base;
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command
 {

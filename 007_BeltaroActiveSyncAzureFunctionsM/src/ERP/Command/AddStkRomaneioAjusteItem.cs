@@ -1,5 +1,3 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Base;
-using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Validators;
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command
 {

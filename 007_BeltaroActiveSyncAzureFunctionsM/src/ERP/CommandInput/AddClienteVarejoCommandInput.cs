@@ -66,4 +66,8 @@ public class AddClienteVarejoCommandInput
     public virtual ICollection<AddClienteVarejoEnderecoCommand> Enderecos { get; set; }
     public virtual ICollection<AddClienteVarejoEnderecoEletronicoCommand> Emails { get; set; }
     public virtual ICollection<AddClienteVarejoTelefoneCommand> Telefones { get; set; }
+
+    public class InputData
+    {
+    }
 }

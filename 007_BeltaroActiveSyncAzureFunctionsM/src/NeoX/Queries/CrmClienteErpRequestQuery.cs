@@ -78,4 +78,8 @@ public class CrmClienteErpRequestQuery
         public string CodigoFilial { get; set; }
         public string NomeFilial { get; set; }
     }
+
+    public class Item
+    {
+    }
 }

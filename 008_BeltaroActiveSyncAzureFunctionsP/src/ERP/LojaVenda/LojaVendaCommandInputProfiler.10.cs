@@ -1,5 +1,4 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Converter;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using System;

@@ -3,7 +3,6 @@ using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using System;
 using System.Collections.Generic;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Enums;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda
 

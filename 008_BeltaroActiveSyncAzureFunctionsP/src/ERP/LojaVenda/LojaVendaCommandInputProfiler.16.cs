@@ -7,7 +7,7 @@ using NeoX = Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda
 {
-    public class LojaVendaCommandInputProfiler : Profile
+    public partial class LojaVendaCommandInputProfiler : Profile
     {
         private void BeforeMapAjustaFormaPgto(Models.Models.NeoX.LjvAtendimentoView src, Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput.InputData dest)
         {

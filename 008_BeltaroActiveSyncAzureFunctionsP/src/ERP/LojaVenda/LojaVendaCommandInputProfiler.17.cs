@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 
-public class LojaVendaCommandInputProfiler : Profile
+public partial class LojaVendaCommandInputProfiler : Profile
 {
     /// <summary>
     /// Builds the invoice command for one fiscal document of a sale. Quantities and amounts skip

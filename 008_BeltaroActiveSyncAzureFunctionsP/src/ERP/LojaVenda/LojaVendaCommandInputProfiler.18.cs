@@ -1,13 +1,6 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command.Request;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command.Response;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Messages;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Messages;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.SupportData;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Models.ERP.FreightCalculation.Request;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Models.ERP.FreightCalculation.Response;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 

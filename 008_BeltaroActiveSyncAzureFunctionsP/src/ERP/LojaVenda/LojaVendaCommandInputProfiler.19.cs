@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
 using LjvAtendimentoView = Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.LjvAtendimentoView;

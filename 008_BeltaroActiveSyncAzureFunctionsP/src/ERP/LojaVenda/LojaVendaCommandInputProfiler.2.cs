@@ -1,11 +1,9 @@
 using AutoMapper;
 using FluentValidation;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Constant;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Enum;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Neo4j.Enumerator;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
 using System;

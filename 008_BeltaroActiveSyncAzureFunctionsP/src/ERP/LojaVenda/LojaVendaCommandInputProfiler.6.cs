@@ -1,6 +1,5 @@
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Utils;
 using AutoMapper;
 using System;
 

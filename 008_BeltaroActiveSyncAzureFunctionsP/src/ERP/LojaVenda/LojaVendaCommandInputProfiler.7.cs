@@ -1,6 +1,5 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command.Base;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using System;
 using System.Linq;

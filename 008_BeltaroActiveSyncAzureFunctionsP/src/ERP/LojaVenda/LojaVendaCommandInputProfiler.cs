@@ -1,12 +1,4 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Models.ERP.LojaVenda;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Utils;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Models.ERP.Entities.LojaVenda;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Models.ERP.Entities.Sat;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Models.ERP.Entities.Tax;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Models.ERP.Enums.LojaVenda;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Models.Integration;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Models.ServiceBus;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 public partial class LojaVendaCommandInputProfiler : Profile

@@ -1,0 +1,5 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium;
+
+public class AddStkEstoqueCommandInput
+{
+}

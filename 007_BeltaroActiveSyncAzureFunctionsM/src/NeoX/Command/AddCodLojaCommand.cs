@@ -1,0 +1,5 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command;
+
+public class AddCodLojaCommand
+{
+}

@@ -1,0 +1,8 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.CommandInput;
+
+public class AddNotaFiscalCommandInput
+{
+    public class InputData
+    {
+    }
+}

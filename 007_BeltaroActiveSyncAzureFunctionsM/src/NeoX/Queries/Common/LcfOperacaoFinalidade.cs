@@ -1,0 +1,5 @@
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
+
+public class LcfOperacaoFinalidade
+{
+}
