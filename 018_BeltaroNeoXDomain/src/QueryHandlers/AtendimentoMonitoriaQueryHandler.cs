@@ -7,6 +7,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Enumerators;
 using Beltaro.NeoX.Domain.Abstraction.Models;
 using Beltaro.NeoX.Domain.Abstraction.Models.Atendimento;
+using LjvAtendimentoMonitoriaView = Beltaro.NeoX.Domain.Abstraction.Models.LjvAtendimentoMonitoriaView;
 using Beltaro.NeoX.Domain.Abstraction.Queries;
 using Beltaro.NeoX.Entity;
 using Beltaro.NeoX.Infrastructure.Abstraction;

@@ -12,8 +12,8 @@ public class LjvAtendimentoDocFiscalView
     {
         // The status and freight enums start at their neutral values, so a blank view never holds
         // a null wrapper.
-        LxStatusNf = new LxEnum<StatusNf>(StatusNf.Nenhum);
-        LxModalidadeFrete = new LxEnum<FretePagoAPagar>(FretePagoAPagar.SemFrete);
+        LxStatusNf = new LxEnum<StatusNf>(StatusNf.Indefinido);
+        LxModalidadeFrete = new LxEnum<FretePagoAPagar>(FretePagoAPagar.SEM_FRETE);
         // An entry invoice and an exit invoice are both optional; each one stays null until
         // loaded.
         LnfNotaFiscalEntrada = null;

@@ -9,10 +9,10 @@ public class LjvAtendimentoInDocView
 {
     public LjvAtendimentoInDocView()
     {
-        // Enum wrappers start at Nenhum or None, and the store and branch start as empty views.
-        LxTipoAtendimento = new(TipoAtendimento.Nenhum);
-        LxStatusAtendimento = new(StatusAtendimento.Nenhum);
-        LxTipoFiscal = new(TipoFiscal.None);
+        // Enum wrappers start at their undefined (zero) members, and the store and branch start as empty views.
+        LxTipoAtendimento = new(TipoAtendimento.INDEFINIDO);
+        LxStatusAtendimento = new(StatusAtendimento.Indefinido);
+        LxTipoFiscal = new(TipoFiscal.Indefinido);
         LjvLoja = new();
         TbcFilial = new();
     }

@@ -13,7 +13,7 @@ public class LjvAtendimentoItemView
     {
         // Type, product and taxes are initialised, but the list of sellers is not, so it may be
         // null.
-        LxTipoItem = new(TipoItem.Nenhum);
+        LxTipoItem = new(TipoItem.INDEFINIDO);
         PrdSkuProduto = new PrdSkuProdutoView();
         LjvAtendimentoImpostos = new List<LjvAtendimentoImpostoView>();
     }

@@ -12,9 +12,9 @@ public class LjvAtendimentoView
     /// </summary>
     public LjvAtendimentoView()
     {
-        LxTipoAtendimento = new(TipoAtendimento.Nenhum);
-        LxStatusAtendimento = new(StatusAtendimento.Nenhum);
-        LxTipoFiscal = new(TipoFiscal.None);
+        LxTipoAtendimento = new(TipoAtendimento.INDEFINIDO);
+        LxStatusAtendimento = new(StatusAtendimento.Indefinido);
+        LxTipoFiscal = new(TipoFiscal.Indefinido);
         LjvAtendimentoItems = new();
         LjvAtendimentoVendedores = new();
         CrmPfj = new();

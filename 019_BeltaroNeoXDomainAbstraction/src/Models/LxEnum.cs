@@ -2,7 +2,7 @@ using System;
 
 namespace Beltaro.NeoX.Domain.Abstraction.Models;
 
-public class LxEnum<T> where T : Enum
+public class LxEnum<T> where T : System.Enum
 {
     private readonly object _Value;
 
