@@ -325,7 +325,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 case "PRODUTOS_SUBGRUPO":
                     mercadologico.IdSubGrupo = tcsAtributo.IdAtributo;
                     mercadologico.DefinicaoSubGrupo = desc;
-                    mercadologico.DefinicaoSubGrupo = tcsAtributo.DescAtributo;
+                    mercadologico.DescSubGrupo = tcsAtributo.DescAtributo;
                     mercadologico.IdAtributoDefinicaoSubGrupo = tcsAtributo.IdAtributoDefinicao;
                     break;
                 case "PRODUTOS_LINHAS":

@@ -10,5 +10,14 @@ namespace Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml
 
         [XmlElement("imposto")]
         public TNFeInfNFeDetImposto imposto { get; set; }
+
+        [XmlElement("infAdProd")]
+        public string infAdProd { get; set; }
+
+        [XmlElement("impostoDevol")]
+        public TNFeInfNFeDetImpostoDevol impostoDevol { get; set; }
+
+        [XmlAttribute("nItem")]
+        public string nItem { get; set; }
     }
 }

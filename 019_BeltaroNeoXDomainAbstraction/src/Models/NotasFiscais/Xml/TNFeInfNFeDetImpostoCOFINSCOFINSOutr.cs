@@ -5,6 +5,20 @@ namespace Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TNFeInfNFeDetImpostoCOFINSCOFINSOutr
     {
+        [XmlElement("CST")]
+        public string CST { get; set; }
 
+        [XmlElement("pCOFINS", typeof(string))]
+        [XmlElement("qBCProd", typeof(string))]
+        [XmlElement("vAliqProd", typeof(string))]
+        [XmlElement("vBC", typeof(string))]
+        [XmlChoiceIdentifier("ItemsElementName")]
+        public string[] Items { get; set; }
+
+        [XmlIgnore]
+        public ItemsChoiceType4[] ItemsElementName { get; set; }
+
+        [XmlElement("vCOFINS")]
+        public string vCOFINS { get; set; }
     }
 }

@@ -5,6 +5,40 @@ namespace Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TNFeInfNFeDetImpostoICMSICMS20
     {
+        [XmlElement("orig")]
+        public string orig { get; set; }
 
+        [XmlElement("CST")]
+        public string CST { get; set; }
+
+        [XmlElement("modBC")]
+        public string modBC { get; set; }
+
+        [XmlElement("pRedBC")]
+        public string pRedBC { get; set; }
+
+        [XmlElement("vBC")]
+        public string vBC { get; set; }
+
+        [XmlElement("pICMS")]
+        public string pICMS { get; set; }
+
+        [XmlElement("vICMS")]
+        public string vICMS { get; set; }
+
+        [XmlElement("vBCFCP")]
+        public string vBCFCP { get; set; }
+
+        [XmlElement("pFCP")]
+        public string pFCP { get; set; }
+
+        [XmlElement("vFCP")]
+        public string vFCP { get; set; }
+
+        [XmlElement("vICMSDeson")]
+        public string vICMSDeson { get; set; }
+
+        [XmlElement("motDesICMS")]
+        public string motDesICMS { get; set; }
     }
 }

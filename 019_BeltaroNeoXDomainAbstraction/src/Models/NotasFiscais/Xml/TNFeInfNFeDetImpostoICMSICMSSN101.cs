@@ -5,6 +5,16 @@ namespace Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TNFeInfNFeDetImpostoICMSICMSSN101
     {
+        [XmlElement("orig")]
+        public string orig { get; set; }
 
+        [XmlElement("CSOSN")]
+        public string CSOSN { get; set; }
+
+        [XmlElement("pCredSN")]
+        public string pCredSN { get; set; }
+
+        [XmlElement("vCredICMSSN")]
+        public string vCredICMSSN { get; set; }
     }
 }

@@ -5,6 +5,16 @@ namespace Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TNFeInfNFeDetImpostoPISPISQtde
     {
+        [XmlElement("CST")]
+        public string CST { get; set; }
 
+        [XmlElement("qBCProd")]
+        public string qBCProd { get; set; }
+
+        [XmlElement("vAliqProd")]
+        public string vAliqProd { get; set; }
+
+        [XmlElement("vPIS")]
+        public string vPIS { get; set; }
     }
 }
