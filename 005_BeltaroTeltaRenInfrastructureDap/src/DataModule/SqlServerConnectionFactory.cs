@@ -1,6 +1,6 @@
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Data;
-using Beltaro.TeltaRen.Infrastructure.Abstraction.Base;
+using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
 using Microsoft.Extensions.Configuration;
 
 namespace Beltaro.TeltaRen.Infrastructure.Dapper.DataModule;

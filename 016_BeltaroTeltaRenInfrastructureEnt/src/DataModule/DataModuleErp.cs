@@ -1,3 +1,7 @@
+using Beltaro.TeltaRen.Entity;
+using Beltaro.TeltaRen.Infrastructure.Abstraction.Base;
+using Beltaro.TeltaRen.Infrastructure.EntityFramework.Interfaces;
+
 namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.DataModule;
 
 /// <summary>

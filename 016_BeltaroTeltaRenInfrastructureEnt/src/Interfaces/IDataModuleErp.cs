@@ -1,3 +1,6 @@
+using Beltaro.TeltaRen.Entity;
+using Beltaro.TeltaRen.Infrastructure.Abstraction.Base;
+
 namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.Interfaces;
 
 /// <summary>

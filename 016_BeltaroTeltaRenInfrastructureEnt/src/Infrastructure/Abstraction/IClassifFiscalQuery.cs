@@ -1,0 +1,10 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface IClassifFiscalQuery : IQuery<ClassifFiscal>
+    {
+        IClassifFiscalQuery ByClassifFiscal(string classifFiscal1);
+    }
+}

@@ -1,0 +1,13 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface IClientesAtacadoQuery : IQuery<ClientesAtacado>
+    {
+        IClientesAtacadoQuery ByClienteAtacado(string clienteAtacado);
+        IClientesAtacadoQuery ByCodCliente(string codCliente);
+        IClientesAtacadoQuery ByCgcCpf(string cgcCpf);
+        IClientesAtacadoQuery ByCliFor(string cliFor);
+    }
+}

@@ -1,0 +1,9 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface ICondSaidasPgtosDbQuery : IQuery<CondSaidasPgtos>
+    {
+    }
+}

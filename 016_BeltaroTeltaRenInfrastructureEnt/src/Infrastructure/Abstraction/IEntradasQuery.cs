@@ -1,0 +1,10 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface IEntradasQuery : IQuery<Entradas>
+    {
+        IEntradasQuery ByPrimaryKey(string nfEntrada, string serieNfEntrada, string nomeClifor);
+    }
+}

@@ -1,0 +1,13 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface IFornecedorQuery : IQuery<Fornecedor>
+    {
+        IFornecedorQuery ByFornecedor(string fornecedor);
+        IFornecedorQuery ByCodFornecedor(string codFornecedor);
+        IFornecedorQuery ByCliFor(string cliFor);
+        IFornecedorQuery ByCgcCpf(string cgcCpf);
+    }
+}

@@ -1,0 +1,10 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface ILojaCfSatQuery : IQuery<LojaCfSat>
+    {
+        ILojaCfSatQuery ByCupomCfSat(string codigoFilial, string cfNumero, string terminal, string idEquipamento);
+    }
+}

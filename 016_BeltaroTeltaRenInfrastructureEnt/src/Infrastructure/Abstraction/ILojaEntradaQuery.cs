@@ -1,0 +1,10 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface ILojaEntradaQuery : IQuery<LojaEntrada>
+    {
+        ILojaEntradaQuery ByPk(string romaneioProduto, string filial);
+    }
+}

@@ -1,0 +1,10 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface ILojaSaidaQuery : IQuery<LojaSaida>
+    {
+        ILojaSaidaQuery ByPk(string romaneioProduto, string filial);
+    }
+}

@@ -1,0 +1,11 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface ILojaTerminaisQuery : IQuery<LojaTerminai>
+    {
+        ILojaTerminaisQuery ByCodigoLoja(string codigoLoja);
+        ILojaTerminaisQuery ByCodigoLojaAndTerminal(string codigoLoja, string terminal);
+    }
+}

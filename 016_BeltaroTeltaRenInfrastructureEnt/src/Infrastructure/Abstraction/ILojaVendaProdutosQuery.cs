@@ -1,0 +1,10 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface ILojaVendaProdutosQuery : IQuery<LojaVendaProduto>
+    {
+        ILojaVendaProdutosQuery ByItemVendaProduto(string ticket, string codigoFilial, DateTime dataVenda, string item);
+    }
+}

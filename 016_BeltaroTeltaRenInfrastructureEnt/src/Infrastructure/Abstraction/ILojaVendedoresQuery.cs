@@ -1,0 +1,11 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface ILojaVendedoresQuery : IQuery<LojaVendedore>
+    {
+        ILojaVendedoresQuery byCodVendedor(string codVendedor);
+        ILojaVendedoresQuery byVendedorCpf(string cgf, string codigoFilial);
+    }
+}

@@ -1,0 +1,10 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface INaturezasEntradasQuery : IQuery<NaturezasEntradas>
+    {
+        INaturezasEntradasQuery ByPrimaryKey(string natureza);
+    }
+}

@@ -1,0 +1,11 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface IPaisQuery : IQuery<Pais>
+    {
+        IPaisQuery ByDescricao(string descricao);
+        IPaisQuery ByCodPais(string codPais);
+    }
+}

@@ -1,0 +1,11 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface IRepositorioNfeXmlQuery : IQuery<RepositorioNfeXml>
+    {
+        IRepositorioNfeXmlQuery ByChaveNfe(string chaveNfe);
+        IRepositorioNfeXmlQuery ByCodigoFiscalOperacao(int natureOperacaoCodigo);
+    }
+}

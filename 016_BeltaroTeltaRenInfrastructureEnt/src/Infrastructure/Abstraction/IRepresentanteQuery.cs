@@ -1,0 +1,13 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface IRepresentanteQuery : IQuery<Representante>
+    {
+        IRepresentanteQuery ByRepresentante(string representante);
+        IRepresentanteQuery ByCodRepresentante(string codRepresentante);
+        IRepresentanteQuery ByCliFor(string cliFor);
+        IRepresentanteQuery ByCgcCpf(string cgcCpf);
+    }
+}

@@ -1,0 +1,11 @@
+using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Entity;
+
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction
+{
+    public interface ITransportadoraQuery : IQuery<Transportadora>
+    {
+        ITransportadoraQuery ByTransportadora(string transportadora1);
+        ITransportadoraQuery ByCnpj(string cnpj);
+    }
+}

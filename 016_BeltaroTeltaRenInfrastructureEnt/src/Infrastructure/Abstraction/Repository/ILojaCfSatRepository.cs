@@ -1,0 +1,7 @@
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction.Repository
+{
+    public interface ILojaCfSatRepository
+    {
+        int ProximoIdLojaCfSat(string codigoFilial);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Beltaro.TeltaRen.Infrastructure.Abstraction.Repository
+{
+    public interface ILojaVendaRepository
+    {
+    }
+}
