@@ -10,7 +10,7 @@ public partial class LjDocumentoEcf
 {
     public string CodigoFilial { get; set; } = null!;
 
-    public int IdDocumentoEcf { get; set; }
+    public int? IdDocumentoEcf { get; set; }
 
     public string? IdEquipamento { get; set; }
 

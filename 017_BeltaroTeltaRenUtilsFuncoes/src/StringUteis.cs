@@ -171,7 +171,7 @@ namespace Beltaro.TeltaRen.Utils.Funcoes
         /// Aplica TrimEnd em todas as propriedades de string de um objeto.
         /// </summary>
         /// <param name="obj">O objeto cujas propriedades de string serão trimadas</param>
-        public static void TrimStringProperties<T>(T obj)
+        public static void TrimStringProperties<T>(this T obj)
         {
             if (obj == null) return;
 

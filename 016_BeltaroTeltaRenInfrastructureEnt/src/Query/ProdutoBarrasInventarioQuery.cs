@@ -25,5 +25,16 @@ namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.Query
 
             return this;
         }
+
+        /// <summary>
+        /// Matches any barcode of the list; a null list adds no filter.
+        /// </summary>
+        public IProdutosBarraInventarioQuery ByCodigoBarrasList(List<string> codigoBarras)
+        {
+            if (codigoBarras is not null)
+                this.Queryable = this.Queryable.Where(x => codigoBarras.Contains(x.CodigoBarra));
+
+            return this;
+        }
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IAdministradoraCartaoQuery : IQuery<AdministradorasCartao>
     {
+        IQueryable<AdministradorasCartao> AsQueryable();
         IAdministradoraCartaoQuery ByAdministradoraCartao(string codAdministradora);
     }
 }

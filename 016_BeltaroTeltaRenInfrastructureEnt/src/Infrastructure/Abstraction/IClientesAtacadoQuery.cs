@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IClientesAtacadoQuery : IQuery<ClientesAtacado>
     {
+        IQueryable<ClientesAtacado> AsQueryable();
         IClientesAtacadoQuery ByClienteAtacado(string clienteAtacado);
         IClientesAtacadoQuery ByCodCliente(string codCliente);
         IClientesAtacadoQuery ByCgcCpf(string cgcCpf);

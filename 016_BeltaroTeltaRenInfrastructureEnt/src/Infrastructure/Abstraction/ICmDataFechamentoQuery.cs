@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICmDataFechamentoQuery : IQuery<CmDataFechamento>
     {
+        IQueryable<CmDataFechamento> AsQueryable();
         ICmDataFechamentoQuery GetByFilial(string filial);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IComprasQuery : IQuery<Compras>
     {
+        IQueryable<Compras> AsQueryable();
         IComprasQuery ByPrimaryKey(string pedido);
     }
 }

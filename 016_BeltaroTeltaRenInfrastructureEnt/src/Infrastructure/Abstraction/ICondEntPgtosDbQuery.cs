@@ -5,5 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICondEntPgtosDbQuery : IQuery<CondEntPgtos>
     {
+        IQueryable<CondEntPgtos> AsQueryable();
     }
 }

@@ -5,5 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICondSaidasPgtosDbQuery : IQuery<CondSaidasPgtos>
     {
+        IQueryable<CondSaidasPgtos> AsQueryable();
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IContagemQuery : IQuery<Contagem>
     {
+        IQueryable<Contagem> AsQueryable();
         IContagemQuery ByNomeContagem(string nomeContagem);
         IContagemQuery ByDataAjuste(string filial, DateTime emissao);
     }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICredenciadoraCartaoQuery : IQuery<CredenciadoraCartao>
     {
+        IQueryable<CredenciadoraCartao> AsQueryable();
         ICredenciadoraCartaoQuery ByCodCredenciadora(string Cnpj);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICtbEspecieSerieQuery : IQuery<CtbEspecieSerie>
     {
+        IQueryable<CtbEspecieSerie> AsQueryable();
         ICtbEspecieSerieQuery GetByNumeroModeloFiscal(string numeroModeloFiscal);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICtbLxTipoOperacaoQuery : IQuery<CtbLxTipoOperacao>
     {
+        IQueryable<CtbLxTipoOperacao> AsQueryable();
         ICtbLxTipoOperacaoQuery ByCtbLxTipoOperacao(int cbLxTipoOperacao);
         ICtbLxTipoOperacaoQuery ByDescTipoOperacao(string descTipoOperacao);
     }

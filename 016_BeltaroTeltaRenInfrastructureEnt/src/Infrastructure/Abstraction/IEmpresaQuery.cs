@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IEmpresaQuery : IQuery<Empresa>
     {
+        IQueryable<Empresa> AsQueryable();
         IEmpresaQuery ByPrimaryKey(int? empresa);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IEstoqueProdutoQuery : IQuery<EstoqueProduto>
     {
+        IQueryable<EstoqueProduto> AsQueryable();
         IEstoqueProdutoQuery GetByProduto(string produto, string corProduto, string filial);
     }
 }

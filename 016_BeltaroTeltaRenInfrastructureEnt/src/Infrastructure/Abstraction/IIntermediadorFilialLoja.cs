@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IIntermediadorFilialLoja : IQuery<LojaIntermediadoresTransacaoFilial>
     {
+        IQueryable<LojaIntermediadoresTransacaoFilial> AsQueryable();
         IIntermediadorFilialLoja ByIntermediadorID(string codFilial, int IdIntermediador);
     }
 }

@@ -5,5 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaCaixaLancamentosQuery : IQuery<LojaCaixaLancamento>
     {
+        IQueryable<LojaCaixaLancamento> AsQueryable();
     }
 }

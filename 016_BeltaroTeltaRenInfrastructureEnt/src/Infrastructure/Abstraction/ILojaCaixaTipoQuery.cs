@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaCaixaTipoQuery : IQuery<LojaCaixaTipo>
     {
+        IQueryable<LojaCaixaTipo> AsQueryable();
         ILojaCaixaTipoQuery ByTipoLancamentoCaixa(string TipoLancamentoCaixa);
     }
 }

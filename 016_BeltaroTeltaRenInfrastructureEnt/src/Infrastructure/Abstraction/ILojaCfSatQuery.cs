@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaCfSatQuery : IQuery<LojaCfSat>
     {
-        ILojaCfSatQuery ByCupomCfSat(string codigoFilial, string cfNumero, string terminal, string idEquipamento);
+        IQueryable<LojaCfSat> AsQueryable();
+        ILojaCfSatQuery ByCupomCfSat(string codigoFilial, decimal cfNumero, string terminal, decimal idEquipamento);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaEntradaQuery : IQuery<LojaEntrada>
     {
+        IQueryable<LojaEntrada> AsQueryable();
         ILojaEntradaQuery ByPk(string romaneioProduto, string filial);
     }
 }

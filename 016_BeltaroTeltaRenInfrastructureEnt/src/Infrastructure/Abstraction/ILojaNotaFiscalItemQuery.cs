@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaNotaFiscalItemQuery : IQuery<LojaNotaFiscalItem>
     {
+        IQueryable<LojaNotaFiscalItem> AsQueryable();
         ILojaNotaFiscalItemQuery ByPklojaNfItem(string codigoFilial, string nfNumero, string serieNf, string itemImpressao, int subItemTamanho);
     }
 }

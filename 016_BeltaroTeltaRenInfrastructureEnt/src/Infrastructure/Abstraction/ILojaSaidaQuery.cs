@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaSaidaQuery : IQuery<LojaSaida>
     {
+        IQueryable<LojaSaida> AsQueryable();
         ILojaSaidaQuery ByPk(string romaneioProduto, string filial);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaTipoEntradaSaidaQuery : IQuery<LojaTiposEntradaSaidas>
     {
+        IQueryable<LojaTiposEntradaSaidas> AsQueryable();
         ILojaTipoEntradaSaidaQuery ByTipoEntradaSaida(string tipoEntradaSaida);
     }
 }

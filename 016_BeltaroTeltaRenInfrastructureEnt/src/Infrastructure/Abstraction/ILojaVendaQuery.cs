@@ -5,5 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendaQuery : IQuery<LojaVendaPgto>
     {
+        IQueryable<LojaVendaPgto> AsQueryable();
     }
 }

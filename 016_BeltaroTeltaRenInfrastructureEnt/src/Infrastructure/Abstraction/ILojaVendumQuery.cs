@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendumQuery : IQuery<LojaVendum>
     {
+        IQueryable<LojaVendum> AsQueryable();
         ILojaVendumQuery ByIdAtendimento(long idAtendimento);
     }
 }

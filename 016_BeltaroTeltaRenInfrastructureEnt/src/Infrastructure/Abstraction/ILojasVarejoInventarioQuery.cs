@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojasVarejoInventarioQuery : IQuery<LojasVarejoInventario>
     {
+        IQueryable<LojasVarejoInventario> AsQueryable();
         ILojasVarejoInventarioQuery ByFilial(string filial);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface INatOpDeParaQuery : IQuery<NatOpDePara>
     {
+        IQueryable<NatOpDePara> AsQueryable();
         INatOpDeParaQuery ByOperacaoFinalidade(int idOperacaofinalidade);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface INaturezasEntradasQuery : IQuery<NaturezasEntradas>
     {
+        IQueryable<NaturezasEntradas> AsQueryable();
         INaturezasEntradasQuery ByPrimaryKey(string natureza);
     }
 }

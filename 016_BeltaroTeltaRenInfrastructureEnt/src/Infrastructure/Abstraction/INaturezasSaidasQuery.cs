@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface INaturezasSaidasQuery : IQuery<NaturezasSaidas>
     {
+        IQueryable<NaturezasSaidas> AsQueryable();
         INaturezasSaidasQuery ByPrimaryKey(string NaturezaSaida);
     }
 }

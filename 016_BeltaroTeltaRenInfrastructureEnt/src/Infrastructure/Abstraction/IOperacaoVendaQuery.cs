@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IOperacaoVendaQuery : IQuery<LjvOperacaoVendum>
     {
+        IQueryable<LjvOperacaoVendum> AsQueryable();
         IOperacaoVendaQuery GetByCodOperacao(string codOperacao);
     }
 }

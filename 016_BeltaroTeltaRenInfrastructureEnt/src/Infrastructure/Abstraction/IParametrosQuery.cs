@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IParametrosQuery : IQuery<Parametros>
     {
+        IQueryable<Parametros> AsQueryable();
         IParametrosQuery ByParametro(string parametro);
     }
 }

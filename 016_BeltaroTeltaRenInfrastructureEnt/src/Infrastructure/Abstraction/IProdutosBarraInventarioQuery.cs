@@ -5,6 +5,8 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IProdutosBarraInventarioQuery : IQuery<ProdutosBarraInventario>
     {
+        IQueryable<ProdutosBarraInventario> AsQueryable();
         IProdutosBarraInventarioQuery ByCodigoBarras(string codigoBarra);
+        IProdutosBarraInventarioQuery ByCodigoBarrasList(List<string> codigoBarras);
     }
 }

@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IRepresentanteQuery : IQuery<Representante>
     {
+        IQueryable<Representante> AsQueryable();
         IRepresentanteQuery ByRepresentante(string representante);
         IRepresentanteQuery ByCodRepresentante(string codRepresentante);
         IRepresentanteQuery ByCliFor(string cliFor);

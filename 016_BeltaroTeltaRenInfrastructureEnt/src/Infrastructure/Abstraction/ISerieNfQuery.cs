@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ISerieNfQuery : IQuery<SerieNf>
     {
+        IQueryable<SerieNf> AsQueryable();
         ISerieNfQuery BySerieNfWithEspecieSerie(string serieNf);
     }
 }

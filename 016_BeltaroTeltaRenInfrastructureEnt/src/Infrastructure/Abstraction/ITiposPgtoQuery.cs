@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ITiposPgtoQuery : IQuery<TiposPgto>
     {
+        IQueryable<TiposPgto> AsQueryable();
         ITiposPgtoQuery ByTiposPgto(string tipoPgto);
     }
 }

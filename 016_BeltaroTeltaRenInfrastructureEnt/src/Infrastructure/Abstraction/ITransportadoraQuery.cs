@@ -5,6 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ITransportadoraQuery : IQuery<Transportadora>
     {
+        IQueryable<Transportadora> AsQueryable();
         ITransportadoraQuery ByTransportadora(string transportadora1);
         ITransportadoraQuery ByCnpj(string cnpj);
     }
