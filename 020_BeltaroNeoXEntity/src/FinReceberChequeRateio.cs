@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+namespace Beltaro.NeoX.Entity;
+
+/// <summary>
+/// Row of the table LX_FIN.FIN_RECEBER_CHEQUE_RATEIO.
+/// </summary>
+public partial class FinReceberChequeRateio
+{
+    public int IdFinReceberChequeRateio { get; set; }
+
+    public DateTime? DataReferencia { get; set; }
+
+    public int? IdCentroResultado { get; set; }
+
+    public int IdContaFinanceira { get; set; }
+
+    public int? IdFilialPfj { get; set; }
+
+    public int IdBeltaro { get; set; }
+
+    public int IdReceberCheque { get; set; }
+
+    public decimal? Percentual { get; set; }
+
+    public decimal? Valor { get; set; }
+
+    public virtual FinContum IdContaFinanceiraNavigation { get; set; } = null!;
+
+    public virtual FinReceberCheque IdReceberChequeNavigation { get; set; } = null!;
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace Beltaro.NeoX.Entity;
+
+/// <summary>
+/// LcfImpostoModalidadeBase row.
+/// </summary>
+public partial class LcfImpostoModalidadeBase
+{
+    public LcfImpostoModalidadeBase()
+    {
+        LcfImpostoRegras = new HashSet<LcfImpostoRegra>();
+        LcfImpostoTextoLegals = new HashSet<LcfImpostoTextoLegal>();
+        LcfNaturezaReceita = new HashSet<LcfNaturezaReceitum>();
+        LjvAtendimentoImpostos = new HashSet<LjvAtendimentoImposto>();
+        LjvCadRegraFiscals = new HashSet<LjvCadRegraFiscal>();
+    }
+
+    public virtual ICollection<LcfImpostoRegra> LcfImpostoRegras { get; set; }
+
+    public virtual ICollection<LcfImpostoTextoLegal> LcfImpostoTextoLegals { get; set; }
+
+    public virtual ICollection<LcfNaturezaReceitum> LcfNaturezaReceita { get; set; }
+
+    public virtual ICollection<LjvAtendimentoImposto> LjvAtendimentoImpostos { get; set; }
+
+    public virtual ICollection<LjvCadRegraFiscal> LjvCadRegraFiscals { get; set; }
+}
