@@ -28,6 +28,8 @@ public partial class GeoUnidadeFederacao
 
     public string SiglaUf { get; set; } = null!;
 
+    public string? UfNfe { get; set; }
+
     public virtual GeoPais IdPaisNavigation { get; set; } = null!;
 
     public virtual ICollection<GeoMunicipio> GeoMunicipios { get; set; }

@@ -28,6 +28,24 @@ public partial class LcfImposto
         LnfNotaFiscalItemSaidaImpostos = new HashSet<LnfNotaFiscalItemSaidaImposto>();
     }
 
+    public short IdImposto { get; set; }
+
+    public int IdBeltaro { get; set; }
+
+    public string CodImposto { get; set; } = null!;
+
+    public string DescImposto { get; set; } = null!;
+
+    public string? CodImpostoXml { get; set; }
+
+    public bool IncideAposAcrescimo { get; set; }
+
+    public bool IncideAposDesconto { get; set; }
+
+    public byte LxIncidencia { get; set; }
+
+    public bool Inativo { get; set; }
+
     public virtual ICollection<LnfNotaFiscalEntradaImpostoSum> LnfNotaFiscalEntradaImpostoSum { get; set; }
 
     public virtual ICollection<LnfNotaFiscalSaidaImpostoSum> LnfNotaFiscalSaidaImpostoSum { get; set; }

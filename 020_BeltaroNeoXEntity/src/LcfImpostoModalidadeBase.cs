@@ -17,6 +17,16 @@ public partial class LcfImpostoModalidadeBase
         LjvCadRegraFiscals = new HashSet<LjvCadRegraFiscal>();
     }
 
+    public short IdImpostoModalidadeBase { get; set; }
+
+    public int IdBeltaro { get; set; }
+
+    public string CodModalidadeBase { get; set; } = null!;
+
+    public string DescModalidadeBase { get; set; } = null!;
+
+    public bool Inativo { get; set; }
+
     public virtual ICollection<LcfImpostoRegra> LcfImpostoRegras { get; set; }
 
     public virtual ICollection<LcfImpostoTextoLegal> LcfImpostoTextoLegals { get; set; }

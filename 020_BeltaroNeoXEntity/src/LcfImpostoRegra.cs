@@ -14,6 +14,7 @@ public partial class LcfImpostoRegra
         LcfImpostoRegraOperacaos = new HashSet<LcfImpostoRegraOperacao>();
         LnfNotaFiscalItemEntradaImpostos = new HashSet<LnfNotaFiscalItemEntradaImposto>();
         LnfNotaFiscalItemSaidaImpostos = new HashSet<LnfNotaFiscalItemSaidaImposto>();
+        LcfImpostoRegraAutorizas = new HashSet<LcfImpostoRegraAutoriza>();
     }
 
     public int IdImpostoRegra { get; set; }
@@ -213,4 +214,6 @@ public partial class LcfImpostoRegra
     public virtual ICollection<LnfNotaFiscalItemEntradaImposto> LnfNotaFiscalItemEntradaImpostos { get; set; }
 
     public virtual ICollection<LnfNotaFiscalItemSaidaImposto> LnfNotaFiscalItemSaidaImpostos { get; set; }
+
+    public virtual ICollection<LcfImpostoRegraAutoriza> LcfImpostoRegraAutorizas { get; set; }
 }

@@ -8,4 +8,17 @@ namespace Beltaro.NeoX.Entity;
 /// </summary>
 public partial class LcfImpostoRegraAutoriza
 {
+    public int IdLcfImpostoRegraAutoriza { get; set; }
+
+    public int IdImpostoRegra { get; set; }
+
+    public int IdBeltaro { get; set; }
+
+    public long? IdUsuario { get; set; }
+
+    public short? LxTipoAceite { get; set; }
+
+    public DateTime? DataAceite { get; set; }
+
+    public virtual LcfImpostoRegra IdImpostoRegraNavigation { get; set; } = null!;
 }

@@ -24,7 +24,7 @@ public partial class LoteIntegracao
 
     public int IdBeltaro { get; set; }
 
-    public string? Versao { get; set; }
+    public long? Versao { get; set; }
 
     public int? IdGpcon { get; set; }
 }

@@ -18,9 +18,9 @@ public partial class LxTbcSequencialCodigoBarra
 
     public int? IdTipoSequencialCodigoBarra { get; set; }
 
-    public int? NumeroAtual { get; set; }
+    public long? NumeroAtual { get; set; }
 
-    public decimal? ValorFim { get; set; }
+    public long? ValorFim { get; set; }
 
-    public decimal? ValorInicio { get; set; }
+    public long? ValorInicio { get; set; }
 }
