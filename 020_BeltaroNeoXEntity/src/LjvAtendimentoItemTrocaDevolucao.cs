@@ -1,4 +1,3 @@
-using HotChocolate.Data;
 using System;
 
 namespace Beltaro.NeoX.Entity
