@@ -9,6 +9,11 @@ public class LnfNotaFiscalEntradaQuery : Query<LnfNotaFiscalEntrada>, ILnfNotaFi
 {
     private NeoXContext context;
 
+    public LnfNotaFiscalEntradaQuery(NeoXContext context) : base(context)
+    {
+        this.context = context;
+    }
+
     /// <summary>
     /// A null id leaves the query unfiltered. The same holds in ByIdAtendimento, so chaining only
     /// null filters returns every invoice.

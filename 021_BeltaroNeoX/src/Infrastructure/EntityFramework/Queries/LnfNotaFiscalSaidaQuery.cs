@@ -25,6 +25,11 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 
         private NeoXContext _context;
 
+        public LnfNotaFiscalSaidaQuery(NeoXContext context) : base(context)
+        {
+            _context = context;
+        }
+
         /// <summary>
         /// A null id leaves the query unfiltered rather than matching nothing, so chaining with
         /// null returns every invoice still in scope.

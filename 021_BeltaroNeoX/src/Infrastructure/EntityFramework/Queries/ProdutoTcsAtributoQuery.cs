@@ -14,6 +14,11 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 	{
 		private NeoXContext _Context;
 
+		public ProdutoTcsAtributoQuery(NeoXContext context) : base(context)
+		{
+			_Context = context;
+		}
+
 		/// <summary>
 		/// Matches trimmed stored codes against the list as given. Input values are not trimmed, so
 		/// " A" never matches. An empty list returns an empty result.
