@@ -103,6 +103,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public int IdArtigo { get; set; }
         public string? CodArtigo { get; set; }
         public string? DescArtigo { get; set; }
+        public SittrbView Sittrb { get; set; }
     }
     
     /// <summary>

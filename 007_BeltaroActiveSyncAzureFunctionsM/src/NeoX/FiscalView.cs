@@ -64,6 +64,20 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         /// </summary>
         public List<PrdSkuFornecedorNfView> PrdSkuFornecedorNf { get; set; } = [];
         public string? LxFormaPagamentoNfe { get; set; }
+        public decimal? RateioDesconto { get; set; }
+        public decimal? RateioEncargo { get; set; }
+        public decimal? RateioFrete { get; set; }
+        public decimal? RateioSeguro { get; set; }
+        public LxCodigoOperacaoFiscalView LxCodigoOperacaoFiscal { get; set; }
+        public decimal? VolumePesoBruto { get; set; }
+        public decimal? VolumePesoLiquido { get; set; }
+        public decimal? QuantidadeCancelada { get; set; }
+        public decimal? QuantidadeTotal { get; set; }
+        public decimal? ValorAproxTributos { get; set; }
+        public decimal? ValorCancelado { get; set; }
+        public decimal? ValorImpostoAgregar { get; set; }
+        public decimal? Valor { get; set; }
+        public decimal? ValorItens { get; set; }
     }
 
     /// <summary>
@@ -160,6 +174,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public List<LnfNotaFiscalItemRateioView>? LnfNotaFiscalItemRateios { get; set; }
         public List<LnfNotaFiscalItemEntradaImpostosView>? LnfNotaFiscalItemEntradaImpostos { get; set; }
         public LojaNotaFiscalReferenciadaItemView? LojaNotaFiscalReferenciadaItem { get; set; }
+        public string PrecoUnitario { get; set; }
+        public LcfCsIcmsView LcfCsIcms { get; set; }
     }
 
     /// <summary>
@@ -198,6 +214,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public List<LnfNotaFiscalItemRateioView>? LnfNotaFiscalItemRateios { get; set; }
         public List<LnfNotaFiscalItemSaidaImpostosView>? LnfNotaFiscalItemSaidaImpostos { get; set; }
 
+        public decimal? Desconto { get; set; }
+        public decimal? ValorUnitario { get; set; }
+        public LcfSitTribIcmsSaidaView LcfSitTribIcmsSaida { get; set; }
+        public decimal? ValorAproximadoImpostos { get; set; }
     }
     
     /// <summary>
@@ -215,6 +235,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         /// Tax rule navigation that only the incoming side has.
         /// </summary>
         public LcfImpostoRegraView? IdImpostoRegraNavigation { get; set; }
+        public decimal? BaseImpRetido { get; set; }
+        public decimal? AliquotaRetencao { get; set; }
+        public decimal? ValorRetido { get; set; }
     }
     
     public class LnfNotaFiscalItemSaidaImpostosView
@@ -224,6 +247,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? ValorBaseImposto { get; set; }
         public string? CodSituacaoTributaria { get; set; }
         public LcfImpostoView? LcfImposto { get; set; }
+        public decimal? ValorBaseCalc { get; set; }
+        public decimal? ValorPercentualImposto { get; set; }
     }
 
     public class LnfCondicaoPagamentoView

@@ -44,5 +44,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public string ChaveFulfillment { get; set; }
         public decimal? ValorFreteFulfillment { get; set; }
         public LojaVendaTrocaOrigemView LojaVendaTrocaOrigem { get; set; }
+        public decimal? PrecoUnitario { get; set; }
+        public decimal? ValorAproxImpostos { get; set; }
+        public string TributIcms { get; set; }
+        public decimal? VlrAproxImpostos { get; set; }
+        public decimal? ValorRateioFrete { get; set; }
     }
 }

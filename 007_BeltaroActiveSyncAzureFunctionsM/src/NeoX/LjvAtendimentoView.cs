@@ -59,5 +59,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public List<LjvAtendimentoDocFiscalView> LjvAtendimentoDocFiscais { get; set; }
         public List<LjvAtendimentoVendedorView> LjvAtendimentoVendedores { get; set; }
         public List<LjvAtendimentoFidelidadeView> LjvAtendimentoFidelidades { get; set; }
+        public List<LjvEcfOperacaoView> LjvDocFiscalEcf { get; set; }
     }
 }

@@ -17,5 +17,9 @@ public enum TipoOrigemLoja
     NOTA_ENTRADA_PARA_CONSERTO = 11,
     NOTA_REMESSA_PARA_CONSERTO = 13,
     NOTA_APURACAO_IPI_CUPONS_FISCAIS = 14,
-    NOTA_COMPLEMENTAR = 15
+    NOTA_COMPLEMENTAR = 15,
+    Devolucao = 16,
+    Entrada = 17,
+    PDV = 18,
+    Loja = 19
 }

@@ -8,7 +8,8 @@ public enum TipoTerceiro
     CLIENTE_VAREJO = 0,
     FILIAL = 1,
     FORNECEDOR = 2,
-    TRANSPORTADORA = 3
+    TRANSPORTADORA = 3,
+    PESSOA_FISICA = 4
 }
 
 public enum TipoTerceiroErp

@@ -11,5 +11,7 @@ public enum Incidencia
     DestacaValorDoImpostoICMSSobreValorDaNota = 3,
     DesembutiReagregarOValordoImpostoIPIsVendaCupom = 4,
     EmbutirEDestacarOValorDoImpostoICMSQuandoTabelaDeprecaoLiquidaDeICMSEmbutido = 5,
-    AgregarSomenteNoTotalDaNotaIPIEeICMSSTSNDaDevolucao = 6
+    AgregarSomenteNoTotalDaNotaIPIEeICMSSTSNDaDevolucao = 6,
+    Acrescer = 7,
+    AcrescerAoItem = 8
 }

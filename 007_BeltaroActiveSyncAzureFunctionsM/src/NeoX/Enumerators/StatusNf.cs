@@ -11,5 +11,6 @@ public enum StatusNf
     Cancelado = 3,
     Inutilizado = 4,
     Denegado = 5,
-    ContingenciaOffline = 6
+    ContingenciaOffline = 6,
+    CANCELADA_EXTEMPORANEA = 7
 }

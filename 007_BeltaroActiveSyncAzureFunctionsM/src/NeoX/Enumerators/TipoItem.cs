@@ -18,5 +18,8 @@ public enum TipoItem
     SHOWROOMING_DELEVIRY = 10,
     SHOWROOMING_OFICINA = 11,
     DOACAO_ARREDONDAR = 12,
-    VALEOMNI = 13
+    VALEOMNI = 13,
+    Frete = 14,
+    FreteFulfillment = 15,
+    Cancelamento = 16
 }

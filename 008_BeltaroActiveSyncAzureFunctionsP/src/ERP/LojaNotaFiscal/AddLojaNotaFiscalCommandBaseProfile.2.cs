@@ -52,7 +52,7 @@ internal partial class AddLojaNotaFiscalCommandBaseProfile : Profile
             .ForMember(d => d.ProtocoloCancelamentoNfe, opt => opt.MapFrom(s => s.ProtocoloCancelamento))
             .ForMember(d => d.QtdeCancelada, MapExtensions.IgnoreIfNotFound<LnfNotaFiscalSaidaView, AddLojaNotaFiscalCommandBase, decimal?>())
             .ForMember(d => d.QtdeTotal, MapExtensions.IgnoreIfNotFound<LnfNotaFiscalSaidaView, AddLojaNotaFiscalCommandBase, decimal?>())
-            .ForMember(d => d.Recebimento, opt => opt.MapFrom(s => s.LxTipoNotaFiscal.Descricao.Equals(TipoNotaFiscal.Recebimento)))
+            .ForMember(d => d.Recebimento, opt => opt.MapFrom(s => s.LxTipoNotaFiscal.Descricao.Equals(TipoNotaFiscal.NotaFiscalEntrada)))
             .ForMember(d => d.RegistroDpec, opt => opt.Ignore())
             .ForMember(d => d.Responsavel, opt => opt.Ignore())
             .ForMember(d => d.RomaneioProduto, opt => opt.MapFrom(s => s.NumeroRomaneio))

@@ -42,7 +42,7 @@ public class LojaNotaFiscalCommandProfile : Profile
                             context.Mapper.Map<StatusNfe, StatusNfeEnum>(src.LxStatusNfe.Codigo)
                     )
             )
-            .ForMember(d => d.TipoEmissaoNfe, opt => opt.MapFrom(s => TipoEmissaoNfe.Normal))
+            .ForMember(d => d.TipoEmissaoNfe, opt => opt.MapFrom(s => TipoEmissaoNfe.EMISSAO_NORMAL))
             .ForMember(
                 d => d.FinEmissaoNfe,
                 opt =>
@@ -72,9 +72,9 @@ public class LojaNotaFiscalCommandProfile : Profile
     private static string GetTipoTerceiro(TbcPfjView tbcPfjView)
     {
         return (
-            tbcPfjView.IndicaFilial ? TipoTerceiro.Filial
-            : tbcPfjView.IndicaFornecedor ? TipoTerceiro.Fornecedor
-            : TipoTerceiro.Cliente
+            tbcPfjView.IndicaFilial ? TipoTerceiro.FILIAL
+            : tbcPfjView.IndicaFornecedor ? TipoTerceiro.FORNECEDOR
+            : TipoTerceiro.CLIENTE_VAREJO
         ).ToString();
     }
 }

@@ -1,4 +1,5 @@
 using AutoMapper;
+using Beltaro.ActiveSync.AzureFunctions.Converter;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using System;
@@ -33,7 +34,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
         }))
         .ForMember(d => d.ObsItem, opt => opt.Ignore())
         .ForMember(d => d.PesoLiquido, opt => opt.MapFrom(s => s.PesoLiquido))
-        .ForMember(d => d.PrecoUnitario, opt => opt.MapFrom(s => decimal.TryParse(s.PrecoUnitario, AppDefaults.InputCultureInfo, out decimal valor) ? valor : 0M))
+        .ForMember(d => d.PrecoUnitario, opt => opt.MapFrom((s, _) => decimal.TryParse(s.PrecoUnitario, AppDefaults.InputCultureInfo, out decimal valor) ? valor : 0M))
         .ForMember(d => d.QtdeItem, opt => opt.MapFrom(s => s.QtdeItem))
         .ForMember(d => d.TributIcms, opt => opt.MapFrom(s => s.LcfCsIcms.CstSaidaIcms))
         .ForMember(d => d.ValorAproxImpostos, opt => opt.Ignore())

@@ -88,7 +88,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
                 continue;
 
             var isStatusDocumentoFiscalCancelado =
-                df.LxStatusNf.Codigo is StatusNf.NotaCancelada or StatusNf.NotaInutilizada;
+                df.LxStatusNf.Codigo is StatusNf.Cancelado or StatusNf.Inutilizado;
 
             if (!isStatusDocumentoFiscalCancelado)
                 continue;

@@ -28,7 +28,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
         {
             // Skips a coupon only when it is both cancelled and has status "07000". A cancelled
             // coupon with any other status is still sent, with NotaCancelada set to true.
-            if (docFiscal.LxStatusNf.Codigo == StatusNf.Cancelada && docFiscal.Status == "07000")
+            if (docFiscal.LxStatusNf.Codigo == StatusNf.Cancelado && docFiscal.Status == "07000")
                 continue;
 
             // Links this coupon to the coupon in the same sale whose authorization protocol equals
@@ -62,7 +62,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
                 JustificativaContingencia = null,
                 MotivoCancelamentoCfe = null,
                 IdOperacaoFinalidade = 2199999,
-                NotaCancelada = docFiscal.LxStatusNf.Codigo == StatusNf.Cancelada,
+                NotaCancelada = docFiscal.LxStatusNf.Codigo == StatusNf.Cancelado,
                 NotaImpressa = !string.IsNullOrWhiteSpace(docFiscal.ProtocoloAutorizacao),
                 Obs = null,
                 ObsInteresseFisco = null,

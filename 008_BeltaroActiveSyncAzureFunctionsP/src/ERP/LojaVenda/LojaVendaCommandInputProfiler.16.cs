@@ -30,7 +30,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
             // Fulfillment items sharing a ChaveFulfillment collapse into one freight entry.
             // Example: two items with key K and freights 4 and 6 yield one entry of -10.
             var freteFulfillments = src.LjvAtendimentoItems
-                .Where(w => w.LxTipoItem.Codigo == Models.Models.NeoX.Enumerators.TipoItem.Fulfillment)
+                .Where(w => w.LxTipoItem.Codigo == Models.Models.NeoX.Enumerators.TipoItem.SHOWROOMING)
                 .GroupBy(g => g.ChaveFulfillment)
                 .Select(s => new
                 {
@@ -75,7 +75,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
             {
                 switch (itemAtendimento.LxTipoItem.Codigo)
                 {
-                    case Models.Models.NeoX.Enumerators.TipoItem.Vale:
+                    case Models.Models.NeoX.Enumerators.TipoItem.VALE_PRESENTE:
                         // A cancelled sale gets no payment entry, but the item is still removed
                         // below.
                         if (!src.AtendimentoCancelado)
@@ -108,7 +108,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                         src.LjvAtendimentoItems.Remove(itemAtendimento);
                         break;
 
-                    case Models.Models.NeoX.Enumerators.TipoItem.Doacao:
+                    case Models.Models.NeoX.Enumerators.TipoItem.DOACAO_ARREDONDAR:
                         if (!src.AtendimentoCancelado)
                         {
                             ljvAtendimentoPgtos.Add(new Models.Models.NeoX.LjvAtendimentoPgtoView
@@ -135,7 +135,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                         src.LjvAtendimentoItems.Remove(itemAtendimento);
                         break;
 
-                    case Models.Models.NeoX.Enumerators.TipoItem.Fulfillment:
+                    case Models.Models.NeoX.Enumerators.TipoItem.SHOWROOMING:
                         // A Fulfillment item gets its own ValorItem entry here as well as its
                         // share in the grouped freight entry added above.
                         if (!src.AtendimentoCancelado)

@@ -23,7 +23,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
     {
         // Cancellation covers both CANCELADA and CANCELADA_EXTEMPORANEA. This flag zeroes every
         // amount and quantity below and moves quantities into QtdeCancelada and ValorCancelado.
-        var isCanceled = (docFiscal.LxStatusNf.Codigo is StatusNf.CANCELADA or StatusNf.CANCELADA_EXTEMPORANEA);
+        var isCanceled = (docFiscal.LxStatusNf.Codigo is StatusNf.Cancelado or StatusNf.CANCELADA_EXTEMPORANEA);
         var statusNfe = context.Mapper.Map<StatusNf, StatusNfeEnum>(docFiscal.LxStatusNf.Codigo);
 
         string freteAPagar = null;
@@ -50,15 +50,15 @@ public partial class LojaVendaCommandInputProfiler : Profile
             CodigoTerceiro = src.CrmPfj?.CodigoPfj != null ? src.CrmPfj?.CodigoPfj.Trim() : src.CrmPfj?.CodigoPfj,  
             CodigoFilial = src.TbcFilial?.CodigoFilial,
             DataAutorizacaoNfe = docFiscal.DataHoraAutorizacao,
-            DataCancelamento = statusNfe.Equals(StatusNfeEnum.INUTILIZADA) ? docFiscal.DataHoraInutilizacao : docFiscal.DataHoraCancelamento,
+            DataCancelamento = statusNfe.Equals(StatusNfeEnum.NFE_INUTILIZADA) ? docFiscal.DataHoraInutilizacao : docFiscal.DataHoraCancelamento,
             Desconto = isCanceled ? 0 : src.ValorDescontoSubtotal,
             Encargo = isCanceled ? 0 : src.ValorAcrescimoSubtotal,
-            FinEmissaoNfe = FinEmissaoNfe.NORMAL.ToString(),
+            FinEmissaoNfe = FinEmissaoNfe.N_FE_NORMAL.ToString(),
             Frete = isCanceled ? 0 : src.LjvAtendimentoItems.Sum(i => i.ValorFrete) ?? 0,
             FreteAPagar = freteAPagar,
             IdOperacaoFinalidade = 2199999,
             IndicaConsumidorFinal = true,
-            IndicaPresencaComprador = IndicaPresencaComprador.INTERNET.ToString(),
+            IndicaPresencaComprador = IndicaPresencaComprador.OPERACAO_NAO_PRESENCIAL_PELA_INTERNET.ToString(),
             InformacaoComplementar = "",
             MotivoCancelamentoNfe = src.LjvMotivoCancelamento?.DescMotivoCancelamento,
             MovimentaEstoque = true,
@@ -67,7 +67,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
             PesoBruto = 0,
             PesoLiquido = 0,
             ProtocoloAutorizacaoNfe = docFiscal.ProtocoloAutorizacao,
-            ProtocoloCancelamentoNfe = statusNfe.Equals(StatusNfeEnum.INUTILIZADA) ? docFiscal.ProtocoloInutilizacao : docFiscal.ProtocoloCancelamento,
+            ProtocoloCancelamentoNfe = statusNfe.Equals(StatusNfeEnum.NFE_INUTILIZADA) ? docFiscal.ProtocoloInutilizacao : docFiscal.ProtocoloCancelamento,
             QtdeCancelada = isCanceled ? src.LjvAtendimentoItems.Where(x => x.ItemCancelado).Sum(i => i.QtdeItem) : 0,
             QtdeTotal = isCanceled ? 0 : src.LjvAtendimentoItems.Where(i => !i.ItemCancelado).Sum(i => i.QtdeItem),
             Recebimento = false,
@@ -77,7 +77,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
             SerieNf = docFiscal.SerieDocumento,
             SerieNfReferenciada = null,
             StatusNfe = statusNfe.ToString(),
-            TipoEmissaoNfe = TipoEmissaoNfe.NORMAL.ToString(),
+            TipoEmissaoNfe = TipoEmissaoNfe.EMISSAO_NORMAL.ToString(),
             TipoOrigem = TipoOrigemLoja.PDV.ToString(),
             TipoTerceiro = TipoTerceiro.PESSOA_FISICA.ToString(),
             TranspCnpj = null,
@@ -130,7 +130,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
     /// </summary>
     private static void AjusteDocFiscalInutilizacaoNf(LjvAtendimentoDocFiscalView src, AddLojaNotaFiscalCommand dest)
     {
-        if (dest.StatusNfe == StatusNfe.INUTILIZADA.ToString())
+        if (dest.StatusNfe == StatusNfe.Inutilizado.ToString())
         {
             dest.DataCancelamento = src.DataHoraInutilizacao;
             dest.ProtocoloCancelamentoNfe = src.ProtocoloInutilizacao;

@@ -167,8 +167,8 @@ public static class MapeamentoAtendimento
             {
                 // Both CANCELADA and INUTILIZADA count as cancelled. Every amount below is then
                 // zeroed, and quantity and value move to QtdeCancelada and ValorCancelado.
-                var notaCancelada = ljvAtendimentoDocFiscalView.LxStatusNf.Codigo == StatusNf.CANCELADA ||
-                                    ljvAtendimentoDocFiscalView.LxStatusNf.Codigo == StatusNf.INUTILIZADA;
+                var notaCancelada = ljvAtendimentoDocFiscalView.LxStatusNf.Codigo == StatusNf.Cancelado ||
+                                    ljvAtendimentoDocFiscalView.LxStatusNf.Codigo == StatusNf.Inutilizado;
                 
                 list.Add(new AddLojaNotaFiscalCommand
                 {
@@ -178,7 +178,7 @@ public static class MapeamentoAtendimento
                     CodigoFilial = atendimento.TbcFilial?.CodigoFilial,
                     DataAutorizacaoNfe = ljvAtendimentoDocFiscalView.DataHoraAutorizacao,
                     DataCancelamento = ljvAtendimentoDocFiscalView.LxStatusNf.Codigo.MapearStatusNf()
-                        .Equals(StatusNfeEnum.INUTILIZADA)
+                        .Equals(StatusNfeEnum.NFE_INUTILIZADA)
                         ? ljvAtendimentoDocFiscalView.DataHoraInutilizacao
                         : ljvAtendimentoDocFiscalView.DataHoraCancelamento,
                     DataContingencia = null,
@@ -189,7 +189,7 @@ public static class MapeamentoAtendimento
                     Encargo = notaCancelada
                         ? 0
                         : atendimento.ValorAcrescimoSubtotal,
-                    FinEmissaoNfe = FinEmissaoNfe.NORMAL.ToString(),
+                    FinEmissaoNfe = FinEmissaoNfe.N_FE_NORMAL.ToString(),
                     Frete = notaCancelada ?
                             0
                         : atendimento.LjvAtendimentoItems.Sum(i => i.ValorFrete) ?? 0,            
@@ -208,7 +208,7 @@ public static class MapeamentoAtendimento
                     PesoLiquido = notaCancelada ? 0 : 0, //FIML-992 Não deve ser mais enviado.
                     PgtoIntermediador = null,
                     ProtocoloAutorizacaoNfe = ljvAtendimentoDocFiscalView.ProtocoloAutorizacao, 
-                    ProtocoloCancelamentoNfe = ljvAtendimentoDocFiscalView.LxStatusNf.Codigo.MapearStatusNf().Equals(StatusNfeEnum.INUTILIZADA)
+                    ProtocoloCancelamentoNfe = ljvAtendimentoDocFiscalView.LxStatusNf.Codigo.MapearStatusNf().Equals(StatusNfeEnum.NFE_INUTILIZADA)
                         ? ljvAtendimentoDocFiscalView.ProtocoloInutilizacao 
                         : ljvAtendimentoDocFiscalView.ProtocoloCancelamento, 
                     QtdeCancelada = notaCancelada
@@ -224,7 +224,7 @@ public static class MapeamentoAtendimento
                     SerieNf = ljvAtendimentoDocFiscalView.SerieDocumento,
                     SerieNfReferenciada = null,
                     StatusNfe = ljvAtendimentoDocFiscalView.LxStatusNf.Codigo.MapearStatusNf().ToString(),
-                    TipoEmissaoNfe = TipoEmissaoNfe.NORMAL.ToString(),
+                    TipoEmissaoNfe = TipoEmissaoNfe.EMISSAO_NORMAL.ToString(),
                     TipoOrigem = TipoOrigemLoja.LOJA_ONLINE.ToString(),
                     TipoTerceiro = TipoTerceiro.NAO_EXISTENTE.ToString(),
                     TranspCnpj = null,
@@ -266,8 +266,8 @@ public static class MapeamentoAtendimento
     {
         // This repeats the cancelled test from the note header so item and tax amounts are zeroed
         // under the same rule.
-        var notaCancelada = docFiscal.LxStatusNf.Codigo == StatusNf.CANCELADA || 
-                            docFiscal.LxStatusNf.Codigo == StatusNf.INUTILIZADA;
+        var notaCancelada = docFiscal.LxStatusNf.Codigo == StatusNf.Cancelado || 
+                            docFiscal.LxStatusNf.Codigo == StatusNf.Inutilizado;
         
         var retorno = new List<AddLojaNotaFiscalItemCommand>();
         foreach (var ljvAtendimentoItemView in ljvAtendimentoView.LjvAtendimentoItems.Where(w => !w.ItemCanceladoEcf))
@@ -344,7 +344,7 @@ public static class MapeamentoAtendimento
         {
             // A document is skipped only when its status is CANCELADA and its Status text is also
             // "07000". A CANCELADA document with any other Status is still sent.
-            if (doc.LxStatusNf.Codigo != StatusNf.CANCELADA || doc.Status != "07000")
+            if (doc.LxStatusNf.Codigo != StatusNf.Cancelado || doc.Status != "07000")
             {
                 // The matching document is the one whose ProtocoloAutorizacao equals this
                 // document's ProtocoloCancelamento. When ProtocoloCancelamento is null,
@@ -377,7 +377,7 @@ public static class MapeamentoAtendimento
                         JustificativaContingencia = null,
                         MotivoCancelamentoCfe = null,
                         IdOperacaoFinalidade = 2199999,
-                        NotaCancelada = doc.LxStatusNf.Codigo == StatusNf.CANCELADA,
+                        NotaCancelada = doc.LxStatusNf.Codigo == StatusNf.Cancelado,
                         NotaImpressa = !string.IsNullOrWhiteSpace(doc.ProtocoloAutorizacao),
                         Obs = null,
                         ObsInteresseFisco = null,

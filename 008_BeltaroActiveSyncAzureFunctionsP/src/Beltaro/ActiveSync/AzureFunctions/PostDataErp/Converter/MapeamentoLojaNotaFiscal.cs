@@ -80,19 +80,19 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
 
                 QtdeCancelada = IsNotaCancelada == false ? decimal.Zero : lnfNotaFiscalSaida.LnfNotaFiscalItemSaidas.Sum(i => i.QtdeItem),
                 QtdeTotal = IsNotaCancelada ? decimal.Zero : lnfNotaFiscalSaida.LnfNotaFiscalItemSaidas.Sum(i => i.QtdeItem),
-                Recebimento = lnfNotaFiscalSaida.LxTipoNotaFiscal.Descricao.Equals(TipoNotaFiscal.Entrada),
+                Recebimento = lnfNotaFiscalSaida.LxTipoNotaFiscal.Descricao.Equals(TipoNotaFiscal.NotaFiscalEntrada),
                 RegistroDpec = null,
                 RomaneioProduto = lnfNotaFiscalSaida.NumeroRomaneio.ToString(),
                 Seguro = IsNotaCancelada ? decimal.Zero : lnfNotaFiscalSaida.ValorSeguro,
                 SerieNfReferenciada = null,
                 SerieNf = lnfNotaFiscalSaida.NfSerie,
                 StatusNfe = lnfNotaFiscalSaida.LxStatusNfe.Codigo.MapearStatusNfe().ToString(),
-                TipoEmissaoNfe = TipoEmissaoNfe.Normal.ToString(),
+                TipoEmissaoNfe = TipoEmissaoNfe.EMISSAO_NORMAL.ToString(),
                 TipoOrigem = TipoOrigemLoja.Saida.ToString(),
                 TipoTerceiro = lnfNotaFiscalSaida.TbcPfjDestinatario.IndicaFilial
-                                    ? TipoTerceiro.Filial.ToString()
+                                    ? TipoTerceiro.FILIAL.ToString()
                                     : lnfNotaFiscalSaida.TbcPfjDestinatario.IndicaFornecedor
-                                        ? TipoTerceiro.Fornecedor.ToString()
+                                        ? TipoTerceiro.FORNECEDOR.ToString()
                                         : TipoTerceiro.Outros.ToString(),
 
                 TipoVolume = lnfNotaFiscalSaida.EspecieVolumes,
@@ -129,7 +129,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
             var IsNotaCancelada = !string.IsNullOrWhiteSpace(lnfNotaFiscalEntrada.ProtocoloCancelamento);
             #endregion
 
-            // TipoOrigem is Entrada only when the type code equals TipoNotaFiscal.Entrada, and
+            // TipoOrigem is Entrada only when the type code equals TipoNotaFiscal.NotaFiscalEntrada, and
             // Saida otherwise. Recebimento follows the same test.
             var addLojaNotafiscalCommand = new AddLojaNotaFiscalCommand
             {
@@ -175,17 +175,17 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
 
                 QtdeCancelada = !IsNotaCancelada ? decimal.Zero : lnfNotaFiscalEntrada.LnfNotaFiscalItemEntradas.Sum(i => i.QtdeItem),
                 QtdeTotal = IsNotaCancelada ? decimal.Zero : lnfNotaFiscalEntrada.LnfNotaFiscalItemEntradas.Sum(i => i.QtdeItem),
-                Recebimento = lnfNotaFiscalEntrada.LxTipoNotaFiscal.Codigo.Equals(TipoNotaFiscal.Entrada),
+                Recebimento = lnfNotaFiscalEntrada.LxTipoNotaFiscal.Codigo.Equals(TipoNotaFiscal.NotaFiscalEntrada),
                 RomaneioProduto = lnfNotaFiscalEntrada.NumeroRomaneio.ToString(),
                 Seguro = !IsNotaCancelada ? lnfNotaFiscalEntrada.ValorSeguro.GetValueOrDefault() : decimal.Zero,
                 SerieNf = lnfNotaFiscalEntrada.NfSerie,
                 StatusNfe = lnfNotaFiscalEntrada.LxStatusNfe.Codigo.MapearStatusNfe().ToString(),
-                TipoEmissaoNfe = TipoEmissaoNfe.Normal.ToString(),
-                TipoOrigem = lnfNotaFiscalEntrada.LxTipoNotaFiscal.Codigo.Equals(TipoNotaFiscal.Entrada) ?
+                TipoEmissaoNfe = TipoEmissaoNfe.EMISSAO_NORMAL.ToString(),
+                TipoOrigem = lnfNotaFiscalEntrada.LxTipoNotaFiscal.Codigo.Equals(TipoNotaFiscal.NotaFiscalEntrada) ?
                                 TipoOrigemLoja.Entrada.ToString() : TipoOrigemLoja.Saida.ToString(),
 
-                TipoTerceiro = lnfNotaFiscalEntrada.TbcPfjDestinatario.IndicaFilial ? TipoTerceiro.Filial.ToString() :
-                                lnfNotaFiscalEntrada.TbcPfjDestinatario.IndicaFornecedor ? TipoTerceiro.Fornecedor.ToString() : TipoTerceiro.Outros.ToString(),
+                TipoTerceiro = lnfNotaFiscalEntrada.TbcPfjDestinatario.IndicaFilial ? TipoTerceiro.FILIAL.ToString() :
+                                lnfNotaFiscalEntrada.TbcPfjDestinatario.IndicaFornecedor ? TipoTerceiro.FORNECEDOR.ToString() : TipoTerceiro.Outros.ToString(),
 
                 Transportadora = lnfNotaFiscalEntrada.TbcTransportadora?.NomeTransportadora,
                 TranspCnpj = lnfNotaFiscalEntrada.TbcTransportadora?.TbcPfj?.CnpjCpf,
