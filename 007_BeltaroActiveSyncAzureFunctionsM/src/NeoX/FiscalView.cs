@@ -78,6 +78,72 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? ValorImpostoAgregar { get; set; }
         public decimal? Valor { get; set; }
         public decimal? ValorItens { get; set; }
+        public string NumeroSerieNotaFiscal { get; set; }
+        public string CanalOrigemEntrada { get; set; }
+        public int? Operacao { get; set; }
+        public DateTime? DataHoraEntrada { get; set; }
+        public DateTime? DataEntradaNfe { get; set; }
+        public decimal? ValorTotalFrete { get; set; }
+        public decimal? ValorTotalSeguro { get; set; }
+        public decimal? ValorDesconto { get; set; }
+        public decimal? ValorTotalDespesasAcess { get; set; }
+        public decimal? ValorTotalIpi { get; set; }
+        public decimal? ValorBaseIcms { get; set; }
+        public decimal? ValorTotalIcms { get; set; }
+        public decimal? ValorTotalNotaFiscal { get; set; }
+        public byte? TipoFrete { get; set; }
+        public string Transportadora { get; set; }
+        public string ConhecimentoCte { get; set; }
+        public string CodigoMoedaEntrada { get; set; }
+        public string Observacao { get; set; }
+        public decimal? PesoLiquido { get; set; }
+        public decimal? PesoBrutoTotal { get; set; }
+        public int? QtdeVolume { get; set; }
+        public string VolumeDescricao { get; set; }
+        public short? IndicadorAgrupamentoItem { get; set; }
+        public decimal? ValorContabilIsento { get; set; }
+        public decimal? ValorContabilOutros { get; set; }
+        public decimal? ValorINSSRetido { get; set; }
+        public int? NumeroConferencia { get; set; }
+        public decimal? PorcentagemDesconto { get; set; }
+        public bool? DigitarDescontoGeral { get; set; }
+        public decimal? ValorExAduaneiro { get; set; }
+        public decimal? ValorRateioBruto { get; set; }
+        public byte? EntradaPorItem { get; set; }
+        public decimal? ValorDescontoBruto { get; set; }
+        public int? SerieNotaFiscal { get; set; }
+        public bool? IndicadorCancelamentoTotal { get; set; }
+        public DateTime? DataCancelamentoTotal { get; set; }
+        public int? QuantidadeTotalCancelamento { get; set; }
+        public decimal? ValorTotalCancelamento { get; set; }
+        public bool? IndicadorNotaFiscalComplementar { get; set; }
+        public int? SequencialIntegracao { get; set; }
+        public DateTime? DataGeracaoNSU { get; set; }
+        public string NumeroChaveAcesso { get; set; }
+        public string NumeroProtocoloAutorizacao { get; set; }
+        public DateTime? DataAutorizacaoNFe { get; set; }
+        public string NumeroProtocoloCancela { get; set; }
+        public short? CodigoMotivoStatus { get; set; }
+        public string MotivoStatus { get; set; }
+        public string NumeroRegistroDPEC { get; set; }
+        public DateTime? DataRegistroDPEC { get; set; }
+        public string JustificativaInteresseFisco { get; set; }
+        public string CfopCancelamento { get; set; }
+        public DateTime? DataContingenciaNfe { get; set; }
+        public string JustificativaContigencia { get; set; }
+        public string VeiculoPlaca { get; set; }
+        public string EstadoPlaca { get; set; }
+        public string InformacaoComplementar { get; set; }
+        public string MarcaVolumes { get; set; }
+        public string NumeroVolumes { get; set; }
+        public DateTime? DataHoraEmissao { get; set; }
+        public byte? PresencaComprador { get; set; }
+        public int? CnpjInterEmissorFatura { get; set; }
+        public string ChaveAcessoNfeRef { get; set; }
+        public decimal? ValorConsumidoPromocao { get; set; }
+        public decimal? ValorTotalTerceiro { get; set; }
+        public decimal? OutrasDespesasAcessorias { get; set; }
+        public List<LnfNotaFiscalItemEntradaView> LnfNotaFiscalEntrada { get; set; }
     }
 
     /// <summary>
@@ -176,6 +242,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public LojaNotaFiscalReferenciadaItemView? LojaNotaFiscalReferenciadaItem { get; set; }
         public string PrecoUnitario { get; set; }
         public LcfCsIcmsView LcfCsIcms { get; set; }
+        public decimal? ValorMercadoria { get; set; }
+        public decimal? ValorTotalNota { get; set; }
     }
 
     /// <summary>
@@ -238,6 +306,15 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? BaseImpRetido { get; set; }
         public decimal? AliquotaRetencao { get; set; }
         public decimal? ValorRetido { get; set; }
+        public decimal? BcImposto { get; set; }
+        public decimal? AlqImposto { get; set; }
+        public decimal? VlrImposto { get; set; }
+        public decimal? BcImpostoCalc { get; set; }
+        public decimal? AlqImpostoCalc { get; set; }
+        public decimal? VlrImpostoCalc { get; set; }
+        public decimal? BaseImpostoEspelho { get; set; }
+        public decimal? AliquotaImpostoEspelho { get; set; }
+        public decimal? ValorImpostoEspelho { get; set; }
     }
     
     public class LnfNotaFiscalItemSaidaImpostosView

@@ -35,8 +35,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         /// <summary>
         /// ValorCancelado and Desconto are not nullable, so they default to 0.
         /// </summary>
-        public decimal ValorCancelado { get; set; }
-        public decimal Desconto { get; set; }
+        public decimal? ValorCancelado { get; set; }
+        public decimal? Desconto { get; set; }
 
         public LxTipoAtendimento LxTipoAtendimento { get; set; }
         public LxStatusAtendimento LxStatusAtendimento { get; set; }
@@ -60,5 +60,14 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public List<LjvAtendimentoVendedorView> LjvAtendimentoVendedores { get; set; }
         public List<LjvAtendimentoFidelidadeView> LjvAtendimentoFidelidades { get; set; }
         public List<LjvEcfOperacaoView> LjvDocFiscalEcf { get; set; }
+        public decimal? Comissao { get; set; }
+        public int? QtdeTotal { get; set; }
+        public int? QtdeTrocaTotal { get; set; }
+        public decimal? TotalVenda { get; set; }
+        public int? TotalQtdeCancelada { get; set; }
+        public decimal? ValorFrete { get; set; }
+        public decimal? ValorIpi { get; set; }
+        public decimal? ValorTroca { get; set; }
+        public decimal? ValorVendaProd { get; set; }
     }
 }
