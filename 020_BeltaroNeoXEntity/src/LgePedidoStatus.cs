@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+
+namespace Beltaro.NeoX.Entity;
+
+/// <summary>
+/// LgePedidoStatus row.
+/// </summary>
+public partial class LgePedidoStatus
+{
+    public LgePedidoStatus()
+    {
+        LgePedidos = new HashSet<LgePedido>();
+    }
+
+    public int IdPedidoStatus { get; set; }
+
+    public int IdBeltaro { get; set; }
+
+    public string DescPedidoStatus { get; set; } = null!;
+
+    public int LxStatusLgePedido { get; set; }
+
+    public bool Inativo { get; set; }
+
+    public virtual ICollection<LgePedido> LgePedidos { get; set; }
+}
