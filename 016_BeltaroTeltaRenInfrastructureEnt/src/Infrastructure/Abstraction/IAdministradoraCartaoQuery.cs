@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IAdministradoraCartaoQuery : IQuery<AdministradorasCartao>
     {
-        IQueryable<AdministradorasCartao> AsQueryable();
         IAdministradoraCartaoQuery ByAdministradoraCartao(string codAdministradora);
     }
 }

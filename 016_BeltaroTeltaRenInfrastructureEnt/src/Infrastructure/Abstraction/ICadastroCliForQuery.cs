@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICadastroCliForQuery : IQuery<CadastroCliFor>
     {
-        IQueryable<CadastroCliFor> AsQueryable();
         ICadastroCliForQuery ByNomeClifor(string nomeClifor);
         ICadastroCliForQuery ByCliFor(string cliFor);
         ICadastroCliForQuery ByCodClifor(string codClifor);

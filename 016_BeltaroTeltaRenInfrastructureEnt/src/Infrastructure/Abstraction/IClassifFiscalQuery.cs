@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IClassifFiscalQuery : IQuery<ClassifFiscal>
     {
-        IQueryable<ClassifFiscal> AsQueryable();
         IClassifFiscalQuery ByClassifFiscal(string classifFiscal1);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IClientesAtacadoQuery : IQuery<ClientesAtacado>
     {
-        IQueryable<ClientesAtacado> AsQueryable();
         IClientesAtacadoQuery ByClienteAtacado(string clienteAtacado);
         IClientesAtacadoQuery ByCodCliente(string codCliente);
         IClientesAtacadoQuery ByCgcCpf(string cgcCpf);

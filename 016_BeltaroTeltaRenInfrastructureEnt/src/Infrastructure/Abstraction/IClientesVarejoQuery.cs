@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IClientesVarejoQuery : IQuery<ClientesVarejo>
     {
-        IQueryable<ClientesVarejo> AsQueryable();
         IClientesVarejoQuery ByCodigoCliente(string CodigoCliente);
         IClientesVarejoQuery ByCpfCpnj(string CpfCgc);
         IClientesVarejoQuery ByCpfCpnjWhere(string CpfCgc);

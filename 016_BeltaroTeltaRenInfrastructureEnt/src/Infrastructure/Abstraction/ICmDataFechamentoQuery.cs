@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICmDataFechamentoQuery : IQuery<CmDataFechamento>
     {
-        IQueryable<CmDataFechamento> AsQueryable();
         ICmDataFechamentoQuery GetByFilial(string filial);
     }
 }

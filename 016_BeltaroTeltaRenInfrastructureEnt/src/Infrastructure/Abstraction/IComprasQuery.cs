@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IComprasQuery : IQuery<Compras>
     {
-        IQueryable<Compras> AsQueryable();
         IComprasQuery ByPrimaryKey(string pedido);
     }
 }

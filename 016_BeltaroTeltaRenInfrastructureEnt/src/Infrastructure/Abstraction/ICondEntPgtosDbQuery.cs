@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICondEntPgtosDbQuery : IQuery<CondEntPgtos>
     {
-        IQueryable<CondEntPgtos> AsQueryable();
     }
 }

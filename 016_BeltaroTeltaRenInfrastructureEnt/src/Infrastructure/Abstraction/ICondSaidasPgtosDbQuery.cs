@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICondSaidasPgtosDbQuery : IQuery<CondSaidasPgtos>
     {
-        IQueryable<CondSaidasPgtos> AsQueryable();
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IContagemItemQuery : IQuery<ContagemItem>
     {
-        IQueryable<ContagemItem> AsQueryable();
         IContagemItemQuery ByChavePrimariaList(string nomeContagem, IList<string> produtos, IList<string> coresProduto);
     }
 }

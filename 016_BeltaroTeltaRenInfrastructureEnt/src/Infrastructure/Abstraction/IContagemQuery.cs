@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IContagemQuery : IQuery<Contagem>
     {
-        IQueryable<Contagem> AsQueryable();
         IContagemQuery ByNomeContagem(string nomeContagem);
         IContagemQuery ByDataAjuste(string filial, DateTime emissao);
     }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICredenciadoraCartaoQuery : IQuery<CredenciadoraCartao>
     {
-        IQueryable<CredenciadoraCartao> AsQueryable();
         ICredenciadoraCartaoQuery ByCodCredenciadora(string Cnpj);
     }
 }

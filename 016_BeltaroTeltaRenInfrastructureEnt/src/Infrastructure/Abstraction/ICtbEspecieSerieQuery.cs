@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICtbEspecieSerieQuery : IQuery<CtbEspecieSerie>
     {
-        IQueryable<CtbEspecieSerie> AsQueryable();
         ICtbEspecieSerieQuery GetByNumeroModeloFiscal(string numeroModeloFiscal);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICtbLxImpostoTipoQuery : IQuery<CtbLxImpostoTipo>
     {
-        IQueryable<CtbLxImpostoTipo> AsQueryable();
         ICtbLxImpostoTipoQuery ByIdImposto(byte idImposto);
         ICtbLxImpostoTipoQuery ByNomeTecnicoList(List<string> nomeTecnico);
     }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICtbLxTipoOperacaoQuery : IQuery<CtbLxTipoOperacao>
     {
-        IQueryable<CtbLxTipoOperacao> AsQueryable();
         ICtbLxTipoOperacaoQuery ByCtbLxTipoOperacao(int cbLxTipoOperacao);
         ICtbLxTipoOperacaoQuery ByDescTipoOperacao(string descTipoOperacao);
     }

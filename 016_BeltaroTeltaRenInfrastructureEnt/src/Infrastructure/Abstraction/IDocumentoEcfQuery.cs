@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IDocumentoEcfQuery : IQuery<LjDocumentoEcf>
     {
-        IQueryable<LjDocumentoEcf> AsQueryable();
         IDocumentoEcfQuery ByCodigoFilialIdEquipamentoCoo(string codigoFilial, string idEquipamento, int? coo);
         int NextIdByBranch(string branch);
     }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IEmpresaQuery : IQuery<Empresa>
     {
-        IQueryable<Empresa> AsQueryable();
         IEmpresaQuery ByPrimaryKey(int? empresa);
     }
 }

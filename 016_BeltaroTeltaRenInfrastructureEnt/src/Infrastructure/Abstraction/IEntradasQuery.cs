@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IEntradasQuery : IQuery<Entradas>
     {
-        IQueryable<Entradas> AsQueryable();
         IEntradasQuery ByPrimaryKey(string nfEntrada, string serieNfEntrada, string nomeClifor);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IEstoqueProdutoQuery : IQuery<EstoqueProduto>
     {
-        IQueryable<EstoqueProduto> AsQueryable();
         IEstoqueProdutoQuery GetByProduto(string produto, string corProduto, string filial);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IEstoqueProdutoSaldoQuery : IQuery<EstoqueProdutoSaldo>
     {
-        IQueryable<EstoqueProdutoSaldo> AsQueryable();
         IEstoqueProdutoSaldoQuery GetAll();
         IEstoqueProdutoSaldoQuery ByFilialAndProdutoAndCor(string filial, string produto, string cor, string tamanho);
         IEstoqueProdutoSaldoQuery ByFilial(string filial);

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IFaturamentoQuery : IQuery<Faturamento>
     {
-        IQueryable<Faturamento> AsQueryable();
         IFaturamentoQuery ByPrimaryKey(string nfSaida, string serieNf, string filial);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IFilialQuery : IQuery<Filial>
     {
-        IQueryable<Filial> AsQueryable();
         IFilialQuery ById(string codigo);
         IFilialQuery ByDescricao(string descricao);
         IFilialQuery ByCgcCpf(string cgcCpf);

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IFornecedorQuery : IQuery<Fornecedor>
     {
-        IQueryable<Fornecedor> AsQueryable();
         IFornecedorQuery ByFornecedor(string fornecedor);
         IFornecedorQuery ByCodFornecedor(string codFornecedor);
         IFornecedorQuery ByCliFor(string cliFor);

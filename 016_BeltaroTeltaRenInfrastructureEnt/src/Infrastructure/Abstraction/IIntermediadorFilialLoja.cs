@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IIntermediadorFilialLoja : IQuery<LojaIntermediadoresTransacaoFilial>
     {
-        IQueryable<LojaIntermediadoresTransacaoFilial> AsQueryable();
         IIntermediadorFilialLoja ByIntermediadorID(string codFilial, int IdIntermediador);
     }
 }

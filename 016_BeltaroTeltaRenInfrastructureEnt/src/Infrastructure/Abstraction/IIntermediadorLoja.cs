@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IIntermediadorLoja : IQuery<LojaIntermediadoresTransacao>
     {
-        IQueryable<LojaIntermediadoresTransacao> AsQueryable();
         IIntermediadorLoja ByIntermediadorCnpj(string Cnpj);
         IIntermediadorLoja ByIntermediadorCnpjFilial(string Cnpj, string CodFilial);
     }

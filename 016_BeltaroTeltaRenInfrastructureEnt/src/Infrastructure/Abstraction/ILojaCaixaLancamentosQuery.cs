@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaCaixaLancamentosQuery : IQuery<LojaCaixaLancamento>
     {
-        IQueryable<LojaCaixaLancamento> AsQueryable();
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaCaixaTipoQuery : IQuery<LojaCaixaTipo>
     {
-        IQueryable<LojaCaixaTipo> AsQueryable();
         ILojaCaixaTipoQuery ByTipoLancamentoCaixa(string TipoLancamentoCaixa);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaCfSatQuery : IQuery<LojaCfSat>
     {
-        IQueryable<LojaCfSat> AsQueryable();
         ILojaCfSatQuery ByCupomCfSat(string codigoFilial, decimal cfNumero, string terminal, decimal idEquipamento);
     }
 }

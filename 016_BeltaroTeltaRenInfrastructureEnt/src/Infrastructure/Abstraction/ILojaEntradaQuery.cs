@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaEntradaQuery : IQuery<LojaEntrada>
     {
-        IQueryable<LojaEntrada> AsQueryable();
         ILojaEntradaQuery ByPk(string romaneioProduto, string filial);
     }
 }

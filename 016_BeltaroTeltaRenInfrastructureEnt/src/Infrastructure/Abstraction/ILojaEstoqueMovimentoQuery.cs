@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaEstoqueMovimentoQuery : IQuery<LojaNotaFiscal>
     {
-        IQueryable<LojaNotaFiscal> AsQueryable();
         ILojaEstoqueMovimentoQuery ByPkLojaNotaFiscal(string codigoFilial, string nfNumero, string serieNf);
     }
 }

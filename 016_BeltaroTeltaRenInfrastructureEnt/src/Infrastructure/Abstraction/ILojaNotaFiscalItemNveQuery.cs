@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaNotaFiscalItemNveQuery : IQuery<LojaNotaFiscalItemNve>
     {
-        IQueryable<LojaNotaFiscalItemNve> AsQueryable();
         ILojaNotaFiscalItemNveQuery ByPkNf(string codigoFilial, string nfNumero, string serieNf, string itemImpressao, int subItemTamanho, string nve);
     }
 }

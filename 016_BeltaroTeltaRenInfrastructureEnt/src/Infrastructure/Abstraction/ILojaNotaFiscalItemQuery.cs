@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaNotaFiscalItemQuery : IQuery<LojaNotaFiscalItem>
     {
-        IQueryable<LojaNotaFiscalItem> AsQueryable();
         ILojaNotaFiscalItemQuery ByPklojaNfItem(string codigoFilial, string nfNumero, string serieNf, string itemImpressao, int subItemTamanho);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaNotaFiscalQuery : IQuery<LojaNotaFiscal>
     {
-        IQueryable<LojaNotaFiscal> AsQueryable();
         ILojaNotaFiscalQuery ByChaveNfe(string chaveNfe);
         ILojaNotaFiscalQuery ByCodigoFilial(string codigoFilial);
         ILojaNotaFiscalQuery ByNfNumero(string nfNumero);

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaSaidaQuery : IQuery<LojaSaida>
     {
-        IQueryable<LojaSaida> AsQueryable();
         ILojaSaidaQuery ByPk(string romaneioProduto, string filial);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaTipoEntradaSaidaQuery : IQuery<LojaTiposEntradaSaidas>
     {
-        IQueryable<LojaTiposEntradaSaidas> AsQueryable();
         ILojaTipoEntradaSaidaQuery ByTipoEntradaSaida(string tipoEntradaSaida);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendaProdutosQuery : IQuery<LojaVendaProduto>
     {
-        IQueryable<LojaVendaProduto> AsQueryable();
         ILojaVendaProdutosQuery ByItemVendaProduto(string ticket, string codigoFilial, DateTime dataVenda, string item);
     }
 }

@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendaQuery : IQuery<LojaVendaPgto>
     {
-        IQueryable<LojaVendaPgto> AsQueryable();
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendaTrocasQuery : IQuery<LojaVendaTroca>
     {
-        IQueryable<LojaVendaTroca> AsQueryable();
         ILojaVendaTrocasQuery ByItemVendaTroca(string ticket, string codigoFilial, DateTime dataVenda, string item);
     }
 }

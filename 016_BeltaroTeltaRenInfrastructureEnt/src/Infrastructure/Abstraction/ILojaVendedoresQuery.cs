@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendedoresQuery : IQuery<LojaVendedore>
     {
-        IQueryable<LojaVendedore> AsQueryable();
         ILojaVendedoresQuery byCodVendedor(string codVendedor);
         ILojaVendedoresQuery byVendedorCpf(string cgf, string codigoFilial);
     }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendumQuery : IQuery<LojaVendum>
     {
-        IQueryable<LojaVendum> AsQueryable();
         ILojaVendumQuery ByIdAtendimento(long idAtendimento);
     }
 }

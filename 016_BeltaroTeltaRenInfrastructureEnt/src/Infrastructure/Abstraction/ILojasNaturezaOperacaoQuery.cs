@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojasNaturezaOperacaoQuery : IQuery<LojasNaturezaOperacao>
     {
-        IQueryable<LojasNaturezaOperacao> AsQueryable();
         ILojasNaturezaOperacaoQuery ByDescNaturezaOperacao(string descNaturezaOperacao);
         ILojasNaturezaOperacaoQuery ByNaturezaOperacaoCodigo(string naturezaOperacaoCodigo);
         ILojasNaturezaOperacaoQuery ByNaturezaOperacaoCodigoList(List<string> naturezaOperacaoCodigo);

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojasVarejoInventarioQuery : IQuery<LojasVarejoInventario>
     {
-        IQueryable<LojasVarejoInventario> AsQueryable();
         ILojasVarejoInventarioQuery ByFilial(string filial);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojasVarejoQuery : IQuery<LojasVarejo>
     {
-        IQueryable<LojasVarejo> AsQueryable();
         ILojasVarejoQuery ByCodigoFilial(string codigoFilial);
         ILojasVarejoQuery ByFilial(string filial);
     }

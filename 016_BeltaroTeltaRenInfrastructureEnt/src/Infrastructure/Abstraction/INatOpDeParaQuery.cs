@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface INatOpDeParaQuery : IQuery<NatOpDePara>
     {
-        IQueryable<NatOpDePara> AsQueryable();
         INatOpDeParaQuery ByOperacaoFinalidade(int idOperacaofinalidade);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface INaturezasEntradasQuery : IQuery<NaturezasEntradas>
     {
-        IQueryable<NaturezasEntradas> AsQueryable();
         INaturezasEntradasQuery ByPrimaryKey(string natureza);
     }
 }

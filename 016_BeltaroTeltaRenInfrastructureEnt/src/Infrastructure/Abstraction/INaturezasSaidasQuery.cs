@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface INaturezasSaidasQuery : IQuery<NaturezasSaidas>
     {
-        IQueryable<NaturezasSaidas> AsQueryable();
         INaturezasSaidasQuery ByPrimaryKey(string NaturezaSaida);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IOperacaoVendaQuery : IQuery<LjvOperacaoVendum>
     {
-        IQueryable<LjvOperacaoVendum> AsQueryable();
         IOperacaoVendaQuery GetByCodOperacao(string codOperacao);
     }
 }

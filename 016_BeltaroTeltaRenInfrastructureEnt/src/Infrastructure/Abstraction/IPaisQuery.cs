@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IPaisQuery : IQuery<Pais>
     {
-        IQueryable<Pais> AsQueryable();
         IPaisQuery ByDescricao(string descricao);
         IPaisQuery ByCodPais(string codPais);
     }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IParametrosQuery : IQuery<Parametros>
     {
-        IQueryable<Parametros> AsQueryable();
         IParametrosQuery ByParametro(string parametro);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IProdutoQuery : IQuery<Produto>
     {
-        IQueryable<Produto> AsQueryable();
         IProdutoQuery ById(int? id);
         IProdutoQuery ByDescricaoContains(string descricao);
         IProdutoQuery ByProdutoClean(string produto);

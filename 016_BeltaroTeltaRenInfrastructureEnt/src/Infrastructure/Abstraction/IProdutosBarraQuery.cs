@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IProdutosBarraQuery : IQuery<ProdutosBarra>
     {
-        IQueryable<ProdutosBarra> AsQueryable();
         IProdutosBarraQuery ByCodigoBarras(string CodigoBarra);
         IProdutosBarraQuery ByCodigoBarrasList(List<string> CodigoBarra);
         IProdutosBarraQuery ByCodigoBarrasClean(string CodigoBarra);

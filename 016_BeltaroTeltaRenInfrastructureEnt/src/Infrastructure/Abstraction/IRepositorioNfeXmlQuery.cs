@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IRepositorioNfeXmlQuery : IQuery<RepositorioNfeXml>
     {
-        IQueryable<RepositorioNfeXml> AsQueryable();
         IRepositorioNfeXmlQuery ByChaveNfe(string chaveNfe);
         IRepositorioNfeXmlQuery ByCodigoFiscalOperacao(int natureOperacaoCodigo);
     }

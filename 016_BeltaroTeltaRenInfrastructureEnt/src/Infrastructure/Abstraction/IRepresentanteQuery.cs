@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IRepresentanteQuery : IQuery<Representante>
     {
-        IQueryable<Representante> AsQueryable();
         IRepresentanteQuery ByRepresentante(string representante);
         IRepresentanteQuery ByCodRepresentante(string codRepresentante);
         IRepresentanteQuery ByCliFor(string cliFor);

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ISerieNfQuery : IQuery<SerieNf>
     {
-        IQueryable<SerieNf> AsQueryable();
         ISerieNfQuery BySerieNfWithEspecieSerie(string serieNf);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ITiposPgtoQuery : IQuery<TiposPgto>
     {
-        IQueryable<TiposPgto> AsQueryable();
         ITiposPgtoQuery ByTiposPgto(string tipoPgto);
     }
 }
