@@ -34,6 +34,8 @@ public partial class ContatoEndereco
 
     public string? TipoLogradouro { get; set; }
 
+    public string? Logradouro { get; set; }
+
     public DateTime? DataParaTransferencia { get; set; }
 
     public virtual Contato CodigoContatoNavigation { get; set; } = null!;

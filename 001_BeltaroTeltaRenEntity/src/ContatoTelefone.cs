@@ -12,7 +12,9 @@ public partial class ContatoTelefone
 
     public string CodigoContato { get; set; } = null!;
 
-    public int TipoTelefone { get; set; }
+    public int? IdEndereco { get; set; }
+
+    public short TipoTelefone { get; set; }
 
     public string? Ddi { get; set; }
 
@@ -21,6 +23,10 @@ public partial class ContatoTelefone
     public string? Telefone { get; set; }
 
     public string? Ramal { get; set; }
+
+    public string? DescTelefone { get; set; }
+
+    public string? Email { get; set; }
 
     public bool Principal { get; set; }
 

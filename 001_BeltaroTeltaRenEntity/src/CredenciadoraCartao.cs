@@ -8,7 +8,7 @@ namespace Beltaro.TeltaRen.Entity;
 /// </summary>
 public partial class CredenciadoraCartao
 {
-    public string CodCredenciadora { get; set; } = null!;
+    public short CodCredenciadora { get; set; }
 
     public string? CnpjCredenciadora { get; set; }
 

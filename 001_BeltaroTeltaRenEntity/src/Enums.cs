@@ -11,6 +11,10 @@ namespace Beltaro.TeltaRen.Entity
         Indefinido,
         Venda,
         Devolucao,
+        /// <summary>
+        /// Exchange entry, the same value as Devolucao.
+        /// </summary>
+        TrocaEntrada = Devolucao,
     }
 
     /// <summary>
@@ -22,7 +26,13 @@ namespace Beltaro.TeltaRen.Entity
         ClienteVarejo,
         Filial,
         Fornecedor,
-        Transportadora
+        Transportadora,
+        /// <summary>
+        /// Other names of ClienteVarejo and Filial, with their values.
+        /// </summary>
+        Cliente = ClienteVarejo,
+        ClientesVarejo = ClienteVarejo,
+        Loja = Filial
     }
 
     public enum TipoContagemEnum
@@ -126,7 +136,8 @@ namespace Beltaro.TeltaRen.Entity
         OperacaoNaoPresencialPelaInternet,
         OperacaoNaoPresencialTeleatendimento,
         OperacaoPresencialForaDoEstabelecimento = 5,
-        OperacaoNaoPresencialOutros = 9
+        OperacaoNaoPresencialOutros = 9,
+        Presencial = OperacaoPresencial
     }
 
     [JsonConverter(typeof(JsonStringEnumConverter))]
@@ -147,7 +158,11 @@ namespace Beltaro.TeltaRen.Entity
         NFE_CANCELADA_FORA_DO_PRAZO = 50,
         NFE_AGUARDANDO_INUTILIZACAO = 52,
         NFE_INUTILIZADA = 59,
-        NFE_DENEGADA = 70
+        NFE_DENEGADA = 70,
+        /// <summary>
+        /// Not transmitted, the same value as NFE_NAO_ENVIADO.
+        /// </summary>
+        NaoTransmitida = NFE_NAO_ENVIADO
     }
 
     public enum StatusNfeEnum
@@ -176,7 +191,12 @@ namespace Beltaro.TeltaRen.Entity
         NfeCanceladaForaDoPrazo = 50,
         NfeAguardandoInutilizacao = 52,
         NfeInutilizada = 59,
-        NfeDenegada = 70
+        NfeDenegada = 70,
+        /// <summary>
+        /// Other names of NfeCancelada.
+        /// </summary>
+        Cancelada = NfeCancelada,
+        Cancelado = NfeCancelada
     }
 
     /// <summary>
@@ -241,6 +261,11 @@ namespace Beltaro.TeltaRen.Entity
         NotaRemessaParaConserto = 13,
         NotaApuracaoIPICuponsFiscais = 14,
         NotaComplementar = 15,
+        /// <summary>
+        /// Other names of NotaVenda and NotaDevolucaoProdVendidos.
+        /// </summary>
+        Venda = NotaVenda,
+        DevolucaoVenda = NotaDevolucaoProdVendidos,
     }
 
     /// <summary>

@@ -18,7 +18,7 @@ public partial class LojaCfSat
 
     public decimal IdEquipamento { get; set; }
 
-    public decimal CfNumero { get; set; }
+    public decimal? CfNumero { get; set; }
 
     public string? SerieNf { get; set; }
 

@@ -1,3 +1,4 @@
+#nullable disable
 using Beltaro.TeltaRen.Entity;
 namespace Beltaro.TeltaRen.Entity;
 

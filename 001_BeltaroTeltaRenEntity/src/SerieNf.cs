@@ -1,3 +1,4 @@
+#nullable disable
 namespace Beltaro.TeltaRen.Entity;
 
 /// <summary>

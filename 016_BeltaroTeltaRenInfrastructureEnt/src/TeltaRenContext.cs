@@ -288,9 +288,54 @@ public class TeltaRenContext : DbContextBase
             entity.HasKey(e => e.CondicaoPgto);
         });
 
+        // Outgoing payment conditions are the payment conditions with their first twelve
+        // instalments on one row. On the InMemory provider they are read from FormaPgto and
+        // FormaPgtoParcela, which the payment condition job writes.
         modelBuilder.Entity<CondSaidasPgtos>(entity =>
         {
-            entity.HasKey(e => e.CondicaoPgto);
+            entity.HasNoKey();
+            entity.ToInMemoryQuery(() => FormaPgtos.Select(f => new CondSaidasPgtos
+                {
+                    CondicaoPgto = f.CondicaoPgto,
+                    TipoCondicao = f.TipoCondicao,
+                    DescCondPgto = f.DescCondPgto,
+                    NumeroParcelas = f.NumeroParcelas,
+                    DiasDescontoVencimento = f.DiasDescontoVencimento,
+                    DescontoVencimento = f.DescontoVencimento,
+                    ExclusivoBeltaro = f.ExclusivoBeltaro,
+                    ValorMinimoParcelamento = f.ValorMinimoParcelamento,
+                    ValorMaximoParcelamento = f.ValorMaximoParcelamento,
+                    NovoParcelamentoMinimo = f.NovoParcelamentoMinimo,
+                    NovoParcelamentoMaximo = f.NovoParcelamentoMaximo,
+                    IndicaParcelasIguais = f.IndicaParcelasIguais,
+                    CondPgtoEntrada = f.CondPgtoEntrada,
+                    PorTipoPgto = f.PorTipoPgto,
+                    Parcela1 = f.FormaPgtoParcelas.Where(p => p.Parcela == 1).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela2 = f.FormaPgtoParcelas.Where(p => p.Parcela == 2).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela3 = f.FormaPgtoParcelas.Where(p => p.Parcela == 3).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela4 = f.FormaPgtoParcelas.Where(p => p.Parcela == 4).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela5 = f.FormaPgtoParcelas.Where(p => p.Parcela == 5).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela6 = f.FormaPgtoParcelas.Where(p => p.Parcela == 6).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela7 = f.FormaPgtoParcelas.Where(p => p.Parcela == 7).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela8 = f.FormaPgtoParcelas.Where(p => p.Parcela == 8).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela9 = f.FormaPgtoParcelas.Where(p => p.Parcela == 9).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela10 = f.FormaPgtoParcelas.Where(p => p.Parcela == 10).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela11 = f.FormaPgtoParcelas.Where(p => p.Parcela == 11).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Parcela12 = f.FormaPgtoParcelas.Where(p => p.Parcela == 12).Select(p => (int?)p.DiasParcela).FirstOrDefault(),
+                    Porcentagem1 = f.FormaPgtoParcelas.Where(p => p.Parcela == 1).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem2 = f.FormaPgtoParcelas.Where(p => p.Parcela == 2).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem3 = f.FormaPgtoParcelas.Where(p => p.Parcela == 3).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem4 = f.FormaPgtoParcelas.Where(p => p.Parcela == 4).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem5 = f.FormaPgtoParcelas.Where(p => p.Parcela == 5).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem6 = f.FormaPgtoParcelas.Where(p => p.Parcela == 6).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem7 = f.FormaPgtoParcelas.Where(p => p.Parcela == 7).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem8 = f.FormaPgtoParcelas.Where(p => p.Parcela == 8).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem9 = f.FormaPgtoParcelas.Where(p => p.Parcela == 9).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem10 = f.FormaPgtoParcelas.Where(p => p.Parcela == 10).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem11 = f.FormaPgtoParcelas.Where(p => p.Parcela == 11).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    Porcentagem12 = f.FormaPgtoParcelas.Where(p => p.Parcela == 12).Select(p => (decimal?)p.Porcentagem).FirstOrDefault(),
+                    DataParaTransferencia = f.DataParaTransferencia
+                }));
         });
 
         modelBuilder.Entity<ConsumiveisPreco>(entity =>

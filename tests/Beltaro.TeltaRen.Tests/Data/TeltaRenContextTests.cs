@@ -117,4 +117,28 @@ public class TeltaRenContextTests
         Assert.Equal(1, query.NextIdByBranch("000010"));
         Assert.Equal(0, query.NextIdByBranch(" "));
     }
+
+    [Fact]
+    public async Task OutgoingPaymentConditionShowsTheInstalmentsOfThePaymentCondition()
+    {
+        using var services = Services();
+        var context = services.GetRequiredService<TeltaRenContext>();
+        context.FormaPgtos.Add(new FormaPgto
+        {
+            CondicaoPgto = "930", DescCondPgto = "30/60", NumeroParcelas = 2,
+            FormaPgtoParcelas =
+            {
+                new FormaPgtoParcela { CondicaoPgto = "930", Parcela = 1, DiasParcela = 30, Porcentagem = 50m },
+                new FormaPgtoParcela { CondicaoPgto = "930", Parcela = 2, DiasParcela = 60, Porcentagem = 50m }
+            }
+        });
+        await context.SaveChangesAsync();
+
+        var condicao = await services.GetRequiredService<ICondSaidasPgtosDbQuery>().AsQueryable()
+            .SingleAsync(c => c.CondicaoPgto == "930");
+
+        Assert.Equal(60, condicao.Parcela2);
+        Assert.Equal(50m, condicao.Porcentagem2);
+        Assert.Null(condicao.Parcela3);
+    }
 }
