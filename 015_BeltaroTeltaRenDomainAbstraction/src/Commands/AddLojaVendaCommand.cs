@@ -46,7 +46,7 @@ namespace Beltaro.TeltaRen.Domain.Abstraction.Commands
         /// <summary>
         /// Defaults to No_Caixa when not supplied; an explicit null still overrides it.
         /// </summary>
-        public LxTipoAtendimento? LxTipoAtendimento { get; set; } = LxTipoAtendimento.No_Caixa;
+        public LxTipoAtendimento? LxTipoAtendimento { get; set; } = Beltaro.TeltaRen.Entity.LxTipoAtendimento.No_Caixa;
 
         public virtual AddClienteVarejoCommand Cliente { get; set; }
         public virtual ICollection<AddLojaVendaProdutoCommand> LojaVendaProduto { get; set; }
