@@ -19,7 +19,6 @@ public class CadastroCliForProfile :
         CreateMap<Filial, AddFilialCommand>().ReverseMap();
         CreateMap<Representante, AddRepresentanteCommand>().ReverseMap();
         CreateMap<Fornecedor, AddFornecedorCommand>().ReverseMap();
-        CreateMap<ClientesAtacado, AddClientesAtacadoCommand>().ReverseMap();
 
         // Flattens the nested address and contact data onto the record. When EnderecoCliFor or
         // DadosCadastroCliFor is null, every field taken from it maps to null instead of throwing.
