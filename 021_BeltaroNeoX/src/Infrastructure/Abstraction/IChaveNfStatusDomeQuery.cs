@@ -11,6 +11,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         Task CreateChaveStatusNfDome(LnfStatusNotaFiscalDome lnfStatusNotaFiscalDome);
         Task<List<LnfStatusNotaFiscalDome>> GetChaveStatus(int idBeltaro);
         Task<List<LnfStatusNotaFiscalDome>> GetChaveStatusByChaveNotaIdBeltaro(string chaveStatus, int idNfEntrada, int idNfSaida, int idAtendimentoDocFiscal, int idBeltaro);
-        IQueryable<LnfStatusNotaFiscalDome> AsQueryable();
     }
 }

@@ -10,6 +10,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ICrmPfjEnderecoEletronicoQuery ByInativo(bool inativo);
         ICrmPfjEnderecoEletronicoQuery ByTipoEndEletronico(byte LxTipoEndEletronico);
         ICrmPfjEnderecoEletronicoQuery ByIdCrmPfj(long IdCrmPfj);
-        IQueryable<CrmPfjEndEletronico> AsQueryable();
     }
 }

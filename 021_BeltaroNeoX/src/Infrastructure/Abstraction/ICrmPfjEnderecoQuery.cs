@@ -16,6 +16,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ICrmPfjEnderecoQuery ByNumero(string numero);
         ICrmPfjEnderecoQuery ByTipoEndereco(byte LxTipoEndereco);
         ICrmPfjEnderecoQuery ByCrmPfjEndereco(long idCrmPfj, string cep, string logradouro, string numero);
-        IQueryable<CrmPfjEndereco> AsQueryable();
     }
 }

@@ -13,6 +13,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ICrmPfjQuery ByCnpjCpfIdBandeiraRede(string cnpjCpf, int? IdBandeiraRede);
         ICrmPfjQuery ByIdCrmPfj(long idCrmPfj);
         ICrmPfjQuery ByIdBeltaroCnpjCpfIdBandeiraRede(int? idBeltaro, string cnpjCpf, int? IdBandeiraRede);
-        IQueryable<CrmPfj> AsQueryable();
     }
 }

@@ -11,6 +11,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ICrmPfjTelefoneQuery ByInativo(bool inativo);
         ICrmPfjTelefoneQuery ByTelefone(string telefone);
         ICrmPfjTelefoneQuery ByIdCrmPfj(long IdCrmPfj);
-        IQueryable<CrmPfjTelefone> AsQueryable();
     }
 }

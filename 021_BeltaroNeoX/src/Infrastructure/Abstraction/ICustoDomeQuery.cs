@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ICustoDomeQuery : IQuery<StkCusto>
     {
-        IQueryable<StkCusto> AsQueryable();
     }
 }

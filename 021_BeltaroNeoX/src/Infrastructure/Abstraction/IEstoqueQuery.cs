@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IEstoqueQuery : IQuery<StkSaldoSku>
     {
-        IQueryable<StkSaldoSku> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IFilialQuery : IQuery<TbcFilial>
     {
         IFilialQuery WithAllJoins();
-        IQueryable<TbcFilial> AsQueryable();
     }
 }

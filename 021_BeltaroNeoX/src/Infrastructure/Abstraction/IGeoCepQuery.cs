@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IGeoCepQuery : IQuery<GeoCep>
     {
         IGeoCepQuery ByCep(string cep);
-        IQueryable<GeoCep> AsQueryable();
     }
 }

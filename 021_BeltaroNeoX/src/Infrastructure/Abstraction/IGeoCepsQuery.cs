@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IGeoCepsQuery : IQuery<GeoCep>
     {
         IGeoCepsQuery ByCep(string Cep);
-        IQueryable<GeoCep> AsQueryable();
     }
 }

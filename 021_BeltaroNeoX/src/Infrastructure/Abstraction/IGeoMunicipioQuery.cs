@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         IGeoMunicipioQuery ByDescMunicipio(string descMunicipio);
         IGeoMunicipioQuery ByIdUf(short idUf);
-        IQueryable<GeoMunicipio> AsQueryable();
     }
 }

@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         IGeoPaisQuery ByDescPais(string descPais);
         IGeoPaisQuery ById(int paisId);
-        IQueryable<GeoPais> AsQueryable();
     }
 }

@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         IGeoUnidadeFederacaoQuery ByListUFs(IEnumerable<string> ufs);
         IGeoUnidadeFederacaoQuery BySiglaUf(string SiglaUf);
-        IQueryable<GeoUnidadeFederacao> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILcfCfopOperacaoEntradasQuery : IQuery<LcfCfopOperacaoEntrada>
     {
         ILcfCfopOperacaoEntradasQuery ByCodCfop(string cfopSaida);
-        IQueryable<LcfCfopOperacaoEntrada> AsQueryable();
     }
 }

@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ILcfClassificacaoFiscalQuery ByNcm(string ncm);
         ILcfClassificacaoFiscalQuery ByTipi(string tipi);
-        IQueryable<LcfClassificacaoFiscal> AsQueryable();
     }
 }

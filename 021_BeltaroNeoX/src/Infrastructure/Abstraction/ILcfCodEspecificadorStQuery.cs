@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ILcfCodEspecificadorStQuery ByCod(string codCest);
         ILcfCodEspecificadorStQuery ByIdCest(int? idCest);
-        IQueryable<LcfCodEspecificadorSt> AsQueryable();
     }
 }

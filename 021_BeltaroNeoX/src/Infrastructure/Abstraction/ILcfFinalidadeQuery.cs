@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILcfFinalidadeQuery : IQuery<LcfFinalidade>
     {
         ILcfFinalidadeQuery ByDescFinalidade(string descFinalidade);
-        IQueryable<LcfFinalidade> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILcfImpostoQuery : IQuery<LcfImposto>
     {
         ILcfImpostoQuery All();
-        IQueryable<LcfImposto> AsQueryable();
     }
 }

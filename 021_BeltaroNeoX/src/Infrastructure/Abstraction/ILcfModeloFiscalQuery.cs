@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILcfModeloFiscalQuery : IQuery<LcfModeloFiscal>
     {
         ILcfModeloFiscalQuery ByCodModeloFiscal(string codModeloFiscal);
-        IQueryable<LcfModeloFiscal> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILcfOperacaoFinalidadeQuery : IQuery<LcfOperacaoFinalidade>
     {
         ILcfOperacaoFinalidadeQuery ByIdOperacaoFinalidade(int idOperacaoFinalidade);
-        IQueryable<LcfOperacaoFinalidade> AsQueryable();
     }
 }

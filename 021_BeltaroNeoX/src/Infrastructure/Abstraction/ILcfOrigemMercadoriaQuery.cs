@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILcfOrigemMercadoriaQuery : IQuery<LcfOrigemMercadoria>
     {
         ILcfOrigemMercadoriaQuery ByCodOrigemMercadoria(string codOrigemMercadoria);
-        IQueryable<LcfOrigemMercadoria> AsQueryable();
     }
 }

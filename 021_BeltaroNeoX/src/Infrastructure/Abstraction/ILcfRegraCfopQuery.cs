@@ -11,6 +11,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILcfRegraCfopQuery ByInativo(bool inativo);
         LcfRegraCfop GetRegraCFOPByCFOP(short idCfop);
         LcfRegraCfop GetRegraCFOPDoacaoByCFOP(short idCfop);
-        IQueryable<LcfRegraCfop> AsQueryable();
     }
 }

@@ -11,6 +11,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILgePedidoItemQuery ByIdSku(int idSku);
         ILgePedidoItemQuery ByNumItemFornecedor(string numeroItemFornecedor);
         ILgePedidoItemQuery ByNumPedidoFornecedor(int numeroPedido);
-        IQueryable<LgePedidoItem> AsQueryable();
     }
 }

@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILgePedidoQuery ByIdFilialPedido(int idFilialPedido);
         ILgePedidoQuery ByIdLgePedidoItem(int idLgePedidoItem);
         ILgePedidoQuery ByNumeroPedido(int numeroPedido);
-        IQueryable<LgePedido> AsQueryable();
     }
 }

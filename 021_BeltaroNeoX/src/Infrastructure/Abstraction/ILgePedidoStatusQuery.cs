@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILgePedidoStatusQuery : IQuery<LgePedidoStatus>
     {
         ILgePedidoStatusQuery ByLxStatusLgePedido(int statusLgePedido);
-        IQueryable<LgePedidoStatus> AsQueryable();
     }
 }

@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ILjvAdmCartaoQuery ByDescAdmCartao(string DescAdmCartao);
         ILjvAdmCartaoQuery ByDescending();
-        IQueryable<LjvAdmCartao> AsQueryable();
     }
 }

@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILjvAtendimentoDocFiscalQuery ByAtendimento(long? id);
         ILjvAtendimentoDocFiscalQuery ByAtendimentoDocFiscal(long? id);
         ILjvAtendimentoDocFiscalQuery WithAllJoins();
-        IQueryable<LjvAtendimentoDocFiscal> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ILjvCaixaCtrlQuery : IQuery<LjvCaixaCtrl>
     {
-        IQueryable<LjvCaixaCtrl> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ILjvCaixaLancamentoQuery : IQuery<LjvCaixaLancamento>
     {
-        IQueryable<LjvCaixaLancamento> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILjvCondicaoPagamentoQuery : IQuery<LjvCondicaoPagamento>
     {
         ILjvCondicaoPagamentoQuery GetByCodigoCondPgto(string codigoCondPgto);
-        IQueryable<LjvCondicaoPagamento> AsQueryable();
     }
 }

@@ -10,6 +10,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILjvLojaQuery ByIdFilialPfj(int idFilialPfj);
         ILjvLojaQuery ByIdLoja(int idLoja);
         ILjvLojaQuery ByInativo(bool inativo);
-        IQueryable<LjvLoja> AsQueryable();
     }
 }

@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILjvLojasQuery ByCodLoja(string CodLoja);
         ILjvLojasQuery ById(int? IdLoja);
         ILjvLojasQuery ByInativo(bool inativo);
-        IQueryable<LjvLoja> AsQueryable();
     }
 }

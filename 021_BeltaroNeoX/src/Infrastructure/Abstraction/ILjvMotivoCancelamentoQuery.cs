@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILjvMotivoCancelamentoQuery : IQuery<LjvMotivoCancelamento>
     {
         ILjvMotivoCancelamentoQuery ByDescMotivoCancelamento(string DescMotivoCancelamento);
-        IQueryable<LjvMotivoCancelamento> AsQueryable();
     }
 }

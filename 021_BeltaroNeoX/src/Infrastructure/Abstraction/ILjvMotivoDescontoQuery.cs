@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILjvMotivoDescontoQuery : IQuery<LjvMotivoDesconto>
     {
         ILjvMotivoDescontoQuery ByDescMotivoDesconto(string DescMotivoDesconto);
-        IQueryable<LjvMotivoDesconto> AsQueryable();
     }
 }

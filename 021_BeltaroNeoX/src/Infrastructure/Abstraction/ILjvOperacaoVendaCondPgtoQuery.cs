@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILjvOperacaoVendaCondPgtoQuery : IQuery<LjvOperacaoVendaCondPgto>
     {
         ILjvOperacaoVendaCondPgtoQuery GetByIdOperacaoVenda(int idOperacaoVenda);
-        IQueryable<LjvOperacaoVendaCondPgto> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILjvOperacaoVendaLojaQuery : IQuery<LjvOperacaoVendaLoja>
     {
         ILjvOperacaoVendaLojaQuery ByIdOperacaoVenda(int idOperacaoVenda);
-        IQueryable<LjvOperacaoVendaLoja> AsQueryable();
     }
 }

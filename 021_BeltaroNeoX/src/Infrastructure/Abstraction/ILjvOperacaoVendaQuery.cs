@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILjvOperacaoVendaQuery ByCodOperacao(string codOperacao);
         ILjvOperacaoVendaQuery BydIdBandeiraRede(int idBandeiraRede);
         ILjvOperacaoVendaQuery ByIdMelraviaFiltroOrNull(int idgMelraviaFiltro);
-        IQueryable<LjvOperacaoVenda> AsQueryable();
     }
 }

@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ILjvPedidoEntregaQuery ByIdPedidoIdSeqEntrega(long idPedido, int id);
         ILjvPedidoEntregaQuery ByDescending();
-        IQueryable<LjvPedidoEntrega> AsQueryable();
     }
 }

@@ -10,6 +10,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILjvPedidoItemQuery ByCodSku(int codSku);
         ILjvPedidoItemQuery ByIdPedidoCodSku(long idPedido, int codSku);
         ILjvPedidoItemQuery ByDescending();
-        IQueryable<LjvPedidoItem> AsQueryable();
     }
 }

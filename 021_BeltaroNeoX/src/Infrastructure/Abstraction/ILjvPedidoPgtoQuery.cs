@@ -14,6 +14,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILjvPedidoPgtoQuery ByValor(decimal? Valor);
         ILjvPedidoPgtoQuery ByVencimento(DateTime Vencimento);
         ILjvPedidoPgtoQuery ByIdPedidoParcela(long? IdPedido, int? Parcela);
-        IQueryable<LjvPedidoPgto> AsQueryable();
     }
 }

@@ -13,6 +13,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILjvPedidoQuery ByDescending();
         ILjvPedidoQuery ByIdMelravia(long idMelravia);
         ILjvPedidoQuery ByIdMelraviaIdBeltaroNumeroPedidoIdLoja(long idMelravia, long idBeltaro, string NumeroPedido, long idLoja);
-        IQueryable<LjvPedido> AsQueryable();
     }
 }

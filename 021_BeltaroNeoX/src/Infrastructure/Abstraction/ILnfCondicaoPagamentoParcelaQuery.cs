@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILnfCondicaoPagamentoParcelaQuery : IQuery<LnfCondicaoPagamentoParcela>
     {
         ILnfCondicaoPagamentoParcelaQuery ByIdCondicaoPagamentoParcela(int idCondicaoPagamento);
-        IQueryable<LnfCondicaoPagamentoParcela> AsQueryable();
     }
 }

@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ILnfCondicaoPagamentoQuery ByExIdCondicaoPagamento(int exIdCondicaoPagamento);
         ILnfCondicaoPagamentoQuery ByIdCondicaoPagamento(int idCondicaoPagamento);
-        IQueryable<LnfCondicaoPagamento> AsQueryable();
     }
 }

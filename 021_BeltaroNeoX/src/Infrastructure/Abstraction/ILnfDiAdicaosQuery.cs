@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILnfDiAdicaosQuery : IQuery<LnfDiAdicao>
     {
         ILnfDiAdicaosQuery ByListADI(IEnumerable<short> adis);
-        IQueryable<LnfDiAdicao> AsQueryable();
     }
 }

@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILnfDiDeclaracaoImportacaosQuery : IQuery<LnfDiDeclaracaoImportacao>
     {
         ILnfDiDeclaracaoImportacaosQuery ByListDI(IEnumerable<string> dis);
-        IQueryable<LnfDiDeclaracaoImportacao> AsQueryable();
     }
 }

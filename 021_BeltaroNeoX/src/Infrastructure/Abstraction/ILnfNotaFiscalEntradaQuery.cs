@@ -17,6 +17,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         Task<List<LnfNotaFiscalEntrada>> GetNotaFiscalEntradasByIdNotaFiscalEntrada(long? idNotaFiscalEntrada);
         Task<List<LnfNotaFiscalEntrada>> GetStkRomaneioNfEntradas(long? idStkRomaneio, bool filtraNotaFiscalComAtendimento);
         ILnfNotaFiscalEntradaQuery ByNfNumeroNfSerieIdFilialNotaFiscal(long NfNumero, string NfSerie, int IdFilialPfj);
-        IQueryable<LnfNotaFiscalEntrada> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILnfNotaFiscalEntradaRomaneioQuery : IQuery<LnfNotaFiscalEntradaRomaneio>
     {
         ILnfNotaFiscalEntradaRomaneioQuery ByIdNotaFiscalEntrada(long idNotaFiscalEntrada);
-        IQueryable<LnfNotaFiscalEntradaRomaneio> AsQueryable();
     }
 }

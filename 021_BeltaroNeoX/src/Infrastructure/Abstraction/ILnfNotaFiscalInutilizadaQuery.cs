@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILnfNotaFiscalInutilizadaQuery : IQuery<LnfInutilizacao>
     {
         ILnfNotaFiscalInutilizadaQuery ByIdNfInicial(int IdNfInicial);
-        IQueryable<LnfInutilizacao> AsQueryable();
     }
 }

@@ -12,6 +12,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILnfNotaFiscalRelacionadoQuery ByNumeroNf(string numeroNf);
         ILnfNotaFiscalRelacionadoQuery BySerieNf(string serieNf);
         LnfNotaFiscalRelacionado NotaFiscalRelacionada(string serieNf, string nfNumero, string cnpjEmitente, int idModeloFiscal, string chaveNf, long? exIdAtendimento);
-        IQueryable<LnfNotaFiscalRelacionado> AsQueryable();
     }
 }

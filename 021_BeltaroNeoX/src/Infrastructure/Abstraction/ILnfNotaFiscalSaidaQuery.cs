@@ -17,6 +17,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         Task<List<LnfNotaFiscalSaida>> GetNotaFiscalSaidasByIdNotaFiscalSaida(long? idNotaFiscalSaida);
         ILnfNotaFiscalSaidaQuery ByNfNumeroNfSerieIdFilialNotaFiscal(long NfNumero, string NfSerie, int IdFilialPfj);
         IQueryable<LnfNotaFiscalSaida> GetStkRomaneioNfSaidas(long? idStkRomaneio, bool filtraNotaFiscalComAtendimento);
-        IQueryable<LnfNotaFiscalSaida> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILnfNotaFiscalXmlQuery : IQuery<LnfNotaFiscalXml>
     {
         ILnfNotaFiscalXmlQuery ByIdNotaFiscalEntradaSaida(long idNotaFiscal, string TipoNotaFiscal);
-        IQueryable<LnfNotaFiscalXml> AsQueryable();
     }
 }

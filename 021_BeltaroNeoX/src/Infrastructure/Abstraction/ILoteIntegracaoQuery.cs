@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         Task<long> GetMaxLoteIntegracaoByIdIntegracao(int idIntegracao, int idBeltaro, int idGpcon);
         Task CreateLotIntegracao(LoteIntegracao loteIntegracao);
-        IQueryable<LoteIntegracao> AsQueryable();
     }
 }

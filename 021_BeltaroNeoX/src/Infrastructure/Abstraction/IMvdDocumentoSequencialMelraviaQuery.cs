@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IMvdDocumentoSequencialMelraviaQuery : IQuery<MvdDocumentoSequencialMelravia>
     {
         IMvdDocumentoSequencialMelraviaQuery ByIdDocumentoSequencialMelraviaList(IEnumerable<int> idDocumentoSequencialMelravia);
-        IQueryable<MvdDocumentoSequencialMelravia> AsQueryable();
     }
 }

@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         IMvdDocumentoSerieFilialQuery ByCnpjFilial(string cnpjFilial);
         IMvdDocumentoSerieFilialQuery ByCodSerie(string codSerie);
         IMvdDocumentoSerieFilialQuery ByIdModeloFiscal(int idModeloFiscal);
-        IQueryable<MvdDocumentoSerieFilial> AsQueryable();
     }
 }

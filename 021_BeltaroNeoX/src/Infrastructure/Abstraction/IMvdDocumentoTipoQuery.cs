@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IMvdDocumentoTipoQuery : IQuery<MvdDocumentoTipo>
     {
         IMvdDocumentoTipoQuery ByIdDocumentoTipo(int idDocumentoTipo);
-        IQueryable<MvdDocumentoTipo> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface INotaFiscalEntradaDomeQuery : IQuery<LnfNotaFiscalEntrada>
     {
-        IQueryable<LnfNotaFiscalEntrada> AsQueryable();
     }
 }

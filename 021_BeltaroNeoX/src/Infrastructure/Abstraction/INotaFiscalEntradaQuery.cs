@@ -14,6 +14,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         Task<List<LnfNotaFiscalEntrada?>> GetNotaFiscalEntradasByIdAtendimento(long? idAtendimento);
         Task<List<LnfNotaFiscalEntrada?>> GetNotaFiscalEntradasByIdNotaFiscalEntrada(long? idNotaFiscalEntrada);
         Task<List<LnfNotaFiscalEntrada?>> GetStkRomaneioNfEntradas(long? idStkRomaneio, bool filtraNotaFiscalComAtendimento);
-        IQueryable<LnfNotaFiscalEntrada> AsQueryable();
     }
 }

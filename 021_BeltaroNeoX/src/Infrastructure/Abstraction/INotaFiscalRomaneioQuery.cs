@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         INotaFiscalRomaneioQuery ByIdStkRomaneio(long? idStkRomaneio);
         INotaFiscalRomaneioQuery WithAllJoins();
-        IQueryable<StkRomaneioNf> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface INotaFiscalSaidaDomeQuery : IQuery<LnfNotaFiscalSaida>
     {
-        IQueryable<LnfNotaFiscalSaida> AsQueryable();
     }
 }

@@ -14,6 +14,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         Task<List<LnfNotaFiscalSaida>> GetNotaFiscalSaidasByIdAtendimento(long? idAtendimento);
         Task<List<LnfNotaFiscalSaida>> GetNotaFiscalSaidasByIdNotaFiscalSaida(long? idNotaFiscalSaida);
         Task<List<LnfNotaFiscalSaida>> GetStkRomaneioNfSaidas(long? idStkRomaneio, bool filtraNotaFiscalComAtendimento);
-        IQueryable<LnfNotaFiscalSaida> AsQueryable();
     }
 }

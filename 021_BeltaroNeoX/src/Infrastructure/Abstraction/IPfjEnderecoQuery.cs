@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         IPfjEnderecoQuery ByIdBeltaro(int idBeltaro);
         IPfjEnderecoQuery ByIdPfj(int idPfj);
         IPfjEnderecoQuery ByIdPfjEndereco(int idPfjEndereco);
-        IQueryable<TbcPfjEndereco> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IPrdItemFiscalQuery : IQuery<PrdItemFiscal>
     {
         IPrdItemFiscalQuery ByCodItemFiscal(string codItemFiscal);
-        IQueryable<PrdItemFiscal> AsQueryable();
     }
 }

@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         IPrdItemFiscalSkuQuery ByIdItemFiscal(int idItemFiscal);
         IPrdItemFiscalSkuQuery ByIdBeltaro(int idBeltaro);
-        IQueryable<PrdItemFiscalSku> AsQueryable();
     }
 }

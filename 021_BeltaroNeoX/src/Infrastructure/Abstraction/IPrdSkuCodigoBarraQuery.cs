@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IPrdSkuCodigoBarraQuery : IQuery<PrdSkuCodigoBarra>
     {
         IPrdSkuCodigoBarraQuery ByCodBarras(string codBarras);
-        IQueryable<PrdSkuCodigoBarra> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IPrdSkuEpcQuery : IQuery<PrdSkuEpc>
     {
-        IQueryable<PrdSkuEpc> AsQueryable();
     }
 }

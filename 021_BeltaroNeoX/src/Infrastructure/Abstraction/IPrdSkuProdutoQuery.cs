@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IPrdSkuProdutoQuery : IQuery<PrdSkuProduto>
     {
         IPrdSkuProdutoQuery ByCodSku(string codSku);
-        IQueryable<PrdSkuProduto> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IPrdTabelaPrecoIntegracaoQuery : IQuery<PrdTabelaPrecoIntegracao>
     {
         IPrdTabelaPrecoIntegracaoQuery ByCodSistemaIntegracaoCodTabelaPreco(string codSistemaIntegracao, string codTabelaPreco);
-        IQueryable<PrdTabelaPrecoIntegracao> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IPrdTabelaPrecoQuery : IQuery<PrdTabelaPreco>
     {
         IPrdTabelaPrecoQuery ByCodTabelaPreco(string CodTabelaPreco);
-        IQueryable<PrdTabelaPreco> AsQueryable();
     }
 }

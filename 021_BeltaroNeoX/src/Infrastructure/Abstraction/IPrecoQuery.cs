@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         IPrecoQuery WithCodigoBarras();
         IPrecoQuery ByIdLoja(int idLoja);
         IPrecoQuery BySku(int sku);
-        IQueryable<PrdSkuPreco> AsQueryable();
     }
 }

@@ -10,6 +10,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         IQueryable<TcsAtributoDefinicao> GetAllTcsAtributoDefinicao();
         Task<TcsAtributoDefinicao> CreateAtributoDefinicao(TcsAtributoDefinicao addTcsAtributoDefinicao);
         Task UpdateAtributoDefinicao(TcsAtributoDefinicao updateTcsAtributoDefinicao);
-        IQueryable<TcsAtributoDefinicao> AsQueryable();
     }
 }

@@ -15,6 +15,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         Task<TcsAtributo> CreateAtributo(TcsAtributo addTcsAtributo);
         Task<List<TcsAtributo>> CreateAtributoByList(List<TcsAtributo> tcsAtributos);
         Task UpdateAtributo(TcsAtributo updateTcsAtributo);
-        IQueryable<TcsAtributo> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IProdutosQuery : IQuery<PrdArtigo>
     {
-        IQueryable<PrdArtigo> AsQueryable();
     }
 }

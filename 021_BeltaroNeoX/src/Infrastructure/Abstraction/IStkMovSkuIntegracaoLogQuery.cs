@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IStkMovSkuIntegracaoLogQuery : IQuery<StkMovSkuIntegracaoLog>
     {
         IStkMovSkuIntegracaoLogQuery ByIdStkRomaneio(long idStkRomaneio);
-        IQueryable<StkMovSkuIntegracaoLog> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IStkMovSkuIntegracaoQuery : IQuery<StkMovSkuIntegracao>
     {
         IStkMovSkuIntegracaoQuery ByIdStkRomaneio(long idStkRomaneio);
-        IQueryable<StkMovSkuIntegracao> AsQueryable();
     }
 }

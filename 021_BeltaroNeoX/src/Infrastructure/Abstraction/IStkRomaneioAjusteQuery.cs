@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IStkRomaneioAjusteQuery : IQuery<StkRomaneioAjuste>
     {
         IStkRomaneioAjusteQuery ByIdStkRomaneio(long idStkRomaneio);
-        IQueryable<StkRomaneioAjuste> AsQueryable();
     }
 }

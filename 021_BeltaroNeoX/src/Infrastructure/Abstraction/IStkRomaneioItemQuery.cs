@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         IStkRomaneioItemQuery ByIdStkRomaneio(long idStkRomaneio);
         IStkRomaneioItemQuery ByIdStkRomaneioItemList(IEnumerable<long> idsRomaneioItem);
-        IQueryable<StkRomaneioItem> AsQueryable();
     }
 }

@@ -10,6 +10,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         IStkRomaneioNfQuery ByExIdNotaFiscalSaida(long idNotaFiscal);
         IStkRomaneioNfQuery ByIdStkRomaneio(long? idStkRomaneio);
         IStkRomaneioNfQuery WithAllJoins();
-        IQueryable<StkRomaneioNf> AsQueryable();
     }
 }

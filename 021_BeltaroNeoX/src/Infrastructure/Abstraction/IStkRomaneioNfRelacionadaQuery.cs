@@ -11,6 +11,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         IStkRomaneioNfRelacionadaQuery ByNumeroNf(long numeroNf);
         IStkRomaneioNfRelacionadaQuery BySerieNf(string serieNf);
         IStkRomaneioNfRelacionadaQuery ByChaveAcessoNf(string chaveAcessoNf);
-        IQueryable<StkRomaneioNfRelacionadum> AsQueryable();
     }
 }

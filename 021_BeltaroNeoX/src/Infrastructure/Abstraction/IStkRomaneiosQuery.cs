@@ -14,6 +14,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         IStkRomaneiosQuery ByExIdNotaFiscalEntrada(long exIdNotaFicalEntrada);
         IStkRomaneiosQuery ByExIdNotaFiscalSaida(long exIdNotaFicalSaida);
         IStkRomaneiosQuery ByTipoEmissao(int tipoEmissao);
-        IQueryable<StkRomaneio> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IStkSaldoLoteExternoItemQuery : IQuery<StkSaldoLoteItemExterno>
     {
-        IQueryable<StkSaldoLoteItemExterno> AsQueryable();
     }
 }

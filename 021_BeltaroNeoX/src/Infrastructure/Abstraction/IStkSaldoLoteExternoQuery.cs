@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IStkSaldoLoteExternoQuery : IQuery<StkSaldoLoteExterno>
     {
         IStkSaldoLoteExternoQuery GetStkSaldoLoteExterno(int idBeltaro, int idLoja, long idLoteExterno);
-        IQueryable<StkSaldoLoteExterno> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ITagRfidQuery : IQuery<PrdSkuEpc>
     {
-        IQueryable<PrdSkuEpc> AsQueryable();
     }
 }

@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ITbcBandeiraRedeQuery ById(int? IdBandeiraRede);
         ITbcBandeiraRedeQuery ByIdBeltaro(int IdBeltaro);
-        IQueryable<TbcBandeiraRede> AsQueryable();
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ITbcClienteAtacadosQuery : IQuery<TbcClienteAtacado>
     {
         ITbcClienteAtacadosQuery ByIdClienteAtacado(int IdClienteAtacado);
-        IQueryable<TbcClienteAtacado> AsQueryable();
     }
 }

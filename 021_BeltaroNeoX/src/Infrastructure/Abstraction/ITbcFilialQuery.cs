@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ITbcFilialQuery ByIdPfj(int idPfj);
         ITbcFilialQuery ByTbcPfjCnpjCpf(string cnpjCpf);
         ITbcFilialQuery ByCodFilial(string codFilial, int idBeltaro);
-        IQueryable<TbcFilial> AsQueryable();
     }
 }

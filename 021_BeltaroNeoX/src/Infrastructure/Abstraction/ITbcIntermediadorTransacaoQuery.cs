@@ -12,6 +12,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ITbcIntermediadorTransacaoQuery ByCnpjIntermediador(string cnpjIntermediador);
         TbcIntermediadorTransacao GetIntermediadorTransacaoPorId(int? idIntermediadorOperacional);
         TbcIntermediadorTransacao GetIntermediadorTransacaoOperacionalPorIdAdm(int? idIntermediadorAdministrativo);
-        IQueryable<TbcIntermediadorTransacao> AsQueryable();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ITbcPfjQuery : IQuery<TbcPfj>
     {
-        IQueryable<TbcPfj> AsQueryable();
     }
 }

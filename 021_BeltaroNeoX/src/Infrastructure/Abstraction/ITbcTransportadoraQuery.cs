@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ITbcTransportadoraQuery : IQuery<TbcTransportadora>
     {
         ITbcTransportadoraQuery ByTbcPfjCnpjCpf(string cnpjCpf);
-        IQueryable<TbcTransportadora> AsQueryable();
     }
 }

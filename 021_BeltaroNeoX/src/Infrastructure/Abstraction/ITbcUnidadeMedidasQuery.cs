@@ -8,6 +8,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ITbcUnidadeMedidasQuery ListAll();
         ITbcUnidadeMedidasQuery ByCodUnidade(string codUnidade);
-        IQueryable<TbcUnidadeMedida> AsQueryable();
     }
 }

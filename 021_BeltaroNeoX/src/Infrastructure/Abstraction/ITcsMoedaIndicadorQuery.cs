@@ -9,6 +9,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ITcsMoedaIndicadorQuery ByNomeMoeda(string NomeMoeda);
         ITcsMoedaIndicadorQuery BySiglaMoedaIndicador(string siglaMoedaIndicador);
         ITcsMoedaIndicadorQuery ByDescending();
-        IQueryable<TcsMoedaIndicador> AsQueryable();
     }
 }

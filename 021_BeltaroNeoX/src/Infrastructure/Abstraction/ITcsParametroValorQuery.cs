@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ITcsParametroValorQuery : IQuery<TcsParametroValor>
     {
-        IQueryable<TcsParametroValor> AsQueryable();
     }
 }

@@ -11,6 +11,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         IVendedorQuery ByVendedorCpf(string cpf);
         IVendedorQuery WithAllJoins();
         IVendedorQuery WithAllSelect();
-        IQueryable<LjvVendedor> AsQueryable();
     }
 }
