@@ -5,5 +5,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Enum;
 public enum TipoContagemEnum
 {
     COMPLETA = 1,
-    PARCIAL = 2
+    PARCIAL = 2,
+    NORMAL = 3,
+    ACUMULAR = 4
 }

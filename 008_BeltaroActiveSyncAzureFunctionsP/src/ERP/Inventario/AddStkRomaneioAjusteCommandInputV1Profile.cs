@@ -1,4 +1,5 @@
 using AutoMapper;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Romaneio;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.Romaneio;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.Inventario;
