@@ -15,5 +15,6 @@ public enum ErpTipoAutorizacao
     TokenJwt = 1,
 
     [Description("Hash")]
-    Hash = 2
+    Hash = 2,
+    Nenhuma = 3
 }

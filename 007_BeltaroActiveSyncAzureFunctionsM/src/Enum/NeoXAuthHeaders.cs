@@ -11,5 +11,6 @@ public enum NeoXAuthHeaders
     AccessGroup = 4,
     EconomicGroup = 5,
     Environment = 6,
-    Application = 8
+    Application = 8,
+    Domain = 9
 }

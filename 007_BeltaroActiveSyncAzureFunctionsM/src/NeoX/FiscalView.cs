@@ -244,6 +244,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public LcfCsIcmsView LcfCsIcms { get; set; }
         public decimal? ValorMercadoria { get; set; }
         public decimal? ValorTotalNota { get; set; }
+        public decimal? ValorEncargos { get; set; }
+        public decimal? ValorDescontos { get; set; }
+        public decimal? ValorRateioFrete { get; set; }
+        public decimal? ValorRateioSeguro { get; set; }
+        public decimal? PorcentagemItemRateio { get; set; }
     }
 
     /// <summary>
@@ -286,6 +291,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? ValorUnitario { get; set; }
         public LcfSitTribIcmsSaidaView LcfSitTribIcmsSaida { get; set; }
         public decimal? ValorAproximadoImpostos { get; set; }
+        public decimal? ValorEncargos { get; set; }
+        public decimal? ValorDescontos { get; set; }
+        public decimal? ValorRateioFrete { get; set; }
+        public decimal? ValorRateioSeguro { get; set; }
+        public decimal? PorcentagemItemRateio { get; set; }
     }
     
     /// <summary>

@@ -20,5 +20,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         /// Null unless it is filled, so check it before iterating.
         /// </summary>
         public List<LjvGiftCardView> GiftCard { get; set; }
+        public decimal? ValorContabil { get; set; }
     }
 }

@@ -79,8 +79,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Services
 
             switch (sistema)
             {
-                case Sistema.NeoX: return await this.LoginUx(credenciais, reautentica);
-                case Sistema.ERP: return await this.LoginErp(credenciais, reautentica);
+                case Sistema.BeltaroUx: return await this.LoginUx(credenciais, reautentica);
+                case Sistema.TeltaRen: return await this.LoginErp(credenciais, reautentica);
                 // Systems with no login get a plain client with no base address, so the request
                 // path must then be absolute.
                 default: return _httpClientFactory.CreateClient();
@@ -108,7 +108,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Services
             {
                 // Faz o login e recupera as identificações (cookies)
                 string json = JsonConvert.SerializeObject(new { UserName = credenciais.User.TrimEndIfNotNull() ?? "", Password = credenciais.Password.TrimEndIfNotNull() ?? "" });
-                JToken jToken = JToken.Parse(await GetContent(await ExecuteHttp(httpClient, VerboHttp.POST, "Authentication", json), TipoApi.None));
+                JToken jToken = JToken.Parse(await GetContent(await ExecuteHttp(httpClient, VerboHttp.Post, "Authentication", json), TipoApi.Rest));
 
                 if (jToken["authenticateJsonResult"] == null)
                     throw new HttpRequestException("Informações de autenticação inválidas");
@@ -127,7 +127,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Services
                     switch (neoXAuthHeader)
                     {
                         case (int)NeoXAuthHeaders.Domain:
-                        case (int)NeoXAuthHeaders.AuthToken:
+                        case (int)NeoXAuthHeaders.AuthorizationToken:
                             continue;
                     }
 
@@ -163,10 +163,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Services
 
             switch (credenciais.ErpTipoAutorizacao)
             {
-                case ErpTipoAutorizacao.Token:
+                case ErpTipoAutorizacao.TokenFixo:
                     token = credenciais.ErpToken;
                     break;
-                case ErpTipoAutorizacao.JWT:
+                case ErpTipoAutorizacao.TokenJwt:
                     token = await this.AutenticaJwtErp(httpClient, credenciais, reautentica);
                     break;
                 case ErpTipoAutorizacao.Nenhuma:
@@ -193,7 +193,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Services
             {
                 // Faz o login e recupera o token
                 string json = JsonConvert.SerializeObject(new { Usuario = credenciais.ErpUser.TrimEndIfNotNull() ?? "", Senha = credenciais.ErpPassword.TrimEndIfNotNull() ?? "" });
-                JToken jToken = JToken.Parse(await GetContent(await ExecuteHttp(httpClient, VerboHttp.POST, "v1/Login", json), TipoApi.None));
+                JToken jToken = JToken.Parse(await GetContent(await ExecuteHttp(httpClient, VerboHttp.Post, "v1/Login", json), TipoApi.Rest));
 
                 if (jToken["token"] == null)
                     throw new HttpRequestException("Informações de autenticação inválidas");
@@ -238,17 +238,17 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Services
             StringContent content = new StringContent(body ?? "");
             switch (verboHTTP)
             {
-                case VerboHttp.GET:
+                case VerboHttp.Get:
                     responseMessage = await httpClient.GetAsync(url);
                     break;
-                case VerboHttp.POST:
+                case VerboHttp.Post:
                     content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
                     responseMessage = await httpClient.PostAsync(url, content);
                     break;
-                case VerboHttp.DELETE:
+                case VerboHttp.Delete:
                     responseMessage = await httpClient.DeleteAsync(url);
                     break;
-                case VerboHttp.PUT:
+                case VerboHttp.Put:
                     content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
                     responseMessage = await httpClient.PutAsync(url, content);
                     break;
@@ -265,7 +265,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Services
 
             // OData replies can report "errors" inside the body, so they are checked before the
             // status code.
-            if (tipoApi == TipoApi.OData && !string.IsNullOrWhiteSpace(json))
+            if (tipoApi == TipoApi.GraphQl && !string.IsNullOrWhiteSpace(json))
             {
                 var jObject = JToken.Parse(json);
 
