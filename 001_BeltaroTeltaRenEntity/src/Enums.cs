@@ -11,6 +11,9 @@ namespace Beltaro.TeltaRen.Entity
         Indefinido,
         Venda,
         Devolucao,
+        No_Caixa,
+        Cancelamento,
+        TrocaEntrada,
     }
 
     /// <summary>
