@@ -11,10 +11,9 @@ namespace Beltaro.TeltaRen.Entity
         Indefinido,
         Venda,
         Devolucao,
-        /// <summary>
-        /// Exchange entry, the same value as Devolucao.
-        /// </summary>
-        TrocaEntrada = Devolucao,
+        No_Caixa,
+        Cancelamento,
+        TrocaEntrada,
     }
 
     /// <summary>
