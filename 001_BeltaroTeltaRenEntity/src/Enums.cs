@@ -199,6 +199,25 @@ namespace Beltaro.TeltaRen.Entity
     }
 
     /// <summary>
+    /// NF-e status codes the entry validation checks; the same codes as StatusNfeEnum.
+    /// </summary>
+    public enum NfeStatusEnum
+    {
+        Autorizado = StatusNfeEnum.NfeAutorizada,
+        Cancelada = StatusNfeEnum.NfeCancelada,
+        Inutilizada = StatusNfeEnum.NfeInutilizada
+    }
+
+    /// <summary>
+    /// CFOP indicator of an item. Uso_Indefinido (11) is the indicator taken when the product has
+    /// none.
+    /// </summary>
+    public enum IndicadorCfopEnum : byte
+    {
+        Uso_Indefinido = 11
+    }
+
+    /// <summary>
     /// Define os status de retorno de nfce.
     /// </summary>
     public enum StatusCfeEnun
