@@ -27,8 +27,8 @@ public class AddLojaEntradasCommandHandler(
     {
 		// Supplier and branch are looked up by CNPJ and description; when either is missing its
 		// fields are left null and the validator decides whether that is accepted.
-		var fornecedor = await fornecedorQuery.ByCgcCpf(request.CnpjFornecedor).FirstOrDefaultAsync(cancellationToken);
-		var filial = await filialQuery.ByDescricao(request.Filial).FirstOrDefaultAsync(cancellationToken);
+		var fornecedor = await fornecedorQuery.ByCgcCpf(request.CnpjFornecedor).AsQueryable().FirstOrDefaultAsync(cancellationToken);
+		var filial = await filialQuery.ByDescricao(request.Filial).AsQueryable().FirstOrDefaultAsync(cancellationToken);
 		var lojaEntrada = mapper.Map<LojaEntrada>(request);
 
 		lojaEntrada.Filial = filial?.DescricaoFilial;
@@ -39,10 +39,10 @@ public class AddLojaEntradasCommandHandler(
 		// operation purpose; otherwise both stay as mapped from the request.
 		var naturezaoOperacaoCodigo = await natOpDeParaQuery
 			.ByOperacaoFinalidade(request.IdOperacaoFinalidade)
-			.FirstOrDefaultAsync(cancellationToken);
+			.AsQueryable().FirstOrDefaultAsync(cancellationToken);
 		if (naturezaoOperacaoCodigo != null) {
 			lojaEntrada.TipoEntradaSaida = naturezaoOperacaoCodigo.TipoEntradaSaida;
-			var tipo = await lojaTipoEntradaSaidaQuery.ByTipoEntradaSaida(naturezaoOperacaoCodigo.TipoEntradaSaida).FirstOrDefaultAsync(cancellationToken);
+			var tipo = await lojaTipoEntradaSaidaQuery.ByTipoEntradaSaida(naturezaoOperacaoCodigo.TipoEntradaSaida).AsQueryable().FirstOrDefaultAsync(cancellationToken);
 			if (tipo != null) {
 				lojaEntrada.DescTipoEntradaSaida = tipo.DescTipoEntradaSaida;
 			}

@@ -72,7 +72,7 @@ public partial class AddLojaEstoqueMovimentoCommandHandler(
 		var Items = new List<LojaSaidasProduto>();
 
 		// When the branch has no store row, this is false, so negative stock is rejected.
-		var permiteEstNegativo = await lojasVarejoQuery.ByFilial(filial)
+		var permiteEstNegativo = await lojasVarejoQuery.ByFilial(filial).AsQueryable()
 			.Include(i => i.FilialNav)
 			.Select(s => s.FilialNav.PermiteEstNegativo)
 			.FirstOrDefaultAsync();
@@ -106,7 +106,7 @@ public partial class AddLojaEstoqueMovimentoCommandHandler(
 
 			var qtdeEstoque = 0;
 			var estoqueProduto = await estoqueProdutoQuery
-				.GetByProduto(produtosBarra.Produto, produtosBarra.CorProduto, filial)
+				.GetByProduto(produtosBarra.Produto, produtosBarra.CorProduto, filial).AsQueryable()
 				.FirstOrDefaultAsync();
 			if (estoqueProduto != null) {
 				// Stock per size is read from the column named "Es" plus the size, e.g. size 3

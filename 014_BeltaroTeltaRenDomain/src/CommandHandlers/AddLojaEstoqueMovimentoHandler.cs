@@ -118,7 +118,7 @@ public partial class AddLojaEstoqueMovimentoHandler(TeltaRenContext context, IVa
             {
                 // Stock is kept in one column per size, named "Es" plus the size, for example Es3
                 // for size 3.
-                qtdeEstoque = estoque.GetValue<int>($"Es{barra.Tamanho}");
+                qtdeEstoque = Infrastructure.EntityFramework.Utils.GetValue<int>(estoque, $"Es{barra.Tamanho}");
 
                 // A stock adjustment dated after the invoice authorisation blocks the outflow,
                 // because stock could not be checked as of the invoice date.

@@ -242,13 +242,13 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             // in-state default.
             switch (request.TipoTerceiro)
             {
-                case TipoTerceiro.Cliente:
+                case TipoTerceiro.ClienteVarejo:
                     clienteVarejo = await clienteVarejoQuery.ByCpfCpnj(request.CnpjCpfTerceiro).AsQueryable().FirstOrDefaultAsync();
                     // If no retail customer is found, or the customer has no state, the fallback
                     // equals ufFilial, so the sale counts as in-state.
                     dentroEstado = ufFilial == (clienteVarejo?.Uf ?? ufFilial);
                     break;
-                case TipoTerceiro.Loja:
+                case TipoTerceiro.Filial:
                     var filialTercei = string.IsNullOrEmpty(request.CodigoTerceiro) ?
                         await filialQuery.ByCgcCpf(request.CnpjCpfTerceiro)
                             .AsQueryable()
@@ -285,7 +285,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             var lojasNOps = lojasNaturezaOperacaoQuery.ByNaturezaOperacaoCodigoList(natOpsCodigos).AsQueryable();
             // A buyer present in person always selects the in-state nature; otherwise the choice
             // follows dentroEstado, which is worked out from the third party's state above.
-            var naturezaOperacaoLojaChaves = lojasNOps.Where(x => x.OperacaoDentroEstado.Equals(request.IndicaPresencaComprador.Equals(IndicaPresencaComprador.Presencial) ? true : dentroEstado)).FirstOrDefault();
+            var naturezaOperacaoLojaChaves = lojasNOps.Where(x => x.OperacaoDentroEstado.Equals(request.IndicaPresencaComprador.Equals(IndicaPresencaComprador.OperacaoPresencial) ? true : dentroEstado)).FirstOrDefault();
 
             if (naturezaOperacaoLojaChaves == null)
                 throw new AppException($"Não foi encontrada Natureza de operação com a finalidade {request?.IdOperacaoFinalidade}, configurada com OPERACAO_DENTRO_ESTADO = {dentroEstado}");
@@ -453,7 +453,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
         {
             switch (request.TipoTerceiro)
             {
-                case TipoTerceiro.Cliente:
+                case TipoTerceiro.ClienteVarejo:
                     var clientesVarejo = await clienteVarejoQuery.ByCpfCpnj(request.CnpjCpfTerceiro).AsQueryable().FirstOrDefaultAsync();
 
                     // The second lookup runs only after the first one misses and a document number
@@ -469,7 +469,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     }
                     lojaNotaFiscal.CodigoCliente = clientesVarejo?.CodigoCliente;
                     break;
-                case TipoTerceiro.Loja:
+                case TipoTerceiro.Filial:
                     // Without a CodigoTerceiro, the store is found by CNPJ/CPF; with one, it is
                     // found by its CliFor code.
                     if (string.IsNullOrEmpty(request.CodigoTerceiro))

@@ -48,7 +48,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
             _request.TranspEndereco = transportadora?.Endereco ?? "";
             // A cancelled invoice gets log status 99 and every other status gets 0. This is
             // derived from the mapped StatusNfe, not read from the request.
-            _request.LogStatusNfe = (short?)(_request.StatusNfe == (short)StatusNfeEnum.Cancelada ? 99 : 0);
+            _request.LogStatusNfe = (short?)(_request.StatusNfe == (short)StatusNfeEnum.NfeCancelada ? 99 : 0);
             var filial = await _dataModule.FilialRepository.DbSet
                 .Where(a => a.Clifor.Trim().ToLower() == request.CodigoFilial.Trim().ToLower())
                 .AsQueryable()
@@ -284,7 +284,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
     {
         switch (request.TipoTerceiro)
         {
-            case TipoTerceiro.ClientesVarejo:
+            case TipoTerceiro.ClienteVarejo:
                 // When no CPF/CNPJ is sent, no error is raised and CodigoCliente may remain null.
                 ClientesVarejo? clientesVarejo = await _dataModule.ClientesVarejoRepository.GetAsync(a => a.CodigoCliente == request.CnpjCpfTerceiro);
                 if (clientesVarejo == null && request.CnpjCpfTerceiro != null)
@@ -356,7 +356,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
 
         switch (request.TipoTerceiro)
         {
-            case TipoTerceiro.ClientesVarejo:
+            case TipoTerceiro.ClienteVarejo:
                 clientesTerceiro = await _dataModule.ClientesVarejoRepository.GetAsync(a => a.CodigoCliente.Trim().ToLower() == request.CnpjCpfTerceiro.Trim().ToLower());
                 // When the retail client is not found, its UF falls back to the branch UF, so the
                 // operation counts as in-state.
@@ -447,11 +447,11 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
 
             // Any status other than not-transmitted requires the ICMS tax code. A not-transmitted
             // invoice without one defaults to "00".
-            if (request.StatusNfe != StatusNfeEnum_Neo.NaoTransmitida && string.IsNullOrWhiteSpace(item.TributIcms))
+            if (request.StatusNfe != StatusNfeEnum_Neo.NFE_NAO_ENVIADO && string.IsNullOrWhiteSpace(item.TributIcms))
             {
                 throw new System.ArgumentException("O documento fiscal Autorizado/Cancelado/Denegado obriga informar o ICMS Tributavel");
             }
-            if (request.StatusNfe == StatusNfeEnum_Neo.NaoTransmitida && string.IsNullOrWhiteSpace(item.TributIcms))
+            if (request.StatusNfe == StatusNfeEnum_Neo.NFE_NAO_ENVIADO && string.IsNullOrWhiteSpace(item.TributIcms))
             {
                 item.TributIcms = "00";
             }
@@ -471,7 +471,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 entidade.ClassifFiscal = itemFiscal != null ? itemFiscal.ClassifFiscal : string.Empty;
                 // A missing CFOP indicator defaults to 11 here. The check further down still
                 // rejects a source record whose indicator is null.
-                entidade.IndicadorCfop = itemFiscal != null ? itemFiscal.IndicadorCfop ?? 11 : 11;
+                entidade.IndicadorCfop = itemFiscal != null ? itemFiscal.IndicadorCfop ?? 11 : (byte)11;
                 entidade.Referencia = itemFiscal != null ? itemFiscal.CodigoItem : string.Empty;
                 entidade.ContaContabil = itemFiscal != null ? itemFiscal.ContaContabil : string.Empty;
                 entidade.IdCestNcm = itemFiscal != null ? itemFiscal.IdCestNcm : (int?)null;
@@ -483,7 +483,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 entidade.Unidade = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.Unidade : string.Empty;
                 entidade.TributOrigem = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.TributOrigem : string.Empty;
                 entidade.ClassifFiscal = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.ClassifFiscal : string.Empty;
-                entidade.IndicadorCfop = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.IndicadorCfop ?? 11 : 11;
+                entidade.IndicadorCfop = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.IndicadorCfop ?? 11 : (byte)11;
                 entidade.Referencia = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.Produto1 : string.Empty;
                 entidade.ContaContabil = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.ContaContabil : string.Empty;
                 entidade.IdCestNcm = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.IdCestNcm : (int?)null;

@@ -49,7 +49,7 @@ public class LojaNotaFiscalProfile : Profile {
             .ForMember(x => x.PorcentagemItemRateio, o => o.MapFrom(x => x.PorcentagemItemRateio))
             .ForMember(x => x.DescontoItem, o => o.MapFrom(x => x.DescontoItem))
             .ForMember(x => x.DataParaTransferencia, o => o.MapFrom(x => DateTime.Now))
-            .ForMember(x => x.Peso, o => o.MapFrom(x => x.Peso))
+            .ForMember(x => x.Peso, o => o.MapFrom(x => x.PesoLiquido))
             .ForMember(x => x.NaoSomaValor, o => o.MapFrom(x => false))
             .ForMember(x => x.ValorEncargos, o => o.MapFrom(x => x.ValorEncargos))
             .ForMember(x => x.ValorDescontos, o => o.MapFrom(x => x.ValorDescontos))
@@ -149,7 +149,7 @@ public class LojaNotaFiscalProfile : Profile {
             .ForMember(x => x.ValorAproxImpostos, o => o.MapFrom(x => x.ValorAproxImpostos))
             .ForMember(x => x.ValorItem, o => o.MapFrom(x => x.ValorItem))
             .ForMember(x => x.DataParaTransferencia, o => o.MapFrom(x => DateTime.Now))
-            .ForMember(x => x.Peso, o => o.MapFrom(x => x.Peso))
+            .ForMember(x => x.Peso, o => o.MapFrom(x => x.PesoLiquido))
             .ForMember(x => x.NaoSomaValor, o => o.MapFrom(x => false))
             .ForMember(x => x.OrigemItem, o => o.MapFrom(x => "P"))
             .ReverseMap();

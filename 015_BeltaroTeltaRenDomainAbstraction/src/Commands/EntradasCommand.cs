@@ -43,6 +43,7 @@ namespace Beltaro.TeltaRen.Domain.Abstraction.Commands
         public decimal? Inss { get; set; }
         public int? NumeroConferencia { get; set; }
         public decimal? PorcDesconto { get; set; }
+        public decimal? PorcEncargo { get; set; }
         /// <summary>
         /// Nullable here, while AddVendaCommand uses a non-nullable bool for the same flag.
         /// </summary>

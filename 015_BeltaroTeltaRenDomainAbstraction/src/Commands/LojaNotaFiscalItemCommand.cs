@@ -25,6 +25,7 @@ namespace Beltaro.TeltaRen.Domain.Abstraction.Commands
         public decimal? ValorRateioSeguro { get; set; }
         public decimal? ValorAproxImpostos { get; set; }
         public decimal? PorcentagemItemRateio { get; set; }
+        public decimal? ValorItem { get; set; }
         /// <summary>
         /// The tax list has no initializer and is null until set.
         /// </summary>
