@@ -10,6 +10,7 @@ namespace Beltaro.NeoX.Entity
     {
         public LjvAdmCartao()
         {
+            CrmCargaLojaVendaPgtos = new HashSet<CrmCargaLojaVendaPgto>();
             LjvAdmCartaoTarifas = new HashSet<LjvAdmCartaoTarifa>();
             LjvAtendimentoPgtoAlteracaos = new HashSet<LjvAtendimentoPgtoAlteracao>();
             LjvAtendimentoPgtos = new HashSet<LjvAtendimentoPgto>();
@@ -34,6 +35,7 @@ namespace Beltaro.NeoX.Entity
 
         public virtual FinCredenciadoraCartao FinCredenciadoraCartao { get; set; }
 
+        public virtual ICollection<CrmCargaLojaVendaPgto> CrmCargaLojaVendaPgtos { get; set; }
         public virtual ICollection<LjvAdmCartaoTarifa> LjvAdmCartaoTarifas { get; set; }
         public virtual ICollection<LjvAtendimentoPgtoAlteracao> LjvAtendimentoPgtoAlteracaos { get; set; }
         public virtual ICollection<LjvAtendimentoPgto> LjvAtendimentoPgtos { get; set; }

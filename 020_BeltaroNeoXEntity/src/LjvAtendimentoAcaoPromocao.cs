@@ -8,7 +8,7 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class LjvAtendimentoAcaoPromocao
     {
-        public int IdAtendimentoAcaoPromocao { get; set; }
+        public long IdAtendimentoAcaoPromocao { get; set; }
         public string CodigoCupom { get; set; }
         public int? IdAcaoCampanha { get; set; }
         public long? IdAtendimento { get; set; }

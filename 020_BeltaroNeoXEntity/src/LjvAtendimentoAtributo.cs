@@ -8,7 +8,7 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class LjvAtendimentoAtributo
     {
-        public int IdAtendimentoAtributo { get; set; }
+        public long IdAtendimentoAtributo { get; set; }
         public long? IdAtendimento { get; set; }
         public int IdBeltaro { get; set; }
         public byte LxTipoValor { get; set; }

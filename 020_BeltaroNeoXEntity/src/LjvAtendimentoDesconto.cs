@@ -8,7 +8,7 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class LjvAtendimentoDesconto
     {
-        public int IdAtendimentoDesconto { get; set; }
+        public long IdAtendimentoDesconto { get; set; }
         public string CupomDesconto { get; set; }
         public string Historico { get; set; }
         public long? IdAtendimento { get; set; }

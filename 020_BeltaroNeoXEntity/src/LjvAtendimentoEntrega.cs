@@ -14,7 +14,7 @@ namespace Beltaro.NeoX.Entity
             LjvAtendimentoEntregaTransportadoras = new HashSet<LjvAtendimentoEntregaTransportadora>();
         }
 
-        public int IdAtendimentoEntrega { get; set; }
+        public long IdAtendimentoEntrega { get; set; }
         public long? IdAtendimento { get; set; }
         public long? IdCrmPfj { get; set; }
         public int IdBeltaro { get; set; }

@@ -8,13 +8,13 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class LjvAtendimentoEntregaEndereco
     {
-        public int IdAtendimentoEntregaEndereco { get; set; }
+        public long IdAtendimentoEntregaEndereco { get; set; }
         public string Bairro { get; set; }
         public string Cep { get; set; }
         public string Cidade { get; set; }
         public string CodigoIbge { get; set; }
         public string Complemento { get; set; }
-        public int? IdAtendimentoEntrega { get; set; }
+        public long? IdAtendimentoEntrega { get; set; }
         public int IdBeltaro { get; set; }
         public string Logradouro { get; set; }
         public string Numero { get; set; }

@@ -8,8 +8,8 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class LjvAtendimentoEntregaTransportadora
     {
-        public int IdAtendimentoEntregaTransportadora { get; set; }
-        public int? IdAtendimentoEntrega { get; set; }
+        public long IdAtendimentoEntregaTransportadora { get; set; }
+        public long? IdAtendimentoEntrega { get; set; }
         public int IdBeltaro { get; set; }
         public int? IdTransportadora { get; set; }
         public int? Pagamento { get; set; }

@@ -8,7 +8,7 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class LjvAtendimentoImposto
     {
-        public int IdAtendimentoImposto { get; set; }
+        public long IdAtendimentoImposto { get; set; }
         public decimal? BaseImposto { get; set; }
         public long? ExIdImpostoRegra { get; set; }
         public decimal FatorConversao { get; set; }

@@ -10,6 +10,7 @@ namespace Beltaro.NeoX.Entity
     {
         public LjvCondicaoPagamento()
         {
+            CrmCargaLojaVendaPgtos = new HashSet<CrmCargaLojaVendaPgto>();
             LjvAtendimentoPgtos = new HashSet<LjvAtendimentoPgto>();
             LjvCondicaoPagamentoLimiteLojas = new HashSet<LjvCondicaoPagamentoLimiteLoja>();
             LjvCondicaoPagamentoParcelas = new HashSet<LjvCondicaoPagamentoParcela>();
@@ -44,6 +45,7 @@ namespace Beltaro.NeoX.Entity
         public virtual TbcGrupoEconomico IdMelraviaFiltroNavigation { get; set; }
         public virtual LjvTipoPgto LxIdTipoPgtoNavigation { get; set; }
 
+        public virtual ICollection<CrmCargaLojaVendaPgto> CrmCargaLojaVendaPgtos { get; set; }
         public virtual ICollection<LjvAtendimentoPgto> LjvAtendimentoPgtos { get; set; }
         public virtual ICollection<LjvCondicaoPagamentoLimiteLoja> LjvCondicaoPagamentoLimiteLojas { get; set; }
         public virtual ICollection<LjvCondicaoPagamentoParcela> LjvCondicaoPagamentoParcelas { get; set; }

@@ -16,20 +16,20 @@ namespace Beltaro.NeoX.Entity
             LjvPedidoItemVendedors = new HashSet<LjvPedidoItemVendedor>();
         }
 
-        public int IdPedidoItem { get; set; }
+        public long IdPedidoItem { get; set; }
         public string CodBarra { get; set; }
         public decimal DescontoItem { get; set; }
         public string DocumentoOrigem { get; set; }
         public int IdBeltaro { get; set; }
-        public short IdMotivoCancelamento { get; set; }
+        public short? IdMotivoCancelamento { get; set; }
         public short IdMotivoDesconto { get; set; }
         public long IdPedido { get; set; }
         public int? IdSeqEntrega { get; set; }
         public int IdSku { get; set; }
         public bool IndicaEmbrulhaPresente { get; set; }
         public int? ItemCancelado { get; set; }
-        public byte LxTipoAtendimento { get; set; }
-        public byte LxTipoItem { get; set; }
+        public short LxTipoAtendimento { get; set; }
+        public byte? LxTipoItem { get; set; }
         public string NumeroSerie { get; set; }
         public decimal PrecoBrutoItem { get; set; }
         public decimal? QtdeEntregarItem { get; set; }

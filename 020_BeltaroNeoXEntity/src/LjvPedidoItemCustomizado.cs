@@ -10,7 +10,7 @@ namespace Beltaro.NeoX.Entity
     {
         public int IdPedidoItemCustomizado { get; set; }
         public int IdBeltaro { get; set; }
-        public int IdPedidoItem { get; set; }
+        public long IdPedidoItem { get; set; }
         public int IdVariante { get; set; }
         public int IdVarianteDefinicao { get; set; }
         public string ValorVariante { get; set; }

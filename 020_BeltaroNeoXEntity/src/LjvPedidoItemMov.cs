@@ -11,8 +11,8 @@ namespace Beltaro.NeoX.Entity
         public int IdPedidoItemMov { get; set; }
         public long? IdAtendimentoItem { get; set; }
         public int IdBeltaro { get; set; }
-        public int IdPedidoItem { get; set; }
-        public int? IdPedidoItemEntrega { get; set; }
+        public long IdPedidoItem { get; set; }
+        public long? IdPedidoItemEntrega { get; set; }
         public decimal? QtdeMov { get; set; }
 
         public virtual LjvAtendimentoItem IdAtendimentoItemNavigation { get; set; }

@@ -10,8 +10,8 @@ namespace Beltaro.NeoX.Entity
     {
         public int IdLjvPedidoItemVendedor { get; set; }
         public int IdBeltaro { get; set; }
-        public int IdPedidoItem { get; set; }
-        public int IdPedidoVendedor { get; set; }
+        public long IdPedidoItem { get; set; }
+        public long IdPedidoVendedor { get; set; }
 
         public virtual LjvPedidoItem IdPedidoItemNavigation { get; set; }
         public virtual LjvPedidoVendedor IdPedidoVendedorNavigation { get; set; }

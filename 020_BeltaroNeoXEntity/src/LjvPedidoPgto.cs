@@ -13,7 +13,7 @@ namespace Beltaro.NeoX.Entity
             LjvPedidoPgtoRateios = new HashSet<LjvPedidoPgtoRateio>();
         }
 
-        public int IdPedidoPgto { get; set; }
+        public long IdPedidoPgto { get; set; }
         public string Agencia { get; set; }
         public string Banco { get; set; }
         public string ContaCorrente { get; set; }

@@ -8,7 +8,7 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class LjvPedidoPgtoDetalhe
     {
-        public int IdPedidoPgto { get; set; }
+        public long IdPedidoPgto { get; set; }
         public string CodSeguranca { get; set; }
         public string DocumentoCartao { get; set; }
         public int IdBeltaro { get; set; }

@@ -8,10 +8,10 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class LjvPedidoPgtoRateio
     {
-        public int IdPedidoPgtoRateio { get; set; }
+        public long IdPedidoPgtoRateio { get; set; }
         public int IdBeltaro { get; set; }
         public long? IdPedidoEntrega { get; set; }
-        public int IdPedidoPgto { get; set; }
+        public long IdPedidoPgto { get; set; }
         public decimal PorcentagemRateio { get; set; }
         public decimal? ValorRateio { get; set; }
 

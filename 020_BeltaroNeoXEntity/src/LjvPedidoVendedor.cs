@@ -13,7 +13,7 @@ namespace Beltaro.NeoX.Entity
             LjvPedidoItemVendedors = new HashSet<LjvPedidoItemVendedor>();
         }
 
-        public int IdPedidoVendedor { get; set; }
+        public long IdPedidoVendedor { get; set; }
         public int IdBeltaro { get; set; }
         public long IdPedido { get; set; }
         public int IdVendedor { get; set; }

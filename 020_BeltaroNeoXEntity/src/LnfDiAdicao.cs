@@ -19,7 +19,7 @@ namespace Beltaro.NeoX.Entity
         public int? IdDeclaracaoImportacao { get; set; }
         public int IdBeltaro { get; set; }
         public int? IdPfjFabricante { get; set; }
-        public int? NumeroAdicao { get; set; }
+        public short NumeroAdicao { get; set; }
         public decimal? ValorAduaneiro { get; set; }
         public decimal? ValorDescontoItemDi { get; set; }
         public decimal? ValorDespesaAduaneira { get; set; }

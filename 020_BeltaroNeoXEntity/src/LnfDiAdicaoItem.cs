@@ -21,7 +21,7 @@ namespace Beltaro.NeoX.Entity
         public string NumeroAtoDrawback { get; set; }
         public decimal? PorcentagemRateio { get; set; }
         public decimal QtdeItem { get; set; }
-        public int? SequenciaItemAdicao { get; set; }
+        public int SequenciaItemAdicao { get; set; }
         public decimal? ValorItem { get; set; }
         public decimal? ValorItemMoeda { get; set; }
 

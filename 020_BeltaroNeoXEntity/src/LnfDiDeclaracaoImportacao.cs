@@ -21,10 +21,10 @@ namespace Beltaro.NeoX.Entity
         public DateTime? DataChegada { get; set; }
         public DateTime? DataEmbarque { get; set; }
         public string LocalDesembaraco { get; set; }
-        public short? IdUfDesembaraco { get; set; }
+        public int? IdUfDesembaraco { get; set; }
         public int? IdPfjExportador { get; set; }
         public int IdPfjAdquirente { get; set; }
-        public short? IdUfAdquirente { get; set; }
+        public int? IdUfAdquirente { get; set; }
         public byte LxDiTipoTransporte { get; set; }
         public byte LxDiTipoIntermedio { get; set; }
         public byte LxDiTipoDeclaracao { get; set; }

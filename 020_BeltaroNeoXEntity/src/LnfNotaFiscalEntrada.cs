@@ -41,7 +41,7 @@ namespace Beltaro.NeoX.Entity
         public int? EcfNrCoo { get; set; }
         public int? EcfNrOrdem { get; set; }
         public int? ExIdLoja { get; set; }
-        public int? ExIdMidNf { get; set; }
+        public long? ExIdMidNf { get; set; }
         public int? IdCondicaoPagamento { get; set; }
         public int IdDocSerie { get; set; }
         public short IdDocumentoTipo { get; set; }
@@ -66,9 +66,9 @@ namespace Beltaro.NeoX.Entity
         public short? LxIndicadorIntermediador { get; set; }
         public byte? LxIndicadorPresenca { get; set; }
         public byte? LxModalidadeFrete { get; set; }
-        public byte? LxOrigemNf { get; set; }
+        public short? LxOrigemNf { get; set; }
         public short LxStatusIntegracaoFiscal { get; set; }
-        public byte? LxStatusNfe { get; set; }
+        public short? LxStatusNfe { get; set; }
         public byte? LxStatusRecebimento { get; set; }
         public string MotivoCancelamento { get; set; }
         public string NaturezaOperacao { get; set; }

@@ -17,7 +17,7 @@ namespace Beltaro.NeoX.Entity
         public string CodDeposito { get; set; }
         public int? ExIdBeltaro { get; set; }
         public int? ExIdStkDeposito { get; set; }
-        public int? ExIdStkRomaneio { get; set; }
+        public long ExIdStkRomaneio { get; set; }
         public int IdBeltaro { get; set; }
         public long? IdNotaFiscalEntrada { get; set; }
         public bool IndicaRomaneioNaoAtualizado { get; set; }

@@ -9,7 +9,7 @@ namespace Beltaro.NeoX.Entity
     public partial class LnfNotaFiscalItemEntradaImpostoOrig
     {
         public int IdNotaFiscalItemEntradaImposto { get; set; }
-        public decimal Aliquota { get; set; }
+        public decimal? Aliquota { get; set; }
         public string CodModalidadeBase { get; set; }
         public string CodMotivoDesoneracaoOrig { get; set; }
         public string CodSituacaoTributaria { get; set; }

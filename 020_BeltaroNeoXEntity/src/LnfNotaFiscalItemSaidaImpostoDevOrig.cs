@@ -9,7 +9,7 @@ namespace Beltaro.NeoX.Entity
     public partial class LnfNotaFiscalItemSaidaImpostoDevOrig
     {
         public int IdNotaFiscalItemSaidaImposto { get; set; }
-        public decimal Aliquota { get; set; }
+        public decimal? Aliquota { get; set; }
         public string CodModalidadeBase { get; set; }
         public string CodMotivoDesoneracaoDevOrig { get; set; }
         public string CodSituacaoTributaria { get; set; }

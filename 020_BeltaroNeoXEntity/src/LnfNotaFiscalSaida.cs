@@ -65,9 +65,9 @@ namespace Beltaro.NeoX.Entity
         public short? LxIndicadorIntermediador { get; set; }
         public byte LxIndicadorPresenca { get; set; }
         public byte? LxModalidadeFrete { get; set; }
-        public byte? LxOrigemNf { get; set; }
+        public short? LxOrigemNf { get; set; }
         public short LxStatusIntegracaoFiscal { get; set; }
-        public byte? LxStatusNfe { get; set; }
+        public short? LxStatusNfe { get; set; }
         public string MarcaVolumes { get; set; }
         public string MotivoCancelamento { get; set; }
         public string NaturezaOperacao { get; set; }

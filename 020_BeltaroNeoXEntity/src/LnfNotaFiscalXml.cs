@@ -22,11 +22,11 @@ namespace Beltaro.NeoX.Entity
         public bool IndicaCancInut { get; set; }
         public string JsonEnvio { get; set; }
         public string JsonRecebido { get; set; }
-        public byte? LxStatusNfe { get; set; }
+        public short? LxStatusNfe { get; set; }
         public string MsNotaPremiadaCodigo { get; set; }
         public string MsNotaPremiadaMensagem { get; set; }
         public string NfDanfeChave { get; set; }
-        public long NfNumero { get; set; }
+        public long? NfNumero { get; set; }
         public string NfSerie { get; set; }
         public string ProtocoloAutorizacao { get; set; }
         public string ProtocoloCancelamento { get; set; }

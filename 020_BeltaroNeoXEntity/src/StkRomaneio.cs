@@ -19,7 +19,6 @@ namespace Beltaro.NeoX.Entity
             StkLojaSortimentoSkus = new HashSet<StkLojaSortimentoSku>();
             StkMovSkuIntegracaoLogs = new HashSet<StkMovSkuIntegracaoLog>();
             StkMovSkuIntegracaos = new HashSet<StkMovSkuIntegracao>();
-            StkRomaneioAjusteItems = new HashSet<StkRomaneioAjusteItem>();
             StkRomaneioAjusteIdStkRomaneioEntradaNavigations = new HashSet<StkRomaneioAjuste>();
             StkRomaneioAjusteIdStkRomaneioSaidaNavigations = new HashSet<StkRomaneioAjuste>();
             StkRomaneioConferenciumIdStkRomaneioNavigations = new HashSet<StkRomaneioConferencium>();
@@ -44,7 +43,7 @@ namespace Beltaro.NeoX.Entity
         public long? IdStkRomaneioOrigem { get; set; }
         public int? IdTabPreco { get; set; }
         public bool IndicaNfGera { get; set; }
-        public byte LxStatusDocumento { get; set; }
+        public int LxStatusDocumento { get; set; }
         public int LxStatusRomaneio { get; set; }
         public byte? LxTabelaValorizacaoPadrao { get; set; }
         public int? NumeroRomaneio { get; set; }
@@ -67,7 +66,6 @@ namespace Beltaro.NeoX.Entity
         public virtual ICollection<StkLojaSortimentoSku> StkLojaSortimentoSkus { get; set; }
         public virtual ICollection<StkMovSkuIntegracaoLog> StkMovSkuIntegracaoLogs { get; set; }
         public virtual ICollection<StkMovSkuIntegracao> StkMovSkuIntegracaos { get; set; }
-        public virtual ICollection<StkRomaneioAjusteItem> StkRomaneioAjusteItems { get; set; }
         public virtual StkRomaneioAjuste StkRomaneioAjusteIdStkRomaneioNavigation { get; set; }
         public virtual ICollection<StkRomaneioAjuste> StkRomaneioAjusteIdStkRomaneioEntradaNavigations { get; set; }
         public virtual ICollection<StkRomaneioAjuste> StkRomaneioAjusteIdStkRomaneioSaidaNavigations { get; set; }

@@ -8,6 +8,11 @@ namespace Beltaro.NeoX.Entity
     /// </summary>
     public partial class StkRomaneioAjuste
     {
+        public StkRomaneioAjuste()
+        {
+            StkRomaneioAjusteItems = new HashSet<StkRomaneioAjusteItem>();
+        }
+
         public long IdStkRomaneio { get; set; }
         public string DescInventario { get; set; }
         public int IdBeltaro { get; set; }
@@ -28,5 +33,7 @@ namespace Beltaro.NeoX.Entity
         public virtual StkRomaneio IdStkRomaneioNavigation { get; set; }
         public virtual StkRomaneio IdStkRomaneioEntradaNavigation { get; set; }
         public virtual StkRomaneio IdStkRomaneioSaidaNavigation { get; set; }
+
+        public virtual ICollection<StkRomaneioAjusteItem> StkRomaneioAjusteItems { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace Beltaro.NeoX.Entity
         public decimal? ValorCustoImportado { get; set; }
 
         public virtual PrdSkuProduto IdSkuNavigation { get; set; }
-        public virtual StkRomaneio IdStkRomaneioAjusteNavigation { get; set; }
+        public virtual StkRomaneioAjuste IdStkRomaneioAjusteNavigation { get; set; }
 
         public virtual StkRomaneioAjusteDetalhe StkRomaneioAjusteDetalhe { get; set; }
     }

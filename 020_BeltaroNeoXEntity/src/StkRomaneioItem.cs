@@ -10,7 +10,6 @@ namespace Beltaro.NeoX.Entity
     {
         public StkRomaneioItem()
         {
-            CrmCargaLojaVendaItems = new HashSet<CrmCargaLojaVendaItem>();
             LjvAtendimentoItems = new HashSet<LjvAtendimentoItem>();
             StkRomaneioItemEpcs = new HashSet<StkRomaneioItemEpc>();
             InverseIdStkRomaneioItemRelacionadoNavigation = new HashSet<StkRomaneioItem>();
@@ -26,12 +25,12 @@ namespace Beltaro.NeoX.Entity
         public int? IdStkCusto { get; set; }
         public int IdStkDeposito { get; set; }
         public int? IdStkDepositoDestino { get; set; }
-        public long? IdStkRomaneio { get; set; }
+        public long IdStkRomaneio { get; set; }
         public long? IdStkRomaneioItemRelacionado { get; set; }
         public bool IndicaConsumoFinal { get; set; }
         public byte? LxFatorStkMovQtde { get; set; }
         public byte? LxFatorStkMovValor { get; set; }
-        public byte? LxStatusRomaneio { get; set; }
+        public int LxStatusRomaneio { get; set; }
         public decimal? QtdeRomaneioItem { get; set; }
         public decimal? QtdeRomaneioItemRetornado { get; set; }
         public decimal? ValorAcrescimoItem { get; set; }
@@ -47,7 +46,6 @@ namespace Beltaro.NeoX.Entity
         public virtual StkRomaneio IdStkRomaneioNavigation { get; set; }
         public virtual StkRomaneioItem IdStkRomaneioItemRelacionadoNavigation { get; set; }
 
-        public virtual ICollection<CrmCargaLojaVendaItem> CrmCargaLojaVendaItems { get; set; }
         public virtual ICollection<LjvAtendimentoItem> LjvAtendimentoItems { get; set; }
         public virtual PrdSkuEpc PrdSkuEpc { get; set; }
         public virtual StkRomaneioDetalhe StkRomaneioDetalhe { get; set; }

@@ -58,9 +58,9 @@ namespace Beltaro.NeoX.Entity
         public int? IdIndicadorFiscalPfj { get; set; }
         public int IdBeltaro { get; set; }
         public int? IdMunicipio { get; set; }
-        public short? IdPais { get; set; }
+        public int? IdPais { get; set; }
         public short? IdRegimeTributario { get; set; }
-        public short? IdUf { get; set; }
+        public int? IdUf { get; set; }
         public long IdUsuario { get; set; }
         public bool IndicaClienteLoja { get; set; }
         public bool IndicaEstrangeiro { get; set; }
@@ -72,7 +72,7 @@ namespace Beltaro.NeoX.Entity
         public string InscricaoSuframa { get; set; }
         public string Logradouro { get; set; }
         public byte? LxPfjFisicaJuridica { get; set; }
-        public string LxTipoLogradouro { get; set; }
+        public byte? LxTipoLogradouro { get; set; }
         public string Municipio { get; set; }
         public string NomeFantasiaApelido { get; set; }
         public string Numero { get; set; }

@@ -34,7 +34,7 @@ namespace Beltaro.NeoX.Entity
         public string InscrMunicipal { get; set; }
         public string Logradouro { get; set; }
         public byte? LxTipoEndereco { get; set; }
-        public string LxTipoLogradouro { get; set; }
+        public byte? LxTipoLogradouro { get; set; }
         public string Municipio { get; set; }
         public string NomeEndereco { get; set; }
         public string Numero { get; set; }
