@@ -499,7 +499,7 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
 
     private string? TipoSexo(LjvPedidoRequestQuery src)
     {
-        var ret = nameof(LxSexo.IND); // 3 = Não se aplica
+        var ret = nameof(LxSexo.NAO_INFORMADO); // 3 = Não se aplica
 
         var sexo = GetClienteField(src, "tipo_sexo");
         switch (sexo)
@@ -710,7 +710,7 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
                 ret = nameof(LxTipoEndereco.COMERCIAL);
             else
             if (tipoEndereco_.Contains("RETIRADA", StringComparison.InvariantCultureIgnoreCase))
-                ret = nameof(LxTipoEndereco.RETIRADA);
+                ret = nameof(LxTipoEndereco.RETIRADA_COLETA);
             else
             if (tipoEndereco_.Contains("ENTREGA", StringComparison.InvariantCultureIgnoreCase))
                 ret = nameof(LxTipoEndereco.ENTREGA);

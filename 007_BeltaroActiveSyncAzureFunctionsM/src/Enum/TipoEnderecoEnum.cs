@@ -8,5 +8,8 @@ public enum TipoEnderecoEnum
     Retirada = 3,
     Comercial = 2,
     Entrega = 4,
-    Residencial = 1
+    Residencial = 1,
+    Secundario = 5,
+    Principal = 6,
+    Cobranca = 7
 }

@@ -39,12 +39,12 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Mille
                 .ForMember(d => d.DataAlteracao, opt => opt.MapFrom(s => s.ultimaCompra))
                 .ForMember(d => d.NomeCliente, opt => opt.MapFrom(s => s.clienteVarejo))
                 .ForMember(d => d.RazaoSocialNomeCompleto, opt => opt.MapFrom(s => s.clienteVarejo))
-                .ForMember(d => d.IndicadorFiscal, opt => opt.MapFrom(s => s.tipoVarejo.Equals("PESSOA FISICA") ? IndicadorFiscal.NaoContribuinte.ToString() : IndicadorFiscal.NA.ToString()))
-                .ForMember(d => d.regimeTributario, opt => opt.MapFrom(s => IdRegimeTributario.NONE.ToString()))
+                .ForMember(d => d.IndicadorFiscal, opt => opt.MapFrom(s => s.tipoVarejo.Equals("PESSOA FISICA") ? IndicadorFiscal.PESSOA_FISICA.ToString() : IndicadorFiscal.NA.ToString()))
+                .ForMember(d => d.regimeTributario, opt => opt.MapFrom(s => IdRegimeTributario.INDEFINIDO.ToString()))
                 .ForMember(d => d.EnderecoEletronico, opt => opt.MapFrom(s => s.email))
                 .ForMember(d => d.DescPais, opt => opt.MapFrom(s => s.pais))
-                .ForMember(d => d.tipoEndereco, opt => opt.MapFrom(s => LxTipoEndereco.NONE.ToString()))
-                .ForMember(d => d.tipoTelefone, opt => opt.MapFrom(s => s.celular != null && s.telefone == null ? TipoTelefone.Celular.ToString() : TipoTelefone.ResidencialComercial.ToString()))
+                .ForMember(d => d.tipoEndereco, opt => opt.MapFrom(s => LxTipoEndereco.INDEFINIDO.ToString()))
+                .ForMember(d => d.tipoTelefone, opt => opt.MapFrom(s => s.celular != null && s.telefone == null ? TipoTelefone.CELULAR.ToString() : TipoTelefone.ResidencialComercial.ToString()))
                 .ForMember(d => d.DddCelular, opt => opt.MapFrom(s => s.dddCelular))
                 .ForMember(d => d.Celular, opt => opt.MapFrom(s => s.celular))
                 .ForMember(d => d.Telefone, opt => opt.MapFrom(s => s.telefone))
@@ -52,11 +52,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Mille
                 .ForMember(d => d.CodigoPfj, opt => opt.MapFrom(s => s.codigoCliente))
                 .ForMember(d => d.Inativo, opt => opt.MapFrom(s => s.inativo))
                 .ForMember(d => d.RgIe, opt => opt.MapFrom(s => s.rgIe))
-                .ForMember(d => d.tipoSexo, opt => opt.MapFrom(s => s.sexo == null ? LxSexo.NaoInformado.ToString() :
-                                                                    s.sexo.Equals("1") ? LxSexo.Masculino.ToString() :
-                                                                    s.sexo.Equals("2") ? LxSexo.Feminino.ToString() : LxSexo.NaoInformado.ToString()))
+                .ForMember(d => d.tipoSexo, opt => opt.MapFrom(s => s.sexo == null ? LxSexo.NAO_INFORMADO.ToString() :
+                                                                    s.sexo.Equals("1") ? LxSexo.MASCULINO.ToString() :
+                                                                    s.sexo.Equals("2") ? LxSexo.FEMININO.ToString() : LxSexo.NAO_INFORMADO.ToString()))
                 .ForMember(d => d.Obs, opt => opt.MapFrom(s => s.obs))
-                .ForMember(d => d.tipoLogradouro, opt => opt.MapFrom(s => TipoLogradouro.NONE.ToString()))
+                .ForMember(d => d.tipoLogradouro, opt => opt.MapFrom(s => TipoLogradouro.INDEFINIDO.ToString()))
                 .ForMember(d => d.Logradouro, opt => opt.MapFrom(s => s.endereco))
                 .ForMember(d => d.Bairro, opt => opt.MapFrom(s => s.bairro))
                 .ForMember(d => d.DescUf, opt => opt.MapFrom(s => s.uf))

@@ -33,10 +33,10 @@ public class CrmClienteCommandInputProfile : Profile
         .ForMember(d => d.Obs, opt => opt.MapFrom(s => s.obs))
         .ForMember(d => d.PfPj, opt => opt.MapFrom(s => s.pf_pj.Equals("PF")))
         .ForMember(d => d.DescUf, opt => opt.MapFrom(s => s.ufie))
-        .ForMember(d => d.RegimeTributario, opt => opt.MapFrom(s => IdRegimeTributario.NAO_INFORMADO.ToString()))
-        .ForMember(d => d.IndicadorFiscal, opt => opt.MapFrom(s => s.pf_pj.Equals("PF") ? IndicadorFiscal.NaoContribuinte.ToString() : IndicadorFiscal.ContribuinteICMS.ToString()))
+        .ForMember(d => d.RegimeTributario, opt => opt.MapFrom(s => IdRegimeTributario.INDEFINIDO.ToString()))
+        .ForMember(d => d.IndicadorFiscal, opt => opt.MapFrom(s => s.pf_pj.Equals("PF") ? IndicadorFiscal.PESSOA_FISICA.ToString() : IndicadorFiscal.EMPRESA_COMERCIAL.ToString()))
         .ForMember(d => d.EstadoCivil, opt => opt.MapFrom(s => LxEstadoCivil.SEM_INFORMACAO.ToString()))
-        .ForMember(d => d.TipoLogradouro, opt => opt.MapFrom(s => TipoLogradouro.Desconhecido.ToString()))
+        .ForMember(d => d.TipoLogradouro, opt => opt.MapFrom(s => TipoLogradouro.INDEFINIDO.ToString()))
         .ForMember(d => d.TipoTelefone, opt => opt.MapFrom(s => s.pf_pj.Equals("PF") ? LxTipoTelefone.CLIENTE_PF_COMERCIAL.ToString() : LxTipoTelefone.CLIENTE_PJ_COMERCIAL.ToString()))
         .ForMember(d => d.DddCelular, opt => opt.MapFrom(s => s.ddd_celular))
         .ForMember(d => d.Celular, opt => opt.MapFrom(s => s.cel))
@@ -91,7 +91,7 @@ public class CrmClienteCommandInputProfile : Profile
 					(
 						new AddEnderecoEletronicoCommand()
 						{
-							TipoEndEletronico = Convert.ToInt32(LxTipoEndEletronico.EMAIL_COMERCIAL),
+							TipoEndEletronico = Convert.ToInt32(LxTipoEndEletronico.EMAIL),
 							Inativo = false,
 							EnderecoEletronico = src.contato[i].e_mail
 						}
@@ -221,9 +221,9 @@ public class CrmClienteCommandInputProfile : Profile
 		if(src.tipo_sexo != null)
 			dest.TipoSexo = src.tipo_sexo switch
 			{
-				"F" => (int)TipoSexo.FEMININO,
-				"M" => (int)TipoSexo.MASCULINO,
-				_ => (int)TipoSexo._NAO_INFORMADO
+				"F" => (int)LxSexo.FEMININO,
+				"M" => (int)LxSexo.MASCULINO,
+				_ => (int)LxSexo.NAO_INFORMADO
 			};
     }
 }

@@ -27,7 +27,7 @@ public class CrmClienteErpCommandInputProfile : Profile
 
             .ForMember(d => d.uf, opt => opt.MapFrom(s => s.descUf))
             .ForMember(d => d.codigoCliente, opt => opt.MapFrom(s => s.cnpjCpf))
-            .ForMember(d => d.tipoVarejo, opt => opt.MapFrom(s => (s.pfPj.Equals("true") ? TipoClienteVarejo.Pessoa_Fisica : TipoClienteVarejo.Pessoa_Juridca).ToString().Replace("_", " ")))
+            .ForMember(d => d.tipoVarejo, opt => opt.MapFrom(s => (s.pfPj.Equals("true") ? TipoClienteVarejo.PESSOA_FISICA : TipoClienteVarejo.PESSOA_JURIDICA).ToString().Replace("_", " ")))
             .ForMember(d => d.estadoCivil, opt => opt.MapFrom(s => s.lxEstadoCivil))
             .ForMember(d => d.aniversario, opt => opt.MapFrom(s => s.dataNascimento))
             .ForMember(d => d.cadastramento, opt => opt.MapFrom(s => s.dataCadastro))

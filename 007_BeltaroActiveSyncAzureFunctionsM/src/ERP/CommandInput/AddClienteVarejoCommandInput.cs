@@ -67,7 +67,29 @@ public class AddClienteVarejoCommandInput
     public virtual ICollection<AddClienteVarejoEnderecoEletronicoCommand> Emails { get; set; }
     public virtual ICollection<AddClienteVarejoTelefoneCommand> Telefones { get; set; }
 
+    /// <summary>
+    /// Retail customer in the camel-case shape of the other input, with its fields as text.
+    /// </summary>
     public class InputData
     {
+        public string codigoCliente { get; set; }
+        public string clienteVarejo { get; set; }
+        public string cpfCgc { get; set; }
+        public string tipoVarejo { get; set; }
+        public string filial { get; set; }
+        public string rgIe { get; set; }
+        public string estadoCivil { get; set; }
+        public string sexo { get; set; }
+        public DateTime? aniversario { get; set; }
+        public DateTime? cadastramento { get; set; }
+        public DateTime? ultimaCompra { get; set; }
+        public DateTime? dataParaTransferencia { get; set; }
+        public string email { get; set; }
+        public string endereco { get; set; }
+        public string cidade { get; set; }
+        public string uf { get; set; }
+        public string pais { get; set; }
+        public int lxStatusCliente { get; set; }
+        public int semCredito { get; set; }
     }
 }

@@ -10,5 +10,6 @@ public enum LxEstadoCivil
     SEPARADO_A = 3,
     DIVORCIADO_A = 4,
     VIUVO_A = 5,
-    OUTROS = 6
+    OUTROS = 6,
+    SEM_INFORMACAO = 7
 }

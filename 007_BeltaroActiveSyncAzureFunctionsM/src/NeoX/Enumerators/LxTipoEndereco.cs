@@ -9,5 +9,7 @@ public enum LxTipoEndereco
     COMERCIAL = 2,
     RETIRADA_COLETA = 3,
     ENTREGA = 4,
-    INDEFINIDO = 99
+    INDEFINIDO = 99,
+    PRINCIPAL = 100,
+    CORRESPONDENCIA = 101
 }

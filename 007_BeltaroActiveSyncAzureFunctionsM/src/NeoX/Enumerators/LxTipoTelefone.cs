@@ -8,5 +8,7 @@ public enum LxTipoTelefone
     RESIDENCIAL = 1,
     COMERCIAL = 2,
     RETIRADA_COLETA = 3,
-    ENTREGA = 4
+    ENTREGA = 4,
+    CLIENTE_PF_COMERCIAL = 5,
+    CLIENTE_PJ_COMERCIAL = 6
 }

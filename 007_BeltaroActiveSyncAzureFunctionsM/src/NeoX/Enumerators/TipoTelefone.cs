@@ -7,5 +7,6 @@ public enum TipoTelefone
 {
     RESIDENCIAL = 1,
     COMERCIAL = 2,
-    CELULAR = 3
+    CELULAR = 3,
+    ResidencialComercial = 4
 }

@@ -79,7 +79,31 @@ public class CrmClienteErpRequestQuery
         public string NomeFilial { get; set; }
     }
 
+    /// <summary>
+    /// Customer as answered by the query with camel-case names; pfPj holds "true" for a person.
+    /// </summary>
     public class Item
     {
+        public string nomeCliente { get; set; }
+        public string razaoSocialNomeCompleto { get; set; }
+        public string cnpjCpf { get; set; }
+        public string pfPj { get; set; }
+        public string rgIe { get; set; }
+        public string lxEstadoCivil { get; set; }
+        public string lxSexo { get; set; }
+        public DateTime? dataNascimento { get; set; }
+        public DateTime? dataCadastro { get; set; }
+        public DateTime? dataAlteracao { get; set; }
+        public string enderecoEletronico { get; set; }
+        public string logradouro { get; set; }
+        public string cidade { get; set; }
+        public string descUf { get; set; }
+        public string descPais { get; set; }
+        public ItemLjvLoja ljvLoja { get; set; }
+    }
+
+    public class ItemLjvLoja
+    {
+        public string descLoja { get; set; }
     }
 }
