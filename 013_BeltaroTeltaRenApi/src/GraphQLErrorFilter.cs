@@ -1,4 +1,5 @@
 using HotChocolate;
+using HotChocolate.Execution;
 using System;
 using System.Linq;
 using System.Text;

@@ -4,12 +4,16 @@ using HotChocolate.Data;
 using HotChocolate.Execution.Configuration;
 using HotChocolate.Execution.Options;
 using Beltaro.Engine.AspNetCore;
+using Beltaro.Engine.AspNetCore.Abstraction.Authentication;
 using Beltaro.Engine.AspNetCore.Authentication.Custom;
 using Beltaro.Engine.AspNetCore.GraphQl;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.AspNetCore.Swagger;
 using Beltaro.Engine.EntityFrameworkCore.Abstraction;
+using Beltaro.Engine.Infrastructure;
 using Beltaro.Engine.Infrastructure.Abstraction;
+using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
+using Beltaro.TeltaRen.Api.Authentication;
 using Beltaro.TeltaRen.Api.GraphQl;
 using Beltaro.TeltaRen.Api.ServiceCollection;
 using Beltaro.TeltaRen.Domain.Abstraction;
@@ -96,7 +100,9 @@ namespace Beltaro.TeltaRen.Api
                 .AddErpDatabaseProvider<TeltaRenSequenceContext>(Configuration)
                 .AddErpDatabaseProvider<TeltaRenEstoqueContext>(Configuration)
                 .AddErpDatabaseProvider<BeltaroBalanceQueryContext>(Configuration)
-                .AddErpDatabaseProvider<TeltaRenUserContext>(Configuration);
+                .AddErpDatabaseProvider<TeltaRenUserContext>(Configuration)
+                .AddQuerySpecification()
+                .AddScoped<IConnectionFactory, Infrastructure.Dapper.DataModule.SqlServerConnectionFactory>();
 
             services
                 .AddValidatorsFromAssemblyContaining<ProdutoValidator>()
@@ -118,6 +124,10 @@ namespace Beltaro.TeltaRen.Api
                             o.ExecutionTimeout = TimeSpan.FromMinutes(7);
                         })
                         .AddMaxExecutionDepthRule(13)
+                        .ModifyOptions(o => o.StrictValidation = false)
+                        .BindRuntimeType<char, HotChocolate.Types.StringType>()
+                        .AddTypeConverter<char, string>(c => c.ToString())
+                        .AddTypeConverter<string, char>(s => s[0])
                         .AddSorting()
                         .AddFiltering();
                 })
@@ -135,6 +145,8 @@ namespace Beltaro.TeltaRen.Api
                 options.DefaultChallengeScheme = "custom auth";
             })
                 .AddCustomAuth(options => { });
+            services.AddSingleton<IJwtAuthenticationService, SignInTokenService.JwtAuthenticationService>();
+            services.AddScoped<IAuthenticationProvider, TokenAuthenticationProvider>();
 
 
             AutoMapperConfig.AddAutoMapperConfiguration(services);
