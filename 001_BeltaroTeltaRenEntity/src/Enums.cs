@@ -11,6 +11,9 @@ namespace Beltaro.TeltaRen.Entity
         Indefinido,
         Venda,
         Devolucao,
+        No_Caixa,
+        Cancelamento,
+        TrocaEntrada,
     }
 
     /// <summary>
@@ -22,7 +25,13 @@ namespace Beltaro.TeltaRen.Entity
         ClienteVarejo,
         Filial,
         Fornecedor,
-        Transportadora
+        Transportadora,
+        /// <summary>
+        /// Other names of ClienteVarejo and Filial, with their values.
+        /// </summary>
+        Cliente = ClienteVarejo,
+        ClientesVarejo = ClienteVarejo,
+        Loja = Filial
     }
 
     public enum TipoContagemEnum
@@ -126,7 +135,8 @@ namespace Beltaro.TeltaRen.Entity
         OperacaoNaoPresencialPelaInternet,
         OperacaoNaoPresencialTeleatendimento,
         OperacaoPresencialForaDoEstabelecimento = 5,
-        OperacaoNaoPresencialOutros = 9
+        OperacaoNaoPresencialOutros = 9,
+        Presencial = OperacaoPresencial
     }
 
     [JsonConverter(typeof(JsonStringEnumConverter))]
@@ -147,7 +157,11 @@ namespace Beltaro.TeltaRen.Entity
         NFE_CANCELADA_FORA_DO_PRAZO = 50,
         NFE_AGUARDANDO_INUTILIZACAO = 52,
         NFE_INUTILIZADA = 59,
-        NFE_DENEGADA = 70
+        NFE_DENEGADA = 70,
+        /// <summary>
+        /// Not transmitted, the same value as NFE_NAO_ENVIADO.
+        /// </summary>
+        NaoTransmitida = NFE_NAO_ENVIADO
     }
 
     public enum StatusNfeEnum
@@ -176,7 +190,31 @@ namespace Beltaro.TeltaRen.Entity
         NfeCanceladaForaDoPrazo = 50,
         NfeAguardandoInutilizacao = 52,
         NfeInutilizada = 59,
-        NfeDenegada = 70
+        NfeDenegada = 70,
+        /// <summary>
+        /// Other names of NfeCancelada.
+        /// </summary>
+        Cancelada = NfeCancelada,
+        Cancelado = NfeCancelada
+    }
+
+    /// <summary>
+    /// NF-e status codes the entry validation checks; the same codes as StatusNfeEnum.
+    /// </summary>
+    public enum NfeStatusEnum
+    {
+        Autorizado = StatusNfeEnum.NfeAutorizada,
+        Cancelada = StatusNfeEnum.NfeCancelada,
+        Inutilizada = StatusNfeEnum.NfeInutilizada
+    }
+
+    /// <summary>
+    /// CFOP indicator of an item. Uso_Indefinido (11) is the indicator taken when the product has
+    /// none.
+    /// </summary>
+    public enum IndicadorCfopEnum : byte
+    {
+        Uso_Indefinido = 11
     }
 
     /// <summary>
@@ -241,6 +279,11 @@ namespace Beltaro.TeltaRen.Entity
         NotaRemessaParaConserto = 13,
         NotaApuracaoIPICuponsFiscais = 14,
         NotaComplementar = 15,
+        /// <summary>
+        /// Other names of NotaVenda and NotaDevolucaoProdVendidos.
+        /// </summary>
+        Venda = NotaVenda,
+        DevolucaoVenda = NotaDevolucaoProdVendidos,
     }
 
     /// <summary>
