@@ -17,12 +17,12 @@ namespace Beltaro.NeoX.Domain.Profiles
         /// <summary>
         /// A manifest link points at either an incoming or an outgoing invoice. The incoming side
         /// wins whenever it is loaded. If neither navigation is loaded, the id and key end up null,
-        /// but the type still reads Saida.
+        /// but the type still reads NotaFiscalSaida.
         /// </summary>
         private static void AfterMapNF(StkRomaneioNf src, StkRomaneioNfView dest)
         {
             dest.IdNotaFiscal = src.LnfNotaFiscalEntrada != null ? src.LnfNotaFiscalEntrada?.IdNotaFiscalEntrada : src.LnfNotaFiscalSaida?.IdNotaFiscalSaida;
-            dest.TipoNotaFiscal = src.LnfNotaFiscalEntrada != null ? TipoNotaFiscal.Entrada.ToString() : TipoNotaFiscal.Saida.ToString();
+            dest.TipoNotaFiscal = src.LnfNotaFiscalEntrada != null ? TipoNotaFiscal.NotaFiscalEntrada.ToString() : TipoNotaFiscal.NotaFiscalSaida.ToString();
             dest.NfDanfeChave = src.LnfNotaFiscalEntrada != null ? src.LnfNotaFiscalEntrada?.NfDanfeChave : src.LnfNotaFiscalSaida?.NfDanfeChave;
         }
 

@@ -15,7 +15,7 @@ public static class UtilitarioXml
         }
     }
 
-    public static T ConvertFromXML<T>(string xml) where T : class, new()
+    public static T ConvertFromXML<T>(this string xml) where T : class, new()
     {
         using (var stream = new MemoryStream())
         {
