@@ -151,3 +151,23 @@ namespace Beltaro.NeoX.Domain.Abstraction.Rules.Txf
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Beltaro.NeoX.Domain.Abstraction.Models.CashBack
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.NeoX.Domain.Abstraction.Models.Integracao
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.NeoX.Domain.Abstraction.Models.Looks
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.NeoX.Domain.Abstraction.Models.Vinculacao
+{
+    internal static class NamespaceMarker { }
+}

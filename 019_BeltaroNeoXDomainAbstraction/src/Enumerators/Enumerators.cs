@@ -640,4 +640,12 @@ namespace Beltaro.NeoX.Domain.Abstraction.Enumerators
         [Display(Name = "Devolucao")]
         Devolucao = 20
     }
+
+    /// <summary>
+    /// Debit/credit side of an amount, as the sign it is multiplied by: a credit is negative.
+    /// </summary>
+    public enum IndicadorOperacao
+    {
+        CR = -1
+    }
 }

@@ -5,16 +5,16 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
-using Beltaro.BrileTia.Domain.Abstraction.Commands;
-using Beltaro.BrileTia.Entity;
-using Beltaro.BrileTia.Infrastructure.EntityFramework;
-using Beltaro.BrileTia.Infrastructure.Abstraction;
+using Beltaro.NeoX.Domain.Abstraction.Commands;
+using Beltaro.NeoX.Entity;
+using Beltaro.NeoX.Infrastructure.EntityFramework;
+using Beltaro.NeoX.Infrastructure.Abstraction;
 using Beltaro.Engine.Infrastructure.Abstraction.Commands;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 
 
-namespace Beltaro.BrileTia.Domain.CommandHandlers
+namespace Beltaro.NeoX.Domain.CommandHandlers
 {
     /// <summary>
     /// Adds or updates one address of a business partner. Missing municipality, state, country and
@@ -23,14 +23,14 @@ namespace Beltaro.BrileTia.Domain.CommandHandlers
     /// </summary>
     public class AddPfjEnderecoCommandHandler : ICommandHandler<AddPfjEnderecoCommand, TbcPfjEndereco>
     {
-        private BrileTiaContext _context;
+        private NeoXContext _context;
         private readonly IGeoMunicipioQuery _geoMunicipioQuery;
         private readonly IGeoUnidadeFederacaoQuery _geoUnidadeFederacaosQuery;
         private readonly IGeoPaisQuery _geoPaisQuery;
         private readonly IGeoCepQuery _geoCepQuery;
         private readonly IPfjEnderecoQuery _pfjEnderecoQuery;
 
-        public AddPfjEnderecoCommandHandler(BrileTiaContext context,
+        public AddPfjEnderecoCommandHandler(NeoXContext context,
 
                                          IGeoMunicipioQuery geoMunicipioQuery,
                                          IGeoUnidadeFederacaoQuery geoUnidadeFederacaosQuery,

@@ -3,16 +3,16 @@ using System.Linq;
 
 using AutoMapper;
 
-using Beltaro.BrileTia.Domain.Abstraction.Enumerators;
-using Beltaro.BrileTia.Domain.Abstraction.Models;
-using Beltaro.BrileTia.Domain.Abstraction.Models.Atendimento;
-using Beltaro.BrileTia.Domain.Abstraction.Models.CashBack;
-using Beltaro.BrileTia.Domain.Abstraction.Models.Integracao;
-using Beltaro.BrileTia.Domain.Abstraction.Models.Looks;
-using Beltaro.BrileTia.Domain.Abstraction.Models.Vinculacao;
-using Beltaro.BrileTia.Entity;
+using Beltaro.NeoX.Domain.Abstraction.Enumerators;
+using Beltaro.NeoX.Domain.Abstraction.Models;
+using Beltaro.NeoX.Domain.Abstraction.Models.Atendimento;
+using Beltaro.NeoX.Domain.Abstraction.Models.CashBack;
+using Beltaro.NeoX.Domain.Abstraction.Models.Integracao;
+using Beltaro.NeoX.Domain.Abstraction.Models.Looks;
+using Beltaro.NeoX.Domain.Abstraction.Models.Vinculacao;
+using Beltaro.NeoX.Entity;
 
-namespace Beltaro.BrileTia.Domain.Profiles
+namespace Beltaro.NeoX.Domain.Profiles
 {
     public class AtendimentoProfile : Profile
     {
@@ -108,7 +108,7 @@ namespace Beltaro.BrileTia.Domain.Profiles
                         // items are read.
                         List<LjvGiftCardView> retorno = (context.Items["LjvAtendimento"] as LjvAtendimento)
                                                         .LjvAtendimentoItems
-                                                        .Where(qr => qr.LxTipoItem == (int)TipoItem.GiftCard)
+                                                        .Where(qr => qr.LxTipoItem == (int)TipoItem.VALE_PRESENTE)
                                                         .Select(sl2 => new LjvGiftCardView()
                                                         {
                                                             CodigoBarra = sl2.CodigoBarra,

@@ -3,14 +3,14 @@ using AutoMapper;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.AspNetCore.Models.Request;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
-using Beltaro.BrileTia.Domain.Abstraction.Models.Estoque;
-using Beltaro.BrileTia.Domain.Abstraction.Queries;
-using Beltaro.BrileTia.Entity;
-using Beltaro.BrileTia.Infrastructure.Abstraction;
+using Beltaro.NeoX.Domain.Abstraction.Models.Estoque;
+using Beltaro.NeoX.Domain.Abstraction.Queries;
+using Beltaro.NeoX.Entity;
+using Beltaro.NeoX.Infrastructure.Abstraction;
 
 using Microsoft.EntityFrameworkCore;
 
-namespace Beltaro.BrileTia.Domain.QueryHandlers;
+namespace Beltaro.NeoX.Domain.QueryHandlers;
 
 /// <summary>
 /// Returns one page of items of a stock-balance batch together with the batch header, and only once

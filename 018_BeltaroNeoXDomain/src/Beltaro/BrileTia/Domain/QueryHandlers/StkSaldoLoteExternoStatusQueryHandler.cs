@@ -2,13 +2,13 @@ using AutoMapper;
 
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
-using Beltaro.BrileTia.Domain.Abstraction.Models.Estoque;
-using Beltaro.BrileTia.Domain.Abstraction.Queries;
-using Beltaro.BrileTia.Infrastructure.Abstraction;
+using Beltaro.NeoX.Domain.Abstraction.Models.Estoque;
+using Beltaro.NeoX.Domain.Abstraction.Queries;
+using Beltaro.NeoX.Infrastructure.Abstraction;
 
 using Microsoft.EntityFrameworkCore;
 
-namespace Beltaro.BrileTia.Domain.QueryHandlers;
+namespace Beltaro.NeoX.Domain.QueryHandlers;
 
 /// <summary>
 /// Returns a batch's header and status for a store code, whatever the status is.
