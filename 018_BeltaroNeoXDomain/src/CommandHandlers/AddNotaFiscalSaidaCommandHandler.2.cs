@@ -81,7 +81,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         private async Task<ICollection<LnfNotaFiscalXml>> CriaNotaFiscalXML(LnfNotaFiscalSaida notaSaida,
             TEnviNFe nota)
         {
-            var notas = await wz.Handle(
+            var notas = await _nfXmlHandler.Handle(
                 new AddNotaFiscalXmlCommand
                 {
                     IdNotaFiscalSaida = notaSaida.IdNotaFiscalSaida,
@@ -101,7 +101,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         private async Task<ICollection<LnfNotaFiscalPagamento>> CriaNotaFiscalPagamento(LnfNotaFiscalSaida notaSaida,
             TEnviNFe nota)
         {
-            var notaPagmento = await xa
+            var notaPagmento = await _nfPgtoHandler
                 .Handle(new AddNotaFiscalPagamentoCommand
                 {
                     NotaFiscal = nota,
@@ -112,7 +112,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         private async Task<ICollection<LnfNotaFiscalCupomReferenciado>> CriaNotaFiscalCupomReferenciado(
             LnfNotaFiscalSaida notaSaida,
             TEnviNFe nota)
-        => await xb
+        => await _nfCumpomRHandler
                 .Handle(new AddNotaFiscalCupomReferenciadoCommand
                 {
                     NotaFiscal = nota,
@@ -236,7 +236,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
             // Units of measure are loaded once here, so the loop does not query them for each
             // line.
-            var unidadesMedida = wt.ListAll().AsQueryable().ToList();
+            var unidadesMedida = _tbcUnidadeMedidasQuery.ListAll().AsQueryable().ToList();
 
             var numerosDi = new List<string>();
             var numerosAdi = new List<short>();
@@ -297,7 +297,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 // which is still 12.50.
                 item.ValorAcrescimoItem = decimal.Parse("0" + nfProduto.vOutro);
                 item.ExIdItemFiscal =
-                    wv.GetIdItemFiscal(nfProduto.cProd);
+                    _prdItemFiscalRepository.GetIdItemFiscal(nfProduto.cProd);
                 if (exterior)
                 {
                     item.IdOrigemMercadoria = 100;
@@ -339,7 +339,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 var codigoNcm = nfProduto.NCM;
                 if (!string.IsNullOrEmpty(codigoNcm))
                 {
-                    var classificacao = wl
+                    var classificacao = _lcfClassificacaoFiscalQuery
                         .ByNcm(codigoNcm)
                         .ByTipi("")
                         .AsQueryable()
@@ -376,7 +376,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 // O CEST deve existir na tabela LCF_COD_ESPECIFICADOR_ST 
                 if (!string.IsNullOrEmpty(nfProduto.CEST))
                 {
-                    var codigoEspecificador = wk
+                    var codigoEspecificador = _lcfCodEspecificadorStQuery
                         .ByCod(nfProduto.CEST)
                         .AsQueryable()
                         .FirstOrDefault();

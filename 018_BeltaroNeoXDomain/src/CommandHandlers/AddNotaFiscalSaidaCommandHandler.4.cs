@@ -375,8 +375,8 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
             {
                 // Both rules are always looked up. The donation rule wins over the general CFOP
                 // rule when both exist.
-                LcfRegraCfop regraCFOPDoacaoByCFOP = wp.GetRegraCFOPDoacaoByCFOP(num5);
-                LcfRegraCfop regraCFOPByCFOP = wp.GetRegraCFOPByCFOP(num5);
+                LcfRegraCfop regraCFOPDoacaoByCFOP = _lcfRegraCfopQuery.GetRegraCFOPDoacaoByCFOP(num5);
+                LcfRegraCfop regraCFOPByCFOP = _lcfRegraCfopQuery.GetRegraCFOPByCFOP(num5);
                 if (regraCFOPDoacaoByCFOP != null)
                 {
                     string text = regraCFOPDoacaoByCFOP.IdOperacao.ToString();
@@ -429,6 +429,6 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
     {
         // The query runs in memory over the repository result. The first match is taken and null
         // is returned when no fiscal model has that code.
-        return wr.ByCodModeloFiscal(mod).AsQueryable().FirstOrDefault();
+        return _lcfModeloFiscalQuery.ByCodModeloFiscal(mod).AsQueryable().FirstOrDefault();
     }
 }

@@ -14,7 +14,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// Builds an outgoing invoice from a processed NF-e and saves it; throws AppException when
         /// it already exists or the branch, series, UF, country or recipient cannot be resolved.
         /// </summary>
-        private async Task<LnfNotaFiscalSaida> AddNotaFiscalSaidaAsync(TNfeProc nota, short? lxorigemnf, int idBeltaro)
+        private async Task<LnfNotaFiscalSaida> AddNotaFiscalSaidaAsync(TEnviNFe nota, short? lxorigemnf, int idBeltaro)
         {
             TNFeInfNFe infNFe = nota.NFe.infNFe ;
             var notaSaida = new LnfNotaFiscalSaida { IdBeltaro = idBeltaro };
@@ -59,7 +59,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // SaveChanges from inserting it again through the navigation property.
             _context.Entry(pfjEmissor!).State = EntityState.Unchanged;
 
-            var filial = await _filialQuery.ByIdPfj(pfjEmissor.IdPfj).AsQueryable().AsNoTracking().FirstOrDefaultAsync();
+            var filial = await _tbcFilialQuery.ByIdPfj(pfjEmissor.IdPfj).AsQueryable().AsNoTracking().FirstOrDefaultAsync();
             if (filial == null)
             {
                 throw new AppException("Filial não encontrada. Cnpj: "+emit.Item+".");
@@ -69,7 +69,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             {
                 // A missing series yields 0 through the null-coalescing, and 0 is then treated as
                 // "not registered".
-                notaSaida.IdDocSerie = (await _documentoSerieFilialQuery.ByCnpjFilial(notaSaida.TbcPfjEmissor.CnpjCpf).ByCodSerie(notaSaida.NfSerie).ByIdModeloFiscal(1055).AsQueryable().FirstOrDefaultAsync())?.IdDocSerie ?? 0;
+                notaSaida.IdDocSerie = (await _mvdDocumentoSerieFilialQuery.ByCnpjFilial(notaSaida.TbcPfjEmissor.CnpjCpf).ByCodSerie(notaSaida.NfSerie).ByIdModeloFiscal(1055).AsQueryable().FirstOrDefaultAsync())?.IdDocSerie ?? 0;
                 if (notaSaida.IdDocSerie == 0)
                 {
                     throw new AppException("Série não cadastrada para o emissor.");
@@ -176,7 +176,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
 
             if (transp != null) { 
-            var transportadora = await _addTransportadoraHandler.Handle(new AddTbcTransportadoraCommand { Transportadora = transp.transporta }, default);
+            var transportadora = await _transpHandler.Handle(new AddTbcTransportadoraCommand { Transportadora = transp.transporta }, default);
                 if(transportadora != null)
                   notaSaida.IdTransportadora = transportadora.IdTransportadora;
         
@@ -275,7 +275,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             notaSaida.ValorSeguro = decimal.Parse("0" + icmsTotal.vSeg);
             notaSaida.ValorTotalNf = decimal.Parse("0" + icmsTotal.vNF);
        
-            notaSaida.ExIdLoja = (await _lojaQuery.ByCnpj(pfjEmissor.CnpjCpf).AsQueryable().FirstOrDefaultAsync())?.IdLoja;
+            notaSaida.ExIdLoja = (await _ljvLojaQuery.ByCnpj(pfjEmissor.CnpjCpf).AsQueryable().FirstOrDefaultAsync())?.IdLoja;
                 // A second duplicate guard by tenant, issuer, number and series, which also
                 // catches notes whose access key did not match the first check.
                 var existingNotaEntity = await _context.LnfNotaFiscalSaidas.Where(w => w.IdBeltaro == notaSaida.IdBeltaro &&  w.IdPfjEmissor ==notaSaida.IdPfjEmissor && w.NfNumero ==notaSaida.NfNumero && w.NfSerie==notaSaida.NfSerie).FirstOrDefaultAsync();

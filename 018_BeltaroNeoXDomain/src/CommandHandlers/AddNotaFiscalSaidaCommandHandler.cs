@@ -126,7 +126,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// </summary>
         public async Task<LnfNotaFiscalSaida> ImportaNotaSaida(TEnviNFe nota, int idBeltaro, int idMelravia, string codLoja, string numeroPedido = null, short? lxorigemnf = null)
         {
-            var notaSaida = await CriaNotaFiscalSaida(nota, idBeltaro, lxorigemnf);
+            var notaSaida = await AddNotaFiscalSaidaAsync(nota, lxorigemnf, idBeltaro);
 
             LjvPedido pedido = null;
             // The sales order is looked up and linked only when a number is given and the
