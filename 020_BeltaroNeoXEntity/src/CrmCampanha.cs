@@ -8,6 +8,11 @@ namespace Beltaro.NeoX.Entity;
 /// </summary>
 public partial class CrmCampanha
 {
+    public CrmCampanha()
+    {
+        CrmCampanhaAcaos = new HashSet<CrmCampanhaAcao>();
+    }
+
     public int IdCampanha { get; set; }
 
     public DateTime? DataElaboracao { get; set; }
@@ -33,4 +38,6 @@ public partial class CrmCampanha
     public virtual TbcBandeiraRede? IdBandeiraRedeNavigation { get; set; }
 
     public virtual CrmCampanhaGeracaoAutomatica? CrmCampanhaGeracaoAutomatica { get; set; }
+
+    public virtual ICollection<CrmCampanhaAcao> CrmCampanhaAcaos { get; set; }
 }

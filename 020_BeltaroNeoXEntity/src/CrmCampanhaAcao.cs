@@ -60,7 +60,7 @@ public partial class CrmCampanhaAcao
 
     public int? IdBandeiraRede { get; set; }
 
-    public int? IdCampanha { get; set; }
+    public int IdCampanha { get; set; }
 
     public int IdBeltaro { get; set; }
 
@@ -118,7 +118,7 @@ public partial class CrmCampanhaAcao
 
     public virtual TbcBandeiraRede? IdBandeiraRedeNavigation { get; set; }
 
-    public virtual CrmListum? IdCampanhaNavigation { get; set; }
+    public virtual CrmCampanha IdCampanhaNavigation { get; set; } = null!;
 
     public virtual CrmListum? IdListaNavigation { get; set; }
 

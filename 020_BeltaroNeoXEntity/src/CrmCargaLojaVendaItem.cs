@@ -28,7 +28,7 @@ public partial class CrmCargaLojaVendaItem
 
     public int IdSku { get; set; }
 
-    public int? IdStkRomaneioItem { get; set; }
+    public long? IdStkRomaneioItem { get; set; }
 
     public bool IndicaItemFiscal { get; set; }
 
@@ -48,9 +48,9 @@ public partial class CrmCargaLojaVendaItem
 
     public virtual CrmCargaLojaVendaItem? IdAtendimentoCargaItemRefNavigation { get; set; }
 
-    public virtual CrmCargaLojaVendum IdSkuNavigation { get; set; } = null!;
+    public virtual PrdSkuProduto IdSkuNavigation { get; set; } = null!;
 
-    public virtual CrmCargaLojaVendum? IdStkRomaneioItemNavigation { get; set; }
+    public virtual StkRomaneioItem? IdStkRomaneioItemNavigation { get; set; }
 
     public virtual ICollection<CrmCargaLojaVendaItem> InverseIdAtendimentoCargaItemRefNavigation { get; set; }
 

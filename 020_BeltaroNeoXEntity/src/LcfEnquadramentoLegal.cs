@@ -19,7 +19,7 @@ public partial class LcfEnquadramentoLegal
 
     public string DescImposto { get; set; } = null!;
 
-    public int IdImposto { get; set; }
+    public short IdImposto { get; set; }
 
     public byte? LxGrupoCst { get; set; }
 

@@ -14,7 +14,7 @@ public partial class LcfFormulaItem
 
     public int IdFormula { get; set; }
 
-    public int? IdImposto { get; set; }
+    public short? IdImposto { get; set; }
 
     public bool IncideAposBase { get; set; }
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Beltaro.NeoX.Entity;
 
 /// <summary>
-/// LcfImposto row.
+/// Row of the table LX_LCF.LCF_IMPOSTO.
 /// </summary>
 public partial class LcfImposto
 {

@@ -23,7 +23,7 @@ public partial class LcfImpostoCst
 
     public string DescSituacaoTributaria { get; set; } = null!;
 
-    public int IdImposto { get; set; }
+    public short IdImposto { get; set; }
 
     public byte? LxEntradaSaida { get; set; }
 

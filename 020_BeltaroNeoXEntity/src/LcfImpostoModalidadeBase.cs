@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Beltaro.NeoX.Entity;
 
 /// <summary>
-/// LcfImpostoModalidadeBase row.
+/// Row of the table LX_LCF.LCF_IMPOSTO_MODALIDADE_BASE.
 /// </summary>
 public partial class LcfImpostoModalidadeBase
 {

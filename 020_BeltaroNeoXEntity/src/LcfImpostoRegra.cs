@@ -10,11 +10,11 @@ public partial class LcfImpostoRegra
 {
     public LcfImpostoRegra()
     {
+        LcfImpostoRegraAutorizas = new HashSet<LcfImpostoRegraAutoriza>();
         LcfImpostoRegraNcms = new HashSet<LcfImpostoRegraNcm>();
         LcfImpostoRegraOperacaos = new HashSet<LcfImpostoRegraOperacao>();
         LnfNotaFiscalItemEntradaImpostos = new HashSet<LnfNotaFiscalItemEntradaImposto>();
         LnfNotaFiscalItemSaidaImpostos = new HashSet<LnfNotaFiscalItemSaidaImposto>();
-        LcfImpostoRegraAutorizas = new HashSet<LcfImpostoRegraAutoriza>();
     }
 
     public int IdImpostoRegra { get; set; }
@@ -65,11 +65,11 @@ public partial class LcfImpostoRegra
 
     public int? IdFormula { get; set; }
 
-    public int IdImposto { get; set; }
+    public short IdImposto { get; set; }
 
     public short IdImpostoCst { get; set; }
 
-    public int IdImpostoModalidadeBase { get; set; }
+    public short IdImpostoModalidadeBase { get; set; }
 
     public int? IdImpostoRegraOrigem { get; set; }
 
@@ -207,6 +207,8 @@ public partial class LcfImpostoRegra
 
     public virtual LcfImpostoRegraLocal? LcfImpostoRegraLocal { get; set; }
 
+    public virtual ICollection<LcfImpostoRegraAutoriza> LcfImpostoRegraAutorizas { get; set; }
+
     public virtual ICollection<LcfImpostoRegraNcm> LcfImpostoRegraNcms { get; set; }
 
     public virtual ICollection<LcfImpostoRegraOperacao> LcfImpostoRegraOperacaos { get; set; }
@@ -214,6 +216,4 @@ public partial class LcfImpostoRegra
     public virtual ICollection<LnfNotaFiscalItemEntradaImposto> LnfNotaFiscalItemEntradaImpostos { get; set; }
 
     public virtual ICollection<LnfNotaFiscalItemSaidaImposto> LnfNotaFiscalItemSaidaImpostos { get; set; }
-
-    public virtual ICollection<LcfImpostoRegraAutoriza> LcfImpostoRegraAutorizas { get; set; }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Beltaro.NeoX.Entity;
 
 /// <summary>
-/// LcfImpostoRegraAutoriza row.
+/// Row of the table LX_LCF.LCF_IMPOSTO_REGRA_AUTORIZA.
 /// </summary>
 public partial class LcfImpostoRegraAutoriza
 {

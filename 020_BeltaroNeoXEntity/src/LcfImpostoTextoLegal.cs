@@ -16,11 +16,11 @@ public partial class LcfImpostoTextoLegal
 
     public short? IdFinalidade { get; set; }
 
-    public int IdImposto { get; set; }
+    public short IdImposto { get; set; }
 
     public short? IdImpostoCst { get; set; }
 
-    public int? IdImpostoModalidadeBase { get; set; }
+    public short? IdImpostoModalidadeBase { get; set; }
 
     public short IdOperacao { get; set; }
 

@@ -19,7 +19,7 @@ public partial class LcfMotivoDesoneracao
 
     public string DescMotivoDesoneracao { get; set; } = null!;
 
-    public int IdImposto { get; set; }
+    public short IdImposto { get; set; }
 
     public virtual LcfImposto IdImpostoNavigation { get; set; } = null!;
 

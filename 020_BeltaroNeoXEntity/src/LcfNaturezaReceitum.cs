@@ -14,11 +14,11 @@ public partial class LcfNaturezaReceitum
 
     public string DescNaturezaReceita { get; set; } = null!;
 
-    public int IdImposto { get; set; }
+    public short IdImposto { get; set; }
 
     public short IdImpostoCst { get; set; }
 
-    public int IdImpostoModalidadeBase { get; set; }
+    public short IdImpostoModalidadeBase { get; set; }
 
     public virtual LcfImposto IdImpostoNavigation { get; set; } = null!;
 

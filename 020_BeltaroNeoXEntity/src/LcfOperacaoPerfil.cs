@@ -10,7 +10,7 @@ public partial class LcfOperacaoPerfil
 {
     public int IdOperacaoPerfil { get; set; }
 
-    public long? IdMelraviaFiltro { get; set; }
+    public int? IdMelraviaFiltro { get; set; }
 
     public int IdBeltaro { get; set; }
 
@@ -18,7 +18,7 @@ public partial class LcfOperacaoPerfil
 
     public long? IdPerfil { get; set; }
 
-    public virtual TcsPerfil? IdMelraviaFiltroNavigation { get; set; }
+    public virtual TbcGrupoEconomico? IdMelraviaFiltroNavigation { get; set; }
 
     public virtual LcfOperacao IdOperacaoNavigation { get; set; } = null!;
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Beltaro.NeoX.Entity;
 
 /// <summary>
-/// LgePedido row.
+/// Row of the table LX_LGE.LGE_PEDIDO.
 /// </summary>
 public partial class LgePedido
 {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Beltaro.NeoX.Entity;
 
 /// <summary>
-/// LgePedidoStatus row.
+/// Row of the table LX_LGE.LGE_PEDIDO_STATUS.
 /// </summary>
 public partial class LgePedidoStatus
 {
