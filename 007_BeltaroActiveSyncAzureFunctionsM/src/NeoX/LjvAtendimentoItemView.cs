@@ -1,4 +1,3 @@
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.DicionarioDominio;
 using System.Collections.Generic;
 
 #nullable disable
@@ -45,5 +44,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public string ChaveFulfillment { get; set; }
         public decimal? ValorFreteFulfillment { get; set; }
         public LojaVendaTrocaOrigemView LojaVendaTrocaOrigem { get; set; }
+        public decimal? PrecoUnitario { get; set; }
+        public decimal? ValorAproxImpostos { get; set; }
+        public string TributIcms { get; set; }
+        public decimal? VlrAproxImpostos { get; set; }
+        public decimal? ValorRateioFrete { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
 
@@ -88,7 +88,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
                 continue;
 
             var isStatusDocumentoFiscalCancelado =
-                df.LxStatusNf.Codigo is StatusNf.NotaCancelada or StatusNf.NotaInutilizada;
+                df.LxStatusNf.Codigo is StatusNf.Cancelado or StatusNf.Inutilizado;
 
             if (!isStatusDocumentoFiscalCancelado)
                 continue;

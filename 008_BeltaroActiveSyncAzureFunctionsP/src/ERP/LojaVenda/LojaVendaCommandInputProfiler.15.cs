@@ -1,11 +1,9 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Enum;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Igt.Dto;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.IGT.Vendas;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 
@@ -30,7 +28,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
         {
             // Skips a coupon only when it is both cancelled and has status "07000". A cancelled
             // coupon with any other status is still sent, with NotaCancelada set to true.
-            if (docFiscal.LxStatusNf.Codigo == StatusNf.Cancelada && docFiscal.Status == "07000")
+            if (docFiscal.LxStatusNf.Codigo == StatusNf.Cancelado && docFiscal.Status == "07000")
                 continue;
 
             // Links this coupon to the coupon in the same sale whose authorization protocol equals
@@ -64,7 +62,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
                 JustificativaContingencia = null,
                 MotivoCancelamentoCfe = null,
                 IdOperacaoFinalidade = 2199999,
-                NotaCancelada = docFiscal.LxStatusNf.Codigo == StatusNf.Cancelada,
+                NotaCancelada = docFiscal.LxStatusNf.Codigo == StatusNf.Cancelado,
                 NotaImpressa = !string.IsNullOrWhiteSpace(docFiscal.ProtocoloAutorizacao),
                 Obs = null,
                 ObsInteresseFisco = null,
