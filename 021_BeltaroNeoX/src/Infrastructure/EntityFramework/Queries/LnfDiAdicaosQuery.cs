@@ -15,7 +15,9 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
         /// </summary>
         public ILnfDiAdicaosQuery ByListADI(IEnumerable<short> adis)
         {
-            Queryable = Queryable.Where(w => adis.Contains(w.NumeroAdicao));
+            // NumeroAdicao is int?, so the short values are widened lazily to compare.
+            var numerosAdicao = adis.Select(a => (int?)a);
+            Queryable = Queryable.Where(w => numerosAdicao.Contains(w.NumeroAdicao));
             return this;
         }
     }
