@@ -43,7 +43,7 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
             .ForMember(d => d.TipoPedido, opt => opt.MapFrom(s => nameof(TipoPedido.Presencial)))
             .ForMember(d => d.StatusPedido, opt => opt.MapFrom(s => GetStatusPedido(s)))
             .ForMember(d => d.PedidoOrigem, opt => opt.MapFrom(s => nameof(PedidoOrigem.Loja)))
-            .ForMember(d => d.TipoEntrega, opt => opt.MapFrom(s => nameof(TipoEntrega.Retirada)))
+            .ForMember(d => d.TipoEntrega, opt => opt.MapFrom(s => nameof(TipoEntrega.PICKUP)))
             .ForMember(d => d.DataAtualizacaoStatus, opt => opt.MapFrom(s => s.data_digitacao))
             .ForMember(d => d.AtualizadoOms, opt => opt.MapFrom(s => false))
             .ForMember(d => d.AtualizadoPdv, opt => opt.MapFrom(s => false))
@@ -97,7 +97,7 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
             TipoTelefone = nameof(LxTipoTelefone.Celular),
             TipoEndereco = nameof(LxTipoEndereco.RESIDENCIAL),
             EstadoCivil = nameof(LxEstadoCivil.INDEFINIDO),
-            RegimeTributario = nameof(IdRegimeTributario.NAOIFORMADO),
+            RegimeTributario = nameof(IdRegimeTributario.INDEFINIDO),
             PfPj = !PfPj(src).Equals(nameof(FlgPfPj.PF))
         };
     }
@@ -127,7 +127,7 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
                     MotivoDesconto = MotivoDesconto(src),
                     MotivoCancelamento = MotivoCancelamento(src),
                     ItemCancelado = item.status == 5,
-                    TipoAtendimento = nameof(LxTipoAtendimento.NORMAL),
+                    TipoAtendimento = nameof(LxTipoAtendimento.VENDA),
                     UrlImagem = item.url_imagem,
                     UrlSite = item.url_tracking_pedido,
                     TipoItem= nameof(TipoItem.CUSTOM),
@@ -180,7 +180,7 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
         dest.LjvPedidoEntregas.Add(
             new()
             {
-                TipoEntrega = nameof(TipoEntrega.Retirada),
+                TipoEntrega = nameof(TipoEntrega.PICKUP),
                 ValorFrete = src.v_frete,
                 EnderecoEntrega = GetEndereco(src, dest, "E"),
                 EnderecoCobranca = GetEndereco(src, dest, "C"),
@@ -456,7 +456,7 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
         var ret = nameof(StatusPedido.Confirmado);
         if (src.status == 5 || (src.cancelado is not null && src.cancelado.Value))
         {
-            ret = nameof(StatusPedido.Cancelado);
+            ret = nameof(StatusPedido.CANCELADO);
         }        
         return ret;
     }
@@ -480,7 +480,7 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
 
     private string? TipoLogadouro(string? logradouro)
     {
-        var ret = nameof(LxTipoLogradouro.IND);
+        var ret = nameof(LxTipoLogradouro.INDEFINIDO);
 
         if (!string.IsNullOrWhiteSpace(logradouro))
         {
@@ -585,19 +585,19 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
                     ret = nameof(TipoPgto.CHEQUE);
                     break;
                 case (2):
-                    ret = nameof(TipoPgto.CARTAO_DE_CREDITO);
+                    ret = nameof(TipoPgto.CARTAO_CREDITO);
                     break;
                 case (3):
-                    ret = nameof(TipoPgto.DUPLICATA);
+                    ret = nameof(TipoPgto.DUPLICATA_MERCANTI);
                     break;
                 case (4):
-                    ret = nameof(TipoPgto.CREDITO);
+                    ret = nameof(TipoPgto.CREDITO_LOJA);
                     break;
                 case (6):
                     ret = nameof(TipoPgto.VALE_PRESENTE);
                     break;
                 case (8):
-                    ret = nameof(TipoPgto.BOLETO);
+                    ret = nameof(TipoPgto.BOLETO_BANCARIO);
                     break;
                 case (9):
                     ret = nameof(TipoPgto.DEVOLUCAO);

@@ -11,5 +11,6 @@ public enum LxEstadoCivil
     DIVORCIADO_A = 4,
     VIUVO_A = 5,
     OUTROS = 6,
-    SEM_INFORMACAO = 7
+    SEM_INFORMACAO = 7,
+    INDEFINIDO = 8
 }

@@ -10,5 +10,6 @@ public enum LxTipoTelefone
     RETIRADA_COLETA = 3,
     ENTREGA = 4,
     CLIENTE_PF_COMERCIAL = 5,
-    CLIENTE_PJ_COMERCIAL = 6
+    CLIENTE_PJ_COMERCIAL = 6,
+    Celular = 7
 }

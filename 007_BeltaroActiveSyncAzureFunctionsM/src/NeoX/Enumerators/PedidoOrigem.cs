@@ -11,5 +11,6 @@ public enum PedidoOrigem
     MOBILE = 3,
     OMS = 4,
     SHOWROOMING = 5,
-    SMART_SALES = 6
+    SMART_SALES = 6,
+    Loja = 7
 }

@@ -13,5 +13,6 @@ public enum StatusPedido
     FATURAMENTO_INICIADO = 6,
     SEPARADO = 7,
     MOBILE = 9,
-    MOBILE_MONTADO = 30
+    MOBILE_MONTADO = 30,
+    Confirmado = 31
 }

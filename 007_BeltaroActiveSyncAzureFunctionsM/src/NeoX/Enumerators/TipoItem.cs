@@ -21,5 +21,6 @@ public enum TipoItem
     VALEOMNI = 13,
     Frete = 14,
     FreteFulfillment = 15,
-    Cancelamento = 16
+    Cancelamento = 16,
+    CUSTOM = 17
 }

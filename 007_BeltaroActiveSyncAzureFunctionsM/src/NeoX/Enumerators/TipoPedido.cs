@@ -8,5 +8,6 @@ public enum TipoPedido
     PRE_VENDA = 1,
     PEDIDO_ECOMMERCE = 2,
     LISTA_PRESENTE = 3,
-    LISTA_DESEJOS = 4
+    LISTA_DESEJOS = 4,
+    Presencial = 5
 }
