@@ -19,7 +19,7 @@ namespace Beltaro.TeltaRen.Api
             {
                 Args = args,
                 ContentRootPath = AppContext.BaseDirectory,
-                ApplicationName = Process.GetCurrentProcess().ProcessName
+                ApplicationName = typeof(Program).Assembly.GetName().Name
             };
             var builder = WebApplication.CreateBuilder(options);
             var startup = new Startup(builder.Configuration);
