@@ -97,8 +97,8 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             lojaNotaFiscal.TranspCgc = transportadora?.Cgc ?? "";
             lojaNotaFiscal.TranspInscricao = transportadora?.Inscricao ?? "";
             lojaNotaFiscal.TranspEndereco = transportadora?.Endereco ?? "";
-            // Imported invoices get log status 99; every other status gets 0.
-            lojaNotaFiscal.LogStatusNfe = (short)(lojaNotaFiscal.StatusNfe == (short)StatusNfeEnum.Importada ? 99 : 0);
+            // A cancelled invoice gets log status 99; every other status gets 0.
+            lojaNotaFiscal.LogStatusNfe = (short)(lojaNotaFiscal.StatusNfe == (short)StatusNfeEnum.NfeCancelada ? 99 : 0);
 
 
             // The branch code is trimmed before lookup, and the stored CodigoFilial comes from the
@@ -319,12 +319,12 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 var nfItem = mapper.Map<LojaNotaFiscalItem>(item);
                 var produtoBarra = produtosBarra.FirstOrDefault(x => x.CodigoBarra.Trim() == item.CodigoBarra.TrimEnd());
 
-                // Only DigitadaLiberada invoices may arrive without TributIcms. Every other status
+                // Only invoices not yet sent (still being filled in) may arrive without TributIcms. Every other status
                 // must carry it.
-                if (request?.StatusNfe != Entity.StatusNfeEnum.DigitadaLiberada && string.IsNullOrWhiteSpace(item.TributIcms))
+                if (request?.StatusNfe != Entity.StatusNfeEnum.NfeNaoEnviado && string.IsNullOrWhiteSpace(item.TributIcms))
                     throw new AppException("O documento fiscal Autorizado/Cancelado/Denegado obriga informar o ICMS Tributavel");
 
-                if (request?.StatusNfe == Entity.StatusNfeEnum.DigitadaLiberada && string.IsNullOrWhiteSpace(item.TributIcms))
+                if (request?.StatusNfe == Entity.StatusNfeEnum.NfeNaoEnviado && string.IsNullOrWhiteSpace(item.TributIcms))
                 {
                     // This writes back into the request item, so line 295 picks up "00" instead of
                     // the product's own value.
