@@ -16,6 +16,7 @@ public partial class LcfAgrupadorRegra
         TbcClienteAtacados = new HashSet<TbcClienteAtacado>();
         TbcFilials = new HashSet<TbcFilial>();
         TbcPfjs = new HashSet<TbcPfj>();
+        PrdSkuProdutos = new HashSet<PrdSkuProduto>();
     }
 
     public int IdAgrupadorRegra { get; set; }
@@ -45,4 +46,6 @@ public partial class LcfAgrupadorRegra
     public virtual ICollection<TbcFilial> TbcFilials { get; set; }
 
     public virtual ICollection<TbcPfj> TbcPfjs { get; set; }
+
+    public virtual ICollection<PrdSkuProduto> PrdSkuProdutos { get; set; }
 }

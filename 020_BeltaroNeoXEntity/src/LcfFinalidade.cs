@@ -23,6 +23,7 @@ public partial class LcfFinalidade
         PrdItemFiscals = new HashSet<PrdItemFiscal>();
         PrdSkuCests = new HashSet<PrdSkuCest>();
         PrdSkuProdutos = new HashSet<PrdSkuProduto>();
+        LnfNotaFiscalItemSaida = new HashSet<LnfNotaFiscalItemSaida>();
     }
 
     public short IdFinalidade { get; set; }
@@ -66,4 +67,6 @@ public partial class LcfFinalidade
     public virtual ICollection<PrdSkuCest> PrdSkuCests { get; set; }
 
     public virtual ICollection<PrdSkuProduto> PrdSkuProdutos { get; set; }
+
+    public virtual ICollection<LnfNotaFiscalItemSaida> LnfNotaFiscalItemSaida { get; set; }
 }

@@ -14,6 +14,7 @@ public partial class LcfOrigemMercadoria
         LnfNotaFiscalItemEntrada = new HashSet<LnfNotaFiscalItemEntrada>();
         LnfNotaFiscalItemSaida = new HashSet<LnfNotaFiscalItemSaida>();
         PrdItemFiscals = new HashSet<PrdItemFiscal>();
+        PrdSkuProdutos = new HashSet<PrdSkuProduto>();
     }
 
     public byte IdOrigemMercadoria { get; set; }
@@ -37,4 +38,6 @@ public partial class LcfOrigemMercadoria
     public virtual ICollection<LnfNotaFiscalItemSaida> LnfNotaFiscalItemSaida { get; set; }
 
     public virtual ICollection<PrdItemFiscal> PrdItemFiscals { get; set; }
+
+    public virtual ICollection<PrdSkuProduto> PrdSkuProdutos { get; set; }
 }
