@@ -12,6 +12,7 @@ namespace Beltaro.NeoX.Entity
         {
             LgePedidoItems = new HashSet<LgePedidoItem>();
             PrdSkuExterno = new HashSet<PrdSkuExterno>();
+            CrmCargaLojaVendaItems = new HashSet<CrmCargaLojaVendaItem>();
             LjvAtendimentoItemIdSku = new HashSet<LjvAtendimentoItem>();
             LjvAtendimentoItemIdSkuSolicitado = new HashSet<LjvAtendimentoItem>();
             LjvComissaoRegraProdutos = new HashSet<LjvComissaoRegraProduto>();
@@ -107,6 +108,7 @@ namespace Beltaro.NeoX.Entity
 
         public virtual ICollection<LgePedidoItem> LgePedidoItems { get; set; }
         public virtual ICollection<PrdSkuExterno> PrdSkuExterno { get; set; }
+        public virtual ICollection<CrmCargaLojaVendaItem> CrmCargaLojaVendaItems { get; set; }
         public virtual ICollection<LjvAtendimentoItem> LjvAtendimentoItemIdSku { get; set; }
         public virtual ICollection<LjvAtendimentoItem> LjvAtendimentoItemIdSkuSolicitado { get; set; }
         public virtual ICollection<LjvComissaoRegraProduto> LjvComissaoRegraProdutos { get; set; }

@@ -10,6 +10,7 @@ namespace Beltaro.NeoX.Entity
     {
         public StkRomaneioItem()
         {
+            CrmCargaLojaVendaItems = new HashSet<CrmCargaLojaVendaItem>();
             LjvAtendimentoItems = new HashSet<LjvAtendimentoItem>();
             StkRomaneioItemEpcs = new HashSet<StkRomaneioItemEpc>();
             InverseIdStkRomaneioItemRelacionadoNavigation = new HashSet<StkRomaneioItem>();
@@ -46,6 +47,7 @@ namespace Beltaro.NeoX.Entity
         public virtual StkRomaneio IdStkRomaneioNavigation { get; set; }
         public virtual StkRomaneioItem IdStkRomaneioItemRelacionadoNavigation { get; set; }
 
+        public virtual ICollection<CrmCargaLojaVendaItem> CrmCargaLojaVendaItems { get; set; }
         public virtual ICollection<LjvAtendimentoItem> LjvAtendimentoItems { get; set; }
         public virtual PrdSkuEpc PrdSkuEpc { get; set; }
         public virtual StkRomaneioDetalhe StkRomaneioDetalhe { get; set; }

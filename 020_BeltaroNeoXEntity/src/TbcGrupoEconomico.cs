@@ -12,6 +12,7 @@ namespace Beltaro.NeoX.Entity
         {
             MvdDocumentoSequencialGpecons = new HashSet<MvdDocumentoSequencialMelravia>();
             CrmCargaLojaVenda = new HashSet<CrmCargaLojaVendum>();
+            LcfOperacaoPerfils = new HashSet<LcfOperacaoPerfil>();
             LjvAdmCartaoTarifas = new HashSet<LjvAdmCartaoTarifa>();
             LjvAtendimentos = new HashSet<LjvAtendimento>();
             LjvBlocoxCertificadoDigitals = new HashSet<LjvBlocoxCertificadoDigital>();
@@ -71,6 +72,7 @@ namespace Beltaro.NeoX.Entity
 
         public virtual ICollection<MvdDocumentoSequencialMelravia> MvdDocumentoSequencialGpecons { get; set; }
         public virtual ICollection<CrmCargaLojaVendum> CrmCargaLojaVenda { get; set; }
+        public virtual ICollection<LcfOperacaoPerfil> LcfOperacaoPerfils { get; set; }
         public virtual ICollection<LjvAdmCartaoTarifa> LjvAdmCartaoTarifas { get; set; }
         public virtual ICollection<LjvAtendimento> LjvAtendimentos { get; set; }
         public virtual ICollection<LjvBlocoxCertificadoDigital> LjvBlocoxCertificadoDigitals { get; set; }
