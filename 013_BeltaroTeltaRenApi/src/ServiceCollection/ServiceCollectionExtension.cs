@@ -45,6 +45,8 @@ public static class ServiceCollectionExtension
         .AddScoped<ICommandHandler<AddClienteVarejoCommand, ClientesVarejo>, AddClientesVarejoCommandHandler>()
         .AddScoped<ICommandHandler<AddRepresentanteCommand, Representante>, AddRepresentanteCommandHandler>()
         .AddScoped<ICommandHandler<AddLojaNotaFiscalItemNveCommand, LojaNotaFiscalItemNve>, AddLojaNotaFiscalItemNveCommandHandler>()
+        .AddScoped<ICommandHandler<AddLojaNotaFiscalPagamentoCommand, LojaNotaFiscalPagamento>, AddLojaNotaFiscalPagamentoCommandHandler>()
+        .AddScoped<ICommandHandler<EntradasCommand, Entradas>, EntradasCommandHandler>()
         .AddScoped<ICommandHandler<AddClientesAtacadoCommand, ClientesAtacado>, AddClientesAtacadoCommandHandler>()
         .AddScoped<ICommandHandler<AddCadastroCliForCommand, CadastroCliFor>, AddCadastroCliForCommandHandler>()
         .AddScoped<ICommandHandler<AddCondSaidasPgtosCommand, bool>, AddCondSaidasPgtosCommandHandler>()
