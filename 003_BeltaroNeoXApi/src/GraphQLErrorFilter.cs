@@ -1,4 +1,5 @@
 using HotChocolate;
+using HotChocolate.Execution;
 using System.Text;
 
 namespace Beltaro.NeoX.Api;

@@ -3,6 +3,7 @@ using FluentValidation;
 using Beltaro.Engine.AspNetCore;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.AspNetCore.Swagger;
+using Beltaro.Engine.Infrastructure;
 using Beltaro.Integracao.Security.Authentication;
 using Beltaro.Integracao.Security.ServiceCollection;
 using Beltaro.NeoX.Api.GraphQl;
@@ -76,6 +77,8 @@ public class Startup : BeltaroStartupBase
         services.AddValidatorsFromAssemblyContaining<Domain.Validators.NotaFiscalSaidaValidator>();
 
         services.AddHandlers();
+        services.AddQuerySpecification();
+        services.AddMediatR(cfg => cfg.RegisterServicesFromAssembly(typeof(ApiService).Assembly));
 
         services.AddNeoxDatabaseProvider<NeoXContext>(Configuration);
         services.AddNeoxDatabaseProvider<BeltaroNeoXAuxiliarContext>(Configuration);
