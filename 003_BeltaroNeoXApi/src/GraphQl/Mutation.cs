@@ -115,13 +115,6 @@ public class Mutation
     }
 
     [Authorize]
-    public Task<TbcPfjEndereco> AddPfjEndereco(AddPfjEnderecoCommand input,
-        [Service] ICommandHandler<AddPfjEnderecoCommand, TbcPfjEndereco> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
     public Task<bool> AddPrdItemFiscal(AddPrdItemFiscalCommand input,
         [Service] ICommandHandler<AddPrdItemFiscalCommand, bool> handler)
     {

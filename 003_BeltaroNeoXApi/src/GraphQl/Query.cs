@@ -16,8 +16,8 @@ namespace Beltaro.NeoX.Api.GraphQl;
 public class Query
 {
     [Authorize]
-    public Task<List<LjvAtendimentoMonitoriaView>> AtendimentoMonitoria(AtendimentoMonitoriaRequestQuery input,
-        [Service] IQueryHandler<AtendimentoMonitoriaRequestQuery, List<LjvAtendimentoMonitoriaView>> handler)
+    public Task<List<Beltaro.NeoX.Domain.Abstraction.Models.LjvAtendimentoMonitoriaView>> AtendimentoMonitoria(AtendimentoMonitoriaRequestQuery input,
+        [Service] IQueryHandler<AtendimentoMonitoriaRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.LjvAtendimentoMonitoriaView>> handler)
     {
         return handler.Handle(input, default);
     }
@@ -45,13 +45,6 @@ public class Query
 
     public Task<AuthenticationView> Authentication(AuthenticationRequestQuery input,
         [Service] ICommandHandler<AuthenticationRequestQuery, AuthenticationView> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<List<CrmPfjView>> CrmPfj(CrmPfjRequestQuery input,
-        [Service] IQueryHandler<CrmPfjRequestQuery, List<CrmPfjView>> handler)
     {
         return handler.Handle(input, default);
     }
@@ -135,20 +128,6 @@ public class Query
     [Authorize]
     public Task<StkRomaneioAjusteInventarioView> StkRomaneioAjuste(StkRomaneioAjusteRequestQuery input,
         [Service] IQueryHandler<StkRomaneioAjusteRequestQuery, StkRomaneioAjusteInventarioView> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<StkSaldoLoteExternoItemView> StkSaldoLoteExternoItem(StkSaldoLoteExternoItemRequestQuery input,
-        [Service] IQueryHandler<StkSaldoLoteExternoItemRequestQuery, StkSaldoLoteExternoItemView> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<StkSaldoLoteExternoView> StkSaldoLoteExternoStatus(StkSaldoLoteExternoStatusRequestQuery input,
-        [Service] IQueryHandler<StkSaldoLoteExternoStatusRequestQuery, StkSaldoLoteExternoView> handler)
     {
         return handler.Handle(input, default);
     }

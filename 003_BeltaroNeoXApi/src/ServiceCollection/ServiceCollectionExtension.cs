@@ -23,7 +23,7 @@ public static class ServiceCollectionExtension
     {
         return services.AddScoped<IQueryHandler<StkSaldoSkuBloqueadoRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.Estoque.StkSaldoSkuBloqueadoView>>, Beltaro.NeoX.Domain.QueryHandlers.StkSaldoSkuBloqueadoQueryHandler>()
              .AddScoped<IQueryHandler<AtendimentoRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.LjvAtendimentoView>>, Beltaro.NeoX.Domain.QueryHandlers.AtendimentoQueryHandler>()
-             .AddScoped<IQueryHandler<AtendimentoMonitoriaRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.Atendimento.LjvAtendimentoMonitoriaView>>, Beltaro.NeoX.Domain.QueryHandlers.AtendimentoMonitoriaQueryHandler>()
+             .AddScoped<IQueryHandler<AtendimentoMonitoriaRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.LjvAtendimentoMonitoriaView>>, Beltaro.NeoX.Domain.QueryHandlers.AtendimentoMonitoriaQueryHandler>()
              .AddScoped<IQueryHandler<AtendimentoClarityRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.Atendimento.LjvAtendimentoClarityView>>, Beltaro.NeoX.Domain.QueryHandlers.AtendimentoClarityQueryHandler>()
              .AddScoped<IQueryHandler<NotaFiscalSaidaConsumivelRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.LnfNotaFiscalSaidaView>, Beltaro.NeoX.Domain.QueryHandlers.NotaFiscalSaidaConsumivelQueryHandler>()
              .AddScoped<IQueryHandler<NotaFiscalSaidaRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.LnfNotaFiscalSaidaView>>, Beltaro.NeoX.Domain.QueryHandlers.NotaFiscalSaidaQueryHandler>()
@@ -31,7 +31,7 @@ public static class ServiceCollectionExtension
              .AddScoped<IQueryHandler<LjvCaixaCtrlRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Loja.LjvCaixaCtrlIView>, Beltaro.NeoX.Domain.QueryHandlers.LjvCaixaCtrlQueryHandler>()
              .AddScoped<IQueryHandler<LjvCaixaLancamentoRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Loja.LjvCaixaLancamentoView>, Beltaro.NeoX.Domain.QueryHandlers.LjvCaixaLancamentoQueryHandler>()
              .AddScoped<IQueryHandler<LnfStatusNotaFiscalDomeRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.NotasFicais.LnfStatusNotaFiscalDomeView>>, Beltaro.NeoX.Domain.QueryHandlers.LnfStatusNotaFiscalDomeQueryHandler>()
-             .AddScoped<IQueryHandler<CrmPfjRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.CrmPfjView>, Beltaro.NeoX.Domain.QueryHandlers.CrmPfjQueryHandler>()
+             // (waits: handler not in the 018 build yet) .AddScoped<IQueryHandler<CrmPfjRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.CrmPfjView>, Beltaro.NeoX.Domain.QueryHandlers.CrmPfjQueryHandler>()
              .AddScoped<IQueryHandler<GetHealthDbQuery, bool>, Beltaro.NeoX.Domain.QueryHandlers.GetHealthDbQueryHandler>()
              .AddScoped<IQueryHandler<LoteIntegracaoRequestQuery, long>, Beltaro.NeoX.Domain.QueryHandlers.LoteIntegracaoQueryHandler>()
              .AddScoped<IQueryHandler<NotaFiscalEntradaConsumivelRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.LnfNotaFiscalEntradaView>, Beltaro.NeoX.Domain.QueryHandlers.NotaFiscalEntradaConsumivelQueryHandler>()
@@ -39,8 +39,8 @@ public static class ServiceCollectionExtension
              .AddScoped<IQueryHandler<NotaFiscalRomaneioRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.StkRomaneioNfView>>, Beltaro.NeoX.Domain.QueryHandlers.NotaFiscalRomaneioQueryHandler>()
              .AddScoped<IQueryHandler<PrecoRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.Preco.PrecoView>>, Beltaro.NeoX.Domain.QueryHandlers.PrecoQueryHandler>()
              .AddScoped<IQueryHandler<StkRomaneioAjusteRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Romaneio.StkRomaneioAjusteInventarioView>, Beltaro.NeoX.Domain.QueryHandlers.StkRomaneioAjusteQueryHandler>()
-             .AddScoped<IQueryHandler<StkSaldoLoteExternoStatusRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Estoque.StkSaldoLoteExternoView>, Beltaro.NeoX.Domain.QueryHandlers.StkSaldoLoteExternoStatusQueryHandler>()
-             .AddScoped<IQueryHandler<StkSaldoLoteExternoItemRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Estoque.StkSaldoLoteExternoItemView>, Beltaro.NeoX.Domain.QueryHandlers.StkSaldoLoteExternoItemQueryHandler>()
+             // (waits: handler not in the 018 build yet) .AddScoped<IQueryHandler<StkSaldoLoteExternoStatusRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Estoque.StkSaldoLoteExternoView>, Beltaro.NeoX.Domain.QueryHandlers.StkSaldoLoteExternoStatusQueryHandler>()
+             // (waits: handler not in the 018 build yet) .AddScoped<IQueryHandler<StkSaldoLoteExternoItemRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Estoque.StkSaldoLoteExternoItemView>, Beltaro.NeoX.Domain.QueryHandlers.StkSaldoLoteExternoItemQueryHandler>()
              .AddScoped<IQueryHandler<TagRfidRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Produto.PrdSkuEpcView>, Beltaro.NeoX.Domain.QueryHandlers.TagRfidQueryHandler>()
              .AddScoped<ICommandHandler<AddLjvLancamentoTipoCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddLjvLancamentoTipoCommandHandler>()
              .AddScoped<ICommandHandler<AuthenticationRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.AuthenticationView>, Beltaro.NeoX.Domain.QueryHandlers.AuthenticationQueryHandler>()
@@ -61,7 +61,7 @@ public static class ServiceCollectionExtension
              .AddScoped<ICommandHandler<AddNotaFiscalSaidaCommand, Beltaro.NeoX.Entity.LnfNotaFiscalSaida>, Beltaro.NeoX.Domain.CommandHandlers.AddNotaFiscalSaidaCommandHandler>()
              .AddScoped<ICommandHandler<AddLjvOperacaoVendaCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddLjvOperacaoVendaCommandHandler>()
              .AddScoped<ICommandHandler<AddPedidoVendaCommand, Beltaro.NeoX.Entity.LjvPedido>, Beltaro.NeoX.Domain.CommandHandlers.PedidoVendaCommandHandler>()
-             .AddScoped<ICommandHandler<AddProdutoAtributosCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddAtributosProdutoCommandHandler>()
+             // (waits: handler not in the 018 build yet) .AddScoped<ICommandHandler<AddProdutoAtributosCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddAtributosProdutoCommandHandler>()
              .AddScoped<ICommandHandler<AddProdutoMercadologicoCommand, int>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoMercadologicoCommandHandler>()
              .AddScoped<ICommandHandler<AddProdutoCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoCommandHandler>()
              .AddScoped<ICommandHandler<AddProdutoFotosCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoFotosCommandHandler>()
@@ -70,7 +70,7 @@ public static class ServiceCollectionExtension
              .AddScoped<ICommandHandler<AddStkSaldoLoteExternoCommand, Beltaro.NeoX.Domain.Abstraction.Models.Estoque.StkSaldoLoteExternoView>, Beltaro.NeoX.Domain.CommandHandlers.AddStkSaldoLoteExternoCommandHandler>()
              .AddScoped<ICommandHandler<AddStkSaldoBloqueadoLoteExternoCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddStkSaldoBloqueadoLoteExternoCommandHandler>()
              .AddScoped<ICommandHandler<AddTagRfidCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.TagRfidCommandHandler>()
-             .AddScoped<ICommandHandler<AddPfjEnderecoCommand, Beltaro.NeoX.Entity.TbcPfjEndereco>, Beltaro.NeoX.Domain.CommandHandlers.AddPfjEnderecoCommandHandler>()
+             // (waits: handler not in the 018 build yet) .AddScoped<ICommandHandler<AddPfjEnderecoCommand, Beltaro.NeoX.Entity.TbcPfjEndereco>, Beltaro.NeoX.Domain.CommandHandlers.AddPfjEnderecoCommandHandler>()
              .AddScoped<ICommandHandler<AddTabelaPrecoCommand, Beltaro.NeoX.Entity.PrdTabelaPreco>, Beltaro.NeoX.Domain.CommandHandlers.AddPrdTabelaPrecoCommandHandler>();
     }
 }
