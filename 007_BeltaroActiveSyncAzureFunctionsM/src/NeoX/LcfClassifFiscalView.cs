@@ -7,5 +7,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
     {
         public string CodClassifFiscal { get; set; }
         public string DescClassifFiscal { get; set; }
+        public string CodExTipi { get; set; }
     }
 }

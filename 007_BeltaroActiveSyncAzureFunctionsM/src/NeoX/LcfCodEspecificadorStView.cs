@@ -8,5 +8,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public int IdCest { get; set; }
         public string CodCest { get; set; }
         public string DescCest { get; set; }
+        public string CodClassifFiscal { get; set; }
     }
 }

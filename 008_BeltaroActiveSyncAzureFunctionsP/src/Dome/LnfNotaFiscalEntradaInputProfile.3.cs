@@ -134,10 +134,10 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
                 Icmsst.BaseCalculoICMSST = ImpostosList.Where(x =>
                     x.LcfImposto.CodImposto == "15" && x.IdImposto == x.LcfImposto.IdImposto).Select(x =>
                     Convert.ToDouble(x.ValorBaseImposto)).FirstOrDefault();
-                // Takes the margin from the first row that has rules, whatever its tax code, so a
-                // rule on a non-ST tax can supply the markup.
+                // Takes the margin of the first rule of the first row that has rules, whatever its
+                // tax code, so a rule on a non-ST tax can supply the markup.
                 Icmsst.AliquotaMarkup = ImpostosList.Where(x => x.LcfImposto?.LcfImpostoRegras != null)
-                    .Select(x => x.LcfImposto.LcfImpostoRegras)
+                    .Select(x => x.LcfImposto.LcfImpostoRegras.FirstOrDefault())
                     .Select(p => Convert.ToDouble(p.PorcMargemAgregada))
                     .FirstOrDefault();
                 Icmsst.AliquotaICMSST = ImpostosList.Where(x =>
@@ -192,12 +192,12 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
                 Ipi.ValorBaseOutrosIPI = null;
                 Ipi.QuantidadeSeloIPI = null;
                 Ipi.SeloControleIPI = null;
-                // The IdImpostoRegras of the first code "20" row with rules, as text. It is null
-                // when no such row exists.
+                // The id of the first rule of the first code "20" row with rules, as text. It is
+                // null when no such row exists.
                 Ipi.EnquandramentoLegalIPI = ImpostosList.Where(x =>
                     x?.LcfImposto?.CodImposto == "20" && x.IdImposto == x.LcfImposto?.IdImposto &&
-                    x?.LcfImposto?.LcfImpostoRegras != null).Select(x => x.LcfImposto.LcfImpostoRegras)
-                    .Select(i => i.IdImpostoRegras).Select(x => x.ToString()).FirstOrDefault();
+                    x?.LcfImposto?.LcfImpostoRegras != null).Select(x => x.LcfImposto.LcfImpostoRegras.FirstOrDefault())
+                    .Select(i => i.IdImpostoRegra).Select(x => x.ToString()).FirstOrDefault();
                 // Fixed value, sent whatever the invoice holds.
                 Ipi.ClasseEnquadramentoIPI = "999";
 

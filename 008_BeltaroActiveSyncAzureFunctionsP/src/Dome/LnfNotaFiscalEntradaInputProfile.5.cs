@@ -217,17 +217,17 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                 switch (src.IdOperacaoFinalidade)
                 {
                     case (int)EnumOperacaoFinalidade.Complementar:
-                        dest.FinalidadeNotaFiscal = (int)EnumFinalidadeDOME.Complementar;
+                        dest.FinalidadeNotaFiscal = (int)FinalidadeNotaFiscalDomeNFEs.NfeComplementar;
                         break;
                     case (int)EnumOperacaoFinalidade.Ajuste:
-                        dest.FinalidadeNotaFiscal = (int)EnumFinalidadeDOME.Ajuste;
+                        dest.FinalidadeNotaFiscal = (int)FinalidadeNotaFiscalDomeNFEs.NfeAjuste;
                         break;
                     // A return-type purpose is reported as a plain Devolucao.
                     case (int)EnumOperacaoFinalidade.Devolucaoderetorno:
-                        dest.FinalidadeNotaFiscal = (int)EnumFinalidadeDOME.Devolucao;
+                        dest.FinalidadeNotaFiscal = (int)FinalidadeNotaFiscalDomeNFEs.DevolucaoRetorno;
                         break;
                     default:
-                        dest.FinalidadeNotaFiscal = (int)EnumFinalidadeDOME.Normal;
+                        dest.FinalidadeNotaFiscal = (int)FinalidadeNotaFiscalDomeNFEs.NFeNormal;
                         break;
                 }
             }

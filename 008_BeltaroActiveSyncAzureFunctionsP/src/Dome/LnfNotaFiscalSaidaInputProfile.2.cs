@@ -3,6 +3,7 @@ using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome.Enum;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
 {
@@ -57,7 +58,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     Codigo = item?.TbcUnidadeMedida?.SimboloUnidade,
                     Descricao = item?.TbcUnidadeMedida?.NomeUnidade
                 },
-                TipoItem = ((int)ItemTipoEnum.MercadoriaRevenda).ToString(),
+                TipoItem = ((int)TipoItemSpedDome.MercadoriaRevenda).ToString(),
                 ClassificacaoFiscal = new()
                 {
                     Codigo = item?.LcfClassifFiscal?.CodClassifFiscal ?? item?.LcfCodEspecificadorSt?.CodClassifFiscal,

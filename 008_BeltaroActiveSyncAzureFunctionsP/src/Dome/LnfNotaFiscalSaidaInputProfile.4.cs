@@ -118,10 +118,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     },
                     Inss = new AddInssCommand
                     {
-                        ValorINSS = lstImpostos.Sum(x => x.Issqn?.ValorINSS),
+                        ValorINSS = lstImpostos.Sum(x => x.Inss?.ValorINSS),
                         ValorINSSDevido = null,
-                        BaseCalculoINSS = lstImpostos.Sum(x => x.Issqn?.BaseCalculoINSS),
-                        AliquotaINSS = lstImpostos.Sum(x => x.Issqn?.AliquotaINSS),
+                        BaseCalculoINSS = lstImpostos.Sum(x => x.Inss?.BaseCalculoINSS),
+                        AliquotaINSS = lstImpostos.Sum(x => x.Inss?.AliquotaINSS),
                         ValorSubcontratadosINSS = null,
                         ValorJuizoINSS = null,
                         ValorAdicional = null,

@@ -1,4 +1,5 @@
 using AutoMapper;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput;

@@ -115,6 +115,13 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries
             public int? IdIntermediadorTransacao { get; set; }
             public short? LxIndicadorIntermediador { get; set; }
             public string ObsNotaFiscalFisco { get; set; }
+            /// <summary>
+            /// Company code, recipient state registration and document header as the Dome profile
+            /// reads them.
+            /// </summary>
+            public string LxCodigoEmpresa { get; set; }
+            public string LxInscEstadualEntr { get; set; }
+            public LnfEntradaNotasFiscais LnfEntradaNotasFiscais { get; set; }
 
             public LnfCondicaoPagamento LnfCondicaoPagamento { get; set; }
             public TbcFilial TbcFilialPfj { get; set; }

@@ -130,6 +130,19 @@ public class LnfNotaFiscalSaidaRequestQuery
         public int? IdIntermediadorTransacao { get; set; }
         public short? LxIndicadorIntermediador { get; set; }
         public string ObsNotaFiscalFisco { get; set; }
+        /// <summary>
+        /// Header values the Dome profile reads under these names: series (Seop), number (Nfop),
+        /// access key, operation, exit and cancellation dates, cancellation reason, and the
+        /// recipient's state registration as text (Nedp).
+        /// </summary>
+        public string Seop { get; set; }
+        public int Nfop { get; set; }
+        public string CHAVE_NFE { get; set; }
+        public DateTime? Dtop { get; set; }
+        public DateTime? EMIS { get; set; }
+        public DateTime? DtcancelamentoEx { get; set; }
+        public string Motivocanc { get; set; }
+        public string Nedp { get; set; }
         #endregion
         #region Listas
 
@@ -161,6 +174,9 @@ public class LnfNotaFiscalSaidaRequestQuery
         public TbcTransportadora TbcRedespacho { get; set; }
         public TbcIntermediadorTransacao TbcIntermediadorTransacao { get; set; }
         public List<LnfNotaFiscalItemSaida> LnfNotaFiscalItemSaidas { get; set; }
+        public TbcPjsa TbcPjsa { get; set; }
+        public TbcNlEmpr TbcNlEmpr { get; set; }
+        public TbcPfj TbcPfj { get; set; }
         #endregion
     }
 }

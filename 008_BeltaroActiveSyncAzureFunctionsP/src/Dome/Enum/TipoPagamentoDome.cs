@@ -3,10 +3,17 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome.
 
 /// <summary>
 /// The codes are not contiguous: 6 to 9, 14 and 20 to 89 have no member, so casting an arbitrary
-/// number can produce a value with no name.
+/// number can produce a value with no name. A_Vista and Outros are the document's payment
+/// indicator (NF-e indPag: 0 cash, 2 other), sent in the document's TipoPagamento.
 /// </summary>
 public enum TipoPagamentoDome
 {
+    [Description(nameof(A_Vista))]
+    A_Vista = 0,
+
+    [Description(nameof(Outros))]
+    Outros = 2,
+
     [Description(nameof(Dinheiro))]
     Dinheiro = 1,
 
