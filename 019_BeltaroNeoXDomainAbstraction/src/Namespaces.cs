@@ -62,11 +62,6 @@ namespace Beltaro.NeoX.Domain.Abstraction.Models.EdocRegraTributariaProdutoPfj
     internal static class NamespaceMarker { }
 }
 
-namespace Beltaro.NeoX.Domain.Abstraction.Models.Enum
-{
-    internal static class NamespaceMarker { }
-}
-
 namespace Beltaro.NeoX.Domain.Abstraction.Models.Financeiro
 {
     internal static class NamespaceMarker { }

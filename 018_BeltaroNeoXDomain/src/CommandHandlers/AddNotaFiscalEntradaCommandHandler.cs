@@ -233,7 +233,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 NotaFiscal = nota,
                 DataEmissaoCupom = notaEntrada.DataEmissao.Value,
                 IdNotaEntrada = notaEntrada.IdNotaFiscalEntrada,
-                LxTipoNfRelacao = Abstraction.Enumerators.TipoNfRelacao.Cupom
+                LxTipoNfRelacao = Abstraction.Enumerators.TipoNfRelacao.NfCupomFiscal
             };
 
             return await _nfCumpomRHandler.Handle(request);

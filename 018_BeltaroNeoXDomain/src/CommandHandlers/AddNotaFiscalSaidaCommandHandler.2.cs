@@ -118,7 +118,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     NotaFiscal = nota,
                     DataEmissaoCupom = notaSaida.DataEmissao.Value,
                     IdNotaSaida = notaSaida.IdNotaFiscalSaida,
-                    LxTipoNfRelacao = TipoNfRelacao.NFCE
+                    LxTipoNfRelacao = TipoNfRelacao.NfCupomFiscal
                 });
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 }
                 else
                 {
-                    var origem = this.ObterOrigem(nfItem.imposto);
+                    var origem = ObterOrigem(nfItem.imposto);
 
                     if (item.IdOrigemMercadoria == 0 && !string.IsNullOrEmpty(origem))
                     {

@@ -366,15 +366,15 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     // LxTipoNfRelacao at their defaults.
                     switch (notaSaida.LxFinalidadeEmissaoNf)
                     {
-                        case (short)TipoFinalidadeEmissaoNotaFiscal.NotaFiscalNormal:
+                        case (short)Abstraction.Enumerators.FinalidadeEmissaoNf.NormalRetorno:
                             itemNotaFiscalRelacionado.LxDoctoRelacionado = (short)TipoDocumentoRelacionado.Devolucao;
                             itemNotaFiscalRelacionado.LxTipoNfRelacao = (byte)TipoNotaFiscal.NotaDevolucao;
                             break;
-                        case (short)TipoFinalidadeEmissaoNotaFiscal.NotaFiscalDevolucaoMercadoria:
+                        case (short)Abstraction.Enumerators.FinalidadeEmissaoNf.Devolução:
                             itemNotaFiscalRelacionado.LxDoctoRelacionado = (short)TipoDocumentoRelacionado.Venda;
                             itemNotaFiscalRelacionado.LxTipoNfRelacao = (byte)TipoNotaFiscal.NotaDevolucaoTotal;
                             break;
-                        case (short)TipoFinalidadeEmissaoNotaFiscal.NotaFiscalComplementar:
+                        case (short)Abstraction.Enumerators.FinalidadeEmissaoNf.Complementar:
                             itemNotaFiscalRelacionado.LxDoctoRelacionado = (short)TipoDocumentoRelacionado.Devolucao;
                             itemNotaFiscalRelacionado.LxTipoNfRelacao = (byte)TipoNotaFiscal.NF_DEVOLUCAO;
                             break;
@@ -417,8 +417,8 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     IdBeltaro = notaSaida.IdBeltaro,
                     Endereco = new TbcPfjEndereco()
                     {
-                        LxTipoEndereco = (byte)TipoEndereco.Entrega,
-                        LxTipoLogradouro = (byte)TipoEnderecoLogradouro.Rua,
+                        LxTipoEndereco = (byte)Abstraction.Enumerators.TipoEndereco.ENTREGA,
+                        LxTipoLogradouro = (byte)Abstraction.Enumerators.TipoLogradouro.RUA,
                         Logradouro = entrega.xLgr,
                         Numero = entrega.nro,
                         Bairro = entrega.xBairro,
@@ -459,8 +459,8 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     IdBeltaro = notaSaida.IdBeltaro,
                     Endereco = new TbcPfjEndereco()
                     {
-                        LxTipoEndereco = (byte)TipoEndereco.Entrega,
-                        LxTipoLogradouro = (byte)TipoEnderecoLogradouro.Rua,
+                        LxTipoEndereco = (byte)Abstraction.Enumerators.TipoEndereco.ENTREGA,
+                        LxTipoLogradouro = (byte)Abstraction.Enumerators.TipoLogradouro.RUA,
                         Logradouro = coleta.xLgr,
                         Numero = coleta.nro,
                         Bairro = coleta.xBairro,
