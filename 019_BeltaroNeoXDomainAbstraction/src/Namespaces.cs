@@ -7,17 +7,7 @@ namespace Beltaro.NeoX.Domain.Abstraction.Commands.Request
     internal static class NamespaceMarker { }
 }
 
-namespace Beltaro.NeoX.Domain.Abstraction.Common
-{
-    internal static class NamespaceMarker { }
-}
-
 namespace Beltaro.NeoX.Domain.Abstraction.Constants
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Beltaro.NeoX.Domain.Abstraction.Enums
 {
     internal static class NamespaceMarker { }
 }
@@ -163,6 +153,16 @@ namespace Beltaro.NeoX.Domain.Abstraction.Models.Looks
 }
 
 namespace Beltaro.NeoX.Domain.Abstraction.Models.Vinculacao
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.NeoX.Domain.Abstraction.Models.NotaFiscal
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.NeoX.Domain.Abstraction.Models.GeraRomaneio
 {
     internal static class NamespaceMarker { }
 }

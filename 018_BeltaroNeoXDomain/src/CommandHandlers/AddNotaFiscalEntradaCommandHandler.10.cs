@@ -65,7 +65,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 if (statusPedidoTodosEncerrado)
                 {
                     pedido.IdPedidoStatus = statusEncerrado.IdPedidoStatus;
-                    uj.SaveChanges();
+                    _context.SaveChanges();
                 }
                 else
                 {
@@ -76,7 +76,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         if (pedido.IdPedidoStatusAnterior != null)
                         {
                             pedido.IdPedidoStatus = (int)pedido.IdPedidoStatusAnterior;
-                            uj.SaveChanges();
+                            _context.SaveChanges();
                         }
                     }
                 }
@@ -88,7 +88,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         }
         private LgePedido GetPedidoByNumberBranch(int Numero, int Filial)
         {
-            var query = vn.ByNumeroPedido(Numero).ByIdFilialPedido(Filial).AsQueryable();
+            var query = _lgePedidoQuery.ByNumeroPedido(Numero).ByIdFilialPedido(Filial).AsQueryable();
             // Items are included because TentaEncerrarPedido reads every item's status.
             var pedido = query.Include(i => i.LgePedidoItems).FirstOrDefault();
             return pedido;
@@ -138,7 +138,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         }
         private LgePedidoStatus GetPedidoStatusByDomain(int domainStatusPedido)
         {
-            var query = vp.ByLxStatusLgePedido(domainStatusPedido).AsQueryable();
+            var query = _lgePedidoStatusQuery.ByLxStatusLgePedido(domainStatusPedido).AsQueryable();
             var pedidoStatus = query.FirstOrDefault();
             return pedidoStatus;
         }
@@ -171,7 +171,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         }
         private LgePedido GetPedidoByIdLgePedidoItem(int idLgePedidoItem)
         {
-            var query = vn.ByIdLgePedidoItem(idLgePedidoItem).AsQueryable();
+            var query = _lgePedidoQuery.ByIdLgePedidoItem(idLgePedidoItem).AsQueryable();
             var pedido = query.FirstOrDefault();
             return pedido;
         }
@@ -296,14 +296,14 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             var comandos = GetComandosStkRomaneioItemRelacao(romaneioItemRelacaoLista);
             foreach (var comando in comandos)
             {
-                uj.Database.ExecuteSqlRaw(comando);
+                _context.Database.ExecuteSqlRaw(comando);
             }
 
         }
 
         private int GetIdPfj(string cnpj)
         {
-            return ul.ByCnpjCpf(cnpj).AsQueryable().Select(s => s.IdPfj).FirstOrDefault();
+            return _pfjQuery.ByCnpjCpf(cnpj).AsQueryable().Select(s => s.IdPfj).FirstOrDefault();
         }
 
         /// <summary>
@@ -370,12 +370,12 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         public StkRomaneioNfRelacionadum GetRomaneioNFRelacionada(long nfNumero, string nfSerie, string cnpj, int? idModeloFiscal, string chaveAcessoNF)
         {
             // A null model is queried as 0.
-            var query = vo.ByNumeroNf(nfNumero).BySerieNf(nfSerie).ByCnpjEmitenteNf(cnpj).ByIdModeloFiscal(idModeloFiscal.GetValueOrDefault()).AsQueryable();
+            var query = _stkRomaneioNfRelacionadaQuery.ByNumeroNf(nfNumero).BySerieNf(nfSerie).ByCnpjEmitenteNf(cnpj).ByIdModeloFiscal(idModeloFiscal.GetValueOrDefault()).AsQueryable();
             var notaRelacao = query.FirstOrDefault();
 
             if (notaRelacao == null && !string.IsNullOrEmpty(chaveAcessoNF))
             {
-                var queryST = vo.ByChaveAcessoNf(chaveAcessoNF).ByIdModeloFiscal(idModeloFiscal.GetValueOrDefault()).AsQueryable();
+                var queryST = _stkRomaneioNfRelacionadaQuery.ByChaveAcessoNf(chaveAcessoNF).ByIdModeloFiscal(idModeloFiscal.GetValueOrDefault()).AsQueryable();
                 notaRelacao = queryST.FirstOrDefault();
             }
             return notaRelacao;
@@ -383,7 +383,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
         public IEnumerable<StkRomaneioItem> GetRomaneioItens(IEnumerable<long> idsRomaneioItem)
         {
-            var query = vl.ByIdStkRomaneioItemList(idsRomaneioItem).AsQueryable();
+            var query = _stkRomaneioItemQuery.ByIdStkRomaneioItemList(idsRomaneioItem).AsQueryable();
             return query.ToList();
         }
 
@@ -499,7 +499,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             romaneioNF.LocalEmbarque = !string.IsNullOrEmpty(geraRomaneio.LocalEmbarque) ? geraRomaneio.LocalEmbarque : null;
             if (!string.IsNullOrEmpty(geraRomaneio.SiglaUfEmbarque))
             {
-                var ufEmbarque = uv.BySiglaUf(geraRomaneio.SiglaUfEmbarque).AsQueryable().FirstOrDefault();
+                var ufEmbarque = _geoUnidadeFederacaoQuery.BySiglaUf(geraRomaneio.SiglaUfEmbarque).AsQueryable().FirstOrDefault();
                 if (ufEmbarque != null)
                 {
                     romaneioNF.IdUfEmbarque = ufEmbarque.IdUf;

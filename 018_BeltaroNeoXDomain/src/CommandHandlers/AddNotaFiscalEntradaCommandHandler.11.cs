@@ -75,7 +75,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         {
             // Loads the items together with the packing list, because RetornaRomaneioExistente
             // walks StkRomaneioItems.
-            return vf.ByIdStkRomaneio(IdRomaneio).AsQueryable().Include(i => i.StkRomaneioItems).FirstOrDefault();
+            return _stkRomaneiosQuery.ByIdStkRomaneio(IdRomaneio).AsQueryable().Include(i => i.StkRomaneioItems).FirstOrDefault();
         }
         /// <summary>
         /// When an invoice has several links, only the first row the query returns is used.
@@ -84,11 +84,11 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         {
             if (indicaSaida)
             {
-                return vm.ByExIdNotaFiscalSaida(idNotaFiscal).AsQueryable().FirstOrDefault();
+                return _stkRomaneioNfQuery.ByExIdNotaFiscalSaida(idNotaFiscal).AsQueryable().FirstOrDefault();
             }
             else
             {
-                return vm.ByExIdNotaFiscalEntrada(idNotaFiscal).AsQueryable().FirstOrDefault();
+                return _stkRomaneioNfQuery.ByExIdNotaFiscalEntrada(idNotaFiscal).AsQueryable().FirstOrDefault();
             }
         }
 
@@ -184,7 +184,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     // This query is not materialized. It runs when the foreach below enumerates
                     // it. Rows without a packing list item id are filtered out before .Value is
                     // read.
-                    var ids = uj.LnfNotaFiscalItemEntradaRomaneios.Where(f => f.IdNotaFiscalItemEntrada == itemRelacionada.IdNotaFiscalItemEntradaRelacionada && f.ExIdSku == itemRelacionada.ExIdSku && f.ExIdStkRomaneioItem != null).Select(f => f.ExIdStkRomaneioItem.Value);
+                    var ids = _context.LnfNotaFiscalItemEntradaRomaneios.Where(f => f.IdNotaFiscalItemEntrada == itemRelacionada.IdNotaFiscalItemEntradaRelacionada && f.ExIdSku == itemRelacionada.ExIdSku && f.ExIdStkRomaneioItem != null).Select(f => f.ExIdStkRomaneioItem.Value);
                     foreach (var i in ids)
                     {
                         geraRomaneioItemNfRelacionadas.Add(new GeraRomaneioItemNfRelacionada()
@@ -198,7 +198,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 {
                     // Same lookup as above for outgoing items, materialized with ToList before the
                     // loop.
-                    List<long> ids = uj.LnfNotaFiscalItemSaidaRomaneios.Where(f => f.IdNotaFiscalItemSaida == itemRelacionada.IdNotaFiscalItemSaidaRelacionada && f.ExIdSku == itemRelacionada.ExIdSku && f.ExIdStkRomaneioItem != null).Select(f => f.ExIdStkRomaneioItem.Value).ToList();
+                    List<long> ids = _context.LnfNotaFiscalItemSaidaRomaneios.Where(f => f.IdNotaFiscalItemSaida == itemRelacionada.IdNotaFiscalItemSaidaRelacionada && f.ExIdSku == itemRelacionada.ExIdSku && f.ExIdStkRomaneioItem != null).Select(f => f.ExIdStkRomaneioItem.Value).ToList();
                     foreach (var i in ids)
                     {
                         geraRomaneioItemNfRelacionadas.Add(new GeraRomaneioItemNfRelacionada()
@@ -234,7 +234,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             if (idNotaFiscalEntrada.HasValue)
             {
                 // Includes the item rows so callers can read them without another query.
-                return vh.ByIdNotaFiscalEntrada(idNotaFiscalEntrada.Value).AsQueryable().Include(i => i.LnfNotaFiscalItemEntradaRomaneios).ToList();
+                return _lnfNotaFiscalEntradaRomaneioQuery.ByIdNotaFiscalEntrada(idNotaFiscalEntrada.Value).AsQueryable().Include(i => i.LnfNotaFiscalItemEntradaRomaneios).ToList();
             }
             return default!;
         }
@@ -246,9 +246,9 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         {
             if (indicaSaida)
             {
-                return vf.ByExIdNotaFiscalSaida(idNotaFiscal).AsQueryable().Any();
+                return _stkRomaneiosQuery.ByExIdNotaFiscalSaida(idNotaFiscal).AsQueryable().Any();
             }
-            return vf.ByExIdNotaFiscalEntrada(idNotaFiscal).AsQueryable().Any();
+            return _stkRomaneiosQuery.ByExIdNotaFiscalEntrada(idNotaFiscal).AsQueryable().Any();
         }
 
         /// <summary>

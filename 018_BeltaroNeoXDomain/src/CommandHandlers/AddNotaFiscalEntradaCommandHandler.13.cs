@@ -21,7 +21,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers;
 
 public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNotaFiscalEntradaCommand, LnfNotaFiscalEntrada>
 {
-    private async Task<LnfNotaFiscalEntrada> CriaNotaFiscalEntrada(TNfeProc nota, int idBeltaro, bool? notaPropria, bool xmlIntegro, short? lxorigemnf, long? idNotaMid, bool indicaGera)
+    private async Task<LnfNotaFiscalEntrada> CriaNotaFiscalEntrada(TEnviNFe nota, int idBeltaro, bool? notaPropria, bool xmlIntegro, short? lxorigemnf, long? idNotaMid, bool indicaGera)
     {
         var notaEntrada = new LnfNotaFiscalEntrada
         {
@@ -57,7 +57,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
         notaEntrada.NaturezaOperacao = !string.IsNullOrEmpty(ide.natOp) ? ide.natOp : null;
         // The branch is looked up by the issuer's CNPJ, so only notes issued by a registered
         // branch can be imported. The branch must also have a UF and a country.
-        var filial = await pfjQuery.ByCnpjCpf(notaEntrada.CnpjEmissor).AsQueryable().FirstOrDefaultAsync() ?? throw new AppException("Filial não encontrada!");
+        var filial = await _pfjQuery.ByCnpjCpf(notaEntrada.CnpjEmissor).AsQueryable().FirstOrDefaultAsync() ?? throw new AppException("Filial não encontrada!");
 
         if (filial.IdUf == null) throw new AppException("A Filial não possui UF informada.");
 
@@ -93,11 +93,11 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
             if (notaExportacao == true && !string.IsNullOrEmpty(destinatario.xNome))
             {
                 //Atrela a uma existente se for estrangeiro e a mesma tiver o mesmmo nome
-                pessoa = pfjQuery.ByRazaoSocialNomeCompletoOrNomeFantasiaApelido(destinatario.xNome).AsQueryable().FirstOrDefault();
+                pessoa = _pfjQuery.ByRazaoSocialNomeCompletoOrNomeFantasiaApelido(destinatario.xNome).AsQueryable().FirstOrDefault();
             }
             else if (!string.IsNullOrEmpty(destinatario.Item))
             {
-                pessoa = pfjQuery.ByCnpjCpf(destinatario.Item).AsQueryable().FirstOrDefault();
+                pessoa = _pfjQuery.ByCnpjCpf(destinatario.Item).AsQueryable().FirstOrDefault();
             }
 
             // When no existing PFJ matches, a new one is built from the XML and handed to
@@ -117,7 +117,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
                 // has no CNPJ/CPF.
                 var codigoPJ = _random.ToString().Substring(0, 11).Replace("-", "");
 
-                pessoa = pfjQuery.ResolvePfj(new TbcPfj
+                pessoa = _pfjQuery.ResolvePfj(new TbcPfj
                 {
                     CodigoPfj = notaExportacao ? "EX" + codigoPJ : destinatario.Item,
                     CnpjCpf = notaExportacao ? codigoPJ : destinatario.Item,//Aqui tem que com o codigo PJ gerado
@@ -150,7 +150,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
                 notaEntrada.TbcPfjDestinatario = pessoa;
                 // The recipient is attached as Unchanged, so SaveChanges does not insert or update
                 // it through the TbcPfjDestinatario navigation.
-                this.contextoOperacional.Entry(pessoa).State = Microsoft.EntityFrameworkCore.EntityState.Unchanged;
+                this._context.Entry(pessoa).State = Microsoft.EntityFrameworkCore.EntityState.Unchanged;
             }
 
         }
@@ -171,7 +171,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
 
         if (!string.IsNullOrEmpty(notaFiscalEntradaXml))
         {
-            var existe = notaFiscalEntradaQuery.ByChaveNFe(notaFiscalEntradaXml).AsQueryable().Any();
+            var existe = _notaFiscalEntradaQuery.ByChaveNFe(notaFiscalEntradaXml).AsQueryable().Any();
 
             if (existe)
             {
@@ -187,7 +187,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
             {
                 throw new AppException("Essa Nota não pode ser importada, mesmo Emissor/Destinatário.");
             }
-            tomador = await pfjQuery.ByCnpjCpf(emitente.Item).AsQueryable().FirstOrDefaultAsync();
+            tomador = await _pfjQuery.ByCnpjCpf(emitente.Item).AsQueryable().FirstOrDefaultAsync();
         }
 
         if (tomador != null)
@@ -196,7 +196,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
             notaEntrada.TbcPfjEmissor = tomador;
             // The issuer is marked Unchanged for the same reason, so it is not written along with
             // the note.
-            this.contextoOperacional.Entry(tomador).State = Microsoft.EntityFrameworkCore.EntityState.Unchanged;
+            this._context.Entry(tomador).State = Microsoft.EntityFrameworkCore.EntityState.Unchanged;
         }
 
         if (transporte != null)
@@ -205,7 +205,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
             {
                 Transportadora = nota.NFe.infNFe.transp.transporta
             };
-            var transportadora = await addTbcTransportadoraCommandHandler.Handle(cmd, default(CancellationToken));
+            var transportadora = await _transpHandler.Handle(cmd, default(CancellationToken));
 
             if (transportadora != null)
             {
@@ -269,7 +269,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
         {
             // A missing series resolves to 0, and the check below turns that into a rejection. The
             // lookup requires the issuer to have been found among the PFJs.
-            notaEntrada.IdDocSerie = documentoSerieFilialQuery.ByCnpjFilial(notaEntrada.TbcPfjEmissor.CnpjCpf).ByCodSerie(notaEntrada.NfSerie).ByIdModeloFiscal(1055).AsQueryable().FirstOrDefault()?.IdDocSerie ?? 0;
+            notaEntrada.IdDocSerie = _mvdDocumentoSerieFilialQuery.ByCnpjFilial(notaEntrada.TbcPfjEmissor.CnpjCpf).ByCodSerie(notaEntrada.NfSerie).ByIdModeloFiscal(1055).AsQueryable().FirstOrDefault()?.IdDocSerie ?? 0;
 
             if (notaEntrada.IdDocSerie == 0)
             {
@@ -330,7 +330,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
         notaEntrada.IndicaNfGera = indicaGera;
 
         // Validação adicional para interromper inserção duplicada
-        var existeEntradaDuplicada = this.contextoOperacional.LnfNotaFiscalEntradas.Any(w =>
+        var existeEntradaDuplicada = this._context.LnfNotaFiscalEntradas.Any(w =>
                 w.IdBeltaro == notaEntrada.IdBeltaro &&
                 w.IdPfjEmissor == notaEntrada.IdPfjEmissor &&
                 w.NfNumero == notaEntrada.NfNumero &&
@@ -339,10 +339,10 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
         if (existeEntradaDuplicada == true)
             throw new AppException("Essa Nota de entrada já existe com  os valores ID_BELTARO ,ID_PFJ_EMISSOR, NF_NUMERO, NF_SERIE  ");
 
-        contextoOperacional.LnfNotaFiscalEntradas.Add(notaEntrada);
+        _context.LnfNotaFiscalEntradas.Add(notaEntrada);
         // All tracked changes are written here in one SaveChanges call, including the referenced
         // receipts linked above.
-        this.contextoOperacional.SaveChanges();
+        this._context.SaveChanges();
 
         return notaEntrada;
     }

@@ -71,7 +71,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                     }
                                     if(!String.IsNullOrEmpty(CnpjEmitente))
                                     {
-                                        var pfjEmitente = ul.ByCnpjCpf(CnpjEmitente).AsQueryable().FirstOrDefault();
+                                        var pfjEmitente = _pfjQuery.ByCnpjCpf(CnpjEmitente).AsQueryable().FirstOrDefault();
                                         if(pfjEmitente != null) { notaRelacionada.IdPfjEmitente = pfjEmitente.IdPfj; }
                                     }
                                     notaRelacionada_existe = true;
@@ -105,7 +105,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             }
                             if (!String.IsNullOrEmpty(notaRecAdd.CNPJ))
                             {
-                                var pfjEmitente = ul.ByCnpjCpf(notaRecAdd.CNPJ).AsQueryable().FirstOrDefault();
+                                var pfjEmitente = _pfjQuery.ByCnpjCpf(notaRecAdd.CNPJ).AsQueryable().FirstOrDefault();
                                 if (pfjEmitente != null) { notaRelacionada.IdPfjEmitente = pfjEmitente.IdPfj; }
                             }
                             notaRelacionada_existe = true;
@@ -130,7 +130,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             }
                             if(notaRecPadd.ItemElementName == ItemChoiceType.CNPJ)
                             {
-                                var pfjEmitente = ul.ByCnpjCpf(notaRecPadd.Item).AsQueryable().FirstOrDefault();
+                                var pfjEmitente = _pfjQuery.ByCnpjCpf(notaRecPadd.Item).AsQueryable().FirstOrDefault();
                                 if(pfjEmitente != null) { notaRelacionada.IdPfjEmitente = pfjEmitente.IdPfj; }
                             }
                             notaRelacionada_existe = true;
@@ -151,8 +151,8 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 {
                     // Saved at once so the new row's key is filled before the item links below
                     // read IdNotaFiscalRelacionada.
-                    uj.LnfNotaFiscalRelacionados.Add(notaRelacionada);
-                    uj.SaveChanges();
+                    _context.LnfNotaFiscalRelacionados.Add(notaRelacionada);
+                    _context.SaveChanges();
                 }
                 foreach(var item in notaEntrada.LnfNotaFiscalItemEntradas)
                 {
@@ -191,15 +191,15 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         }
         private LnfNotaFiscalRelacionado? GetNotaFiscalRelacionada(LnfNotaFiscalRelacionado notaRelacionada)
         {
-            return uu.NotaFiscalRelacionada(notaRelacionada.SerieNf, notaRelacionada.NumeroNf, notaRelacionada.CnpjEmitenteNf, (int)notaRelacionada.IdModeloFiscal, notaRelacionada.ChaveAcessoNf);
+            return _lnfNotaFiscalRelacionadoQuery.NotaFiscalRelacionada(notaRelacionada.SerieNf, notaRelacionada.NumeroNf, notaRelacionada.CnpjEmitenteNf, (int)notaRelacionada.IdModeloFiscal, notaRelacionada.ChaveAcessoNf);
         }
         private Beltaro.NeoX.Entity.LcfModeloFiscal GetModeloFiscal(string mod)
         {
-            return ut.ByCodModeloFiscal(mod).AsQueryable().FirstOrDefault();
+            return _lcfModeloFiscalQuery.ByCodModeloFiscal(mod).AsQueryable().FirstOrDefault();
         }
         private async Task<ICollection<LnfNotaFiscalXml>> CriaNotaFiscalXmlLista(LnfNotaFiscalEntrada notaEntrada, TEnviNFe nota)
         {
-            return await vw.Handle(new AddNotaFiscalXmlCommand
+            return await _nfXmlHandler.Handle(new AddNotaFiscalXmlCommand
             {
                 IdNotaFiscalEntrada = notaEntrada.IdNotaFiscalEntrada,
                 LxStatusNfe = notaEntrada.LxStatusNfe,
@@ -214,7 +214,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         }
         private async Task<ICollection<LnfNotaFiscalPagamento>> CriaNotaFiscalPagamento(LnfNotaFiscalEntrada notaEntrada, TEnviNFe nota)
         {
-            return await vx.Handle(new AddNotaFiscalPagamentoCommand { NotaFiscal = nota, IdNotaFiscalEntrada = notaEntrada.IdNotaFiscalEntrada });
+            return await _nfPgtoHandler.Handle(new AddNotaFiscalPagamentoCommand { NotaFiscal = nota, IdNotaFiscalEntrada = notaEntrada.IdNotaFiscalEntrada });
         }
         /// <summary>
         /// Builds the bill from cobr/fat and cobr/dup in the XML. When neither yields a bill, it
@@ -310,7 +310,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
             try
             {
-                var documentoTipo = us.ByIdDocumentoTipo((int)nota.IdDocumentoTipo).AsQueryable().FirstOrDefault();
+                var documentoTipo = _mvdDocumentoTipoQuery.ByIdDocumentoTipo((int)nota.IdDocumentoTipo).AsQueryable().FirstOrDefault();
                 if (documentoTipo == null)
                 {
                     throw new AppException("IdDocumentoTipo não encontrado.");
@@ -330,7 +330,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 {
                     if (nota.IdOperacaoFinalidade != null)
                     {
-                        idOperacao = uw.ByIdOperacaoFinalidade(nota.IdOperacaoFinalidade.Value).AsQueryable().First().IdOperacao;
+                        idOperacao = _lcfOperacaoFinalidadeQuery.ByIdOperacaoFinalidade(nota.IdOperacaoFinalidade.Value).AsQueryable().First().IdOperacao;
                     }
                 }
                 else
@@ -363,7 +363,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             {
                 // The log row is only added to the context here. It is persisted by whatever saves
                 // the context next.
-                uj.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
+                _context.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
                 {
                     IdNotaFiscalEntradaNavigation = nota,
                     Log = "Ocorreu um erro ao gerar as parcelas dessa nota: " + ex.Message,

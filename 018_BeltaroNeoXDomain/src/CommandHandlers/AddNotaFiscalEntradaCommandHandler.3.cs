@@ -33,12 +33,12 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
         try
         {
             if (exIdCondicaoPagamento.HasValue && exIdCondicaoPagamento > 0)
-                condicaoPagamento = ux.ByExIdCondicaoPagamento(exIdCondicaoPagamento.Value).AsQueryable().FirstOrDefault();
+                condicaoPagamento = _lnfCondicaoPagamentoQuery.ByExIdCondicaoPagamento(exIdCondicaoPagamento.Value).AsQueryable().FirstOrDefault();
 
             // When both ids are given, this lookup runs last and its result replaces the earlier
             // one.
             if (idCondicaoPagamento.HasValue && idCondicaoPagamento > 0)
-                condicaoPagamento = ux.ByExIdCondicaoPagamento(idCondicaoPagamento.Value).AsQueryable().FirstOrDefault();
+                condicaoPagamento = _lnfCondicaoPagamentoQuery.ByExIdCondicaoPagamento(idCondicaoPagamento.Value).AsQueryable().FirstOrDefault();
         }
         catch
         {
@@ -106,7 +106,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
             {
                 // Installment rows are loaded for every non-upfront type but used only by the
                 // percentage table branch.
-                listaCondicaoPagamentoParcela = uy.ByIdCondicaoPagamentoParcela(condicaoPagamento.IdCondicaoPagamento).AsQueryable().ToList();
+                listaCondicaoPagamentoParcela = _lnfCondicaoPagamentoParcelaQuery.ByIdCondicaoPagamentoParcela(condicaoPagamento.IdCondicaoPagamento).AsQueryable().ToList();
             }
             catch
             {

@@ -29,7 +29,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             var indicaDestinoExterior = destinatarioNota.enderDest.UF == "EX";
 
             // Buscar todas as unidades de medida da utilização pelos itens
-            var unidadeMedidaAll = unidadeMedidaQuery.ListAll().AsQueryable().ToList();
+            var unidadeMedidaAll = _tbcUnidadeMedidasQuery.ListAll().AsQueryable().ToList();
 
             // Listas auxiliares para busca das DI, ADI e UFS
             var dIs = new List<string>();
@@ -64,9 +64,9 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             }
 
             // Busca trazida para verificação dos códigos aduaneiros dos itens 
-            var listaDeclaracaoImportacao = declaracaoImportacaoQuery.ByListDI(dIs).AsQueryable().ToList(); ;
-            var listaDispensaArmazenagemnt = adicaoQuery.ByListADI(dIAdis).AsQueryable().ToList();
-            var listaUfs = unidadeFederacaoQuery.ByListUFs(ufs).AsQueryable().ToList();
+            var listaDeclaracaoImportacao = _lnfDiDeclaracaoImportacaosQuery.ByListDI(dIs).AsQueryable().ToList(); ;
+            var listaDispensaArmazenagemnt = _lnfDiAdicaosQuery.ByListADI(dIAdis).AsQueryable().ToList();
+            var listaUfs = _geoUnidadeFederacaoQuery.ByListUFs(ufs).AsQueryable().ToList();
 
             // Laço para varrer a lista de itens
             foreach (var det in itensProduto)
@@ -137,14 +137,14 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 // Every item gets the invoice-level vOutro total, not a per-item share. The "0"
                 // prefix makes an empty value parse as 0, so a value of 12.50 is read as 012.50.
                 notaFiscalItemEntrada.ValorAcrescimoItem = decimal.Parse("0" + nota.NFe.infNFe.total.ICMSTot.vOutro);
-                notaFiscalItemEntrada.ExIdItemFiscal = itemFiscalRepository.GetIdItemFiscal(itemProduto.cProd);
+                notaFiscalItemEntrada.ExIdItemFiscal = _prdItemFiscalRepository.GetIdItemFiscal(itemProduto.cProd);
 
                 string ncm = itemProduto.NCM;
                 if (!string.IsNullOrEmpty(ncm))
                 {
                     // When several fiscal classifications share the NCM with an empty TIPI, the
                     // first one returned is used.
-                    var classFiscal = classificacaoFiscalQuery.ByNcm(ncm).ByTipi("").AsQueryable().FirstOrDefault();
+                    var classFiscal = _lcfClassificacaoFiscalQuery.ByNcm(ncm).ByTipi("").AsQueryable().FirstOrDefault();
                     if (classFiscal != null)
                         notaFiscalItemEntrada.IdClassifFiscal = classFiscal.IdClassifFiscal;
                 }
@@ -170,7 +170,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 // Codigo Especificador ST - 970-00
                 if (!string.IsNullOrEmpty(itemProduto.CEST))
                 {
-                    var est = codEspecificadorStQuery.ByCod(itemProduto.CEST).AsQueryable().FirstOrDefault();
+                    var est = _lcfCodEspecificadorStQuery.ByCod(itemProduto.CEST).AsQueryable().FirstOrDefault();
                     if (est != null)
                     {
                         notaFiscalItemEntrada.IdCest = est.IdCest;
@@ -258,7 +258,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         // filled. It also throws when NumeroPedido is not numeric. The catch below
                         // turns every such failure, and any query failure, into the same "order
                         // not found" error.
-                        var pedidoItem = lgePedidoItemQuery.ByNumPedidoFornecedor(int.Parse(itemNF.NumeroPedido))
+                        var pedidoItem = _lgePedidoItemQuery.ByNumPedidoFornecedor(int.Parse(itemNF.NumeroPedido))
                                                            .ByNumItemFornecedor(itemNF.NumeroPedidoItem)
                                                            .ByFilialCnpj(itemNF.LnfNotaFiscalEntrada.CnpjDestinatario)
                                                            .AsQueryable()
@@ -276,7 +276,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     }
                     else // Sem código Item do Pedido
                     {
-                        var pedidoItem = lgePedidoItemQuery.ByNumPedidoFornecedor(int.Parse(itemNF.NumeroPedido))
+                        var pedidoItem = _lgePedidoItemQuery.ByNumPedidoFornecedor(int.Parse(itemNF.NumeroPedido))
                                                            .ByCodItemFiscalOuReferenciaFornecedor(itemNF.CodItemFiscal, itemNF.RefFornecedor)
                                                            .ByFilialCnpj(itemNF.LnfNotaFiscalEntrada.CnpjDestinatario)
                                                            .AsQueryable()

@@ -30,7 +30,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         {
             // Loads the whole tax catalogue on every call. It is only read for the import tax and
             // IOF lookups by CodImpostoXml.
-            List<LcfImposto> lcfImpostos = uz.All().AsQueryable().ToList();
+            List<LcfImposto> lcfImpostos = _lcfImpostoQuery.All().AsQueryable().ToList();
 
             List<LnfNotaFiscalItemEntradaImposto> lnfNotaFiscalItemEntradaImpostos = new List<LnfNotaFiscalItemEntradaImposto>();
 

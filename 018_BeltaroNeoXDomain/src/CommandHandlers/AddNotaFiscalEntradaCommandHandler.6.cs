@@ -390,7 +390,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// <returns>Retorna número sequencial.</returns>
         private long GerarSequencial(int idMelravia, short idDocumentoTipo, int? idFilialPfj, int idBeltaro)
         {
-            var documentoTipo = _mvdDocTipoQuery.ByIdDocumentoTipo(idDocumentoTipo).AsQueryable().FirstOrDefault();
+            var documentoTipo = _mvdDocumentoTipoQuery.ByIdDocumentoTipo(idDocumentoTipo).AsQueryable().FirstOrDefault();
 
             if (documentoTipo is not null)
             {

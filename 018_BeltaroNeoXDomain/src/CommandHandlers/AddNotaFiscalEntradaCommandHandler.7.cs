@@ -64,14 +64,14 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
 
         // The raw query yields only ids; the entities and their navigations are loaded by the
         // second query.
-        var listaIds = uj.MvdDocumentoSequencialGpecons.FromSqlRaw(sb.ToString(), sqlParams)
+        var listaIds = _context.MvdDocumentoSequencialGpecons.FromSqlRaw(sb.ToString(), sqlParams)
             .Select(s => s.IdDocumentoSequencialMelravia).ToList();
 
         if (listaIds != null && listaIds.Any())
         {
             // Ordering runs in memory after ToList. Descending order puts non-null ids before null
             // ones, so rows with a group come first, then rows with a branch ahead of shared ones.
-            return vq.ByIdDocumentoSequencialMelraviaList(listaIds)
+            return _mvdDocumentoSequencialMelraviaQuery.ByIdDocumentoSequencialMelraviaList(listaIds)
                 .AsQueryable()
                 .Include(f => f.IdDocumentoSequencialNavigation)
                 .Include(f => f.IdDocumentoSequencialNavigation.IdDocumentoTipoNavigation)

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Beltaro.Commons.Marketplace.Extensions;
-using Beltaro.Commons.Marketplace.Logger.Interfaces;
-using Beltaro.Domain.NeoX.Abstraction.Commands;
 using Beltaro.Integracao.Security.Service;
 using Beltaro.Integracao.Security.Services;
 using Beltaro.NeoX.Domain.Abstraction.Models.CartaoCredito;
@@ -27,9 +24,6 @@ using Beltaro.NeoX.Infrastructure.Abstraction.Queries;
 using Beltaro.NeoX.Infrastructure.Abstraction.Repositories.BaseRepository;
 using Beltaro.NeoX.Infrastructure.EntityFramework.Queries;
 using Microsoft.EntityFrameworkCore;
-using operacaoFinanceira = Beltaro.NeoX.Domain.Abstraction.Models.NotaFiscal.OperacaoFinanceira;
-using operacaoFinanceiraParcela = Beltaro.NeoX.Domain.Abstraction.Models.NotaFiscal.OperacaoFinanceiraParcela;
-using Beltaro.NeoX.Entity.Common;
 using Beltaro.NeoX.Domain.Abstraction.Models;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
@@ -39,10 +33,8 @@ using Microsoft.Extensions.Options;
 using Beltaro.NeoX.Domain.Commons;
 using Microsoft.Data.SqlClient;
 using Beltaro.Engine.AspNetCore;
-using Beltaro.Infrastructure;
 using System.Text.Json;
 using Beltaro.NeoX.Infrastructure.EntityFramework.QueriesAdmedu;
-using Beltaro.NeoXV2.Infrastructure.Utils.Queries;
 
 namespace Beltaro.NeoX.Domain.CommandHandlers
 {
@@ -69,7 +61,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                 // The product is taken from the item's fiscal item, and
                                 // ExIdSkuOrigem is used only when it is positive. The whole item
                                 // quantity goes to that one product.
-                                var skuRelacionado = _skuRepository.ByIdBeltaro(idOperacao).ByIdItemFiscal(item.ExIdItemFiscal!.Value).AsQueryable().FirstOrDefault();
+                                var skuRelacionado = _prdItemFiscalSkuQuery.ByIdBeltaro(idOperacao).ByIdItemFiscal(item.ExIdItemFiscal!.Value).AsQueryable().FirstOrDefault();
                                 if (skuRelacionado != null && skuRelacionado.ExIdSkuOrigem > 0)
                                 {
                                     var idSku = skuRelacionado.ExIdSkuOrigem;
@@ -92,7 +84,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     // The log entry is written when no item could be linked. It is saved by the
                     // SaveChanges below, in the same call as any new links.
                     if (!existeItensRomaneioComSku)
-                        _queryContext.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
+                        _context.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
                         {
                             IdNotaFiscalEntradaNavigation = notaEntrada,
                             Log = $"A nota enviada não possue LnfNotaFiscalItemEntradaRomaneio, na tentativa de inclusao, nao foi possivel incluir os registros para o processo continuar com a Geração do Romaneio. [Adm: {idAdministradora} - Op: {idOperacao}]",
@@ -100,7 +92,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             IdBeltaro = notaEntrada.IdBeltaro
                         });
 
-                    _queryContext.SaveChanges();
+                    _context.SaveChanges();
                 }
             }
             catch (Exception)
@@ -110,7 +102,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 // saves later. Without gravaLog the failure is rethrown to the caller.
                 if (gravaLog)
                 {
-                    _queryContext.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
+                    _context.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
                     {
                         IdNotaFiscalEntradaNavigation = notaEntrada,
                         Log = "A nota enviada não possue LnfNotaFiscalItemEntradaRomaneio, na tentativa de inclusao, nao foi possivel incluir os registros para o processo continuar com a Geração do Romaneio",
@@ -138,7 +130,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         // The receiving store is matched by CNPJ: the issuer's for the company's
                         // own invoices, the recipient's otherwise. Inactive stores are skipped,
                         // and the first match is used.
-                        var loja = _ljvLojaRepository.ByCnpj(
+                        var loja = _ljvLojaQuery.ByCnpj(
                                 notaEntrada.IndicaNfPropria ? notaEntrada.CnpjEmissor : notaEntrada.CnpjDestinatario)
                             .ByInativo(false).AsQueryable().FirstOrDefault();
 
@@ -149,7 +141,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             // posted.
                             if (gravaLog)
                             {
-                                _queryContext.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
+                                _context.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
                                 {
                                     IdNotaFiscalEntradaNavigation = notaEntrada,
                                     Log = "Não foi encontrada uma loja para essa filial para a geração do Romaneio.",
@@ -222,7 +214,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                 // Net value of the item: the gross total minus item-level and
                                 // invoice-level discounts. This net value is what gets split
                                 // across the products.
-                                var valorCalculoComDesconto = (valorTotalSaida ?? 0) - (item.ValorDescontoItem ?? 0) -
+                                var valorCalculoComDesconto = valorTotalSaida - (item.ValorDescontoItem ?? 0) -
                                                               (item.ValorDescontoNf ?? 0);
                                 // Only the item-level discount and surcharge are split across
                                 // products; the invoice-level shares go only into the net value
@@ -269,11 +261,11 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                             // that has the same branch code. If one is found
                                             // there, its number replaces the parsed one and the
                                             // order link is always set.
-                                            var filialOp = _queryContext.TbcFiliais
+                                            var filialOp = _context.TbcFiliais
                                                 .FirstOrDefault(x => x.CodigoFilial == notaEntrada.TbcFilialPfj.CodigoFilial
                                                     && x.IdFilialPfj != notaEntrada.IdFilialPfj)?.IdFilialPfj;
 
-                                            var pedidoOutraFilial = _queryContext.LgePedidos
+                                            var pedidoOutraFilial = _context.LgePedidos
                                                 .FirstOrDefault(x => x.IdFilialPedido == filialOp
                                                     && x.NumPedidoFornecedor == item.NumeroPedido);
 
@@ -348,7 +340,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                 // the receipt.
                                 if (retorno != null && retorno.ObsLogErro?.Any() == true)
                                 {
-                                    _queryContext.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
+                                    _context.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
                                     {
                                         IdNotaFiscalEntradaNavigation = notaEntrada,
                                         Log = $"Falha na baixa de alguns pedidos: " + string.Join(",", retorno.ObsLogErro),
@@ -426,7 +418,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                             romaneio.IndicaRomaneioNaoAtualizado = true;
                                         if (gravaLog)
                                         {
-                                            _queryContext.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
+                                            _context.LnfNotaFiscalLog.Add(new LnfNotaFiscalLog
                                             {
                                                 IdNotaFiscalEntradaNavigation = notaEntrada,
                                                 Log = $"Falha na confirmação do Romaneio no Estoque: {e.Message}",
@@ -441,7 +433,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                     // When confirmation is not requested, the posted receipt is
                                     // set to status 2 with document status 3 and saved at once.
                                     // The returned object is kept in step with that status.
-                                    var queryAlteraStkRomaneio = _stkRomaneioRepository
+                                    var queryAlteraStkRomaneio = _stkRomaneiosQuery
                                         .ByIdStkRomaneio(retorno.IdStkRomaneio)
                                         .AsQueryable()
                                         .FirstOrDefault();
@@ -450,7 +442,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                         queryAlteraStkRomaneio.LxStatusRomaneio = 2;
                                         retorno.LxStatusRomaneio = 2;
                                         queryAlteraStkRomaneio.LxStatusDocumento = 3;
-                                        _queryContext.SaveChanges();
+                                        _context.SaveChanges();
                                     }
                                 }
                             }

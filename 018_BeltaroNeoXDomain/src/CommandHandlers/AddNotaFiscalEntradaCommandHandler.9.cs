@@ -21,7 +21,6 @@ using Beltaro.Engine.Infrastructure.Abstraction;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.Engine.Infrastructure.Abstraction.UnitOfWork;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
-using LjOperacao = Beltaro.Integracao.Security.Service.v3.LjOperacao;
 using LjvLoja = Beltaro.NeoX.Entity.LjvLoja;
 using System.Transactions;
 using Microsoft.EntityFrameworkCore;
@@ -32,7 +31,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
     {
         private void ConfirmarRomaneioRecebimentoEntrada(long idStkRomaneio, DateTime? dataMovimentacaoEstoque = null)
         {
-            var romaneio = vf.ByIdStkRomaneio(idStkRomaneio)
+            var romaneio = _stkRomaneiosQuery.ByIdStkRomaneio(idStkRomaneio)
                              .AsQueryable()
                              .Include(i => i.StkRomaneioNf)
                              .FirstOrDefault();
@@ -47,7 +46,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     romaneio.DataStkMov = dataMovimentacaoEstoque ?? DateTime.Now;
                     romaneio.LxStatusRomaneio = 3;
                     romaneio.LxStatusDocumento = 5;
-                    uj.SaveChanges();
+                    _context.SaveChanges();
                 }
             }
         }
@@ -61,7 +60,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             if (String.IsNullOrEmpty(geraRomaneio.CnpjFilialRomaneio))
                 throw new AppException("CNPJ da filial não foi informado");
 
-            var filial = vi.ByTbcPfjCnpjCpf(geraRomaneio.CnpjFilialRomaneio!).AsQueryable().FirstOrDefault();
+            var filial = _tbcFilialQuery.ByTbcPfjCnpjCpf(geraRomaneio.CnpjFilialRomaneio!).AsQueryable().FirstOrDefault();
 
             if (filial == null)
                 throw new AppException("Não existe filial cadastrada para o CNPJ informado");
@@ -70,7 +69,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 throw new AppException("Id da loja não foi informado");
 
 
-            var loja = ve.ByIdFilialPfj(filial.IdFilialPfj)
+            var loja = _ljvLojaQuery.ByIdFilialPfj(filial.IdFilialPfj)
                          .ByIdLoja(geraRomaneio.IdLojaRomaneio)
                          .AsQueryable()
                          .Include(i => i.IdStkDepositoNavigation)
@@ -82,7 +81,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // Without a carrier CNPJ the carrier stays an empty new object rather than null.
             if (!string.IsNullOrEmpty(geraRomaneio.CnpjTansportadora))
             {
-                transportadora = vj.ByTbcPfjCnpjCpf(geraRomaneio.CnpjTansportadora!).AsQueryable().FirstOrDefault()!;
+                transportadora = _tbcTransportadoraQuery.ByTbcPfjCnpjCpf(geraRomaneio.CnpjTansportadora!).AsQueryable().FirstOrDefault()!;
 
                 if (transportadora == null)
                     throw new AppException("Não existe transportadora cadastrada para o CNPJ informado");
@@ -97,11 +96,11 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             {
                 // The supplier is looked up first among regular parties and then among CRM
                 // parties; the flag and id record which source was used.
-                fornecedor = ul.ByCnpjCpf(geraRomaneio.CpfCnpjTerceiro!).AsQueryable().FirstOrDefault();
+                fornecedor = _pfjQuery.ByCnpjCpf(geraRomaneio.CpfCnpjTerceiro!).AsQueryable().FirstOrDefault();
 
                 if (fornecedor == null)
                 {
-                    var fornecedorCRMPfj = vk.ByCnpjCpf(geraRomaneio.CpfCnpjTerceiro!).AsQueryable().FirstOrDefault();
+                    var fornecedorCRMPfj = _crmPfjQuery.ByCnpjCpf(geraRomaneio.CpfCnpjTerceiro!).AsQueryable().FirstOrDefault();
 
                     if (fornecedorCRMPfj == null)
                     {
@@ -159,22 +158,22 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 PreencheStkRomaneio(romaneio, geraRomaneio, filial, loja);
 
-                uj.StkRomaneios.Add(romaneio);
+                _context.StkRomaneios.Add(romaneio);
                 // Marked Unchanged so adding the receipt does not also insert or update the store
                 // and its depot reached through navigation.
-                uj.Entry(loja).State = EntityState.Unchanged;
-                uj.Entry(loja.IdStkDepositoNavigation!).State = EntityState.Unchanged;
+                _context.Entry(loja).State = EntityState.Unchanged;
+                _context.Entry(loja.IdStkDepositoNavigation!).State = EntityState.Unchanged;
 
                 // Saved first so the receipt id exists before the NF row and items reference it.
-                uj.SaveChanges();
+                _context.SaveChanges();
 
 
                 StkRomaneioNf romaneioNf = new StkRomaneioNf();
 
                 PreencheStkRomaneioNf(romaneioNf, geraRomaneio, filial, isCrmPfj, idPfjFornecedor, transportadora, romaneio.IdStkRomaneio);
 
-                uj.StkRomaneioNfs.Add(romaneioNf);
-                uj.SaveChanges();
+                _context.StkRomaneioNfs.Add(romaneioNf);
+                _context.SaveChanges();
 
                 var isEXTerceiro = false;
 
@@ -219,7 +218,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 //##########################
                 // Se houverem Itens Relacionados dos Itens do Romaneio.
-                var itensRomaneio = vl.ByIdStkRomaneio(romaneio.IdStkRomaneio)
+                var itensRomaneio = _stkRomaneioItemQuery.ByIdStkRomaneio(romaneio.IdStkRomaneio)
                     .AsQueryable()
                     .ToList();
 
@@ -227,21 +226,21 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 //##########################
                 // Se houver Detalhes dos Itens do Romaneio.
-                itensRomaneio = vl.ByIdStkRomaneio(romaneio.IdStkRomaneio)
+                itensRomaneio = _stkRomaneioItemQuery.ByIdStkRomaneio(romaneio.IdStkRomaneio)
                     .AsQueryable()
                     .ToList();
 
                 PreencheStkRomaneioDetalhe(geraRomaneio, itensRomaneio);
 
                 //##########################
-                itensRomaneio = vl.ByIdStkRomaneio(romaneio.IdStkRomaneio)
+                itensRomaneio = _stkRomaneioItemQuery.ByIdStkRomaneio(romaneio.IdStkRomaneio)
                     .AsQueryable()
                     .ToList();
 
                 // Assigning the reloaded list lets the return data below carry the database ids of
                 // the inserted items.
                 romaneio.StkRomaneioItems = itensRomaneio;
-                uj.SaveChanges();
+                _context.SaveChanges();
 
                 #region GeraRomaneioRetornoItem
 
@@ -320,7 +319,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             var comandosPaginado = GetComandosStkRomaneioDetalhe(romaneioItemRelacaoLista);
             foreach (var comandoPaginado in comandosPaginado)
             {
-                uj.Database.ExecuteSqlRaw(comandoPaginado);
+                _context.Database.ExecuteSqlRaw(comandoPaginado);
             }
         }
 
@@ -456,7 +455,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             var comandosPaginado = GetComandosStkRomaneioItem(stkRomaneioItens);
             foreach (var comandoPaginado in comandosPaginado)
             {
-                uj.Database.ExecuteSqlRaw(comandoPaginado);
+                _context.Database.ExecuteSqlRaw(comandoPaginado);
             }
         }
 

@@ -252,7 +252,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         {
             // The header is built first because every later step hangs its collections off this
             // instance. The origin is fixed to MelraviaXML.
-            var notaEntrada = await CriaNotaFiscalEntrada(nota, true, true, idBeltaro, notaPropria: notaPropria, lxorigemnf: (short)Entity.Enum.EnumLnfTipoNotaFiscal.MelraviaXML);
+            var notaEntrada = await CriaNotaFiscalEntrada(nota, idBeltaro, notaPropria, true, (short)Entity.Enum.EnumLnfTipoNotaFiscal.MelraviaXML, null, true);
 
             LjvPedido pedido = default;
             if (!string.IsNullOrEmpty(numeroPedido))
