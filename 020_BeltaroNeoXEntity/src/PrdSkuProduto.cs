@@ -148,6 +148,5 @@ namespace Beltaro.NeoX.Entity
         public virtual ICollection<StkRomaneioItem> StkRomaneioItems { get; set; }
         public virtual ICollection<StkSaldoSku> StkSaldoSkus { get; set; }
         public virtual ICollection<TbcUnidadeMedidaConversao> TbcUnidadeMedidaConversaos { get; set; }
-        public virtual ICollection<CrmCargaLojaVendaItem> CrmCargaLojaVendaItems { get; set; }
     }
 }

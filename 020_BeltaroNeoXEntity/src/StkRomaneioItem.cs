@@ -54,7 +54,6 @@ namespace Beltaro.NeoX.Entity
         public virtual ICollection<StkRomaneioItemEpc> StkRomaneioItemEpcs { get; set; }
         public virtual ICollection<StkRomaneioItem> InverseIdStkRomaneioItemRelacionadoNavigation { get; set; }
         public virtual ICollection<StkRomaneioItemRelacao> StkRomaneioItemRelacaoIdStkRomaneioItemNavigations { get; set; }
-        public virtual ICollection<CrmCargaLojaVendaItem> CrmCargaLojaVendaItems { get; set; }
         public virtual ICollection<StkRomaneioItemRelacao> StkRomaneioItemRelacaoIdStkRomaneioItemRelacionadoNavigations { get; set; }
     }
 }

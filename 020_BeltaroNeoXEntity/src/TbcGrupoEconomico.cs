@@ -114,6 +114,5 @@ namespace Beltaro.NeoX.Entity
         public virtual ICollection<TcsObjetoConteudo> TcsObjetoConteudos { get; set; }
         public virtual ICollection<TcsPerfil> TcsPerfils { get; set; }
         public virtual ICollection<TcsUsuarioMelravia> TcsUsuarioGpecons { get; set; }
-        public virtual ICollection<LcfOperacaoPerfil> LcfOperacaoPerfils { get; set; }
     }
 }
