@@ -7,7 +7,7 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     /// </summary>
     public class LjvAtendimentoItemNotaFiscalImposto
     {
-        public int IdAtendimentoImposto { get; set; }
+        public long IdAtendimentoImposto { get; set; }
         public long IdAtendimento { get; set; }
         public long IdAtendimentoItem { get; set; }
         public int? IdSku { get; set; }
