@@ -14,6 +14,7 @@ namespace Beltaro.TeltaRen.Api.Controllers;
 public class LojaNotaFiscalController : ControllerBase
 {
     [ApiExplorerSettings(IgnoreApi = true)]
+    [ApiVersion("1.0")]
     [HttpGet]
     public Task<List<LojaNotaFiscal>> GetAll([FromServices] IQueryHandler<GetAllLojaNotaFiscalQuery, List<LojaNotaFiscal>> handler, [FromQuery] GetAllLojaNotaFiscalQuery query)
     {
@@ -21,6 +22,7 @@ public class LojaNotaFiscalController : ControllerBase
     }
 
     [ApiExplorerSettings(IgnoreApi = true)]
+    [ApiVersion("1.0")]
     [HttpPost, Route("PostOld")]
     public Task<LojaNotaFiscal> Post([FromServices] ICommandHandler<AddLojaNotaFiscalCommand, LojaNotaFiscal> handler, [FromBody] AddLojaNotaFiscalCommand command)
     {
