@@ -10,6 +10,7 @@ namespace Beltaro.NeoX.Entity
     {
         public StkRomaneioItem()
         {
+            CrmCargaLojaVendaItems = new HashSet<CrmCargaLojaVendaItem>();
             LjvAtendimentoItems = new HashSet<LjvAtendimentoItem>();
             StkRomaneioItemEpcs = new HashSet<StkRomaneioItemEpc>();
             InverseIdStkRomaneioItemRelacionadoNavigation = new HashSet<StkRomaneioItem>();
@@ -46,12 +47,14 @@ namespace Beltaro.NeoX.Entity
         public virtual StkRomaneio IdStkRomaneioNavigation { get; set; }
         public virtual StkRomaneioItem IdStkRomaneioItemRelacionadoNavigation { get; set; }
 
+        public virtual ICollection<CrmCargaLojaVendaItem> CrmCargaLojaVendaItems { get; set; }
         public virtual ICollection<LjvAtendimentoItem> LjvAtendimentoItems { get; set; }
         public virtual PrdSkuEpc PrdSkuEpc { get; set; }
         public virtual StkRomaneioDetalhe StkRomaneioDetalhe { get; set; }
         public virtual ICollection<StkRomaneioItemEpc> StkRomaneioItemEpcs { get; set; }
         public virtual ICollection<StkRomaneioItem> InverseIdStkRomaneioItemRelacionadoNavigation { get; set; }
         public virtual ICollection<StkRomaneioItemRelacao> StkRomaneioItemRelacaoIdStkRomaneioItemNavigations { get; set; }
+        public virtual ICollection<CrmCargaLojaVendaItem> CrmCargaLojaVendaItems { get; set; }
         public virtual ICollection<StkRomaneioItemRelacao> StkRomaneioItemRelacaoIdStkRomaneioItemRelacionadoNavigations { get; set; }
     }
 }
