@@ -1,6 +1,7 @@
 using Asp.Versioning.ApiExplorer;
 using FluentValidation;
 using Beltaro.Engine.AspNetCore;
+using Beltaro.Engine.AspNetCore.Authentication.Custom;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.AspNetCore.Swagger;
 using Beltaro.Engine.Infrastructure;
@@ -60,10 +61,10 @@ public class Startup : BeltaroStartupBase
         services.AddHttpClient();
 
         services.AddTransient<Infrastructure.EntityFramework.Queries.CrmPfjQuery>();
-        services.AddTransient<Infrastructure.EntityFramework.Queries.PfjQuery>();
+        // (waits: not in the 018/021 build yet) services.AddTransient<Infrastructure.EntityFramework.Queries.PfjQuery>();
 
         // Each call scans the whole assembly holding the named type, not only that profile.
-        services.AddAutoMapper(typeof(Domain.Profiles.AtendimentoProfile).Assembly);
+        // (waits: not in the 018/021 build yet) services.AddAutoMapper(typeof(Domain.Profiles.AtendimentoProfile).Assembly);
         services.AddAutoMapper(typeof(Domain.Profiles.NotaFiscalEntradaProfile).Assembly);
         services.AddAutoMapper(typeof(Domain.Profiles.NotaFiscalSaidaProfile).Assembly);
         services.AddAutoMapper(typeof(Domain.Profiles.NotaFiscalRomaneioProfile).Assembly);
@@ -86,15 +87,19 @@ public class Startup : BeltaroStartupBase
         services.AddAuthenticationProvider<ApiService>(Configuration);
 
         // Request size limit in bytes: 20,480,000 = 20,000 × 1,024, about 19.5 MiB.
-        // InitializeOnStartup builds the schema at boot, so schema errors stop startup instead of
-        // failing the first request.
+        // HotChocolate 16 builds the schema at boot by default (InitializeOnStartup is gone), so
+        // schema errors stop startup instead of failing the first request.
         services.AddGraphQLServer(maxAllowedRequestSize: 20_480_000)
             .AddAuthorization()
-            .InitializeOnStartup()
             .AddProjections()
             .AddFiltering()
             .AddQueryType<Query>()
             .AddMutationType<Mutation>()
+            .AddConvention<HotChocolate.Types.Descriptors.INamingConventions, AsciiNamingConventions>()
+            // The NF-e XML model's PIS and COFINS groups hold only a polymorphic `object Item` (one of
+            // its XmlElement choices), which HotChocolate 16 does not infer; it is taken as Any.
+            .AddType(new HotChocolate.Types.InputObjectType<Domain.Abstraction.Models.NotasFiscais.Xml.TNFeInfNFeDetImpostoPIS>(d => d.Field(x => x.Item).Type<HotChocolate.Types.AnyType>()))
+            .AddType(new HotChocolate.Types.InputObjectType<Domain.Abstraction.Models.NotasFiscais.Xml.TNFeInfNFeDetImpostoCOFINS>(d => d.Field(x => x.Item).Type<HotChocolate.Types.AnyType>()))
             .AddErrorFilter<GraphQLErrorFilter>();
 
         // Global for the process: each rule stops at its first failed check and each validator

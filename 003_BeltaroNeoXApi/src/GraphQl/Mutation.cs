@@ -17,20 +17,6 @@ public class Mutation
     }
 
     [Authorize]
-    public Task<bool> AddCliente(AddClienteCommand input,
-        [Service] ICommandHandler<AddClienteCommand, bool> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<long> AddExcecaoImposto(AddExcecaoImpostoCommand input,
-        [Service] ICommandHandler<AddExcecaoImpostoCommand, long> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
     public Task<bool> AddFilial(AddFilialCommand input,
         [Service] ICommandHandler<AddFilialCommand, bool> handler)
     {
@@ -73,29 +59,8 @@ public class Mutation
     }
 
     [Authorize]
-    public Task<LnfNotaFiscalEntrada> AddNotaFiscalEntrada(AddNotaFiscalEntradaCommand input,
-        [Service] ICommandHandler<AddNotaFiscalEntradaCommand, LnfNotaFiscalEntrada> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
     public Task<LnfInutilizacao> AddNotaFiscalInutilizada(AddNotaFiscalInutilizadaCommand input,
         [Service] ICommandHandler<AddNotaFiscalInutilizadaCommand, LnfInutilizacao> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<List<LnfNotaFiscalPagamento>> AddNotaFiscalPagamento(AddNotaFiscalPagamentoCommand input,
-        [Service] ICommandHandler<AddNotaFiscalPagamentoCommand, List<LnfNotaFiscalPagamento>> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<LnfNotaFiscalSaida> AddNotaFiscalSaida(AddNotaFiscalSaidaCommand input,
-        [Service] ICommandHandler<AddNotaFiscalSaidaCommand, LnfNotaFiscalSaida> handler)
     {
         return handler.Handle(input, default);
     }
@@ -124,13 +89,6 @@ public class Mutation
     [Authorize]
     public Task<bool> AddPrecoRemarcacao(AddPrecoRemarcacaoCommand input,
         [Service] ICommandHandler<AddPrecoRemarcacaoCommand, bool> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<bool> AddProduto(AddProdutoCommand input,
-        [Service] ICommandHandler<AddProdutoCommand, bool> handler)
     {
         return handler.Handle(input, default);
     }
@@ -173,13 +131,6 @@ public class Mutation
     [Authorize]
     public Task<bool> AddTagRfid(AddTagRfidCommand input,
         [Service] ICommandHandler<AddTagRfidCommand, bool> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<TbcTransportadora> AddTbcTransportadora(AddTbcTransportadoraCommand input,
-        [Service] ICommandHandler<AddTbcTransportadoraCommand, TbcTransportadora> handler)
     {
         return handler.Handle(input, default);
     }

@@ -15,34 +15,6 @@ namespace Beltaro.NeoX.Api.GraphQl;
 
 public class Query
 {
-    [Authorize]
-    public Task<List<Beltaro.NeoX.Domain.Abstraction.Models.LjvAtendimentoMonitoriaView>> AtendimentoMonitoria(AtendimentoMonitoriaRequestQuery input,
-        [Service] IQueryHandler<AtendimentoMonitoriaRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.LjvAtendimentoMonitoriaView>> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<List<LjvAtendimentoView>> Atendimento(AtendimentoRequestQuery input,
-        [Service] IQueryHandler<AtendimentoRequestQuery, List<LjvAtendimentoView>> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<List<LjvAtendimentoClarityView>> AtendimentoClarity(AtendimentoClarityRequestQuery input,
-        [Service] IQueryHandler<AtendimentoClarityRequestQuery, List<LjvAtendimentoClarityView>> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<List<LjvAtendimentoDocFiscalWithAtendimentoView>> AtendimentoDocFiscal(AtendimentoDocFiscalRequestQuery input,
-        [Service] IQueryHandler<AtendimentoDocFiscalRequestQuery, List<LjvAtendimentoDocFiscalWithAtendimentoView>> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
     public Task<AuthenticationView> Authentication(AuthenticationRequestQuery input,
         [Service] ICommandHandler<AuthenticationRequestQuery, AuthenticationView> handler)
     {
@@ -93,13 +65,6 @@ public class Query
     [Authorize]
     public Task<LnfNotaFiscalEntradaView?> NotaFiscalEntradaConsumivel(NotaFiscalEntradaConsumivelRequestQuery input,
         [Service] IQueryHandler<NotaFiscalEntradaConsumivelRequestQuery, LnfNotaFiscalEntradaView?> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<List<StkRomaneioNfView>> NotaFiscalRomaneio(NotaFiscalRomaneioRequestQuery input,
-        [Service] IQueryHandler<NotaFiscalRomaneioRequestQuery, List<StkRomaneioNfView>> handler)
     {
         return handler.Handle(input, default);
     }
