@@ -10,5 +10,11 @@ public enum FretePagoAPagar
     TRANSPORTE_PROPRIO_POR_CONTA_DO_REMETENTE = 3,
     TRANSPORTE_PROPRIO_POR_CONTA_DO_DESTINATARIO = 4,
     SEM_FRETE = 9,
-    POR_CONTA_DO_REMETENTE_CIF = 100
+    POR_CONTA_DO_REMETENTE_CIF = 100,
+    // Names the enum translation tables use (EnumProfile and the converters). Freight already paid is freight paid by the issuer; 101 is assumed.
+    PorContaDoDestinatario = POR_CONTA_DO_DESTINATARIO,
+    PorContaDoEmitente = POR_CONTA_DO_EMITENTE,
+    PorContaDoTerceiro = POR_CONTA_DO_TERCEIRO,
+    PAGO = POR_CONTA_DO_EMITENTE,
+    SemCobrancaPorContaDeTerceiros = 101
 }

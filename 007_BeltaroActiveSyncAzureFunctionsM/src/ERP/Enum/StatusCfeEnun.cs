@@ -5,5 +5,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Enum;
 public enum StatusCfeEnun
 {
     CFE_AUTORIZADA = 5,
-    CFE_CANCELADA = 49
+    CFE_CANCELADA = 49,
+    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    EmitidaWs = 50,
+    AssinaturaPendente = 51
 }

@@ -16,5 +16,16 @@ public enum StatusNfeEnum
     NFE_CANCELADA_FORA_DO_PRAZO = 50,
     NFE_AGUARDANDO_INUTILIZACAO = 52,
     NFE_INUTILIZADA = 59,
-    NFE_DENEGADA = 70
+    NFE_DENEGADA = 70,
+    // Names the enum translation tables use (EnumProfile and the converters). C is the voided status the converters read with the voiding protocol; 71 to 79 are assumed.
+    C = NFE_INUTILIZADA,
+    Regularizado = 71,
+    EmitidaWs = 72,
+    Pendente = 73,
+    InvalidoAI = 74,
+    EmitidaDanfe = 75,
+    AssinaturaPendente = 76,
+    RejeitadoCancelamento = 77,
+    Rejeitado = 78,
+    ErroEnvio = 79
 }

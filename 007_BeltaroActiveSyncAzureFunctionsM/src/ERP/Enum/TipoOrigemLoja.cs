@@ -21,5 +21,8 @@ public enum TipoOrigemLoja
     Devolucao = 16,
     Entrada = 17,
     PDV = 18,
-    Loja = 19
+    Loja = 19,
+    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    Saida = 20,
+    LOJA_ONLINE = 21
 }

@@ -9,7 +9,10 @@ public enum TipoTerceiro
     FILIAL = 1,
     FORNECEDOR = 2,
     TRANSPORTADORA = 3,
-    PESSOA_FISICA = 4
+    PESSOA_FISICA = 4,
+    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    NAO_EXISTENTE = 5,
+    Outros = 6
 }
 
 public enum TipoTerceiroErp

@@ -9,5 +9,8 @@ public enum FinalidadeEmissaoNf
     NormalRetorno = 1,
     Complementar = 2,
     Ajuste = 3,
-    Devolução = 4
+    Devolução = 4,
+    // Names the enum translation tables use (EnumProfile and the converters).
+    Normal = NormalRetorno,
+    Devolucao = Devolução
 }

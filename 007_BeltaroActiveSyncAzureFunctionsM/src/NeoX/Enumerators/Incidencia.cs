@@ -13,5 +13,8 @@ public enum Incidencia
     EmbutirEDestacarOValorDoImpostoICMSQuandoTabelaDeprecaoLiquidaDeICMSEmbutido = 5,
     AgregarSomenteNoTotalDaNotaIPIEeICMSSTSNDaDevolucao = 6,
     Acrescer = 7,
-    AcrescerAoItem = 8
+    AcrescerAoItem = 8,
+    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    AGREGANDO = 9,
+    AMBOS = 10
 }

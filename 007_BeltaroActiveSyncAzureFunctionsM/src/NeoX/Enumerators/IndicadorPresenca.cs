@@ -16,5 +16,13 @@ public enum IndicadorPresenca
     OperacaoPorTeleatendimento = 3,
     NFCeComEntregaEmDomicilio = 4,
     OperacaoNaoPresencialOutros = 9,
-    OperacaoPresencialForaDoEstabelecimento = 5
+    OperacaoPresencialForaDoEstabelecimento = 5,
+    // Names the enum translation tables use (EnumProfile and the converters). 101 to 103 are assumed.
+    PresencialDentroAreaEst = OperacaoPresencial,
+    PresencialForaAreaEst = OperacaoPresencialForaDoEstabelecimento,
+    NaoPresencialNfce = NFCeComEntregaEmDomicilio,
+    OutrosNfe = OperacaoNaoPresencialOutros,
+    Outros = 101,
+    NaoPresencial = 102,
+    OutrosNfce = 103
 }

@@ -12,5 +12,13 @@ public enum ModalidadeFrete
     ContratacaFretePorContaDoRemetenteFOB = 2,
     SemOcorrenciaDeTransporte = 9,
     TransporteProprioPorContaDeTerceiro = 3,
-    TransporteProprioPorContaDoDestinatario = 4
+    TransporteProprioPorContaDoDestinatario = 4,
+    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    SemCobrancaPorContaDeTerceiros = 101,
+    CobrancaNaNota = 102,
+    CobrancaNaNotaPorContaTerceiro = 103,
+    SemCobranca = 104,
+    SemCobrancaPorContaDeTerceirosNotaRodape = 105,
+    FobEstabelecimento = 106,
+    FobEstabelecimentoNotaRodape = 107
 }

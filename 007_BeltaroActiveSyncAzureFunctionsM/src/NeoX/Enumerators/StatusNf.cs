@@ -12,5 +12,12 @@ public enum StatusNf
     Inutilizado = 4,
     Denegado = 5,
     ContingenciaOffline = 6,
-    CANCELADA_EXTEMPORANEA = 7
+    CANCELADA_EXTEMPORANEA = 7,
+    // Names the enum translation tables use (EnumProfile and the converters). 8 to 12 are assumed.
+    NotaCancelada = Cancelado,
+    NotaGravada = 8,
+    NotaLiberada = 9,
+    NotaIntegrada = 10,
+    DanfeImpresso = 11,
+    Imitado = 12
 }

@@ -27,5 +27,25 @@ public enum StatusNfe
     RecebimentoDeNFeDeEntrada = 15,
     NFNaoEletronica = 16,
     DivergenciaNFeUxMIDe = 17,
-    NotaEspelho = 18
+    NotaEspelho = 18,
+    // Names the enum translation tables use (EnumProfile and the converters). The values (19 to 37) are assumed.
+    CancelamentoRejeitado = 19,
+    Imitado = 20,
+    Regularizado = 21,
+    AdvertenciaCancelamento = 22,
+    EmAssinatura = 23,
+    AdvertenciaInutilizacao = 24,
+    ErroNfInexistente = 25,
+    ErroSchema = 26,
+    EmitidoDanfe = 27,
+    DanfeGerado = 28,
+    ErroAssinatura = 29,
+    ErroTotalItens = 30,
+    Pendente = 31,
+    EmitidaDanfe = 32,
+    ErroStream = 33,
+    ErroEmailNfe = 34,
+    ErroEnvioServicoPrincipal = 35,
+    ErroComunicacao = 36,
+    ErroValidacao = 37
 }

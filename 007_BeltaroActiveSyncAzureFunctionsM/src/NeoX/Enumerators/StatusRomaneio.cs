@@ -8,5 +8,7 @@ public enum StatusRomaneio
     Indefinido = 0,
     NaoConsidera = 1,
     Finalizado = 3,
-    Pendente = 2
+    Pendente = 2,
+    // Names the enum translation tables use (EnumProfile and the converters). The value is assumed.
+    Entregue = 4
 }

@@ -1,0 +1,44 @@
+using AutoMapper;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome;
+using static Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.LnfNotaFiscalSaidaRequestQuery;
+
+namespace Beltaro.ActiveSync.Tests;
+
+public class DomeMappingTests
+{
+    private static readonly IMapper Mapper =
+        new MapperConfiguration(cfg => cfg.AddMaps(typeof(LnfNotaFiscalSaidaInputProfile).Assembly)).CreateMapper();
+
+    private static LnfNotaFiscalItemSaidaImposto Imposto(string codigo, short cst, decimal baseImposto, decimal valor) => new()
+    {
+        IdImposto = 1, CodSituacaoTributaria = cst.ToString(), ValorBaseImposto = baseImposto, Aliquota = 18, ValorImposto = valor,
+        LcfImposto = new LcfImposto { IdImposto = 1, CodImposto = codigo, LcfImpostoCsts = [new LcfImpostoCst { IdImpostoCst = cst }] }
+    };
+
+    [Fact]
+    public void Nota_de_saida_vira_documento_fiscal_com_impostos_por_cst_e_totais()
+    {
+        var item = new LnfNotaFiscalItemSaida
+        {
+            IdItemFiscal = 7, ItemSequencia = 1, QtdeItem = 2, ValorItem = 100, ValorItemOriginal = 50,
+            TbcUnidadeMedida = new TbcUnidadeMedidaView { SimboloUnidade = "UN", NomeUnidade = "Unidade" },
+            LnfNotaFiscalItemSaidaImpostos = [Imposto("10", 20, 80, 14.4m), Imposto("50", 1, 100, 1.65m)]
+        };
+        var nota = new Item
+        {
+            TbcPjsa = new TbcPjsa { Cgce = " 001 " }, TbcNlEmpr = new TbcNlEmpr { Modnf = 55 }, Nfop = 123, LxStatusNfe = 11,
+            LnfNotaFiscalPagamentos = [new LnfNotaFiscalPagamento { LxFormaPagamentoNfe = "15", ValorPagamento = 100 }],
+            LnfNotaFiscalItemSaidas = [item]
+        };
+
+        var doc = Mapper.Map<AddDocumentoFiscalCommand>(nota);
+
+        Assert.Equal(("001", 55, 123, 2, 1), (doc.CodigoEmpresa, doc.Modelo, doc.NumeroDocumento, doc.Situacao, doc.TipoPagamento));
+        var icms = Assert.Single(doc.Itens).Imposto.Icms;
+        Assert.Equal((80d, 80d, 0d), (icms.ValorBaseTributadoICMS, icms.ValorBaseICMSReduzido, icms.ValorBaseOutrosICMS));
+        Assert.Equal((80d, 1.65d), (doc.Totais.Icms.ValorBaseICMSReduzido, doc.Totais.Pis.ValorPIS));
+    }
+}

@@ -1,0 +1,37 @@
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter;
+
+namespace Beltaro.ActiveSync.Tests;
+
+public class MapeamentoLojaNotaFiscalTests
+{
+    [Fact]
+    public void Codigos_da_nota_passam_pelas_tabelas_do_EnumProfile()
+    {
+        var nota = new LnfNotaFiscalSaidaView
+        {
+            ValorTotalNf = 100,
+            TbcPfjEmissor = new TbcPfjView { CodigoPfj = "LOJA01" },
+            TbcPfjDestinatario = new TbcPfjView { CodigoPfj = "CLIENTE01 " },
+            LxStatusNfe = new LxStatusNfe { Codigo = StatusNfe.ErroSchema },
+            LxFinalidadeEmissaoNf = new LxFinalidadeEmissaoNf { Codigo = FinalidadeEmissaoNf.Devolução },
+            LxModalidadeFrete = new LxModalidadeFrete { Codigo = ModalidadeFrete.SemOcorrenciaDeTransporte },
+            LxIndicadorPresenca = new LxIndicadorPresenca { Codigo = IndicadorPresenca.OperacaoPresencial },
+            LxTipoNotaFiscal = new LxTipoNotaFiscal { Descricao = "Saida" },
+            LnfNotaFiscalItemSaidas =
+            [
+                new LnfNotaFiscalItemSaidaView
+                {
+                    ItemSequencia = 1, QtdeItem = 1, ValorItem = 100, LcfCfop = new LcfCfopView(), LcfClassifFiscal = new LcfClassifFiscalView(),
+                    LnfNotaFiscalItemSaidaImpostos = []
+                }
+            ]
+        };
+
+        var comando = MapeamentoLojaNotaFiscal.MapearLojaNotaFiscal(nota, null, null);
+
+        // ErroSchema and Devolucao are paired in the tables; freight 9 has no pairing and keeps its number.
+        Assert.Equal(("Rejeitado", "DEVOLUCAO_RETORNO", "SEM_FRETE"), (comando.StatusNfe, comando.FinEmissaoNfe, comando.FreteAPagar));
+    }
+}
