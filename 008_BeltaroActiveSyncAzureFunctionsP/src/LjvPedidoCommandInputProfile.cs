@@ -27,6 +27,11 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
         // The gross and net totals both take total, and both quantity fields take quantidade. The
         // order is always in-store pickup and starts with every flag false.
         CreateMap<LjvPedidoRequestQuery, InputData>()
+            // Filled by the AfterMap steps.
+            .ForMember(d => d.IdCrmPfjNavigation, opt => opt.Ignore())
+            .ForMember(d => d.LjvPedidoItems, opt => opt.Ignore())
+            .ForMember(d => d.LjvPedidoPgtos, opt => opt.Ignore())
+            .ForMember(d => d.LjvPedidoEntregas, opt => opt.Ignore())
             .ForMember(d => d.CodLoja, opt => opt.MapFrom(s => GetCodLoja(s)))
             .ForMember(d => d.CpfCnpj, opt => opt.MapFrom(s => CpfCnpj(s)))
             .ForMember(d => d.NomeClienteVarejo, opt => opt.MapFrom(s => s.nome_cliente))

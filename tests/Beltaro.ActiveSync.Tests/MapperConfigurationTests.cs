@@ -1,32 +1,24 @@
 using AutoMapper;
 using AutoMapper.Internal;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP;
 using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 
 namespace Beltaro.ActiveSync.Tests;
 
 public class MapperConfigurationTests
 {
-    // Profiles whose maps are complete as given; the others leave members they fill in AfterMap
-    // unmapped (listed in the README).
-    private static readonly string[] PerfisCompletos =
-    [
-        "ERP.LojaNotaFiscal.AddLojaNotaFiscalCommandBaseProfile",
-        "ERP.LojaNotaFiscal.LojaNotaFiscalCommandProfile",
-        "ERP.LojaNotaFiscal.LojaNotaFiscalCommandFornecedorProfile",
-        "ERP.ClientesVarejoEnderecoProfile",
-        "UX.PrdSkuEpcCommandProfile",
-        "UX.ProdutoFotosCommandProfile",
-        "UX.TagRfidCommandProfile",
-        "Millenium.NFeSaidaMilleniumCommandInputProfile",
-        "Millenium.StkEstoqueCommandInputProfile",
-    ];
-
     [Fact]
-    public void Perfis_completos_do_PostDataErp_sao_validos()
+    public void Configuracao_do_PostDataErp_e_valida()
     {
-        var config = new MapperConfiguration(cfg => cfg.AddMaps(typeof(LojaVendaCommandInputProfiler).Assembly));
+        var assembly = typeof(LojaVendaCommandInputProfiler).Assembly;
+        var config = new MapperConfiguration(cfg => cfg.AddMaps(assembly));
 
-        foreach (var perfil in PerfisCompletos)
-            config.Internal().AssertConfigurationIsValid("Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles." + perfil);
+        // EntradasCommandProfile maps FornecedorCommand from the invoice view itself, and no map
+        // from that view to FornecedorCommand exists (listed in the README).
+        var perfis = assembly.GetTypes()
+            .Where(t => typeof(Profile).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(EntradasCommandProfile));
+
+        foreach (var perfil in perfis)
+            config.Internal().AssertConfigurationIsValid(perfil.FullName);
     }
 }

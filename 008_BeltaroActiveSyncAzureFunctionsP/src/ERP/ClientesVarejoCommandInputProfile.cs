@@ -27,6 +27,13 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP
             // its own conversion, not the ERP change time; mapping the same view twice yields
             // different values.
             CreateMap<ClientesVarejoView, AddClienteCommandInput>()
+                // Filled by the AfterMap steps.
+                .ForMember(d => d.CrmPfjEnderecos, opt => opt.Ignore())
+                .ForMember(d => d.CrmPfjEndEletronicos, opt => opt.Ignore())
+                .ForMember(d => d.CrmPfjTelefones, opt => opt.Ignore())
+                .ForMember(d => d.CodLoja, opt => opt.Ignore())
+                // The view carries no CRM id; a new customer goes with 0.
+                .ForMember(d => d.IdCrmPfj, opt => opt.Ignore())
                 .ForMember(d => d.CnpjCpf, opt => opt.MapFrom(s => s.CpfCgc))
                 .ForMember(d => d.PfPj, opt => opt.MapFrom(s => s.TipoVarejo.Equals("PESSOA FISICA") ? 1 : 0))
                 .ForMember(d => d.EstadoCivil, opt => opt.MapFrom(s => (int)s.EstadoCivil))

@@ -19,7 +19,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP
             AllowNullCollections = true;
             // Email does not match EnderecoEletronico by name, so that value does not come back
             // through this map.
-            CreateMap<AddClienteVarejoEnderecoEletronicoCommand, ClientesVarejoEnderecoEletronicoView>();
+            CreateMap<AddClienteVarejoEnderecoEletronicoCommand, ClientesVarejoEnderecoEletronicoView>()
+                // Not filled by this map (see above).
+                .ForMember(d => d.EnderecoEletronico, opt => opt.Ignore());
         }
     }
 }

@@ -19,7 +19,14 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP
             AllowNullCollections = true;
             // TipoTelefone and DescTelefone do not match the view's names, so they do not come
             // back through this map.
-            CreateMap<AddClienteVarejoTelefoneCommand, ClientesVarejoTelefoneView>();
+            CreateMap<AddClienteVarejoTelefoneCommand, ClientesVarejoTelefoneView>()
+                // The command has no ids or other names for these; not filled by this map.
+                .ForMember(d => d.IdBeltaro, opt => opt.Ignore())
+                .ForMember(d => d.Ddi, opt => opt.Ignore())
+                .ForMember(d => d.IdPfjTelefone, opt => opt.Ignore())
+                .ForMember(d => d.IdCrmPfj, opt => opt.Ignore())
+                .ForMember(d => d.LxTipoTelefone, opt => opt.Ignore())
+                .ForMember(d => d.ObsTelefone, opt => opt.Ignore());
         }
     }
 }

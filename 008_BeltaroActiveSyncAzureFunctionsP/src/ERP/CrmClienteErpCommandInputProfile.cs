@@ -44,6 +44,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP
         private void CrmClienteErpViewMap()
         {
             CreateMap<CrmClienteErpRequestQuery, AddClienteVarejoCommandInput>()
+                // No source in the query; Status keeps its default of 1.
+                .ForMember(d => d.Profissao, opt => opt.Ignore())
+                .ForMember(d => d.Status, opt => opt.Ignore())
+                .ForMember(d => d.UltimaCompra, opt => opt.Ignore())
                 .ForMember(d => d.Filial, opt => opt.MapFrom(s => s.LjvLoja!.DescLoja!.Trim()))
                 .ForMember(d => d.Uf, opt => opt.MapFrom(s => s.DescUf))
                 .ForMember(d => d.CodigoCliente, opt => opt.MapFrom(s => s.CnpjCpf))

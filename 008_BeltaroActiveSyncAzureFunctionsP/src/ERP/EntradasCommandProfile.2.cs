@@ -15,6 +15,8 @@ public partial class EntradasCommandProfile : Profile
     private void LnfNotaFiscalEntradaViewMap()
     {
         CreateMap<LnfNotaFiscalEntradaView, EntradasCommand>()
+            // No source in the invoice view; not filled by this map.
+            .ForMember(d => d.ClientesVarejoCommand, opts => opts.Ignore())
             .ForMember(d => d.NfEntrada, opts => opts.MapFrom(x => x.NumeroSerieNotaFiscal))
             .ForMember(d => d.Filial, opts => opts.MapFrom(x => x.CanalOrigemEntrada))
             .ForMember(d => d.FilialCodigo, opts => opts.MapFrom(x => x.CanalOrigemEntrada))

@@ -14,6 +14,9 @@ public class NfeXmlProfileV2 : AutoMapper.Profile {
         // on the item map below.
         CreateMap<LnfNotaFiscalEntradaView, AddRepositorioNfeXmlInputDataV2>()
             .IncludeBase<LnfNotaFiscalEntradaView, AddRepositorioNfeXmlInputData>()
+            // No source in the invoice view; not filled by this map.
+            .ForMember(dest => dest.TipoConteudo, opt => opt.Ignore())
+            .ForMember(dest => dest.EntradasCmd, opt => opt.Ignore())
             .ForMember(dest => dest.CondicaoPgto, opt => opt.MapFrom(src => src.CondicaoPagamento.CodigoCondPagto.TrimEnd()))
             .ForMember(dest => dest.InfoPgto, opt => opt.MapFrom(src => src.LxFormaPagamentoNfe.PadLeft(2,'0')))
             .ForMember(dest => dest.RepositorioNfeXmlFatores, opt => opt.MapFrom((src, dest, i, context) => context.Mapper.Map<List<PrdSkuFornecedorNfView>, List<RepositorioNfeXmlFatoresCommand>>(src.PrdSkuFornecedorNf)));

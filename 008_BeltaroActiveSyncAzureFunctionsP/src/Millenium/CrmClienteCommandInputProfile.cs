@@ -21,6 +21,23 @@ public class CrmClienteCommandInputProfile : Profile
 	private void CrmClienteviewMap()
     {
         CreateMap<CrmClienteRequest, AddClienteCommandInput>()
+        // Filled by the AfterMap steps.
+        .ForMember(d => d.TipoSexo, opt => opt.Ignore())
+        .ForMember(d => d.Ddd, opt => opt.Ignore())
+        .ForMember(d => d.Telefone, opt => opt.Ignore())
+        .ForMember(d => d.Logradouro, opt => opt.Ignore())
+        .ForMember(d => d.Numero, opt => opt.Ignore())
+        .ForMember(d => d.Complemento, opt => opt.Ignore())
+        .ForMember(d => d.Bairro, opt => opt.Ignore())
+        .ForMember(d => d.Cidade, opt => opt.Ignore())
+        .ForMember(d => d.Cep, opt => opt.Ignore())
+        .ForMember(d => d.CrmPfjEnderecos, opt => opt.Ignore())
+        .ForMember(d => d.CrmPfjEndEletronicos, opt => opt.Ignore())
+        .ForMember(d => d.CrmPfjTelefones, opt => opt.Ignore())
+        .ForMember(d => d.CodLoja, opt => opt.Ignore())
+        // No source in the request; left unset.
+        .ForMember(d => d.Inativo, opt => opt.Ignore())
+        .ForMember(d => d.DescPais, opt => opt.Ignore())
         .ForMember(d => d.CnpjCpf, opt => opt.MapFrom(s => s.pf_pj.Equals("PF") ? s.cpf.Replace(".", "").Replace("-", "").Trim() : s.cnpj.Replace(".", "").Replace("/", "").Replace("-", "").Trim()))
         .ForMember(d => d.CodigoPfj, opt => opt.MapFrom(s => s.cod_cliente))
         .ForMember(d => d.DataNascimento, opt => opt.MapFrom(s => s.data_aniversario))

@@ -23,6 +23,8 @@ public class CrmClienteErpCommandInputProfile : Profile
     private void CrmClienteErpViewMap()
     {
         CreateMap<CrmClienteErpRequestQuery.Item, AddClienteVarejoCommandInput.InputData>()
+            // Filled by the AfterMap steps.
+            .ForMember(d => d.sexo, opt => opt.Ignore())
             .ForMember(d => d.filial, opt => opt.MapFrom(s => s.ljvLoja.descLoja.Trim()))
 
             .ForMember(d => d.uf, opt => opt.MapFrom(s => s.descUf))

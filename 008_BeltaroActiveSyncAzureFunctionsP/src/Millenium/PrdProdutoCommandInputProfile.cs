@@ -21,6 +21,8 @@ public class PrdProdutoCommandInputProfile : Profile
     private void PrdProdutoviewMap()
     {
         CreateMap<Item, InputData>() 
+            // Filled by the AfterMap steps.
+            .ForMember(d => d.produtos, opt => opt.Ignore())
             .AfterMap(PrdProdutos)
             .AfterMap(SkuProduto)
             .AfterMap(EstruturaMercadologica); 

@@ -26,6 +26,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Mille
             // Tabela2 always carries the external table id, and Tabela1 repeats it only for a sale
             // price.
             CreateMap<PrdSkuPrecoRequestQuery.Item, AddPrdSkuPrecoCommandInput>()
+                // Filled by the AfterMap steps.
+                .ForMember(d => d.Precos, opt => opt.Ignore())
                 .ForMember(d => d.IgnoraSemCadastro, opt => opt.MapFrom(s => false))
                 .ForMember(d => d.Tabela1, opt => opt.MapFrom(s => TabelaPor(s)))
                 .ForMember(d => d.Tabela2, opt => opt.MapFrom(s => s.idTabPrecoNavigation.IdTabPrecoExterno))

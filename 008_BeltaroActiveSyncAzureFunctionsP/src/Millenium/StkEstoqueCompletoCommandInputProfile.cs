@@ -20,6 +20,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Mille
         {
             // The branch code comes from the first store only.
             CreateMap<StkEstoqueRequestQuery.Item, AddStkEstoqueCommandInput>()
+                // Filled by the AfterMap steps.
+                .ForMember(d => d.Saldos, opt => opt.Ignore())
                 .ForMember(d => d.IndicaProdSemCadastro, opt => opt.MapFrom(s => false))
                 .ForMember(d => d.IndicaIgnoraEmpenho, opt => opt.MapFrom(s => false))
                 .ForMember(d => d.codigoFilial, opt => opt.MapFrom(s => s.stkDeposito.ljvLojas[0].codLoja.Trim().TruncateToString(10)))

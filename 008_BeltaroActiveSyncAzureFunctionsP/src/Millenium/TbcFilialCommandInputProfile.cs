@@ -21,6 +21,11 @@ public class TbcFilialCommandInputProfile : Profile
     private void TbcFilialViewMap()
     {
         CreateMap<TbcFilialRequestQuery.Item, AddTbcFilialCommandInput>()
+            // Filled by the AfterMap steps.
+            .ForMember(d => d.Endereco, opt => opt.Ignore())
+            .ForMember(d => d.EnderecoEntrega, opt => opt.Ignore())
+            .ForMember(d => d.EnderecoCobranca, opt => opt.Ignore())
+            .ForMember(d => d.tab_ie, opt => opt.Ignore())
             .ForMember(d => d.Cnpj,
                 opt =>
                 {

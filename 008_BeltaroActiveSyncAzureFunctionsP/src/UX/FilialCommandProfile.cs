@@ -37,6 +37,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.UX
             // from the same FilialView through the context mapper, so it uses the
             // FilialView-to-loja map registered in this profile.
             CreateMap<FilialView, AddFilialCommand>()
+                    // Filled by the AfterMap steps.
+                    .ForMember(d => d.IdRegimeTributario, opt => opt.Ignore())
                     .ForMember(d => d.IdBeltaro,       opt => opt.MapFrom(s => s.IdBeltaro))
                     .ForMember(d => d.IdMelravia,     opt => opt.MapFrom(s => s.IdMelravia))
                     .ForMember(d => d.CodigoPfj,    opt => opt.MapFrom(s => s.CodFilial))

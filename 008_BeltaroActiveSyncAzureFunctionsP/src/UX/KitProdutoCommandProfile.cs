@@ -17,6 +17,8 @@ public class KitProdutoCommandProfile : Profile
     {
         // Item is filled in AfterMap, after IdBeltaro and CodArtigo are copied.
         CreateMap<KitProdutoView, AddKitProdutoCommand>()
+            // Filled by the AfterMap steps.
+            .ForMember(d => d.Item, opt => opt.Ignore())
             .ForMember(d => d.IdBeltaro, opt => opt.MapFrom(s => s.IdBeltaro))
             .ForMember(d => d.CodArtigo, opt => opt.MapFrom(s => s.Produto))
             .AfterMap(MontagemKitSku);

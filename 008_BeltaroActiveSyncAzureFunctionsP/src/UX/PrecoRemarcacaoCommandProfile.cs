@@ -16,6 +16,8 @@ public class PrecoRemarcacaoCommandProfile : Profile
     private void AddPrecoRemarcacaoCommandMap()
     {
         CreateMap<PrecosRemarcacaoQueryResult, AddPrecoRemarcacaoCommand>()
+            // Filled by the AfterMap steps.
+            .ForMember(d => d.Items, opt => opt.Ignore())
             .ForMember(d => d.Remarcacao, opt =>
             {
                 opt.MapFrom((src, dest, i, context) =>

@@ -27,6 +27,8 @@ public class ProdutoCommandProfile : Profile
         // or colour. ValorParametro on the command is always the constant 1, independent of
         // src.ValorParametro, which is what the SKU codes are generated from.
         CreateMap<ProdutoView, AddProdutoCommand>()
+                       // Filled by the AfterMap steps.
+                       .ForMember(d => d.SkuDefinicaoCores, opt => opt.Ignore())
                        // Identificadores
                        .ForMember(d => d.IdBeltaro,            opt => opt.MapFrom(s => s.IdBeltaro))
                        .ForMember(d => d.IdMelraviaFiltro,    opt => opt.MapFrom(s => s.IdMelraviaFiltro))              // IdFilial
@@ -94,8 +96,19 @@ public class ProdutoCommandProfile : Profile
         // such as BandeiraRedes from the view. The SKU tree itself is built by hand in
         // ProcessSkuProduto and does not go through them.
         CreateMap<ProdutoBandeiraRede, BandeiraRede>().ReverseMap();
-        CreateMap<ProdutoRefFornecedor, PrdSkuFornecedor>().ReverseMap();
-        CreateMap<SkuExterno, SkuExternoUx>().ReverseMap();
+        CreateMap<ProdutoRefFornecedor, PrdSkuFornecedor>()
+            // Set only by the hand-built SKU tree; these maps leave them unset.
+            .ForMember(d => d.RefFornecedor, opt => opt.Ignore())
+            .ForMember(d => d.FatorConversaoFornecedor, opt => opt.Ignore())
+            .ForMember(d => d.DiasEntrega, opt => opt.Ignore())
+            .ForMember(d => d.IndicaFornecedorPrincipal, opt => opt.Ignore())
+            .ForMember(d => d.IndicaFabricante, opt => opt.Ignore())
+            .ForMember(d => d.QtdeMinCompra, opt => opt.Ignore())
+            .ForMember(d => d.CodSkuBase, opt => opt.Ignore())
+            .ReverseMap();
+        CreateMap<SkuExterno, SkuExternoUx>()
+            .ForMember(d => d.CodSkuBase, opt => opt.Ignore())
+            .ReverseMap();
     }
 
     /// <summary>

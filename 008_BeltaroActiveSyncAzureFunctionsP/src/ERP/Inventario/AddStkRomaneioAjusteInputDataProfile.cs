@@ -17,6 +17,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.I
             // Both flags are fixed to true for every slip, whatever the source says. TrimEnd
             // strips trailing padding from the branch name; a null NomeFilial would throw here.
             CreateMap<StkRomaneioAjusteInventarioView, AddStkRomaneioAjusteInputData>()
+                // Filled by the AfterMap step below (also for the maps that include this one).
+                .ForMember(d => d.ContagemItem, opt => opt.Ignore())
                 .ForMember(d => d.NomeContagem, opt => opt.MapFrom(s => s.DescInventario))
                 .ForMember(d => d.Filial, opt => opt.MapFrom(s => s.NomeFilial.TrimEnd()))
                 .ForMember(d => d.Emissao, opt => opt.MapFrom(s => s.DataStkMov))

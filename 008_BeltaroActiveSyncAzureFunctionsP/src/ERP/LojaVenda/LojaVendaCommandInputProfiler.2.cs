@@ -24,6 +24,9 @@ public partial class LojaVendaCommandInputProfiler : Profile
             // BeforeMap steps adjust payments and barcodes on the source before any member is
             // read, and the AfterMap steps run in the listed order once all members are set.
             CreateMap<LjvAtendimentoView, InputData>()
+           // Filled by the AfterMap steps.
+           .ForMember(d => d.DocFiscalNfeNfce, opt => opt.Ignore())
+           .ForMember(d => d.DocFiscalCfeSat, opt => opt.Ignore())
            .BeforeMap((src, dest) => BeforeMapAjustaFormaPgto(src, dest))
            .BeforeMap((src, dest) => BeforeMapAjustaSkuCodigoBarras(src, dest))
            .ForMember(d => d.CanceladoFiscal, opt => opt.MapFrom(s => s.AtendimentoCanceladoEcf ? 1 : 0))

@@ -16,7 +16,10 @@ public class LojaVendaCommandInputV1Profiler : Profile
         // list, so V1 consumers must handle null collections.
         AllowNullCollections = true;
 
-        CreateMap<Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput.InputData, Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInputV1>();
+        CreateMap<Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput.InputData, Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInputV1>()
+            // No source in the sale input; not filled by this map.
+            .ForMember(d => d.LojaVendaParcelasLogCommand, opt => opt.Ignore())
+            .ForMember(d => d.AddLojaNotaFiscalReferenciadaItemsCommand, opt => opt.Ignore());
 
         CreateMap<Models.Models.ERP.Command.AddLojaVendaProdutoCommand, Models.Models.ERP.Command.AddLojaVendaProdutoCommandV1>();
 
@@ -62,6 +65,13 @@ public class LojaVendaCommandInputV1Profiler : Profile
         // Change-log rows get fixed values: the type and user are constant labels, and both
         // cancelled amounts are always zero, whatever the source holds.
         CreateMap<Models.Models.NeoX.LjvAtendimentoPgtoAlteracaoView, Models.Models.ERP.Command.AddLojaVendaParcelasLogCommand>()
+            // Sale fields the change row does not carry; not filled by this map.
+            .ForMember(d => d.CodigoFilial, opt => opt.Ignore())
+            .ForMember(d => d.LancamentoCaixa, opt => opt.Ignore())
+            .ForMember(d => d.Terminal, opt => opt.Ignore())
+            .ForMember(d => d.Ticket, opt => opt.Ignore())
+            .ForMember(d => d.DataVenda, opt => opt.Ignore())
+            .ForMember(d => d.DataLog, opt => opt.Ignore())
             .ForMember(d => d.Parcela, opt => opt.MapFrom(s => s.Parcela.ToString()))
             .ForMember(d => d.Tipo, opt => opt.MapFrom(s => "Alteracao-Ux"))
             .ForMember(d => d.Usuario, opt => opt.MapFrom(s => "Integracao"))
