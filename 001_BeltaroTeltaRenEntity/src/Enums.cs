@@ -284,6 +284,8 @@ namespace Beltaro.TeltaRen.Entity
         /// </summary>
         Venda = NotaVenda,
         DevolucaoVenda = NotaDevolucaoProdVendidos,
+        RetornoRemessa = 16,
+        CanceladaAutomatica = 17,
     }
 
     /// <summary>
