@@ -1,0 +1,79 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json;
+
+namespace Beltaro.TeltaRen.Tests.Api;
+
+/// <summary>
+/// One call per remaining job of the service: its answer where it runs on the InMemory database,
+/// or that it reaches its SQL where the SQL runs only on SQL Server.
+/// </summary>
+public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
+{
+    [Fact]
+    public async Task Cadastros_REST_gravam_e_leem()
+    {
+        var client = await ApiClient.Autenticado(factory);
+
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/ClientesAtacado", new { clienteAtacado = "Atacado Um", codCliente = "AT01", cgcCpf = "1" })).StatusCode);
+        Assert.Equal("Atacado Um", (await client.GetFromJsonAsync<JsonElement>("/ClientesAtacado?codCliente=AT01"))[0].GetProperty("clienteAtacado").GetString());
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/Representante", new { descricaoRepresentante = "Rep Um", clifor = "RP01", cgcCpf = "2" })).StatusCode);
+        Assert.Contains((await client.GetFromJsonAsync<JsonElement>("/Representante")).EnumerateArray(), r => r.GetProperty("descricaoRepresentante").GetString() == "Rep Um");
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/v1/CondEntPgtos", new { condicaoPgto = "E1", tipoCondicao = "T", descCondPgto = "Entrada" })).StatusCode);
+        Assert.Contains((await client.GetFromJsonAsync<JsonElement>("/v1/CondEntPgtos?pagina=1&registros=10")).EnumerateArray(), c => c.GetProperty("descCondPgto").GetString() == "Entrada");
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/v1/CondSaidasPgtos", new { condicaoPgto = "S1", tipoCondicao = "T", descCondPgto = "Saida" })).StatusCode);
+        Assert.Equal(JsonValueKind.Array, (await client.GetFromJsonAsync<JsonElement>("/v1/CondSaidasPgtos?pagina=1&registros=10")).ValueKind);
+    }
+
+    [Fact]
+    public async Task Caixa_loja_e_consultas_REST_respondem()
+    {
+        var client = await ApiClient.Autenticado(factory);
+
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/v1/LojaCaixaLancamentos", new { terminal = "01", codigoFilial = "000001", caixaVendedor = "V1", historico = "Troco", tipoLancamentoCaixa = "E", data = "2024-01-02" })).StatusCode);
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/v1/LojaCaixaLancamentos/CaixaCtrl", new { terminal = "01", codigoFilial = "000001", caixaVendedor = "V1", dataAbertura = "2024-01-02" })).StatusCode);
+        Assert.Equal(HttpStatusCode.NoContent, (await client.GetAsync("/v1/Filial?codigoFilial=SEM")).StatusCode);
+        Assert.Equal(HttpStatusCode.NoContent, (await client.GetAsync("/v1/LojaCaixaTipo")).StatusCode);
+        Assert.Equal("[]", await client.GetStringAsync("/v1/LojaConsultaTransito?filial=000001&pagina=1&registros=10"));
+        Assert.Equal("[]", await client.GetStringAsync("/LojaNotaFiscalItemNve?codigoFilial=000001"));
+        Assert.Equal("[]", await client.GetStringAsync("/LojaNotaFiscalPagamento?codigoFilial=000001&nfNumero=1&serieNf=1&sequencial=1&idNfPagamento=1"));
+
+        var contagem = await client.PostAsJsonAsync("/v1/Contagem", new { nomeContagem = "C1", filial = "SEM", quantidade = 1, codigoBarras = "789" });
+        Assert.Contains("Loja Varejo não existe", await contagem.Content.ReadAsStringAsync());
+        var entradas = await client.PostAsJsonAsync("/v1/Entradas", new { });
+        Assert.Contains("Informar ao menos um campo de identificação da Filial", await entradas.Content.ReadAsStringAsync());
+    }
+
+    [Theory]
+    [InlineData("/v1/Filial/changeTrack")]
+    [InlineData("/v1/Fornecedor/Sequencial")]
+    [InlineData("/v1/KitProduto/getKitProduto?codKitProduto=K1")]
+    [InlineData("/v1/KitProduto/ChangeTrackKitProduto")]
+    [InlineData("/v1/LojaCaixaTipo/changeTrack")]
+    [InlineData("/v1/Precos/ChangeTrack")]
+    [InlineData("/v1/Precos/PrecosRemarcacao?codigoFilial=000001")]
+    public async Task Consultas_so_SQL_Server_chegam_ao_SQL(string url)
+        => await ApiClient.ChegaAoSqlServer(await ApiClient.Autenticado(factory), url);
+
+    [Fact]
+    public async Task Campos_GraphQL_respondem()
+    {
+        var client = await ApiClient.Autenticado(factory);
+
+        var consultas = await client.GraphQl("{ contagem { totalCount } lojaEstoqueMovimento { totalCount } lojaVenda { totalCount } repositorioNfeXml { totalCount } estoqueProdutoSaldo { totalCount } }");
+        Assert.Equal(5, consultas.GetProperty("data").EnumerateObject().Count(c => c.Value.GetProperty("totalCount").GetInt32() >= 0));
+
+        var contagem = await client.GraphQl("""
+            mutation { addContagem(input: { nomeContagem: "C", filial: "SEM", emissao: "2024-01-02T00:00:00Z", dataAjuste: "2024-01-02T00:00:00Z",
+              tipoContagem: COMPLETA, saldoArmazenado: false, contagemPorAreaFechada: false, responsavel: "R" }) { nomeContagem } }
+            """);
+        Assert.Contains("Loja Varejo não existe", contagem.ToString());
+        var entrada = await client.GraphQl("""
+            mutation { addLojaEntrada(input: { filialOrigem: "SEM", emissao: "2024-01-02T00:00:00Z", dataSaida: "2024-01-02T00:00:00Z",
+              entradaConferida: false, entradaCancelada: false, idOperacaoFinalidade: 77 }) { filialOrigem } }
+            """);
+        Assert.Contains("Filial Invalida", entrada.ToString());
+        var xml = await client.GraphQl("""mutation { addRepositorioNfeXml(input: { chaveNfe: "K", idOperacaoFinalidade: 77, movimentaEstoque: false }) { chaveNfe } }""");
+        Assert.Contains("Não foi encontrada natureza de operação com a finalidade: 77", xml.ToString());
+    }
+}
