@@ -3,15 +3,17 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Models;
 using Beltaro.NeoX.Domain.Abstraction.Queries;
 using Beltaro.NeoX.Infrastructure.Abstraction;
+using MediatR;
 using Microsoft.EntityFrameworkCore;
 
 namespace Beltaro.NeoX.Domain.QueryHandlers
 {
     /// <summary>
     /// Fetches one customer by id with the store and the CEP municipality its view shows, or null
-    /// when none exists.
+    /// when none exists. Through MediatR the same lookup answers as a list: the customer found, or
+    /// an empty list.
     /// </summary>
-    public class CrmPfjQueryHandler : IQueryHandler<CrmPfjRequestQuery, CrmPfjView>
+    public class CrmPfjQueryHandler : IQueryHandler<CrmPfjRequestQuery, CrmPfjView>, IRequestHandler<CrmPfjRequestQuery, List<CrmPfjView>>
     {
         private ICrmPfjQuery _crmPfjQuery;
         private IMapper _mapper;
@@ -31,6 +33,13 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
                 .FirstOrDefaultAsync(cancellationToken);
 
             return _mapper.Map<CrmPfjView>(crmPfj);
+        }
+
+        async Task<List<CrmPfjView>> IRequestHandler<CrmPfjRequestQuery, List<CrmPfjView>>.Handle(CrmPfjRequestQuery request, CancellationToken cancellationToken)
+        {
+            var crmPfj = await Handle(request, cancellationToken);
+
+            return crmPfj is null ? [] : [crmPfj];
         }
     }
 }

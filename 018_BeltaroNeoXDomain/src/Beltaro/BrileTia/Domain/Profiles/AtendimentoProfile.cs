@@ -11,6 +11,7 @@ using Beltaro.NeoX.Domain.Abstraction.Models.Integracao;
 using Beltaro.NeoX.Domain.Abstraction.Models.Looks;
 using Beltaro.NeoX.Domain.Abstraction.Models.Vinculacao;
 using Beltaro.NeoX.Entity;
+using Beltaro.NeoX.Infrastructure.Abstraction;
 
 namespace Beltaro.NeoX.Domain.Profiles
 {
