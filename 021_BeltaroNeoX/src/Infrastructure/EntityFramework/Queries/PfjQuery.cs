@@ -7,8 +7,8 @@ using System.Linq;
 namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 {
     /// <summary>
-    /// Parties (TbcPfj): filters chain on the shared Queryable; ResolveTransportadora matches a
-    /// carrier against the stored ones.
+    /// Parties (TbcPfj): filters chain on the shared Queryable; the Resolve methods match a party
+    /// or a carrier against the stored ones by CNPJ/CPF.
     /// </summary>
     public class PfjQuery : Query<TbcPfj>, IPfjQuery
     {
@@ -28,28 +28,71 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
             return this;
         }
 
+        public IPfjQuery ByPfj(string codigoPfj)
+        {
+            Queryable = Queryable.Where(w => w.CodigoPfj == codigoPfj);
+            return this;
+        }
+
         /// <summary>
-        /// Looks the carrier up by its party's CNPJ/CPF in the party's IdBeltaro, among active
-        /// carriers unless incluirInativas. A stored carrier is returned as stored, with its party.
-        /// Otherwise the given carrier is returned, its party marked as a carrier; unless dryRun it
-        /// is saved first, with its party, and comes back with the ids the save gave it.
+        /// Matches the name against either the legal name or the trade name.
+        /// </summary>
+        public IPfjQuery ByRazaoSocialNomeCompletoOrNomeFantasiaApelido(string nome)
+        {
+            Queryable = Queryable.Where(w => w.RazaoSocialNomeCompleto == nome || w.NomeFantasiaApelido == nome);
+            return this;
+        }
+
+        /// <summary>
+        /// The stored party with the same CNPJ/CPF, untracked; otherwise the given one, which salvar
+        /// inserts at once so that it comes back with its IdPfj.
+        /// </summary>
+        public TbcPfj ResolvePfj(TbcPfj tbcPfj, bool salvar)
+        {
+            if (tbcPfj == null || string.IsNullOrEmpty(tbcPfj.CnpjCpf))
+                return tbcPfj;
+
+            var existente = _context.TbcPfjs.AsNoTracking().FirstOrDefault(w => w.CnpjCpf == tbcPfj.CnpjCpf);
+            if (existente != null)
+                return existente;
+
+            if (salvar)
+            {
+                _context.TbcPfjs.Add(tbcPfj);
+                _context.SaveChanges();
+            }
+
+            return tbcPfj;
+        }
+
+        /// <summary>
+        /// The stored carrier whose party has the same CNPJ/CPF (active ones only unless
+        /// incluirInativas), with its party. Otherwise the given carrier, on the stored party with
+        /// that CNPJ/CPF when there is one, its party marked as a carrier; unless dryRun it is saved,
+        /// and comes back with the ids the save gave it.
         /// </summary>
         public TbcTransportadora ResolveTransportadora(TbcTransportadora transportadora, bool incluirInativas, bool dryRun)
         {
-            var tbcPfj = transportadora?.TbcPfj;
-            if (tbcPfj == null || string.IsNullOrEmpty(tbcPfj.CnpjCpf))
+            var cnpjCpf = transportadora?.TbcPfj?.CnpjCpf;
+            if (string.IsNullOrEmpty(cnpjCpf))
                 return transportadora;
 
             var existente = _context.TbcTransportadora
                 .AsNoTracking()
                 .Include(tb => tb.TbcPfj)
-                .FirstOrDefault(w => w.TbcPfj.CnpjCpf == tbcPfj.CnpjCpf
-                                     && w.TbcPfj.IdBeltaro == tbcPfj.IdBeltaro
-                                     && (incluirInativas || !w.Inativo));
+                .FirstOrDefault(w => w.TbcPfj.CnpjCpf == cnpjCpf && (incluirInativas || !w.Inativo));
             if (existente != null)
                 return existente;
 
+            var tbcPfj = ResolvePfj(transportadora.TbcPfj, false);
+            var pfjCadastrado = tbcPfj != transportadora.TbcPfj;
+            if (!dryRun && pfjCadastrado)
+                _context.TbcPfjs.Attach(tbcPfj);
+
             tbcPfj.IndicaTransportadora = true;
+            transportadora.TbcPfj = tbcPfj;
+            transportadora.IdTransportadora = tbcPfj.IdPfj;
+
             if (!dryRun)
             {
                 _context.TbcTransportadora.Add(transportadora);
