@@ -52,8 +52,8 @@ public class Mutation
     }
 
     [Authorize]
-    public Task<ICollection<LnfNotaFiscalCupomReferenciado>> AddNotaFiscalCupomReferenciado(AddNotaFiscalCupomReferenciadoCommand input,
-        [Service] ICommandHandler<AddNotaFiscalCupomReferenciadoCommand, ICollection<LnfNotaFiscalCupomReferenciado>> handler)
+    public Task<ICollection<LnfNotaFiscalCupomReferenciado>?> AddNotaFiscalCupomReferenciado(AddNotaFiscalCupomReferenciadoCommand input,
+        [Service] ICommandHandler<AddNotaFiscalCupomReferenciadoCommand, ICollection<LnfNotaFiscalCupomReferenciado>?> handler)
     {
         return handler.Handle(input, default);
     }

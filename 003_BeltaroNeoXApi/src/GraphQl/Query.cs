@@ -28,15 +28,15 @@ public class Query
     }
 
     [Authorize]
-    public Task<LjvCaixaCtrlIView> LjvCaixaCtrl(LjvCaixaCtrlRequestQuery input,
-        [Service] IQueryHandler<LjvCaixaCtrlRequestQuery, LjvCaixaCtrlIView> handler)
+    public Task<LjvCaixaCtrlIView?> LjvCaixaCtrl(LjvCaixaCtrlRequestQuery input,
+        [Service] IQueryHandler<LjvCaixaCtrlRequestQuery, LjvCaixaCtrlIView?> handler)
     {
         return handler.Handle(input, default);
     }
 
     [Authorize]
-    public Task<LjvCaixaLancamentoView> LjvCaixaLancamento(LjvCaixaLancamentoRequestQuery input,
-        [Service] IQueryHandler<LjvCaixaLancamentoRequestQuery, LjvCaixaLancamentoView> handler)
+    public Task<LjvCaixaLancamentoView?> LjvCaixaLancamento(LjvCaixaLancamentoRequestQuery input,
+        [Service] IQueryHandler<LjvCaixaLancamentoRequestQuery, LjvCaixaLancamentoView?> handler)
     {
         return handler.Handle(input, default);
     }
@@ -91,8 +91,8 @@ public class Query
     }
 
     [Authorize]
-    public Task<StkRomaneioAjusteInventarioView> StkRomaneioAjuste(StkRomaneioAjusteRequestQuery input,
-        [Service] IQueryHandler<StkRomaneioAjusteRequestQuery, StkRomaneioAjusteInventarioView> handler)
+    public Task<StkRomaneioAjusteInventarioView?> StkRomaneioAjuste(StkRomaneioAjusteRequestQuery input,
+        [Service] IQueryHandler<StkRomaneioAjusteRequestQuery, StkRomaneioAjusteInventarioView?> handler)
     {
         return handler.Handle(input, default);
     }
