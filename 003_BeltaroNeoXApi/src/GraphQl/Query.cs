@@ -22,6 +22,13 @@ public class Query
     }
 
     [Authorize]
+    public Task<CrmPfjView?> CrmPfj(CrmPfjRequestQuery input,
+        [Service] IQueryHandler<CrmPfjRequestQuery, CrmPfjView?> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
     public Task<bool> GetHealthDb([Service] IQueryHandler<GetHealthDbQuery, bool> handler)
     {
         return handler.Handle(new GetHealthDbQuery(), default);
@@ -93,6 +100,20 @@ public class Query
     [Authorize]
     public Task<StkRomaneioAjusteInventarioView?> StkRomaneioAjuste(StkRomaneioAjusteRequestQuery input,
         [Service] IQueryHandler<StkRomaneioAjusteRequestQuery, StkRomaneioAjusteInventarioView?> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<StkSaldoLoteExternoItemView> StkSaldoLoteExternoItem(StkSaldoLoteExternoItemRequestQuery input,
+        [Service] IQueryHandler<StkSaldoLoteExternoItemRequestQuery, StkSaldoLoteExternoItemView> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<StkSaldoLoteExternoView> StkSaldoLoteExternoStatus(StkSaldoLoteExternoStatusRequestQuery input,
+        [Service] IQueryHandler<StkSaldoLoteExternoStatusRequestQuery, StkSaldoLoteExternoView> handler)
     {
         return handler.Handle(input, default);
     }

@@ -39,6 +39,7 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     /// </summary>
     [Theory]
     [InlineData("authentication", "{}", """{"__typename":"AuthenticationView"}""")]
+    [InlineData("crmPfj", "{}", "null")]
     [InlineData("healthDb", null, "true")]
     [InlineData("ljvCaixaCtrl", "{}", "null")]
     [InlineData("ljvCaixaLancamento", "{}", "null")]
@@ -50,6 +51,8 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("notaFiscalSaidaConsumivel", "{}", "null")]
     [InlineData("preco", "{}", "[]")]
     [InlineData("stkRomaneioAjuste", "{}", "null")]
+    [InlineData("stkSaldoLoteExternoItem", "{}", "erro: Código da Loja não encontrado!")]
+    [InlineData("stkSaldoLoteExternoStatus", "{}", "erro: Código da Loja não encontrado!")]
     [InlineData("stkSaldoSkuBloqueado", "{}", "[]")]
     [InlineData("tagRfid", "{}", "null")]
     [InlineData("addFilial", "{}", "erro: Tipo filial é obrigatório no cadastro Filial Visual Beltaro.")]
