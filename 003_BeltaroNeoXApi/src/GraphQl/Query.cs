@@ -22,21 +22,28 @@ public class Query
     }
 
     [Authorize]
+    public Task<CrmPfjView?> CrmPfj(CrmPfjRequestQuery input,
+        [Service] IQueryHandler<CrmPfjRequestQuery, CrmPfjView?> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
     public Task<bool> GetHealthDb([Service] IQueryHandler<GetHealthDbQuery, bool> handler)
     {
         return handler.Handle(new GetHealthDbQuery(), default);
     }
 
     [Authorize]
-    public Task<LjvCaixaCtrlIView> LjvCaixaCtrl(LjvCaixaCtrlRequestQuery input,
-        [Service] IQueryHandler<LjvCaixaCtrlRequestQuery, LjvCaixaCtrlIView> handler)
+    public Task<LjvCaixaCtrlIView?> LjvCaixaCtrl(LjvCaixaCtrlRequestQuery input,
+        [Service] IQueryHandler<LjvCaixaCtrlRequestQuery, LjvCaixaCtrlIView?> handler)
     {
         return handler.Handle(input, default);
     }
 
     [Authorize]
-    public Task<LjvCaixaLancamentoView> LjvCaixaLancamento(LjvCaixaLancamentoRequestQuery input,
-        [Service] IQueryHandler<LjvCaixaLancamentoRequestQuery, LjvCaixaLancamentoView> handler)
+    public Task<LjvCaixaLancamentoView?> LjvCaixaLancamento(LjvCaixaLancamentoRequestQuery input,
+        [Service] IQueryHandler<LjvCaixaLancamentoRequestQuery, LjvCaixaLancamentoView?> handler)
     {
         return handler.Handle(input, default);
     }
@@ -91,8 +98,22 @@ public class Query
     }
 
     [Authorize]
-    public Task<StkRomaneioAjusteInventarioView> StkRomaneioAjuste(StkRomaneioAjusteRequestQuery input,
-        [Service] IQueryHandler<StkRomaneioAjusteRequestQuery, StkRomaneioAjusteInventarioView> handler)
+    public Task<StkRomaneioAjusteInventarioView?> StkRomaneioAjuste(StkRomaneioAjusteRequestQuery input,
+        [Service] IQueryHandler<StkRomaneioAjusteRequestQuery, StkRomaneioAjusteInventarioView?> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<StkSaldoLoteExternoItemView> StkSaldoLoteExternoItem(StkSaldoLoteExternoItemRequestQuery input,
+        [Service] IQueryHandler<StkSaldoLoteExternoItemRequestQuery, StkSaldoLoteExternoItemView> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<StkSaldoLoteExternoView> StkSaldoLoteExternoStatus(StkSaldoLoteExternoStatusRequestQuery input,
+        [Service] IQueryHandler<StkSaldoLoteExternoStatusRequestQuery, StkSaldoLoteExternoView> handler)
     {
         return handler.Handle(input, default);
     }
