@@ -1,6 +1,8 @@
 using FluentValidation;
 using Beltaro.TeltaRen.Domain.Abstraction.Commands;
 using Beltaro.TeltaRen.Entity;
+using Beltaro.TeltaRen.Infrastructure.Abstraction;
+using Beltaro.TeltaRen.Infrastructure.EntityFramework;
 using Microsoft.EntityFrameworkCore;
 
 namespace Beltaro.TeltaRen.Domain.CommandHandlers;
@@ -13,7 +15,12 @@ public partial class AddLojaEstoqueMovimentoCommandHandler
 	/// that outflow is already on the context or stored, this run is the invoice's cancellation:
 	/// the outflow is flagged cancelled and its size quantities are zeroed.
 	/// </summary>
-	private async Task GetLojaSaidasCommand(AddLojaEstoqueMovimentoCommand request)
+	private Task GetLojaSaidasCommand(AddLojaEstoqueMovimentoCommand request) =>
+		PutLojaSaida(request, context, lojasVarejoQuery, natOpDeParaQuery, validatorLojaSaida, FillProdutos);
+
+	internal static async Task PutLojaSaida(AddLojaEstoqueMovimentoCommand request, TeltaRenContext context, ILojasVarejoQuery lojasVarejoQuery,
+		INatOpDeParaQuery natOpDeParaQuery, IValidator<LojaSaida> validatorLojaSaida,
+		Func<AddLojaNotaFiscalCommand, string, string, bool, Task<ICollection<LojaSaidasProduto>>> FillProdutos)
 	{
 		var nota = request.LojaNotaFiscal;
 		var loja = await lojasVarejoQuery.ByCodigoFilial(nota.CodigoFilial).AsQueryable().FirstOrDefaultAsync()
