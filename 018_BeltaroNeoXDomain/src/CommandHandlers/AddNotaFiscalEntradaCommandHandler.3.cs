@@ -50,7 +50,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
         if (condicaoPagamento is null)
             throw new AppException("As parcelas não serão geradas, pois a condição de pagamento não foi localizada.");
 
-        var listaParcelas = new List<LnfNotaFiscalSaidaParcela>();
+        var listaParcelas = new List<LnfNotaFiscalEntradaParcela>();
         var dataAtivar = condicaoPagamento.DataAtivar;
         var dataDesativar = condicaoPagamento.DataDesativar;
         var valorMinimo = condicaoPagamento.ValorMinimo.GetValueOrDefault();
@@ -82,7 +82,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
             {
                 // An upfront payment is one installment for the full value, due on the emission
                 // date.
-                listaParcelas.Add(new LnfNotaFiscalSaidaParcela()
+                listaParcelas.Add(new LnfNotaFiscalEntradaParcela()
                 {
                     CodParcela = "1",
                     DataPagtoDesconto = dataEmissaoNF,
@@ -301,7 +301,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
 
                     #endregion
 
-                    var parc = new LnfNotaFiscalSaidaParcela()
+                    var parc = new LnfNotaFiscalEntradaParcela()
                     {
                         CodParcela = i.ToString(),
                         DataPagtoDesconto = dataVencimentoParcela,
@@ -353,13 +353,13 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
         return (ICollection<LnfNotaFiscalEntradaParcela>)listaParcelas;
     }
 
-    private static LnfNotaFiscalSaidaParcela CalculaParcela(DateTime vencimento, LnfCondicaoPagamentoParcela parc, int contador, decimal valorTotalNF, int idBeltaro)
+    private static LnfNotaFiscalEntradaParcela CalculaParcela(DateTime vencimento, LnfCondicaoPagamentoParcela parc, int contador, decimal valorTotalNF, int idBeltaro)
     {
         // Offsets in the grid count from the emission date, not from the previous installment. The
         // caller passes the same start date each time.
         vencimento = vencimento.AddDays(parc.DiasParcela.GetValueOrDefault());
 
-        return new LnfNotaFiscalSaidaParcela()
+        return new LnfNotaFiscalEntradaParcela()
         {
             CodParcela = parc.Parcela.HasValue ? parc.Parcela.ToString() : contador.ToString(),
             DataPagtoDesconto = vencimento,
