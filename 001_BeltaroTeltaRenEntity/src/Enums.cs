@@ -191,6 +191,17 @@ namespace Beltaro.TeltaRen.Entity
         NfeAguardandoInutilizacao = 52,
         NfeInutilizada = 59,
         NfeDenegada = 70,
+
+        /// <summary>
+        /// Nota digitada e liberada; a única que pode vir sem TributIcms nos itens.
+        /// </summary>
+        DigitadaLiberada = 7,
+
+        /// <summary>
+        /// Nota importada; grava LogStatusNfe 99.
+        /// </summary>
+        Importada = 99,
+
         /// <summary>
         /// Other names of NfeCancelada.
         /// </summary>

@@ -134,7 +134,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     .Include(i => i.SerieNf).FirstOrDefault().SerieNf.Where(w => !string.IsNullOrEmpty(w.CodSerieSintegra))
                     .FirstOrDefault()?.Serie ?? "";
                 // A cancelled receipt gets log status 99. Every other status gets 0.
-                LjCFSat.LogStatusCfe = (short?)(LjCFSat.StatusCfe.Equals((short)StatusCfeEnun.CfeCancelada) ? 99 : 0);
+                LjCFSat.LogStatusCfe = (short?)(LjCFSat.StatusCfe.Equals((short)StatusNfeEnum.Cancelado) ? 99 : 0);
 
                 _validator.ValidateAndThrow(LjCFSat);
                 await FillItens(request, LjCFSat, filial);

@@ -97,8 +97,8 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             lojaNotaFiscal.TranspCgc = transportadora?.Cgc ?? "";
             lojaNotaFiscal.TranspInscricao = transportadora?.Inscricao ?? "";
             lojaNotaFiscal.TranspEndereco = transportadora?.Endereco ?? "";
-            // A cancelled invoice gets log status 99; every other status gets 0.
-            lojaNotaFiscal.LogStatusNfe = (short)(lojaNotaFiscal.StatusNfe == (short)StatusNfeEnum.NfeCancelada ? 99 : 0);
+            // Imported invoices get log status 99; every other status gets 0.
+            lojaNotaFiscal.LogStatusNfe = (short)(lojaNotaFiscal.StatusNfe == (short)StatusNfeEnum.Importada ? 99 : 0);
 
 
             // The branch code is trimmed before lookup, and the stored CodigoFilial comes from the
@@ -242,13 +242,13 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             // in-state default.
             switch (request.TipoTerceiro)
             {
-                case TipoTerceiro.ClienteVarejo:
+                case TipoTerceiro.Cliente:
                     clienteVarejo = await clienteVarejoQuery.ByCpfCpnj(request.CnpjCpfTerceiro).AsQueryable().FirstOrDefaultAsync();
                     // If no retail customer is found, or the customer has no state, the fallback
                     // equals ufFilial, so the sale counts as in-state.
                     dentroEstado = ufFilial == (clienteVarejo?.Uf ?? ufFilial);
                     break;
-                case TipoTerceiro.Filial:
+                case TipoTerceiro.Loja:
                     var filialTercei = string.IsNullOrEmpty(request.CodigoTerceiro) ?
                         await filialQuery.ByCgcCpf(request.CnpjCpfTerceiro)
                             .AsQueryable()
@@ -285,7 +285,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             var lojasNOps = lojasNaturezaOperacaoQuery.ByNaturezaOperacaoCodigoList(natOpsCodigos).AsQueryable();
             // A buyer present in person always selects the in-state nature; otherwise the choice
             // follows dentroEstado, which is worked out from the third party's state above.
-            var naturezaOperacaoLojaChaves = lojasNOps.Where(x => x.OperacaoDentroEstado.Equals(request.IndicaPresencaComprador.Equals(IndicaPresencaComprador.OperacaoPresencial) ? true : dentroEstado)).FirstOrDefault();
+            var naturezaOperacaoLojaChaves = lojasNOps.Where(x => x.OperacaoDentroEstado.Equals(request.IndicaPresencaComprador.Equals(IndicaPresencaComprador.Presencial) ? true : dentroEstado)).FirstOrDefault();
 
             if (naturezaOperacaoLojaChaves == null)
                 throw new AppException($"Não foi encontrada Natureza de operação com a finalidade {request?.IdOperacaoFinalidade}, configurada com OPERACAO_DENTRO_ESTADO = {dentroEstado}");
@@ -319,12 +319,12 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 var nfItem = mapper.Map<LojaNotaFiscalItem>(item);
                 var produtoBarra = produtosBarra.FirstOrDefault(x => x.CodigoBarra.Trim() == item.CodigoBarra.TrimEnd());
 
-                // Only invoices not yet sent (still being filled in) may arrive without TributIcms. Every other status
+                // Only DigitadaLiberada invoices may arrive without TributIcms. Every other status
                 // must carry it.
-                if (request?.StatusNfe != Entity.StatusNfeEnum.NfeNaoEnviado && string.IsNullOrWhiteSpace(item.TributIcms))
+                if (request?.StatusNfe != Entity.StatusNfeEnum.DigitadaLiberada && string.IsNullOrWhiteSpace(item.TributIcms))
                     throw new AppException("O documento fiscal Autorizado/Cancelado/Denegado obriga informar o ICMS Tributavel");
 
-                if (request?.StatusNfe == Entity.StatusNfeEnum.NfeNaoEnviado && string.IsNullOrWhiteSpace(item.TributIcms))
+                if (request?.StatusNfe == Entity.StatusNfeEnum.DigitadaLiberada && string.IsNullOrWhiteSpace(item.TributIcms))
                 {
                     // This writes back into the request item, so line 295 picks up "00" instead of
                     // the product's own value.
@@ -453,7 +453,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
         {
             switch (request.TipoTerceiro)
             {
-                case TipoTerceiro.ClienteVarejo:
+                case TipoTerceiro.Cliente:
                     var clientesVarejo = await clienteVarejoQuery.ByCpfCpnj(request.CnpjCpfTerceiro).AsQueryable().FirstOrDefaultAsync();
 
                     // The second lookup runs only after the first one misses and a document number
@@ -469,7 +469,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     }
                     lojaNotaFiscal.CodigoCliente = clientesVarejo?.CodigoCliente;
                     break;
-                case TipoTerceiro.Filial:
+                case TipoTerceiro.Loja:
                     // Without a CodigoTerceiro, the store is found by CNPJ/CPF; with one, it is
                     // found by its CliFor code.
                     if (string.IsNullOrEmpty(request.CodigoTerceiro))

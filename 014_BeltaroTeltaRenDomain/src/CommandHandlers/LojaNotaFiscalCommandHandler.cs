@@ -48,7 +48,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
             _request.TranspEndereco = transportadora?.Endereco ?? "";
             // A cancelled invoice gets log status 99 and every other status gets 0. This is
             // derived from the mapped StatusNfe, not read from the request.
-            _request.LogStatusNfe = (short?)(_request.StatusNfe == (short)StatusNfeEnum.NfeCancelada ? 99 : 0);
+            _request.LogStatusNfe = (short?)(_request.StatusNfe == (short)StatusNfeEnum.Cancelada ? 99 : 0);
             var filial = await _dataModule.FilialRepository.DbSet
                 .Where(a => a.Clifor.Trim().ToLower() == request.CodigoFilial.Trim().ToLower())
                 .AsQueryable()
@@ -284,7 +284,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
     {
         switch (request.TipoTerceiro)
         {
-            case TipoTerceiro.ClienteVarejo:
+            case TipoTerceiro.ClientesVarejo:
                 // When no CPF/CNPJ is sent, no error is raised and CodigoCliente may remain null.
                 ClientesVarejo? clientesVarejo = await _dataModule.ClientesVarejoRepository.GetAsync(a => a.CodigoCliente == request.CnpjCpfTerceiro);
                 if (clientesVarejo == null && request.CnpjCpfTerceiro != null)
@@ -356,7 +356,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
 
         switch (request.TipoTerceiro)
         {
-            case TipoTerceiro.ClienteVarejo:
+            case TipoTerceiro.ClientesVarejo:
                 clientesTerceiro = await _dataModule.ClientesVarejoRepository.GetAsync(a => a.CodigoCliente.Trim().ToLower() == request.CnpjCpfTerceiro.Trim().ToLower());
                 // When the retail client is not found, its UF falls back to the branch UF, so the
                 // operation counts as in-state.
@@ -447,11 +447,11 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
 
             // Any status other than not-transmitted requires the ICMS tax code. A not-transmitted
             // invoice without one defaults to "00".
-            if (request.StatusNfe != StatusNfeEnum_Neo.NFE_NAO_ENVIADO && string.IsNullOrWhiteSpace(item.TributIcms))
+            if (request.StatusNfe != StatusNfeEnum_Neo.NaoTransmitida && string.IsNullOrWhiteSpace(item.TributIcms))
             {
                 throw new System.ArgumentException("O documento fiscal Autorizado/Cancelado/Denegado obriga informar o ICMS Tributavel");
             }
-            if (request.StatusNfe == StatusNfeEnum_Neo.NFE_NAO_ENVIADO && string.IsNullOrWhiteSpace(item.TributIcms))
+            if (request.StatusNfe == StatusNfeEnum_Neo.NaoTransmitida && string.IsNullOrWhiteSpace(item.TributIcms))
             {
                 item.TributIcms = "00";
             }

@@ -18,7 +18,7 @@ public class CadastroCliForProfile :
         CreateMap<CadastroCliFor, AddCadastroCliForCommand>().ReverseMap();
         CreateMap<Filial, AddFilialCommand>().ReverseMap();
         CreateMap<Representante, AddRepresentanteCommand>().ReverseMap();
-        CreateMap<Fornecedor, AddFornecedorCommand>().ReverseMap();
+        CreateMap<Fornecedor, AddFornecedorCommand>().ForMember(x => x.DescricaoFornecedor, o => o.MapFrom(x => x.Fornecedor1)).ForMember(x => x.CodicaoPgto, o => o.MapFrom(x => x.CondicaoPgto)).ReverseMap();
 
         // Flattens the nested address and contact data onto the record. When EnderecoCliFor or
         // DadosCadastroCliFor is null, every field taken from it maps to null instead of throwing.

@@ -66,6 +66,10 @@ public class LojaNotaFiscalProfile : Profile {
             .ForMember(x => x.BaseImposto, o => o.MapFrom(x => x.BaseImposto))
             .ForMember(x => x.DataParaTransferencia, o => o.MapFrom(x => DateTime.Now));
 
+        // Payment and Nve maps for new invoices: every member is taken by name; no ReverseMap.
+        this.CreateMap<AddLojaNotaFiscalPagamentoCommand, LojaNotaFiscalPagamento>();
+        this.CreateMap<AddLojaNotaFiscalItemNveCommand, LojaNotaFiscalItemNve>();
+
         // Mapeamento do Command para Entity (operação principal)
         this.CreateMap<LojaNotaFiscalCommand, LojaNotaFiscal>()
             .ForMember(x => x.CodigoFilial, o => o.MapFrom(x => StringUteis.ObterTamanhoMaximo(x.CodigoFilial, 6)))

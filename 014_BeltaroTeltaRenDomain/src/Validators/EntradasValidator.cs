@@ -25,14 +25,14 @@ namespace Beltaro.TeltaRen.Domain.Validators
             // failures carry no error code, unlike the field rules.
             RuleFor(x => x).Custom((lnf, context) =>
             {
-                if (lnf.StatusNfe == (int)StatusNfeEnum.NfeAutorizada && string.IsNullOrEmpty(lnf.ChaveNfe))
+                if (lnf.StatusNfe == (int)NfeStatusEnum.Autorizado && string.IsNullOrEmpty(lnf.ChaveNfe))
                 {
                     context.AddFailure("Para notas Autorizadas, obrigatorio informar Chave NFe");
                 }
             });
             RuleFor(x => x).Custom((lnf, context) =>
             {
-                if (lnf.StatusNfe == (int)StatusNfeEnum.NfeCancelada && string.IsNullOrEmpty(lnf.ChaveNfe))
+                if (lnf.StatusNfe == (int)NfeStatusEnum.Cancelada && string.IsNullOrEmpty(lnf.ChaveNfe))
                 {
                     context.AddFailure("Para notas Canceladas, obrigatorio informar Chave NFe");
                 }
@@ -40,7 +40,7 @@ namespace Beltaro.TeltaRen.Domain.Validators
             // Inutilizada notes require the cancellation protocol instead of the access key.
             RuleFor(x => x).Custom((lnf, context) =>
             {
-                if (lnf.StatusNfe == (int)StatusNfeEnum.NfeInutilizada && string.IsNullOrEmpty(lnf.ProtocoloCancelamentoNfe))
+                if (lnf.StatusNfe == (int)NfeStatusEnum.Inutilizada && string.IsNullOrEmpty(lnf.ProtocoloCancelamentoNfe))
                 {
                     context.AddFailure("Para notas Inutilizadas, obrigatorio informar Protocolo de Cancelamento");
                 }

@@ -35,14 +35,15 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Equal("5102", pelaRest[0].GetProperty("naturezaOperacaoCodigo").GetString());
     }
 
-    [Fact(Skip = "LojaNotaFiscalValidator (014) is out of the build until 001 holds Enumeradores.NotaFiscalStatusNfe; the handlers it guards can not be resolved")]
+    [Fact]
     public async Task Inclusao_pela_mutation_e_pelo_POST_roda_o_handler()
     {
         var client = await ApiClient.Autenticado(factory);
 
         var mutation = await client.GraphQl("""
             mutation { addLojaNotaFiscal(input: { codigoFilial: "NF0001", nfNumero: "9", serieNf: "1", idOperacaoFinalidade: 77, emissao: "2024-01-02T00:00:00Z",
-              freteAPagar: POR_CONTA_DO_EMITENTE, indicaConsumidorFinal: false, tipoOrigem: NOTA_PRODUTOS_VENDIDOS, statusNfe: NFE_NAO_ENVIADO }) { nfNumero } }
+              freteAPagar: POR_CONTA_DO_EMITENTE, indicaConsumidorFinal: false, tipoOrigem: NOTA_PRODUTOS_VENDIDOS, statusNfe: NFE_NAO_ENVIADO,
+              tipoEmissaoNfe: EMISSAO_NORMAL, finEmissaoNfe: N_FE_NORMAL, indicaPresencaComprador: OPERACAO_PRESENCIAL, utcDataAutorizacaoNfe: 3, movimentaEstoque: false }) { nfNumero } }
             """);
         var post = await client.PostAsJsonAsync("/v1/LojaNotaFiscal", new { codigoFilial = "NF0001", nfNumero = "9", serieNf = "1", idOperacaoFinalidade = 77 });
 
