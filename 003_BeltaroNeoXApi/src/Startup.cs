@@ -61,10 +61,10 @@ public class Startup : BeltaroStartupBase
         services.AddHttpClient();
 
         services.AddTransient<Infrastructure.EntityFramework.Queries.CrmPfjQuery>();
-        // (waits: not in the 018/021 build yet) services.AddTransient<Infrastructure.EntityFramework.Queries.PfjQuery>();
+        services.AddTransient<Infrastructure.EntityFramework.Queries.PfjQuery>();
 
         // Each call scans the whole assembly holding the named type, not only that profile.
-        // (waits: not in the 018/021 build yet) services.AddAutoMapper(typeof(Domain.Profiles.AtendimentoProfile).Assembly);
+        services.AddAutoMapper(typeof(Domain.Profiles.AtendimentoProfile).Assembly);
         services.AddAutoMapper(typeof(Domain.Profiles.NotaFiscalEntradaProfile).Assembly);
         services.AddAutoMapper(typeof(Domain.Profiles.NotaFiscalSaidaProfile).Assembly);
         services.AddAutoMapper(typeof(Domain.Profiles.NotaFiscalRomaneioProfile).Assembly);
@@ -77,7 +77,9 @@ public class Startup : BeltaroStartupBase
         services.AddValidatorsFromAssemblyContaining<Domain.Validators.NotaFiscalRomaneioValidator>();
         services.AddValidatorsFromAssemblyContaining<Domain.Validators.NotaFiscalSaidaValidator>();
 
-        services.AddHandlers();
+        // Two classes of this namespace declare AddHandlers; both lists are registered.
+        HandlerCollectionExtension.AddHandlers(services);
+        ServiceCollectionExtension.AddHandlers(services);
         services.AddQuerySpecification();
         services.AddMediatR(cfg => cfg.RegisterServicesFromAssembly(typeof(ApiService).Assembly));
 

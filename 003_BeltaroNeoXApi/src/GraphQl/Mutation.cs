@@ -136,6 +136,13 @@ public class Mutation
     }
 
     [Authorize]
+    public Task<TbcTransportadora> AddTbcTransportadora(AddTbcTransportadoraCommand input,
+        [Service] ICommandHandler<AddTbcTransportadoraCommand, TbcTransportadora> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
     public Task<bool> DeleteProdutoFotosExclusao(DeleteProdutoFotosExclusaoCommand input,
         [Service] ICommandHandler<DeleteProdutoFotosExclusaoCommand, bool> handler)
     {

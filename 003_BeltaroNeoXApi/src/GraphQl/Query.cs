@@ -10,6 +10,7 @@ using Beltaro.NeoX.Domain.Abstraction.Models.Preco;
 using Beltaro.NeoX.Domain.Abstraction.Models.Produto;
 using Beltaro.NeoX.Domain.Abstraction.Models.Romaneio;
 using Beltaro.NeoX.Domain.Abstraction.Queries;
+using LjvAtendimentoMonitoriaView = Beltaro.NeoX.Domain.Abstraction.Models.LjvAtendimentoMonitoriaView;
 
 namespace Beltaro.NeoX.Api.GraphQl;
 
@@ -17,6 +18,34 @@ public class Query
 {
     public Task<AuthenticationView> Authentication(AuthenticationRequestQuery input,
         [Service] ICommandHandler<AuthenticationRequestQuery, AuthenticationView> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<List<LjvAtendimentoView>> Atendimento(AtendimentoRequestQuery input,
+        [Service] IQueryHandler<AtendimentoRequestQuery, List<LjvAtendimentoView>> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<List<LjvAtendimentoClarityView>> AtendimentoClarity(AtendimentoClarityRequestQuery input,
+        [Service] IQueryHandler<AtendimentoClarityRequestQuery, List<LjvAtendimentoClarityView>> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<List<LjvAtendimentoDocFiscalWithAtendimentoView>> AtendimentoDocFiscal(AtendimentoDocFiscalRequestQuery input,
+        [Service] IQueryHandler<AtendimentoDocFiscalRequestQuery, List<LjvAtendimentoDocFiscalWithAtendimentoView>> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<List<LjvAtendimentoMonitoriaView>> AtendimentoMonitoria(AtendimentoMonitoriaRequestQuery input,
+        [Service] IQueryHandler<AtendimentoMonitoriaRequestQuery, List<LjvAtendimentoMonitoriaView>> handler)
     {
         return handler.Handle(input, default);
     }

@@ -1,4 +1,4 @@
-using Beltaro.NeoX.Domain.Abstraction.Interfaces;
+using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Models.Estoque;
 using Beltaro.NeoX.Domain.Abstraction.Queries;
 using Beltaro.NeoX.Domain.QueryHandlers;
