@@ -1,6 +1,5 @@
 using AutoMapper;
 using AutoMapper.Internal;
-using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP;
 using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 
 namespace Beltaro.ActiveSync.Tests;
@@ -12,11 +11,7 @@ public class MapperConfigurationTests
     {
         var assembly = typeof(LojaVendaCommandInputProfiler).Assembly;
         var config = new MapperConfiguration(cfg => cfg.AddMaps(assembly));
-
-        // EntradasCommandProfile maps FornecedorCommand from the invoice view itself, and no map
-        // from that view to FornecedorCommand exists (listed in the README).
-        var perfis = assembly.GetTypes()
-            .Where(t => typeof(Profile).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(EntradasCommandProfile));
+        var perfis = assembly.GetTypes().Where(t => typeof(Profile).IsAssignableFrom(t) && !t.IsAbstract);
 
         foreach (var perfil in perfis)
             config.Internal().AssertConfigurationIsValid(perfil.FullName);

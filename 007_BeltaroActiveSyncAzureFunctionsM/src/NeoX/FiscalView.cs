@@ -143,7 +143,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? ValorConsumidoPromocao { get; set; }
         public decimal? ValorTotalTerceiro { get; set; }
         public decimal? OutrasDespesasAcessorias { get; set; }
-        public List<LnfNotaFiscalItemEntradaView> LnfNotaFiscalEntrada { get; set; }
     }
 
     /// <summary>

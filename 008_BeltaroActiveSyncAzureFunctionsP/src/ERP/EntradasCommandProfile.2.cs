@@ -88,7 +88,7 @@ public partial class EntradasCommandProfile : Profile
             .ForMember(d => d.ValorConsumido, opts => opts.MapFrom(x => x.ValorConsumidoPromocao))
             .ForMember(d => d.ValorTerceiro, opts => opts.MapFrom(x => x.ValorTotalTerceiro))
             .ForMember(d => d.ValorDespesas, opts => opts.MapFrom(x => x.OutrasDespesasAcessorias))
-            .ForMember(d => d.EntradasItemCommands, opts => opts.MapFrom(x => x.LnfNotaFiscalEntrada))
-            .ForMember(d => d.FornecedorCommand, opts => opts.MapFrom(x => x));
+            .ForMember(d => d.EntradasItemCommands, opts => opts.MapFrom(x => x.LnfNotaFiscalItemEntradas))
+            .ForMember(d => d.FornecedorCommand, opts => opts.MapFrom(x => x.TbcPfjEmissor));
     }
 }
