@@ -39,12 +39,20 @@ public class LojaVendaMappingTests
                 TcsMoedaIndicador = new TcsMoedaIndicadorView { SiglaMoedaIndicador = "R$" },
             }
         ],
-        LjvAtendimentoDocFiscais = [],
+        LjvAtendimentoDocFiscais =
+        [
+            new LjvAtendimentoDocFiscalView
+            {
+                ModeloDocumento = "65", ChaveAcesso = "NFCE1", NumeroDocumento = 55, SerieDocumento = "1",
+                LxStatusNf = new LxStatusNf { Codigo = StatusNf.Autorizado },
+                LxModalidadeFrete = new LxFretePagoAPagar { Codigo = AzureFunctions.Models.Models.ERP.Enum.FretePagoAPagar.SEM_FRETE },
+            }
+        ],
         LjvAtendimentoVendedores = [],
     };
 
     [Fact]
-    public void Atendimento_vira_venda_do_erp_com_itens_e_parcelas()
+    public void Atendimento_vira_venda_do_erp_com_itens_parcelas_e_impostos_da_nfce()
     {
         var venda = Mapper.Map<InputData>(Atendimento());
 
@@ -53,6 +61,9 @@ public class LojaVendaMappingTests
         var parcela = Assert.Single(venda.VendaParcelas);
         Assert.Equal((1, "R$"), (parcela.Parcela, parcela.Moeda));
         Assert.False(venda.LojaVendaProduto.First().ItemExcluido);
+        var nfce = Assert.Single(venda.DocFiscalNfeNfce);
+        var imposto = Assert.Single(nfce.LojaNotaFiscalItens.First().LojaNotaFiscalImpostos);
+        Assert.Equal(("ICMS", 100m, 18m, 18m), (imposto.NomeImpostoSefaz, imposto.BaseImposto, imposto.TaxaImposto, imposto.ValorImposto));
     }
 
     [Fact]

@@ -315,9 +315,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? BaseImpRetido { get; set; }
         public decimal? AliquotaRetencao { get; set; }
         public decimal? ValorRetido { get; set; }
-        public decimal? BcImposto { get; set; }
-        public decimal? AlqImposto { get; set; }
-        public decimal? VlrImposto { get; set; }
         public decimal? BcImpostoCalc { get; set; }
         public decimal? AlqImpostoCalc { get; set; }
         public decimal? VlrImpostoCalc { get; set; }

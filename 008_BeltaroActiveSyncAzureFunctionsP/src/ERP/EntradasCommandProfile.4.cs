@@ -17,9 +17,9 @@ public partial class EntradasCommandProfile : Profile
         // navigation properties, so LcfImposto and IdImpostoRegraNavigation must be loaded when
         // mapping, or those values come through empty.
         CreateMap<LnfNotaFiscalItemEntradaImpostosView, EntradasImpostoCommand>()
-            .ForMember(d => d.BaseImposto, opt => opt.MapFrom(s => s.BcImposto))
-            .ForMember(d => d.TaxaImposto, opt => opt.MapFrom(s => s.AlqImposto))
-            .ForMember(d => d.ValorImposto, opt => opt.MapFrom(s => s.VlrImposto))
+            .ForMember(d => d.BaseImposto, opt => opt.MapFrom(s => s.ValorBaseImposto))
+            .ForMember(d => d.TaxaImposto, opt => opt.MapFrom(s => s.Aliquota))
+            .ForMember(d => d.ValorImposto, opt => opt.MapFrom(s => s.ValorImposto))
             .ForMember(d => d.BaseImpostoCalc, opt => opt.MapFrom(s => s.BcImpostoCalc))
             .ForMember(d => d.TaxaImpostoCalc, opt => opt.MapFrom(s => s.AlqImpostoCalc))
             .ForMember(d => d.ValorImpostoCalc, opt => opt.MapFrom(s => s.VlrImpostoCalc))
