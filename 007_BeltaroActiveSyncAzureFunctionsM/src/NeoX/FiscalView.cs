@@ -143,7 +143,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? ValorConsumidoPromocao { get; set; }
         public decimal? ValorTotalTerceiro { get; set; }
         public decimal? OutrasDespesasAcessorias { get; set; }
-        public List<LnfNotaFiscalItemEntradaView> LnfNotaFiscalEntrada { get; set; }
     }
 
     /// <summary>
@@ -316,9 +315,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? BaseImpRetido { get; set; }
         public decimal? AliquotaRetencao { get; set; }
         public decimal? ValorRetido { get; set; }
-        public decimal? BcImposto { get; set; }
-        public decimal? AlqImposto { get; set; }
-        public decimal? VlrImposto { get; set; }
         public decimal? BcImpostoCalc { get; set; }
         public decimal? AlqImpostoCalc { get; set; }
         public decimal? VlrImpostoCalc { get; set; }
