@@ -385,7 +385,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             if (cofins == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSAliq))
             {
                 TNFeInfNFeDetImpostoCOFINSCOFINSAliq valor = (TNFeInfNFeDetImpostoCOFINSCOFINSAliq)((object)item.imposto.COFINS.Item);
-                vImposto += decimal.Parse("0" + valor.vBC);
+                vImposto += decimal.Parse("0" + valor.vCOFINS);
             }
             else if (cofins == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSOutr))
             {
