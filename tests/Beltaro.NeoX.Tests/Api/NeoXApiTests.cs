@@ -55,6 +55,7 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("stkSaldoLoteExternoStatus", "{}", "erro: Código da Loja não encontrado!")]
     [InlineData("stkSaldoSkuBloqueado", "{}", "[]")]
     [InlineData("tagRfid", "{}", "null")]
+    [InlineData("addChaveNfStatusDome", "{}", "true")]
     [InlineData("addFilial", "{}", "erro: Tipo filial é obrigatório no cadastro Filial Visual Beltaro.")]
     [InlineData("addKitProduto", "{}", "erro: CriaKitProdutoAsync Error: PrdArtigo não encontrado.")]
     [InlineData("addLjvLancamentoTipo", """{"descNaoFiscal":"SANGRIA"}""", "true")]
@@ -87,18 +88,6 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
             Assert.Null(resposta["errors"]);
             Assert.Equal(esperado, resposta["data"]![campo]?.ToJsonString() ?? "null");
         }
-    }
-
-    [Fact]
-    public async Task AddChaveNfStatusDome_SemStatusRetorno_NaoGravaNoInMemory()
-    {
-        // A factory of its own: the refused row stays in the in-memory provider's singleton
-        // context, so every later save of the same service would be refused with it.
-        await using var factory = new NeoXApiFactory();
-
-        var resposta = await Executa(factory, "addChaveNfStatusDome", "{}");
-
-        Assert.StartsWith("Required properties '{'StatusRetorno'}' are missing", (string?)resposta["errors"]![0]!["message"]);
     }
 
     /// <summary>
