@@ -48,7 +48,7 @@ public partial class CrmPfj
 
     public DateTime? DataAlteracao { get; set; }
 
-    public DateTime DataCadastro { get; set; }
+    public DateTime? DataCadastro { get; set; }
 
     public DateTime? DataFidIntencaoAderir { get; set; }
 
@@ -96,15 +96,15 @@ public partial class CrmPfj
 
     public int? IdLoja { get; set; }
 
-    public int? IdPais { get; set; }
+    public short? IdPais { get; set; }
 
     public short? IdRegimeTributario { get; set; }
 
-    public bool Inativo { get; set; }
+    public bool? Inativo { get; set; }
 
     public bool InativoParaCrm { get; set; }
 
-    public bool IndicaClienteLoja { get; set; }
+    public bool? IndicaClienteLoja { get; set; }
 
     public bool IndicaDivergencia { get; set; }
 
@@ -156,7 +156,7 @@ public partial class CrmPfj
 
     public string? PfNome { get; set; }
 
-    public int PfPj { get; set; }
+    public bool PfPj { get; set; }
 
     public string? PfSobrenome { get; set; }
 

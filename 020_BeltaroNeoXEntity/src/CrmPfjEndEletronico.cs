@@ -18,7 +18,7 @@ public partial class CrmPfjEndEletronico
 
     public int IdBeltaro { get; set; }
 
-    public bool Inativo { get; set; }
+    public bool? Inativo { get; set; }
 
     public byte? LxTipoEndEletronico { get; set; }
 

@@ -36,7 +36,7 @@ public partial class CrmPfjEndereco
 
     public string? IdentificacaoUsuario { get; set; }
 
-    public bool Inativo { get; set; }
+    public bool? Inativo { get; set; }
 
     public decimal? Latitude { get; set; }
 

@@ -18,7 +18,7 @@ public partial class CrmPfjTelefone
 
     public int IdBeltaro { get; set; }
 
-    public bool Inativo { get; set; }
+    public bool? Inativo { get; set; }
 
     public byte? LxTipoTelefone { get; set; }
 

@@ -23,7 +23,7 @@ public partial class GeoMunicipio
 
     public string DescMunicipio { get; set; } = null!;
 
-    public int IdUf { get; set; }
+    public short IdUf { get; set; }
 
     public bool Inativo { get; set; }
 

@@ -15,7 +15,7 @@ public partial class GeoPais
         GeoUnidadeFederacaos = new HashSet<GeoUnidadeFederacao>();
     }
 
-    public int IdPais { get; set; }
+    public short IdPais { get; set; }
 
     public string? CodPaisBc { get; set; }
 

@@ -18,9 +18,9 @@ public partial class GeoRegiaoMembro
 
     public int? IdMunicipio { get; set; }
 
-    public int? IdPais { get; set; }
+    public short? IdPais { get; set; }
 
-    public int? IdUf { get; set; }
+    public short? IdUf { get; set; }
 
     public virtual GeoCep? GeoCepFinal { get; set; }
 

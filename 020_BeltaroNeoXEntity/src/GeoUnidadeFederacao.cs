@@ -14,13 +14,13 @@ public partial class GeoUnidadeFederacao
         GeoRegiaoMembros = new HashSet<GeoRegiaoMembro>();
     }
 
-    public int IdUf { get; set; }
+    public short IdUf { get; set; }
 
     public string? CodUfIbge { get; set; }
 
     public string DescUf { get; set; } = null!;
 
-    public int IdPais { get; set; }
+    public short IdPais { get; set; }
 
     public bool Inativo { get; set; }
 

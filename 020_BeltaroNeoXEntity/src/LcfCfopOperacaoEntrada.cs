@@ -12,7 +12,7 @@ public partial class LcfCfopOperacaoEntrada
 
     public string DescCfop { get; set; } = null!;
 
-    public int IdCfop { get; set; }
+    public short IdCfop { get; set; }
 
     public int IdOperacaoFinalidade { get; set; }
 

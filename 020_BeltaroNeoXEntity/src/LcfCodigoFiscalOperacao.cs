@@ -23,13 +23,13 @@ public partial class LcfCodigoFiscalOperacao
         LnfNotaFiscalItemSaida = new HashSet<LnfNotaFiscalItemSaida>();
     }
 
-    public int IdCfop { get; set; }
+    public short IdCfop { get; set; }
 
     public string CodCfop { get; set; } = null!;
 
     public string DescCfop { get; set; } = null!;
 
-    public int? IdCfopSuperior { get; set; }
+    public short? IdCfopSuperior { get; set; }
 
     public int? IdPais { get; set; }
 

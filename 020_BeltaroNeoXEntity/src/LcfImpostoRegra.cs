@@ -17,7 +17,7 @@ public partial class LcfImpostoRegra
         LnfNotaFiscalItemSaidaImpostos = new HashSet<LnfNotaFiscalItemSaidaImposto>();
     }
 
-    public int IdImpostoRegra { get; set; }
+    public long IdImpostoRegra { get; set; }
 
     public decimal? AliquotaImposto { get; set; }
 
@@ -41,11 +41,11 @@ public partial class LcfImpostoRegra
 
     public int? IdAgrupadorRegraPrd { get; set; }
 
-    public int? IdCfopExterior { get; set; }
+    public short? IdCfopExterior { get; set; }
 
-    public int? IdCfopInterestadual { get; set; }
+    public short? IdCfopInterestadual { get; set; }
 
-    public int? IdCfopObrigatorio { get; set; }
+    public short? IdCfopObrigatorio { get; set; }
 
     public short? IdClassifFiscalFinal { get; set; }
 

@@ -10,7 +10,7 @@ public partial class LcfImpostoRegraAutoriza
 {
     public int IdLcfImpostoRegraAutoriza { get; set; }
 
-    public int IdImpostoRegra { get; set; }
+    public long IdImpostoRegra { get; set; }
 
     public int IdBeltaro { get; set; }
 

@@ -8,7 +8,7 @@ namespace Beltaro.NeoX.Entity;
 /// </summary>
 public partial class LcfImpostoRegraLocal
 {
-    public int IdImpostoRegra { get; set; }
+    public long IdImpostoRegra { get; set; }
 
     public int? ExIdBandeiraRede { get; set; }
 

@@ -18,7 +18,7 @@ public partial class LcfImpostoRegraNcm
 
     public short IdClassifFiscalInicial { get; set; }
 
-    public int IdImpostoRegra { get; set; }
+    public long IdImpostoRegra { get; set; }
 
     public int PontuacaoComplementarNcm { get; set; }
 

@@ -12,7 +12,7 @@ public partial class LcfImpostoRegraOperacao
 
     public short? IdFinalidade { get; set; }
 
-    public int IdImpostoRegra { get; set; }
+    public long IdImpostoRegra { get; set; }
 
     public short IdOperacao { get; set; }
 

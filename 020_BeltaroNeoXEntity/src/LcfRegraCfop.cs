@@ -14,11 +14,11 @@ public partial class LcfRegraCfop
 
     public DateTime? DataInicioVigencia { get; set; }
 
-    public int? IdCfopUfExterior { get; set; }
+    public short? IdCfopUfExterior { get; set; }
 
-    public int? IdCfopUfInterestadual { get; set; }
+    public short? IdCfopUfInterestadual { get; set; }
 
-    public int? IdCfopUfInterno { get; set; }
+    public short? IdCfopUfInterno { get; set; }
 
     public short? IdFinalidade { get; set; }
 

@@ -11,7 +11,7 @@ namespace Beltaro.NeoX.Entity
         public int IdRegraFiscalSku { get; set; }
         public DateTime? DataAtivacao { get; set; }
         public DateTime? DataDesativacao { get; set; }
-        public int? IdCfop { get; set; }
+        public short? IdCfop { get; set; }
         public int IdBeltaro { get; set; }
         public int IdLoja { get; set; }
         public int IdRegraFiscal { get; set; }

@@ -22,19 +22,19 @@ namespace Beltaro.NeoX.Entity
 
         public int IdCondicaoPagamento { get; set; }
         public string CodigoCondPagto { get; set; }
-        public DateTime DataAtivar { get; set; }
+        public DateTime? DataAtivar { get; set; }
         public DateTime DataCriacao { get; set; }
-        public DateTime DataDesativar { get; set; }
+        public DateTime? DataDesativar { get; set; }
         public DateTime DataUltimaAtualizacao { get; set; }
         public string DescCondicaoPgto { get; set; }
-        public int DiaFixo1 { get; set; }
-        public int DiaFixo2 { get; set; }
-        public int DiaFixoSemana1 { get; set; }
-        public int DiaFixoSemana2 { get; set; }
+        public int? DiaFixo1 { get; set; }
+        public int? DiaFixo2 { get; set; }
+        public int? DiaFixoSemana1 { get; set; }
+        public int? DiaFixoSemana2 { get; set; }
         public int DiasDescontoVencto { get; set; }
-        public int DiasEntreParcelas { get; set; }
+        public int? DiasEntreParcelas { get; set; }
         public int? DiasMedio { get; set; }
-        public int DiasVencimento { get; set; }
+        public int? DiasVencimento { get; set; }
         public int? ExIdCondicaoPagamento { get; set; }
         public short IdDocumentoTipo { get; set; }
         public int? IdDocumentoTipoParcela { get; set; }
@@ -47,7 +47,7 @@ namespace Beltaro.NeoX.Entity
         public int ParcelasMinimo { get; set; }
         public int ParcelasReparcelarAbaixo { get; set; }
         public int ParcelasReparcelarAcima { get; set; }
-        public int ParcelasSugestao { get; set; }
+        public int? ParcelasSugestao { get; set; }
         public decimal PorcDescontoTotal { get; set; }
         public decimal PorcDescontoVencto { get; set; }
         public decimal PorcEncargoTotal { get; set; }
@@ -55,8 +55,8 @@ namespace Beltaro.NeoX.Entity
         public int ToleranciaVencimento { get; set; }
         public bool UtilizaEmCompras { get; set; }
         public bool UtilizaEmVendas { get; set; }
-        public decimal ValorMaximo { get; set; }
-        public decimal ValorMinimo { get; set; }
+        public decimal? ValorMaximo { get; set; }
+        public decimal? ValorMinimo { get; set; }
         public decimal ValorReparcelarAbaixo { get; set; }
         public decimal ValorReparcelarAcima { get; set; }
 

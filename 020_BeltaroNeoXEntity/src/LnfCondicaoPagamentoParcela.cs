@@ -9,12 +9,12 @@ namespace Beltaro.NeoX.Entity
     public partial class LnfCondicaoPagamentoParcela
     {
         public int IdCondicaoPagamentoParcela { get; set; }
-        public int DiasParcela { get; set; }
+        public int? DiasParcela { get; set; }
         public int IdCondicaoPagamento { get; set; }
         public short IdDocumentoTipo { get; set; }
         public int IdBeltaro { get; set; }
-        public int Parcela { get; set; }
-        public decimal PorcParcela { get; set; }
+        public int? Parcela { get; set; }
+        public decimal? PorcParcela { get; set; }
 
         public virtual LnfCondicaoPagamento IdCondicaoPagamentoNavigation { get; set; }
     }

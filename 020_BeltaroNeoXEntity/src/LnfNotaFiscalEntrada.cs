@@ -61,10 +61,10 @@ namespace Beltaro.NeoX.Entity
         public bool IndicaNfImportacao { get; set; }
         public bool IndicaNfIntegrada { get; set; }
         public bool IndicaNfPropria { get; set; }
-        public byte? LxFinalidadeEmissaoNf { get; set; }
-        public byte? LxIndicadorFormaPgto { get; set; }
+        public short? LxFinalidadeEmissaoNf { get; set; }
+        public short? LxIndicadorFormaPgto { get; set; }
         public short? LxIndicadorIntermediador { get; set; }
-        public byte? LxIndicadorPresenca { get; set; }
+        public short? LxIndicadorPresenca { get; set; }
         public byte? LxModalidadeFrete { get; set; }
         public short? LxOrigemNf { get; set; }
         public short LxStatusIntegracaoFiscal { get; set; }

@@ -35,7 +35,7 @@ namespace Beltaro.NeoX.Entity
         public int? ExIdBeltaroPedidoItem { get; set; }
         public string Gtin { get; set; }
         public int? IdCest { get; set; }
-        public int? IdCfopEntrada { get; set; }
+        public short? IdCfopEntrada { get; set; }
         public short? IdClassifFiscal { get; set; }
         public int? IdClassifFiscalServicoMun { get; set; }
         public int? IdCodigoBeneficioFiscal { get; set; }

@@ -12,7 +12,7 @@ namespace Beltaro.NeoX.Entity
         public decimal? Aliquota { get; set; }
         public string CodSituacaoTributaria { get; set; }
         public short IdImposto { get; set; }
-        public int? IdImpostoRegra { get; set; }
+        public long? IdImpostoRegra { get; set; }
         public int IdBeltaro { get; set; }
         public long? IdNotaFiscalItemEntrada { get; set; }
         public bool IndicaImpostoAgregado { get; set; }

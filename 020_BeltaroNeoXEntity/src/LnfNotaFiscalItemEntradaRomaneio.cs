@@ -12,7 +12,7 @@ namespace Beltaro.NeoX.Entity
         public int? ExIdLgePedidoItem { get; set; }
         public int? ExIdBeltaroPedidoItem { get; set; }
         public int? ExIdSku { get; set; }
-        public int? ExIdStkRomaneioItem { get; set; }
+        public long? ExIdStkRomaneioItem { get; set; }
         public int IdBeltaro { get; set; }
         public int? IdNotaFiscalEntradaRomaneio { get; set; }
         public long? IdNotaFiscalItemEntrada { get; set; }

@@ -17,7 +17,7 @@ namespace Beltaro.NeoX.Entity
         public long? IdNotaFiscalItemSaidaRelacionada { get; set; }
         public int? IdNotaFiscalRelacionada { get; set; }
         public int? IdNotaFiscalSaldoRetornar { get; set; }
-        public byte? LxDoctoRelacionado { get; set; }
+        public short? LxDoctoRelacionado { get; set; }
         public byte LxTipoNfRelacao { get; set; }
         public decimal? QtdeItemRelacionada { get; set; }
 

@@ -30,7 +30,7 @@ namespace Beltaro.NeoX.Entity
         public int? ExIdItemFiscal { get; set; }
         public string Gtin { get; set; }
         public int? IdCest { get; set; }
-        public int? IdCfop { get; set; }
+        public short? IdCfop { get; set; }
         public short? IdClassifFiscal { get; set; }
         public int? IdClassifFiscalServicoMun { get; set; }
         public int? IdCodigoBeneficioFiscal { get; set; }

@@ -10,7 +10,7 @@ namespace Beltaro.NeoX.Entity
     {
         public int IdNotaFiscalItemSaidaRomaneio { get; set; }
         public int? ExIdSku { get; set; }
-        public int? ExIdStkRomaneioItem { get; set; }
+        public long? ExIdStkRomaneioItem { get; set; }
         public int IdBeltaro { get; set; }
         public long? IdNotaFiscalItemSaida { get; set; }
         public int? IdNotaFiscalSaidaRomaneio { get; set; }

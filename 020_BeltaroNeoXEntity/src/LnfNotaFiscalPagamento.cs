@@ -15,7 +15,7 @@ namespace Beltaro.NeoX.Entity
         public long? IdNotaFiscalSaida { get; set; }
         public string LxBandeiraOperadoraCartao { get; set; }
         public string LxFormaPagamentoNfe { get; set; }
-        public byte? LxTipoIntegracaoPagamentoCartao { get; set; }
+        public short? LxTipoIntegracaoPagamentoCartao { get; set; }
         public string NumeroAutorizacaoCartao { get; set; }
         public decimal? ValorPagamento { get; set; }
         public decimal? ValorTroco { get; set; }

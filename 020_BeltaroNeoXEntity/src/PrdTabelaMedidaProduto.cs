@@ -16,7 +16,5 @@ namespace Beltaro.NeoX.Entity
 
         public virtual TcsAtributo IdAtributoNavigation { get; set; }
         public virtual PrdMedidaProduto IdMedidaProdutoNavigation { get; set; }
-
-        public virtual PrdTabelaMedidum PrdTabelaMedidum { get; set; }
     }
 }

@@ -13,6 +13,6 @@ namespace Beltaro.NeoX.Entity
         public int IdBeltaro { get; set; }
 
         public virtual TcsAtributoDefinicao IdAtributoDefinicaoNavigation { get; set; }
-        public virtual PrdTabelaMedidaProduto IdTabelaMedidaAtributoNavigation { get; set; }
+        public virtual TcsAtributo IdTabelaMedidaAtributoNavigation { get; set; }
     }
 }

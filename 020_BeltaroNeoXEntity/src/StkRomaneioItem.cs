@@ -32,7 +32,7 @@ namespace Beltaro.NeoX.Entity
         public byte? LxFatorStkMovQtde { get; set; }
         public byte? LxFatorStkMovValor { get; set; }
         public int LxStatusRomaneio { get; set; }
-        public decimal? QtdeRomaneioItem { get; set; }
+        public decimal QtdeRomaneioItem { get; set; }
         public decimal? QtdeRomaneioItemRetornado { get; set; }
         public decimal? ValorAcrescimoItem { get; set; }
         public decimal? ValorAdicionalCmGerencial { get; set; }

@@ -25,15 +25,15 @@ namespace Beltaro.NeoX.Entity
         public bool IndicaEmissaoAgrupada { get; set; }
         public string LocalDespacho { get; set; }
         public string LocalEmbarque { get; set; }
-        public byte? LxIndicadorIntermediador { get; set; }
+        public short? LxIndicadorIntermediador { get; set; }
         public byte LxIndicadorPresenca { get; set; }
         public byte? LxModalidadeFrete { get; set; }
-        public byte? LxStatusNfe { get; set; }
+        public short? LxStatusNfe { get; set; }
         public byte? LxTipoEmissao { get; set; }
         public string MarcaVolumes { get; set; }
         public string NaturezaOperacao { get; set; }
         public string NfDanfeChave { get; set; }
-        public long NfNumero { get; set; }
+        public long? NfNumero { get; set; }
         public string NfSerie { get; set; }
         public string NrAvisoRecebto { get; set; }
         public string NumeroVolumes { get; set; }

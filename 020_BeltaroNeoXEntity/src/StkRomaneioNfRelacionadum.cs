@@ -20,7 +20,7 @@ namespace Beltaro.NeoX.Entity
         public int IdBeltaro { get; set; }
         public int IdModeloFiscal { get; set; }
         public int? IdPfjEmitente { get; set; }
-        public int? NumeroNf { get; set; }
+        public long? NumeroNf { get; set; }
         public string SerieNf { get; set; }
 
         public virtual LcfModeloFiscal IdModeloFiscalNavigation { get; set; }

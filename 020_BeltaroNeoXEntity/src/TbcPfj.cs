@@ -58,9 +58,9 @@ namespace Beltaro.NeoX.Entity
         public int? IdIndicadorFiscalPfj { get; set; }
         public int IdBeltaro { get; set; }
         public int? IdMunicipio { get; set; }
-        public int? IdPais { get; set; }
+        public short? IdPais { get; set; }
         public short? IdRegimeTributario { get; set; }
-        public int? IdUf { get; set; }
+        public short? IdUf { get; set; }
         public long IdUsuario { get; set; }
         public bool IndicaClienteLoja { get; set; }
         public bool IndicaEstrangeiro { get; set; }

@@ -12,7 +12,7 @@ public class CrmPfjQueryTests
     {
         using var provider = NeoXInMemory.Build();
         var context = provider.GetRequiredService<NeoXContext>();
-        var cliente = new CrmPfj { CnpjCpf = "39053344705", CodigoPfj = "C1", RazaoSocialNomeCompleto = "Maria", PfPj = 1, DataCadastro = new DateTime(2024, 1, 2) };
+        var cliente = new CrmPfj { CnpjCpf = "39053344705", CodigoPfj = "C1", RazaoSocialNomeCompleto = "Maria", PfPj = true, DataCadastro = new DateTime(2024, 1, 2) };
         cliente.CrmPfjEnderecos.Add(new CrmPfjEndereco { Logradouro = "Rua A", Numero = "10", Cep = "01001000" });
         context.Add(cliente);
         context.SaveChanges();
