@@ -11,6 +11,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
         ILnfNotaFiscalRelacionadoQuery ByIdModeloFiscal(int idModeloFiscal);
         ILnfNotaFiscalRelacionadoQuery ByNumeroNf(string numeroNf);
         ILnfNotaFiscalRelacionadoQuery BySerieNf(string serieNf);
-        LnfNotaFiscalRelacionado NotaFiscalRelacionada(string serieNf, string nfNumero, string cnpjEmitente, int idModeloFiscal, string chaveNf, long? exIdAtendimento);
+        LnfNotaFiscalRelacionado NotaFiscalRelacionada(string serieNf, string nfNumero, string cnpjEmitente, int idModeloFiscal, string chaveNf, long? exIdAtendimento = null);
     }
 }
