@@ -35,8 +35,6 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Equal(HttpStatusCode.NoContent, (await client.GetAsync("/v1/Filial?codigoFilial=SEM")).StatusCode);
         Assert.Equal(HttpStatusCode.NoContent, (await client.GetAsync("/v1/LojaCaixaTipo")).StatusCode);
         Assert.Equal("[]", await client.GetStringAsync("/v1/LojaConsultaTransito?filial=000001&pagina=1&registros=10"));
-        Assert.Equal("[]", await client.GetStringAsync("/LojaNotaFiscalItemNve?codigoFilial=000001"));
-        Assert.Equal("[]", await client.GetStringAsync("/LojaNotaFiscalPagamento?codigoFilial=000001&nfNumero=1&serieNf=1&sequencial=1&idNfPagamento=1"));
 
         var contagem = await client.PostAsJsonAsync("/v1/Contagem", new { nomeContagem = "C1", filial = "SEM", quantidade = 1, codigoBarras = "789" });
         Assert.Contains("Loja Varejo não existe", await contagem.Content.ReadAsStringAsync());
@@ -44,9 +42,26 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Contains("Informar ao menos um campo de identificação da Filial", await entradas.Content.ReadAsStringAsync());
     }
 
+    [Fact]
+    public async Task Fornecedor_pagamento_e_nve_da_nota_gravam_pelo_POST()
+    {
+        var client = await ApiClient.Autenticado(factory);
+
+        var fornecedor = await client.PostAsJsonAsync("/v1/Fornecedor", new { descricaoFornecedor = "Fornecedor Um", codFornecedor = "F01", clifor = "F01", codicaoPgto = "30", cgcCpf = "3" });
+        var gravado = await fornecedor.Content.ReadFromJsonAsync<JsonElement>();
+        Assert.Equal("Fornecedor Um", gravado.GetProperty("fornecedor1").GetString());
+        Assert.Equal("30", gravado.GetProperty("condicaoPgto").GetString());
+        Assert.Equal("F01", await client.GetFromJsonAsync<string>("/v1/Fornecedor/Sequencial?cgcCpf=3"));
+
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/LojaNotaFiscalPagamento", new { idNfPagamento = 41, codigoFilial = "000001", nfNumero = "1", serieNf = "1", sequencial = 1, meioPagamento = "01", valor = 10.5, dataMovimento = "2024-01-02" })).StatusCode);
+        Assert.Equal(10.5m, (await client.GetFromJsonAsync<JsonElement>("/LojaNotaFiscalPagamento?idNfPagamento=41"))[0].GetProperty("valor").GetDecimal());
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/LojaNotaFiscalItemNve", new { codigoFilial = "000001", nfNumero = "1", serieNf = "1", itemImpressao = "1", subItemTamanho = 1, nve = "AA0001" })).StatusCode);
+        Assert.Equal("AA0001", (await client.GetFromJsonAsync<JsonElement>("/LojaNotaFiscalItemNve?codigoFilial=000001&nfNumero=1&serieNf=1&itemImpressao=1&subItemTamanho=1&nve=AA0001"))[0].GetProperty("nve").GetString());
+    }
+
     [Theory]
     [InlineData("/v1/Filial/changeTrack")]
-    [InlineData("/v1/Fornecedor/Sequencial")]
+    [InlineData("/v1/Fornecedor/Sequencial?cgcCpf=SEM")]
     [InlineData("/v1/KitProduto/getKitProduto?codKitProduto=K1")]
     [InlineData("/v1/KitProduto/ChangeTrackKitProduto")]
     [InlineData("/v1/LojaCaixaTipo/changeTrack")]
