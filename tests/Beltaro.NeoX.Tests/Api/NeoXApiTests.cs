@@ -32,12 +32,32 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
         Assert.Equal("AUTH_NOT_AUTHENTICATED", (string?)resposta["errors"]![0]!["extensions"]!["code"]);
     }
 
+    [Fact]
+    public async Task CrmPjfSemToken_Recusado()
+    {
+        var resposta = await _factory.CreateClient().GetAsync("/CrmPjf?IdCrmPfj=1");
+
+        Assert.Equal(HttpStatusCode.Unauthorized, resposta.StatusCode);
+    }
+
+    [Fact]
+    public async Task CrmPjfComToken_ClienteInexistente_ListaVazia()
+    {
+        var resposta = await _factory.ClienteComToken().GetStringAsync("/CrmPjf?IdCrmPfj=987654");
+
+        Assert.Equal("[]", resposta);
+    }
+
     /// <summary>
     /// Each field runs its own handler on an input made of the smallest value its input type
     /// accepts plus the given values; the answer is the handler's result (data) or the message of
     /// the rule it stopped at ("erro: …").
     /// </summary>
     [Theory]
+    [InlineData("atendimento", "{}", "[]")]
+    [InlineData("atendimentoClarity", "{}", "[]")]
+    [InlineData("atendimentoDocFiscal", "{}", "[]")]
+    [InlineData("atendimentoMonitoria", "{}", "[]")]
     [InlineData("authentication", "{}", """{"__typename":"AuthenticationView"}""")]
     [InlineData("crmPfj", "{}", "null")]
     [InlineData("healthDb", null, "true")]
@@ -71,6 +91,7 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("addStkSaldoBloqueadoLoteExterno", "{}", "erro: A lista de itens está vazia.")]
     [InlineData("addStkSaldoLoteExterno", "{}", "erro: Código da Loja não encontrado!")]
     [InlineData("addTabelaPreco", "{}", "erro: Tabela de Preço não cadastrada para integração. As tabelas devem possuir o mesmo Código nos 2 sistemas e cadastro na tela 'Controle de Integração de Tabela de Preço' no Beltaro UX.")]
+    [InlineData("addTbcTransportadora", "{}", """{"__typename":"TbcTransportadora"}""")]
     [InlineData("addTagRfid", "{}", "erro: Filial: 1 não encontrada.")]
     [InlineData("deleteProdutoFotosExclusao", "{}", "true")]
     [InlineData("updateChaveNfStatusDome", "{}", "erro: Registro sem número de Nota Fiscal Entrada / Saída / Doc Fiscal - Chave Status da Nota: '1'")]
