@@ -15,7 +15,7 @@ public class EntradasMappingTests
     {
         var nota = new LnfNotaFiscalEntradaView
         {
-            NumeroSerieNotaFiscal = "123",
+            NumeroSerieNotaFiscal = "123", IdOperacaoFinalidade = 7, ValorTotalNf = 100, ProtocoloAutorizacao = "135",
             TbcPfjEmissor = new TbcPfjView { CodigoPfj = "FORN01", NomeFantasiaApelido = "Fornecedor", CnpjCpf = "11222333000144" },
             LnfNotaFiscalItemEntradas =
             [
@@ -37,6 +37,7 @@ public class EntradasMappingTests
 
         var entrada = Mapper.Map<EntradasCommand>(nota);
 
+        Assert.Equal((7, 100m, "135"), (entrada.IdOperacaoFinalidade, entrada.ValorTotal, entrada.ProtocoloAutorizacaoNfe));
         Assert.Equal(("FORN01", "Fornecedor", "11222333000144"),
             (entrada.FornecedorCommand.CodFornecedor, entrada.FornecedorCommand.FornecedorNome, entrada.FornecedorCommand.CgcCpf));
         var item = Assert.Single(entrada.EntradasItemCommands);

@@ -80,22 +80,16 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? ValorItens { get; set; }
         public string NumeroSerieNotaFiscal { get; set; }
         public string CanalOrigemEntrada { get; set; }
-        public int? Operacao { get; set; }
         public DateTime? DataHoraEntrada { get; set; }
         public DateTime? DataEntradaNfe { get; set; }
-        public decimal? ValorTotalFrete { get; set; }
-        public decimal? ValorTotalSeguro { get; set; }
-        public decimal? ValorDesconto { get; set; }
         public decimal? ValorTotalDespesasAcess { get; set; }
         public decimal? ValorTotalIpi { get; set; }
         public decimal? ValorBaseIcms { get; set; }
         public decimal? ValorTotalIcms { get; set; }
-        public decimal? ValorTotalNotaFiscal { get; set; }
         public byte? TipoFrete { get; set; }
         public string Transportadora { get; set; }
         public string ConhecimentoCte { get; set; }
         public string CodigoMoedaEntrada { get; set; }
-        public string Observacao { get; set; }
         public decimal? PesoLiquido { get; set; }
         public decimal? PesoBrutoTotal { get; set; }
         public int? QtdeVolume { get; set; }
@@ -113,21 +107,14 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? ValorDescontoBruto { get; set; }
         public int? SerieNotaFiscal { get; set; }
         public bool? IndicadorCancelamentoTotal { get; set; }
-        public DateTime? DataCancelamentoTotal { get; set; }
         public int? QuantidadeTotalCancelamento { get; set; }
         public decimal? ValorTotalCancelamento { get; set; }
         public bool? IndicadorNotaFiscalComplementar { get; set; }
         public int? SequencialIntegracao { get; set; }
         public DateTime? DataGeracaoNSU { get; set; }
-        public string NumeroChaveAcesso { get; set; }
-        public string NumeroProtocoloAutorizacao { get; set; }
-        public DateTime? DataAutorizacaoNFe { get; set; }
-        public string NumeroProtocoloCancela { get; set; }
         public short? CodigoMotivoStatus { get; set; }
-        public string MotivoStatus { get; set; }
         public string NumeroRegistroDPEC { get; set; }
         public DateTime? DataRegistroDPEC { get; set; }
-        public string JustificativaInteresseFisco { get; set; }
         public string CfopCancelamento { get; set; }
         public DateTime? DataContingenciaNfe { get; set; }
         public string JustificativaContigencia { get; set; }
