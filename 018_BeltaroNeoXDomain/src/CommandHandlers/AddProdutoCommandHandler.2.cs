@@ -2,7 +2,6 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Exceptions;
 using Beltaro.NeoX.Domain.Abstraction.Repositories;
 using Beltaro.NeoX.Entity;
-using Beltaro.NeoX.Entity.Enum;
 using Microsoft.Data.SqlClient;
 using AtributoDefinicao = Beltaro.NeoX.Domain.Abstraction.Models.Produto.AtributoDefinicao;
 using AddProdutoIntegracaoCommand = Beltaro.NeoX.Domain.Abstraction.Commands.AddProdutoCommand;
@@ -379,112 +378,5 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             return intClasseVarianteNivel;
         }
 
-        /// <summary>
-        /// Links the product to the size attribute and grid in the expansion table, at most once
-        /// per tenant, product and attribute.
-        /// </summary>
-        private async Task CriaAtributoTamanhoSku(List<AtributoDefinicao> atributoDefinicao, AddProdutoIntegracaoCommand request, CancellationToken cancellationToken)
-        {
-            try
-            {
-                // This is resolved inside the try block. A missing size definition, a null
-                // IdPrdGrade (because .Value throws) or any database error all surface as the same
-                // domain exception, and the original cause is not attached.
-                var prdAtributoDefinicao = atributoDefinicao.Find(x => x.DescAtributoDefinicao == nomeAtributoTamanho);
-                PrdProdutoExpansaoBeltaro tcsProdutoExpansaoBeltaro = new()
-                {
-                    IdBeltaro = request.IdBeltaro,
-                    IdPrdProduto = request.IdPrdProduto,
-                    IdAtributoDefinicao = prdAtributoDefinicao.IdAtributoDefinicao,
-                    IdGrade = request.IdPrdGrade.Value
-                };
-
-                // This existence check is separate from the insert, and the insert has no
-                // duplicate handling. A concurrent insert of the same link reaches the catch block
-                // below.
-                var prdProdutoVarianteExpansaoBeltaro = await xv.PrdProdutoExpansaoBeltaro.AsNoTracking()
-                                                                        .FirstOrDefaultAsync(x => x.IdBeltaro == request.IdBeltaro && x.IdPrdProduto == request.IdPrdProduto
-                                                                            && x.IdAtributoDefinicao == prdAtributoDefinicao.IdAtributoDefinicao,
-                                                                            cancellationToken: cancellationToken);
-
-                if (prdProdutoVarianteExpansaoBeltaro == null)
-                {
-                    // A plain insert. No id is needed afterwards, so there is no output parameter.
-                    string sql = $@"INSERT INTO LX_PRD.PRD_PRODUTO_EXPANSAO_BELTARO 
-									    (ID_BELTARO, ID_PRD_PRODUTO, ID_ATRIBUTO_DEFINICAO, ID_GRADE)
-	                                    VALUES 
-		                                    (@IDLINX, @IDPRDPRODUTO, @IDATRIBUTODEFINICAO, @IDGRADE)";
-
-                    var parameters = new[] {
-                        new SqlParameter("IDLINX", SqlDbType.Int) { Value = tcsProdutoExpansaoBeltaro.IdBeltaro },
-                        new SqlParameter("IDPRDPRODUTO", SqlDbType.Int) { Value = tcsProdutoExpansaoBeltaro.IdPrdProduto },
-                        new SqlParameter("IDATRIBUTODEFINICAO", SqlDbType.Int) { Value = tcsProdutoExpansaoBeltaro.IdAtributoDefinicao },
-                        new SqlParameter("IDGRADE", SqlDbType.Int) { Value = tcsProdutoExpansaoBeltaro.IdGrade },
-                    };
-
-                    await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
-                }
-            }
-            catch (Exception)
-            {
-                // The message carries only the product code, to identify which product failed.
-                var mensagem = "Não foi possivel atribuir ATRIBUTO TAMANHO produto para o sku/codigo=" + request.CodigoProduto;
-                throw new NeoXDomainException(mensagem, EnumHttpStatusCode.InternalServerError);
-            }
-        }
-
-        /// <summary>
-        /// Links the product to the colour attribute, using the same pattern as the size link.
-        /// </summary>
-        private async Task CriaAtributoCorSku(List<AtributoDefinicao> atributoDefinicao, AddProdutoIntegracaoCommand request, CancellationToken cancellationToken)
-        {
-            try
-            {
-                var prdAtributoDefinicao = atributoDefinicao.Find(x => x.DescAtributoDefinicao == nomeAtributoCor);
-
-                // Unlike the size link, a null IdPrdGrade becomes 0 here instead of throwing.
-                PrdProdutoExpansaoBeltaro prdProdutoExpansaoBeltaro = new()
-                {
-                    IdBeltaro = request.IdBeltaro,
-                    IdPrdProduto = request.IdPrdProduto,
-                    IdAtributoDefinicao = prdAtributoDefinicao.IdAtributoDefinicao,
-                    IdGrade = request.IdPrdGrade.GetValueOrDefault()
-                };
-
-                // The check is keyed on tenant, product and attribute. The size and colour links
-                // therefore coexist as two rows for the same product.
-                var addAtributoProduto = await xv.PrdProdutoExpansaoBeltaro.AsNoTracking()
-                                                                    .FirstOrDefaultAsync(x => x.IdBeltaro == request.IdBeltaro && x.IdPrdProduto == request.IdPrdProduto
-                                                                            && x.IdAtributoDefinicao == prdAtributoDefinicao.IdAtributoDefinicao,
-                                                                            cancellationToken: cancellationToken);
-
-
-                // As with the size link, a concurrent duplicate insert surfaces as the domain
-                // exception below, not as a fallback to the existing row.
-                if (addAtributoProduto == null)
-                {
-                    string sql = $@"INSERT INTO LX_PRD.PRD_PRODUTO_EXPANSAO_BELTARO 
-									    (ID_BELTARO, ID_PRD_PRODUTO, ID_ATRIBUTO_DEFINICAO, ID_GRADE)
-	                                    VALUES 
-		                                    (@IDLINX, @IDPRDPRODUTO, @IDATRIBUTODEFINICAO, @IDGRADE)";
-
-                    var parameters = new[] {
-                        new SqlParameter("IDLINX", SqlDbType.Int) { Value = prdProdutoExpansaoBeltaro.IdBeltaro },
-                        new SqlParameter("IDPRDPRODUTO", SqlDbType.Int) { Value = prdProdutoExpansaoBeltaro.IdPrdProduto },
-                        new SqlParameter("IDATRIBUTODEFINICAO", SqlDbType.Int) { Value = prdProdutoExpansaoBeltaro.IdAtributoDefinicao },
-                        new SqlParameter("IDGRADE", SqlDbType.Int) { Value = prdProdutoExpansaoBeltaro.IdGrade },
-                    };
-
-                    await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
-                }
-            }
-            catch (Exception)
-            {
-                // Every failure in this method, including a missing colour definition, maps to an
-                // InternalServerError status.
-                var mensagem = "Não foi possivel atribuir ATRIBUTO SKU produto para o sku/codigo=" + request.CodigoProduto;
-                throw new NeoXDomainException(mensagem, EnumHttpStatusCode.InternalServerError);
-            }
-        }
     }
 }

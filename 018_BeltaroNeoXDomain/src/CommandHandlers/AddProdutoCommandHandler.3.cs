@@ -58,119 +58,6 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     }
 
     /// <summary>
-    /// Loads the article with its channels, variant values and banners, or creates it. It then
-    /// attaches all child rows to that graph. Nothing is saved here, so the caller decides when the
-    /// tracked changes are committed.
-    /// </summary>
-    private async Task CriaProdutoAsync(AddProdutoCommand request, int idPrdMercadologico, CancellationToken cancellationToken)
-    {
-        var prdArtigo = await xv.PrdArtigos
-            .Include(i => i.PrdArtigoCanalVenda)
-            .Include(i => i.PrdArtigoVarianteValors)
-            .Include(i => i.PrdArtigoBandeiras)
-            .FirstOrDefaultAsync(i => i.IdBeltaro == request.IdBeltaro && i.CodArtigo == request.CodArtigo, cancellationToken);
-
-        // A new article is only added to the tracked set, so its IdArtigo is not yet generated.
-        // Children below are linked through the navigation collections rather than by id.
-        if (prdArtigo is null)
-        {
-            prdArtigo = new PrdArtigo
-            {
-                IdBeltaro = request.IdBeltaro,
-                CodArtigo = request.CodArtigo,
-                IdClasFiscal = request.IDClasFiscal,
-                IdPrdMercadologico = idPrdMercadologico,
-                DescArtigo = request.DescArtigo,
-                DescArtigoResumido = request.DescArtigoResumido,
-                Ativo = true,
-                IndicaArtigoVarejo = request.FormatoVarejo,
-                IndicaArtigoAtacado = request.FormatoAtacado,
-                IndicaArtigoEstocavel = true,
-                IndicaGradeParcialEstq = false,
-            };
-            xv.PrdArtigos.Add(prdArtigo);
-        }
-
-        // With an explicit channel list, only the requested channels are linked. Without one,
-        // every channel of the IdBeltaro is linked.
-        if (request.CanalVenda is not null && request.CanalVenda.Any())
-        {
-            foreach (var item in request.CanalVenda)
-            {
-                // Both queries use FirstAsync, so the request fails with an exception when no
-                // matching active channel exists rather than skipping it.
-                var idCanalVenda = await xv.LjvCanalVenda
-                    .Where(i => i.IdBeltaro == prdArtigo.IdBeltaro && i.Ativo == true)
-                    .Select(i => i.IdLjvCanalVenda)
-                    .FirstAsync();
-
-                var idLjvCanalVenda = await xv.LjvCanalVenda
-                    .Where(i => i.IdBeltaro == prdArtigo.IdBeltaro
-                        && i.IdLjvcodPlat == item.Codigo
-                        && i.IdLjvcodPlat == idCanalVenda
-                        && i.Ativo == true)
-                    .Select(i => i.IdLjvCanalVenda)
-                    .FirstAsync(cancellationToken);
-
-                if (idLjvCanalVenda != 0)
-                {
-                    var prdArtigoCanalVenda = new PrdArtigoCanalVendum()
-                    {
-                        IdBeltaro = prdArtigo.IdBeltaro,
-                        IdLjvCanalVenda = idLjvCanalVenda
-                    };
-                    prdArtigo.PrdArtigoCanalVenda.Add(prdArtigoCanalVenda);
-                }
-            }
-        }
-        else
-            await CriaArtigoCanalVenda(prdArtigo);
-
-        // Attributes and variant values are built only when SKU details are present.
-        // ObterProdutoBase is called again for each step instead of being reused.
-        if (request.SkuDetalheProduto is not null)
-        {
-            await CriaPrdArtigoAtributo(prdArtigo, await ObterProdutoBase(request), cancellationToken);
-
-            await CriaPrdArtigoVarianteValor(prdArtigo, request.SkuDetalheProduto.SKUs, await ObterProdutoBase(request), cancellationToken);
-        }
-
-        // SKUs need both SkuDetalheProduto and its SKUs list. The attribute steps above only check
-        // SkuDetalheProduto, so they still run when SKUs is null.
-        if (request.SkuDetalheProduto is not null && request.SkuDetalheProduto.SKUs is not null)
-            await CriaProdutoSku(prdArtigo, request, (await ObterProdutoBase(request)).AtributosDefinicao);
-
-        // The cast to int? makes "no matching network" come back as null instead of 0. This lets
-        // HasValue tell a missing row apart from an id of 0.
-        int? idRedeEmpresa = await xv.LxAdmRedeEmpresas
-            .Where(i => i.IdBeltaro == request.IdBeltaro
-                && i.Inativo == false
-                && i.IndicaIntegradoMatriz == false)
-            .Select(i => (int?)i.IdRedeEmpresa)  // CAST COMO nullable
-            .FirstOrDefaultAsync();
-
-        if (idRedeEmpresa.HasValue)
-        {
-            // Here FirstOrDefaultAsync returns 0 when there is no default banner, and in that case
-            // the banner step is skipped entirely.
-            int idBandeiraRedePadrao = await xv.TbcBandeiraRedes
-                .Where(i => i.IdRedeEmpresa == idRedeEmpresa.Value && i.IndicaBandeiraPadrao == true)
-                .Select(i => i.IdBandeiraRede)
-                .FirstOrDefaultAsync(cancellationToken);
-            if (idBandeiraRedePadrao != 0)
-            {
-                var bandeirasExistentes = await ObterBandeirasExistentesAsync(request.IdBeltaro);
-
-                // A null or empty banner list in the request falls back to linking only the
-                // default banner.
-                CriaTbcBandeiraRede(prdArtigo, idBandeiraRedePadrao,
-                    request.SkuDetalheProduto?.BandeirasRede ?? [],
-                    bandeirasExistentes);
-            }
-        }
-    }
-
-    /// <summary>
     /// Links every channel of the IdBeltaro, active or not, and skips channels already in the
     /// article's collection, so it is idempotent on repeated runs.
     /// </summary>
@@ -196,65 +83,66 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         }
     }
 
-    /// <summary>
-    /// Only COR and MARCA resolve a real attribute id. GRUPO and TAMANHO leave idAtributo at 0, and
-    /// any other definition name throws.
-    /// </summary>
+    // Adds the category's attributes to the new item as system attributes, then strips any
+    // attribute whose id is not among the category's eight slots. Changes are only tracked
+    // here; the caller saves them.
     private async Task CriaPrdArtigoAtributo(PrdArtigo prdArtigo, ProdutoBaseInfo produtoBaseInfo, CancellationToken cancellationToken)
     {
-        if (produtoBaseInfo.AtributosDefinicao.Count >= 1)
-            foreach (var item in produtoBaseInfo.AtributosDefinicao)
-            {
-                int idAtributo = 0;
-                switch (item.DescAtributoDefinicao.ToUpperInvariant())
-                {
-                    case "GRUPO":
-                        break;
-                    case "TAMANHO":
-                        break;
-                    case "COR":
-                        {
-                            // The colour is taken from the first SKU only, so a multi-colour
-                            // article gets the article-level colour attribute from that SKU.
-                            var codigoBarra = produtoBaseInfo.PrdSKUProduto.First();
-                            // The match is on either the code or the description. If nothing
-                            // matches, idAtributo stays 0 and a link with IdAtributo 0 is still
-                            // added.
-                            idAtributo = await xv.TcsAtributos
-                                .Where(x => x.IdAtributoDefinicao == item.IdAtributoDefinicao
-                                && (x.CodAtributo == codigoBarra.Cor || x.DescAtributo == codigoBarra.Cor))
-                                .Select(x => x.IdAtributo)
-                                .FirstOrDefaultAsync(cancellationToken);
-                        }
-                        break;
-                    case "MARCA":
-                        {
-                            idAtributo = await xv.TcsAtributos
-                                .Where(x => x.IdAtributoDefinicao == item.IdAtributoDefinicao
-                                        && (x.CodAtributo == produtoBaseInfo.CodMarca
-                                            || x.DescAtributo == produtoBaseInfo.BaseMarca))
-                                .Select(x => x.IdAtributo)
-                                .FirstOrDefaultAsync(cancellationToken);
-                        }
-                        break;
-                    default:
-                        throw new AppException("CriaPrdArtigoAtributo Error: Tipo de Atributo não tratado!");
-                }
-                // The duplicate check compares by attribute id and definition, so re-running the
-                // same request adds no second link.
-                var prdArtigoAtributo = prdArtigo.PrdArtigoAtributo.FirstOrDefault(i => i.IdAtributo == idAtributo && i.IdAtributoDefinicao == item.IdAtributoDefinicao);
+        // Empty slots are skipped, so a category with no attributes yields an empty list, and
+        // the removal step below then clears every attribute on the item.
+        List<int> listaAtributos = new List<int?>
+        {
+            produtoBaseInfo.PrdMercadologico.IdAtributo01,
+            produtoBaseInfo.PrdMercadologico.IdAtributo02,
+            produtoBaseInfo.PrdMercadologico.IdAtributo03,
+            produtoBaseInfo.PrdMercadologico.IdAtributo04,
+            produtoBaseInfo.PrdMercadologico.IdAtributo05,
+            produtoBaseInfo.PrdMercadologico.IdAtributo06,
+            produtoBaseInfo.PrdMercadologico.IdAtributo07,
+            produtoBaseInfo.PrdMercadologico.IdAtributo08
+        }.Where(a => a.HasValue).Select(a => a.Value).ToList();
 
-                if (prdArtigoAtributo is null)
+        // Only category attribute ids that exist in TcsAtributos are attached; ids missing
+        // there are dropped silently. AsNoTracking is used because these rows are only read to
+        // build new PrdArtigoAtributo entries.
+        var tcsAtributosFiltrados = await xv.TcsAtributos.AsNoTracking()
+            .Where(x => listaAtributos.Contains(x.IdAtributo))
+            .ToListAsync(cancellationToken);
+
+        foreach (var atributo in tcsAtributosFiltrados)
+        {
+            // Busca definição de atributo correspondente ao mercadológico
+            var attDefinicao = produtoBaseInfo.AtributosDefinicao
+                .FirstOrDefault(d => d.IdAtributoDefinicao == atributo.IdAtributoDefinicao);
+
+            // Verifica se a definição existe e se o produto ainda não possui esse atributo
+            if (attDefinicao != null &&
+                !prdArtigo.PrdArtigoAtributos.Any(i => i.IdAtributo == atributo.IdAtributo))
+            {
+                // IdBeltaro was set on the item from the request before this runs.
+                var attNovo = new PrdArtigoAtributo
                 {
-                    prdArtigoAtributo = new PrdArtigoAtributo()
-                    {
-                        IdBeltaro = prdArtigo.IdBeltaro,
-                        IdAtributo = idAtributo,
-                        IdAtributoDefinicao = item.IdAtributoDefinicao
-                    };
-                    prdArtigo.PrdArtigoAtributo.Add(prdArtigoAtributo);
-                }
+                    IdBeltaro = prdArtigo.IdBeltaro,
+                    IdAtributoDefinicao = attDefinicao.IdAtributoDefinicao,
+                    IdAtributo = atributo.IdAtributo,
+                    ValorInformado = null,
+                    IndicaAtributoSistema = true
+                };
+
+                prdArtigo.PrdArtigoAtributos.Add(attNovo);
             }
+        }
+
+
+        // Remover atributo cujo IdAtributo NÃO pertence aos permitidos pelo mercadológico
+        var atributosParaRemover = prdArtigo.PrdArtigoAtributos
+            .Where(a => !listaAtributos.Contains(a.IdAtributo.GetValueOrDefault()))
+            .ToList();
+
+        foreach (var atributo in atributosParaRemover)
+        {
+            prdArtigo.PrdArtigoAtributos.Remove(atributo);
+        }
     }
 
     private async Task CriaPrdArtigoVarianteValor(
@@ -293,52 +181,8 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
 
         // Colours are processed before sizes. Both only add to PrdArtigoVarianteValors, while the
         // size step also writes grid positions directly through SQL.
-        await ProcessaVarianteValorCor(prdArtigo, listDefinicaoCor, produtoBaseInfo.AtributosDefinicao);
+        await ProcessaVarianteValorCorAsync(prdArtigo, listDefinicaoCor, produtoBaseInfo.AtributosDefinicao);
         await ProcessaVarianteValorTam(prdArtigo, listDefinicaoTam, atributosTam, definicaoTamanho, produtoBaseInfo.PrdGrade, cancellationToken);
-    }
-
-    private async Task ProcessaVarianteValorCor(PrdArtigo prdArtigo, List<SkuDefinicaoCor> listDefinicaoCor, List<AtributoDefinicao> atributosDefinicao)
-    {
-        // The base product is reloaded by IdBeltaro and CodArtigo alone, because only the SKU
-        // barcode colour and image are needed here.
-        var produtoBaseInfo = await ObterProdutoBase(new AddProdutoCommand { IdBeltaro = prdArtigo.IdBeltaro, CodArtigo = prdArtigo.CodArtigo });
-
-        var definicaoCor = atributosDefinicao
-            .Select(x => new { x.IdAtributoDefinicao, x.DescAtributoDefinicao })
-            .First(x => x.DescAtributoDefinicao == "COR")
-            .IdAtributoDefinicao;
-
-        foreach (var definicao in listDefinicaoCor)
-        {
-            var codSku = definicao.SKUProdutos.First().CodSku;
-            // First throws if a SKU code from the request is not among the base product's SKUs.
-            var codBar = produtoBaseInfo.PrdSKUProduto.First(i => i.CodSku == codSku);
-
-            var atributo = await xv.TcsAtributos
-                .FirstOrDefaultAsync(i => (i.CodAtributo == codBar.Cor && i.IdAtributoDefinicao == definicaoCor) || (i.DescAtributo == codBar.Cor && i.IdAtributoDefinicao == definicaoCor))
-                ?? throw new AppException("ProcessaVarianteValorCor Error: Atributo Cor não encontrado!");
-
-            // An existing colour variant keeps its label and only has its image refreshed, while a
-            // new one takes Valor2 of the colour entry as its label.
-            var variantValor = prdArtigo.PrdArtigoVarianteValors.FirstOrDefault(x => x.IdAtributo == atributo.IdAtributo && x.IdAtributoDefinicao == definicaoCor);
-            if (variantValor == null)
-            {
-                var novoVariantValor = new PrdArtigoVarianteValor
-                {
-                    IdBeltaro = prdArtigo.IdBeltaro,
-                    IdAtributoDefinicao = definicaoCor,
-                    IdAtributo = atributo.IdAtributo,
-                    Label = definicao.Valor2,
-                    Imagem = codBar.ImageId
-                };
-
-                prdArtigo.PrdArtigoVarianteValors.Add(novoVariantValor);
-            }
-            else
-            {
-                variantValor.Imagem = codBar.ImageId;
-            }
-        }
     }
 
     private async Task ProcessaVarianteValorTam(
@@ -428,17 +272,6 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         ProcessarBandeirasCustomizadasAsync(prdArtigo, bandeirasRequest, bandeirasExistentes);
     }
 
-    /// <summary>
-    /// ToDictionaryAsync throws if two active banners of the IdBeltaro share the same description.
-    /// </summary>
-    private async Task<Dictionary<string, int>> ObterBandeirasExistentesAsync(int idBeltaro)
-    {
-        return await xv.TbcBandeiraRedes
-            .Where(x => x.IdBeltaro == idBeltaro && x.Inativo == false)
-            .Select(x => new { x.DescBandeiraRede, x.IdBandeiraRede })
-            .ToDictionaryAsync(x => x.DescBandeiraRede, x => x.IdBandeiraRede);
-    }
-
     private static void ProcessarBandeiraPadraoAsync(PrdArtigo prdArtigo, int idBandeiraRedePadrao)
     {
         var prdArtigoBandeira = prdArtigo.PrdArtigoBandeiras.FirstOrDefault(i => i.IdBeltaro == prdArtigo.IdBeltaro && i.IdArtigo == prdArtigo.IdArtigo && i.IdBandeiraRede == idBandeiraRedePadrao);
@@ -479,7 +312,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             .Select(b => new PrdArtigoBandeira
             {
                 IdBeltaro = prdArtigo.IdBeltaro,
-                IdBandeiraRede = bandeirasExistentes[b.DescBandeiraRede]
+                IdBandeiraRede = bandeirasExistentes[b.RedeLoja.Trim()]
             })
             .ToList();
 
@@ -494,69 +327,6 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     }
 
     #region "ProdutoSKU"
-    /// <summary>
-    /// Runs once per SKU in the request. A SKU is looked up by article and code, created if
-    /// missing, and its colour and size definitions and values are then always overwritten.
-    /// </summary>
-    private async Task CriaProdutoSku(PrdArtigo prdArtigo, AddProdutoCommand request, List<AtributoDefinicao> atributosDefinicao)
-    {
-        foreach (var sku in request.SkuDetalheProduto.SKUs)
-        {
-            var prdSkuProduto = await xv.PrdSkuProdutos
-                .Include(i => i.PrdSkuCodigoBarras)
-                .Include(i => i.PrdSkuPreco)
-                .Include(i => i.PrdSkuExterno)
-                .Include(i => i.PrdSkuFornecedorPrioritario)
-                .Include(i => i.PrdSkuFrase)
-                .Include(i => i.PrdSkuFornecedors)
-                .FirstOrDefaultAsync(i => i.IdBeltaro == prdArtigo.IdBeltaro
-                            && i.IdArtigo == prdArtigo.IdArtigo
-                            && i.CodSkuProduto == sku.CodSku);
-
-            if (prdSkuProduto is null)
-            {
-                prdSkuProduto = new PrdSkuProduto
-                {
-                    IdBeltaro = prdArtigo.IdBeltaro,
-                    CodSkuProduto = sku.CodSku,
-                    Inativo = request.Status == SituacaoCadastro.Inativo,
-                    IdRedeEmpresa = request.IdRedeEmpresa,
-                    IndicaSkuIntegrado = request.IdRedeEmpresa.HasValue
-                };
-                prdArtigo.PrdSkuProdutos.Add(prdSkuProduto);
-            }
-
-            var skuDefinicao = request.SkuDetalheProduto.DefinicaoGrade.First(i => i.Definicao == "SKU");
-            prdSkuProduto.IdSkuDefinicao = skuDefinicao.IdSkuDefinicao;
-
-            var valorCor = atributosDefinicao.First(i => i.DescAtributoDefinicao.Equals("COR", StringComparison.OrdinalIgnoreCase));
-            prdSkuProduto.IdSkuDef1 = valorCor.IdAtributoDefinicao;
-
-            // Valor1 and Valor2 must be integer strings, otherwise int.Parse throws. Parsing and
-            // reformatting normalises leading zeros: "007" is looked up as "7".
-            var codAtributoCor = int.Parse(sku.Valor1);
-            // FirstAsync throws when no attribute has that code under the definition.
-            prdSkuProduto.IdSkuVal1 = await xv.TcsAtributos
-                                            .Where(i => i.IdBeltaro == request.IdBeltaro && i.CodAtributo == codAtributoCor.ToString()
-                                                && i.IdAtributoDefinicao == valorCor.IdAtributoDefinicao)
-                                            .Select(i => i.IdAtributo)
-                                            .FirstAsync();
-
-            var valorTam = atributosDefinicao.First(i => i.DescAtributoDefinicao.Equals("TAMANHO", StringComparison.OrdinalIgnoreCase));
-            prdSkuProduto.IdSkuDef2 = valorTam.IdAtributoDefinicao;
-
-            var codAtributoTam = int.Parse(sku.Valor2);
-            prdSkuProduto.IdSkuVal2 = await xv.TcsAtributos
-                                            .Where(i => i.IdBeltaro == request.IdBeltaro && i.CodAtributo == codAtributoTam.ToString()
-                                                && i.IdAtributoDefinicao == valorTam.IdAtributoDefinicao)
-                                            .Select(i => i.IdAtributo)
-                                            .FirstAsync();
-
-            CriaOuAtualizaSkuExterno(prdSkuProduto, sku.SkuExternos);
-            await CriaOuAtualizaSkuCodigoBarra(prdSkuProduto, sku.SkuCodBarras);
-        }
-    }
-
     /// <summary>
     /// External codes are matched by CodSkuExterno. Existing ones only get CodPadrao updated, and
     /// codes absent from the request are kept.

@@ -68,6 +68,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
 
         // The item is already committed at this point, so an attribute failure leaves the item
         // stored without its attributes.
+        // AtributosTrocaST, once a local function below, now stands as CriaPrdArtigoAtributo in AddProdutoCommandHandler.3.cs.
         await AtributosTrocaST(produtoBaseInfo, prdArtigo, cancellationToken);
 
         try
@@ -101,67 +102,5 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
 
         return true;
 
-        // Adds the category's attributes to the new item as system attributes, then strips any
-        // attribute whose id is not among the category's eight slots. Changes are only tracked
-        // here; the caller saves them.
-        async Task AtributosTrocaST(ProdutoBaseInfo produtoBaseInfo, PrdArtigo prdArtigo, CancellationToken cancellationToken)
-        {
-            // Empty slots are skipped, so a category with no attributes yields an empty list, and
-            // the removal step below then clears every attribute on the item.
-            List<int> listaAtributos = new List<int?>
-            {
-                produtoBaseInfo.PrdMercadologico.IdAtributo01,
-                produtoBaseInfo.PrdMercadologico.IdAtributo02,
-                produtoBaseInfo.PrdMercadologico.IdAtributo03,
-                produtoBaseInfo.PrdMercadologico.IdAtributo04,
-                produtoBaseInfo.PrdMercadologico.IdAtributo05,
-                produtoBaseInfo.PrdMercadologico.IdAtributo06,
-                produtoBaseInfo.PrdMercadologico.IdAtributo07,
-                produtoBaseInfo.PrdMercadologico.IdAtributo08
-            }.Where(a => a.HasValue).Select(a => a.Value).ToList();
-
-            // Only category attribute ids that exist in TcsAtributos are attached; ids missing
-            // there are dropped silently. AsNoTracking is used because these rows are only read to
-            // build new PrdArtigoAtributo entries.
-            var tcsAtributosFiltrados = await db.TcsAtributos.AsNoTracking()
-                .Where(x => listaAtributos.Contains(x.IdAtributo))
-                .ToListAsync(cancellationToken);
-
-            foreach (var atributo in tcsAtributosFiltrados)
-            {
-                // Busca definição de atributo correspondente ao mercadológico
-                var attDefinicao = produtoBaseInfo.AtributosDefinicao
-                    .FirstOrDefault(d => d.IdAtributoDefinicao == atributo.IdAtributoDefinicao);
-
-                // Verifica se a definição existe e se o produto ainda não possui esse atributo
-                if (attDefinicao != null &&
-                    !prdArtigo.PrdArtigoAtributos.Any(i => i.IdAtributo == atributo.IdAtributo))
-                {
-                    // IdBeltaro is read from the item saved above, so the first SaveChangesAsync
-                    // must run before this method.
-                    var attNovo = new PrdArtigoAtributo
-                    {
-                        IdBeltaro = prdArtigo.IdBeltaro,
-                        IdAtributoDefinicao = attDefinicao.IdAtributoDefinicao,
-                        IdAtributo = atributo.IdAtributo,
-                        ValorInformado = null,
-                        IndicaAtributoSistema = true
-                    };
-
-                    prdArtigo.PrdArtigoAtributos.Add(attNovo);
-                }
-            }
-
-
-            // Remover atributo cujo IdAtributo NÃO pertence aos permitidos pelo mercadológico
-            var atributosParaRemover = prdArtigo.PrdArtigoAtributos
-                .Where(a => !listaAtributos.Contains(a.IdAtributo.GetValueOrDefault()))
-                .ToList();
-
-            foreach (var atributo in atributosParaRemover)
-            {
-                prdArtigo.PrdArtigoAtributos.Remove(atributo);
-            }
-        }
     }
 }

@@ -6,6 +6,7 @@ using Beltaro.NeoX.Domain.Abstraction.Models;
 using Beltaro.NeoX.Domain.Utils;
 using Beltaro.NeoX.Entity;
 using Beltaro.NeoX.Infrastructure.Abstraction;
+using Beltaro.NeoX.Infrastructure.EntityFramework;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Data.SqlTypes;
@@ -17,10 +18,10 @@ namespace Beltaro.NeoX.Domain.CommandHandlers;
 
 using Command = AddProdutoCommand;
 
-public partial class AddProdutoCommandHandler(NeoXContext NeoX, IIntegracaoHerosClient integracaoHerosClient, IMapper mapper)
+public partial class AddProdutoCommandHandler
     : ICommandHandler<Command, bool>
 {
-    private readonly NeoXContext context = NeoX;
+    private NeoXContext context => _context;
 
     /// <summary>
     /// Creates or updates one article and its child data from the command, then writes everything
@@ -90,7 +91,7 @@ public partial class AddProdutoCommandHandler(NeoXContext NeoX, IIntegracaoHeros
 
         CriaTbcBandeiraRede(artigo, info.IdBandeiraRedePadrao, request.BandeiraRedes, info.Bandeiras);
 
-        await CriaProdutoSku(artigo, request, info.AtributosDefinicao);
+        await CriaOuAtualizaSkus(request, info.AtributosDefinicao, artigo);
 
         // A single save writes the article and all child changes together.
         await context.SaveChangesAsync(cancellationToken);

@@ -21,8 +21,8 @@
         /// </summary>
         private async Task CriaOuAtualizaSkus(AddProdutoCommand request, List<AtributoDefinicao> atributosDefinicao, PrdArtigo prdArtigo)
         {
-            int? definicaoCor = atributosDefinicao.FirstOrDefault(x => x.Cod_Atributo == request.CodDefinicaoCor)?.IdAtributoDefinicao;
-            int? definicaoTamanho = atributosDefinicao.FirstOrDefault(x => x.Cod_Atributo == request.CodDefinicaoTamanho)?.IdAtributoDefinicao;
+            int? definicaoCor = atributosDefinicao.FirstOrDefault(x => x.DescAtributoDefinicao == nomeAtributoCor)?.IdAtributoDefinicao;
+            int? definicaoTamanho = atributosDefinicao.FirstOrDefault(x => x.DescAtributoDefinicao == nomeAtributoTamanho)?.IdAtributoDefinicao;
 
             // Only the classification without an ExTipi code is accepted; a missing one aborts
             // before any sku is touched.

@@ -33,9 +33,9 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
         private async Task ProcessaVarianteValorCorAsync(PrdArtigo prdArtigo, List<SkuDefinicaoCor> listDefinicaoCor, List<AtributoDefinicao> atributosDefinicao)
         {
-            // Throws if no attribute definition is described exactly "COR", since First has no
+            // Throws if no attribute definition is described exactly nomeAtributoCor, since First has no
             // fallback.
-            var definicaoCor = atributosDefinicao.Select(x => new { x.IdAtributoDefinicao, x.DescAtributoDefinicao }).First(x => x.DescAtributoDefinicao.Equals("COR")).IdAtributoDefinicao;
+            var definicaoCor = atributosDefinicao.Select(x => new { x.IdAtributoDefinicao, x.DescAtributoDefinicao }).First(x => x.DescAtributoDefinicao.Equals(nomeAtributoCor)).IdAtributoDefinicao;
             // Loads every colour attribute once, before the loop, so each SKU colour is matched in
             // memory instead of by one query per colour.
             var atributosBanco = await xv.TcsAtributos.AsNoTracking().Select(x => new { x.IdAtributoDefinicao, x.CodAtributo, x.IdAtributo }).Where(x => x.IdAtributoDefinicao == definicaoCor).ToListAsync();
@@ -49,7 +49,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 // Matching is exact and case-sensitive on the code. An unknown colour aborts the
                 // whole product.
-                var atributoCor = atributosBanco.FirstOrDefault(x => x.CodAtributo.Equals(cor.CodigoValor1))
+                var atributoCor = atributosBanco.FirstOrDefault(x => x.CodAtributo.Equals(cor.Valor1))
                     ?? throw new AppException("ProcessaVarianteValorCor Error: Atributo cor não encontrado!");
 
                 // A colour already on the article is not added again, so repeated SKU colours

@@ -17,6 +17,9 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     private readonly NeoXContext _context;
     private readonly ISqlExecuteRepository _sqlExecuteRepository;
     private readonly ICommandHandler<AddProdutoMercadologicoCommand, int> _prdMercadologicoHandler;
+    // The other pieces of this class name the context xv (context in .5) and the SQL repository xw.
+    private NeoXContext xv => _context;
+    private ISqlExecuteRepository xw => _sqlExecuteRepository;
 
     private readonly string nomeAtributoTamanho;
     private readonly string nomeAtributoCor;
@@ -140,8 +143,8 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         var idClasseVariante = await CriaClasseVariante(request.IdBeltaro, idClasse, atributosDefinicao, cancellationToken);
         var idPrdClasseVarianteNivel = await CriaArtigoVarianteNivel(request.IdBeltaro, idClasseVariante, atributosDefinicao, cancellationToken);
 
-        await CriaAtributoCorSku(atributosDefinicao, request, cancellationToken);
-        await CriaAtributoTamanhoSku(atributosDefinicao, request, cancellationToken);
+        await CriarTcsAtributos(request, atributosDefinicao, cancellationToken);
+        await CriarTcsAtributosTamanho(request, atributosDefinicao, cancellationToken);
 
         var produtoBaseInfo = new ProdutoBaseInfo()
         {
@@ -310,7 +313,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     /// </summary>
     private async Task<Dictionary<string, int>> CheckTbcBandeiraRede(AddProdutoCommand addProdutoCommand, CancellationToken cancellationToken)
     {
-        var bandeirasExistentes = await ObterBandeirasExistentesAsync(addProdutoCommand.IdBeltaro);
+        var bandeirasExistentes = await ObterBandeirasRedeAsync(addProdutoCommand.IdBeltaro);
 
         var novasBandeiras = addProdutoCommand.BandeiraRedes
             .Where(b => !bandeirasExistentes.ContainsKey(b.RedeLoja.Trim()))

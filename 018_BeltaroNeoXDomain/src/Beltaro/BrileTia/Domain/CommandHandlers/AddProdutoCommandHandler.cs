@@ -1,32 +1,14 @@
-using System.Linq;
-using AutoMapper;
-using FluentValidation;
-using Beltaro.Engine.Domain;
-using Beltaro.Engine.Infrastructure.Options;
-using Beltaro.Integracao.Security;
-using Beltaro.BrileTia.Domain.Abstraction;
-using Beltaro.BrileTia.Domain.Abstraction.Commands;
-using Beltaro.BrileTia.Domain.Abstraction.Exceptions;
-using Beltaro.BrileTia.Domain.Abstraction.Models.Produto;
-using Beltaro.BrileTia.Domain.Abstraction.Notifications;
-using Beltaro.BrileTia.Domain.Extensions;
-using Beltaro.BrileTia.Domain.Utils;
-using Beltaro.BrileTia.Entity;
-using Beltaro.BrileTia.Entity.Utils;
-using Beltaro.BrileTia.Infrastructure.Abstraction.Db;
-using Beltaro.BrileTia.Infrastructure.EntityFramework.Abstraction.Db;
+using Beltaro.NeoX.Domain.Abstraction.Commands;
+using Beltaro.NeoX.Domain.Abstraction.Models.Produto;
+using Beltaro.NeoX.Domain.Utils;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.Options;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
-using Beltaro.Engine.Infrastructure.Abstraction.Service;
-using Beltaro.BrileTia.Domain.Abstraction.Models.Pedido;
 
-namespace Beltaro.BrileTia.Domain.CommandHandlers
+namespace Beltaro.NeoX.Domain.CommandHandlers
 {
     public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoCommand, bool>
     {
@@ -37,7 +19,7 @@ namespace Beltaro.BrileTia.Domain.CommandHandlers
         protected async Task CriarTcsAtributos(AddProdutoCommand request, List<AtributoDefinicao> atributoDefinicao, CancellationToken cancellationToken)
         {
             // If no definition has the colour code, atributo is null and the query below throws.
-            var atributo = atributoDefinicao.FirstOrDefault(attr => attr.Codigo == DefinicaoProduto.Cor);
+            var atributo = atributoDefinicao.FirstOrDefault(attr => attr.DescAtributoDefinicao == nomeAtributoCor);
 
             var listCodAtributos = request
                 .SkuDefinicaoCores
@@ -74,7 +56,7 @@ namespace Beltaro.BrileTia.Domain.CommandHandlers
         /// </summary>
         protected async Task CriarTcsAtributosTamanho(AddProdutoCommand request, List<AtributoDefinicao> atributoDefinicao, CancellationToken cancellationToken)
         {
-            var atributo = atributoDefinicao.Find(attr => attr.Codigo == DefinicaoProduto.Tamanho);
+            var atributo = atributoDefinicao.Find(attr => attr.DescAtributoDefinicao == nomeAtributoTamanho);
 
             var listCodAtributos = request
                 .SkuDefinicaoCores

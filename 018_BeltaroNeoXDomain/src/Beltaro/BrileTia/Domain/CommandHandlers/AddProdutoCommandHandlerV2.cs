@@ -1,10 +1,10 @@
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
-using Beltaro.BrileTia.Domain.Abstraction.Commands;
-using Beltaro.BrileTia.Domain.Utils;
-using Beltaro.BrileTia.Entity;
+using Beltaro.NeoX.Domain.Abstraction.Commands;
+using Beltaro.NeoX.Domain.Utils;
+using Beltaro.NeoX.Entity;
 using Microsoft.EntityFrameworkCore;
 
-namespace Beltaro.BrileTia.Domain.CommandHandlers;
+namespace Beltaro.NeoX.Domain.CommandHandlers;
 
 public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoCommand, bool>
 {
