@@ -59,6 +59,21 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Equal("AA0001", (await client.GetFromJsonAsync<JsonElement>("/LojaNotaFiscalItemNve?codigoFilial=000001&nfNumero=1&serieNf=1&itemImpressao=1&subItemTamanho=1&nve=AA0001"))[0].GetProperty("nve").GetString());
     }
 
+    [Fact]
+    public async Task Venda_pela_mutation_e_pelo_POST_procura_a_filial()
+    {
+        var client = await ApiClient.Autenticado(factory);
+
+        var mutation = await client.GraphQl("""
+            mutation { addLojaVenda(input: { codigoFilial: "SEM", idAtendimento: 1, digitacao: "2024-01-02T00:00:00Z", data: "2024-01-02T00:00:00Z", totalVenda: 0,
+              valorCancelado: 0, comissao: 0, desconto: 0, qtdeTotal: 0, valorVendaProd: 0, valorTroca: 0, qtdeTrocaTotal: 0, totalQtdeCancelada: 0, valorIpi: 0 }) { codigoFilial } }
+            """);
+        var post = await client.PostAsJsonAsync("/v1/LojaVenda", new { codigoFilial = "SEM", idAtendimento = 1 });
+
+        Assert.Contains("Filial SEM não encontrada!", mutation.ToString());
+        Assert.Contains("Filial SEM não encontrada!", await post.Content.ReadAsStringAsync());
+    }
+
     [Theory]
     [InlineData("/v1/Filial/changeTrack")]
     [InlineData("/v1/Fornecedor/Sequencial?cgcCpf=SEM")]
@@ -75,8 +90,8 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
     {
         var client = await ApiClient.Autenticado(factory);
 
-        var consultas = await client.GraphQl("{ contagem { totalCount } lojaEstoqueMovimento { totalCount } lojaVenda { totalCount } repositorioNfeXml { totalCount } estoqueProdutoSaldo { totalCount } }");
-        Assert.Equal(5, consultas.GetProperty("data").EnumerateObject().Count(c => c.Value.GetProperty("totalCount").GetInt32() >= 0));
+        var consultas = await client.GraphQl("{ clientesVarejo { totalCount } contagem { totalCount } lojaEstoqueMovimento { totalCount } lojaVenda { totalCount } repositorioNfeXml { totalCount } estoqueProdutoSaldo { totalCount } }");
+        Assert.Equal(6, consultas.GetProperty("data").EnumerateObject().Count(c => c.Value.GetProperty("totalCount").GetInt32() >= 0));
 
         var contagem = await client.GraphQl("""
             mutation { addContagem(input: { nomeContagem: "C", filial: "SEM", emissao: "2024-01-02T00:00:00Z", dataAjuste: "2024-01-02T00:00:00Z",
