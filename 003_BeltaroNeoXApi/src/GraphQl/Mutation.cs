@@ -94,6 +94,13 @@ public class Mutation
     }
 
     [Authorize]
+    public Task<bool> AddProdutoAtributos(AddProdutoAtributosCommand input,
+        [Service] ICommandHandler<AddProdutoAtributosCommand, bool> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
     public Task<bool> AddProdutoFotos(AddProdutoFotosCommand input,
         [Service] ICommandHandler<AddProdutoFotosCommand, bool> handler)
     {

@@ -61,7 +61,7 @@ public static class ServiceCollectionExtension
              // (waits: handler not in the 018 build yet) .AddScoped<ICommandHandler<AddNotaFiscalSaidaCommand, Beltaro.NeoX.Entity.LnfNotaFiscalSaida>, Beltaro.NeoX.Domain.CommandHandlers.AddNotaFiscalSaidaCommandHandler>()
              .AddScoped<ICommandHandler<AddLjvOperacaoVendaCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddLjvOperacaoVendaCommandHandler>()
              .AddScoped<ICommandHandler<AddPedidoVendaCommand, Beltaro.NeoX.Entity.LjvPedido>, Beltaro.NeoX.Domain.CommandHandlers.PedidoVendaCommandHandler>()
-             // (waits: handler not in the 018 build yet) .AddScoped<ICommandHandler<AddProdutoAtributosCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddAtributosProdutoCommandHandler>()
+             .AddScoped<ICommandHandler<AddProdutoAtributosCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddAtributosProdutoCommandHandler>()
              .AddScoped<ICommandHandler<AddProdutoMercadologicoCommand, int>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoMercadologicoCommandHandler>()
              // (waits: handler not in the 018 build yet) .AddScoped<ICommandHandler<AddProdutoCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoCommandHandler>()
              .AddScoped<ICommandHandler<AddProdutoFotosCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoFotosCommandHandler>()
