@@ -4,7 +4,6 @@ using HotChocolate.Data;
 using HotChocolate.Execution.Configuration;
 using HotChocolate.Execution.Options;
 using Beltaro.Engine.AspNetCore;
-using Beltaro.Engine.AspNetCore.Abstraction.Authentication;
 using Beltaro.Engine.AspNetCore.Authentication.Custom;
 using Beltaro.Engine.AspNetCore.GraphQl;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
@@ -13,7 +12,7 @@ using Beltaro.Engine.EntityFrameworkCore.Abstraction;
 using Beltaro.Engine.Infrastructure;
 using Beltaro.Engine.Infrastructure.Abstraction;
 using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
-using Beltaro.TeltaRen.Api.Authentication;
+using Beltaro.Integracao.Security.ServiceCollection;
 using Beltaro.TeltaRen.Api.GraphQl;
 using Beltaro.TeltaRen.Api.ServiceCollection;
 using Beltaro.TeltaRen.Domain.Abstraction;
@@ -145,8 +144,7 @@ namespace Beltaro.TeltaRen.Api
                 options.DefaultChallengeScheme = "custom auth";
             })
                 .AddCustomAuth(options => { });
-            services.AddSingleton<IJwtAuthenticationService, SignInTokenService.JwtAuthenticationService>();
-            services.AddScoped<IAuthenticationProvider, TokenAuthenticationProvider>();
+            services.AddSecurityServices();
 
 
             AutoMapperConfig.AddAutoMapperConfiguration(services);
