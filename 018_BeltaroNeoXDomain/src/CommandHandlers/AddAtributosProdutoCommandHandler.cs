@@ -9,7 +9,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 {
     /// <summary>
     /// Registers the product attributes sent (group, subgroup, collection…): each one under the
-    /// tenant's attribute definition named by Definicao, below its superior attribute when one is
+    /// attribute definition named by Definicao, below its superior attribute when one is
     /// named. Attributes already stored are left as they are.
     /// </summary>
     public class AddAtributosProdutoCommandHandler(
@@ -35,13 +35,13 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 int? idAtributoSuperior = null;
                 if (!string.IsNullOrWhiteSpace(item.DefinicaoSuperior))
                 {
-                    var definicaoSuperior = BuscaDefinicao(atributosDefinicao, item.IdBeltaro, item.DefinicaoSuperior);
+                    var definicaoSuperior = BuscaDefinicao(atributosDefinicao, item.DefinicaoSuperior);
                     var superior = await BuscaOuCriaAtributo(item.IdBeltaro, definicaoSuperior, item.CodAtributoSuperior,
                         item.DescAtributoSuperior, item.DescAtributoSuperior, null);
                     idAtributoSuperior = superior.IdAtributo;
                 }
 
-                var definicao = BuscaDefinicao(atributosDefinicao, item.IdBeltaro, item.Definicao);
+                var definicao = BuscaDefinicao(atributosDefinicao, item.Definicao);
                 await BuscaOuCriaAtributo(item.IdBeltaro, definicao, item.CodAtributo, item.DescAtributo,
                     item.DescAtributoResumido ?? item.DescAtributo, idAtributoSuperior);
             }
@@ -49,9 +49,9 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             return true;
         }
 
-        private static TcsAtributoDefinicao BuscaDefinicao(List<TcsAtributoDefinicao> atributosDefinicao, int idBeltaro, string descDefinicao)
+        private static TcsAtributoDefinicao BuscaDefinicao(List<TcsAtributoDefinicao> atributosDefinicao, string descDefinicao)
         {
-            return atributosDefinicao.FirstOrDefault(d => d.IdBeltaro == idBeltaro && d.DescAtributoDefinicao.Trim() == descDefinicao.Trim())
+            return atributosDefinicao.FirstOrDefault(d => d.DescAtributoDefinicao.Trim() == descDefinicao.Trim())
                 ?? throw new AppException($"Definição de atributo {descDefinicao} não encontrada.");
         }
 
@@ -66,7 +66,11 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     IdAtributoSuperior = idAtributoSuperior,
                     CodAtributo = codAtributo.Trim(),
                     DescAtributo = descAtributo,
-                    DescAtributoResumido = descAtributoResumido
+                    DescAtributoResumido = descAtributoResumido,
+                    // Required columns of TCS_ATRIBUTO (see its map) that a product attribute leaves empty.
+                    ValorFaixaInicial = string.Empty,
+                    ValorFaixaFinal = string.Empty,
+                    ValorPadrao = string.Empty
                 });
         }
     }

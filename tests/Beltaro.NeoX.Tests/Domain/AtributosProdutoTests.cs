@@ -3,21 +3,24 @@ using Beltaro.NeoX.Domain.CommandHandlers;
 using Beltaro.NeoX.Entity;
 using Beltaro.NeoX.Infrastructure.EntityFramework;
 using Beltaro.NeoX.Infrastructure.EntityFramework.Queries;
-using Beltaro.NeoX.Tests.Infrastructure;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Beltaro.NeoX.Tests.Domain;
 
 public class AtributosProdutoTests
 {
+    private static TcsAtributoDefinicao Definicao(int id, string desc) => new()
+    {
+        IdBeltaro = 71, IdAtributoDefinicao = id, DescAtributoDefinicao = desc, DescResumidaAtributo = desc,
+        ColunaCodValida = "COD", ColunaDescValida = "DESC", MascaraValor = "", ObsOrigemBeltaro = ""
+    };
+
     [Fact]
     public async Task O_subgrupo_e_gravado_abaixo_do_grupo_que_o_comando_nomeia()
     {
-        using var provider = NeoXInMemory.Build();
+        using var provider = DominioInMemory.Build(nameof(AtributosProdutoTests));
         var context = provider.GetRequiredService<NeoXContext>();
-        context.TcsAtributoDefinicaos.AddRange(
-            new TcsAtributoDefinicao { IdBeltaro = 71, IdAtributoDefinicao = 7101, DescAtributoDefinicao = "PRODUTOS_GRUPO", DescResumidaAtributo = "GRUPO" },
-            new TcsAtributoDefinicao { IdBeltaro = 71, IdAtributoDefinicao = 7102, DescAtributoDefinicao = "PRODUTOS_SUBGRUPO", DescResumidaAtributo = "SUBGRUPO" });
+        context.TcsAtributoDefinicaos.AddRange(Definicao(7101, "PRODUTOS_GRUPO"), Definicao(7102, "PRODUTOS_SUBGRUPO"));
         await context.SaveChangesAsync();
         var handler = new AddAtributosProdutoCommandHandler(new ProdutoTcsAtributoDefinicaoQuery(context), new ProdutoTcsAtributoQuery(context));
 

@@ -86,10 +86,11 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 // Only addresses under the request's IdBeltaro are candidates, and the first one
                 // whose fingerprint equals the incoming one is treated as the same address.
-                endereco = await _pfjEnderecoQuery.ByIdBeltaro(request.IdBeltaro)
+                // The fingerprint is computed in memory: no provider can translate GetHashEndereco.
+                endereco = (await _pfjEnderecoQuery.ByIdBeltaro(request.IdBeltaro)
                                                .AsQueryable()
                                                .Include(i => i.TbcPfj)
-                                               .FirstOrDefaultAsync(w => GetHashEndereco(w) == hash, cancellationToken);
+                                               .ToListAsync(cancellationToken)).FirstOrDefault(w => GetHashEndereco(w) == hash);
             }
 
             if (endereco == null)
