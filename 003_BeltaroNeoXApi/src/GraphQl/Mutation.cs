@@ -17,6 +17,20 @@ public class Mutation
     }
 
     [Authorize]
+    public Task<bool> AddCliente(AddClienteCommand input,
+        [Service] ICommandHandler<AddClienteCommand, bool> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<long> AddExcecaoImposto(AddExcecaoImpostoCommand input,
+        [Service] ICommandHandler<AddExcecaoImpostoCommand, long> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
     public Task<bool> AddFilial(AddFilialCommand input,
         [Service] ICommandHandler<AddFilialCommand, bool> handler)
     {
@@ -59,8 +73,29 @@ public class Mutation
     }
 
     [Authorize]
+    public Task<LnfNotaFiscalEntrada> AddNotaFiscalEntrada(AddNotaFiscalEntradaCommand input,
+        [Service] ICommandHandler<AddNotaFiscalEntradaCommand, LnfNotaFiscalEntrada> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
     public Task<LnfInutilizacao> AddNotaFiscalInutilizada(AddNotaFiscalInutilizadaCommand input,
         [Service] ICommandHandler<AddNotaFiscalInutilizadaCommand, LnfInutilizacao> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<List<LnfNotaFiscalPagamento>> AddNotaFiscalPagamento(AddNotaFiscalPagamentoCommand input,
+        [Service] ICommandHandler<AddNotaFiscalPagamentoCommand, List<LnfNotaFiscalPagamento>> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<LnfNotaFiscalSaida> AddNotaFiscalSaida(AddNotaFiscalSaidaCommand input,
+        [Service] ICommandHandler<AddNotaFiscalSaidaCommand, LnfNotaFiscalSaida> handler)
     {
         return handler.Handle(input, default);
     }
@@ -75,6 +110,13 @@ public class Mutation
     [Authorize]
     public Task<LjvPedido> AddPedidoVenda(AddPedidoVendaCommand input,
         [Service] ICommandHandler<AddPedidoVendaCommand, LjvPedido> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
+    public Task<TbcPfjEndereco> AddPfjEndereco(AddPfjEnderecoCommand input,
+        [Service] ICommandHandler<AddPfjEnderecoCommand, TbcPfjEndereco> handler)
     {
         return handler.Handle(input, default);
     }

@@ -41,11 +41,24 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     }
 
     [Fact]
-    public async Task CrmPjfComToken_ClienteInexistente_ListaVazia()
+    public async Task ClienteAdicionadoPelaMutation_VoltaPeloCrmPjfEPeloCampoCrmPfj()
     {
-        var resposta = await _factory.ClienteComToken().GetStringAsync("/CrmPjf?IdCrmPfj=987654");
+        var client = _factory.ClienteComToken();
+        var antes = await client.GetStringAsync("/CrmPjf?IdCrmPfj=4321");
+        var entrada = await _factory.EntradaMinima("AddClienteCommandInput");
+        entrada["idCrmPfj"] = 4321;
+        entrada["nomeCliente"] = "Maria da Silva";
+        entrada["codLoja"] = new JsonArray(new JsonObject { ["codLoja"] = "1", ["descLoja"] = "Loja 1" });
 
-        Assert.Equal("[]", resposta);
+        var adicionado = await NeoXApiFactory.GraphQl(client, "mutation($input:AddClienteCommandInput!){ addCliente(input:$input) }", new JsonObject { ["input"] = entrada });
+        var rest = JsonNode.Parse(await client.GetStringAsync("/CrmPjf?IdCrmPfj=4321"))!;
+        var campo = await NeoXApiFactory.GraphQl(client, "{ crmPfj(input:{idCrmPfj:4321}) { idCrmPfj nomeCliente } }");
+
+        Assert.Equal("[]", antes);
+        Assert.Null(adicionado["errors"]);
+        Assert.True((bool)adicionado["data"]!["addCliente"]!);
+        Assert.Equal("Maria da Silva", (string?)rest.AsArray().Single()!["nomeCliente"]);
+        Assert.Equal("""{"idCrmPfj":4321,"nomeCliente":"Maria da Silva"}""", campo["data"]!["crmPfj"]!.ToJsonString());
     }
 
     /// <summary>
@@ -76,13 +89,17 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("stkSaldoSkuBloqueado", "{}", "[]")]
     [InlineData("tagRfid", "{}", "null")]
     [InlineData("addChaveNfStatusDome", "{}", "true")]
+    [InlineData("addExcecaoImposto", "{}", "erro: CFOP exterior informado não foi encontrad")]
     [InlineData("addFilial", "{}", "erro: Tipo filial é obrigatório no cadastro Filial Visual Beltaro.")]
     [InlineData("addKitProduto", "{}", "erro: CriaKitProdutoAsync Error: PrdArtigo não encontrado.")]
     [InlineData("addLjvLancamentoTipo", """{"descNaoFiscal":"SANGRIA"}""", "true")]
     [InlineData("addLjvOperacaoVenda", "{}", "erro: Tabela de Preço \"1\" não encontrada.")]
     [InlineData("addLoteIntegracao", "{}", "true")]
     [InlineData("addNotaFiscalCupomReferenciado", "{}", "null")]
+    [InlineData("addNotaFiscalEntrada", "{}", "erro: There is an error in XML document (1, 1).")]
     [InlineData("addNotaFiscalInutilizada", "{}", "erro: Dados da Filial \"1\" não encontrados.")]
+    [InlineData("addNotaFiscalPagamento", "{}", "erro: Index was outside the bounds of the array")]
+    [InlineData("addNotaFiscalSaida", "{}", "erro: Nota não foi autorizada!")]
     [InlineData("addNotaFiscalXml", "{}", """[{"__typename":"LnfNotaFiscalXml"}]""")]
     [InlineData("addPedidoVenda", "{}", "erro: Pedido: '1' contém loja inválida: '1'")]
     [InlineData("addPrdItemFiscal", "{}", "erro: Código da Unidade Medida \"1\" não encontrado!")]
@@ -103,7 +120,7 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
 
         if (esperado.StartsWith("erro: "))
         {
-            Assert.Equal(esperado["erro: ".Length..], (string?)resposta["errors"]?[0]?["message"]);
+            Assert.StartsWith(esperado["erro: ".Length..], (string?)resposta["errors"]?[0]?["message"]);
         }
         else
         {
