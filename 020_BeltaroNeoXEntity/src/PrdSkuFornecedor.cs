@@ -12,7 +12,7 @@ namespace Beltaro.NeoX.Entity
         public int? IdSku { get; set; }
         public int IdFornecedor { get; set; }
         public string DescFornecedor { get; set; }
-        public int DiasEntrega { get; set; }
+        public int? DiasEntrega { get; set; }
         public decimal? FatorConversaoFornecedor { get; set; }
         public int IdBeltaro { get; set; }
         public short IdUnidadeMedida { get; set; }

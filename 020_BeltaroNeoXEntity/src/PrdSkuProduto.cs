@@ -61,7 +61,7 @@ namespace Beltaro.NeoX.Entity
         public bool UsaRfid { get; set; }
         public int? DesmembraItemFiscal { get; set; }
         public int? DesmembraItemVenda { get; set; }
-        public int ExIdItemFiscal { get; set; }
+        public int? ExIdItemFiscal { get; set; }
         public int? IdAgrupadorRegraPrd { get; set; }
         public int? IdArtigo { get; set; }
         public int? IdCest { get; set; }
