@@ -136,6 +136,13 @@ public class Mutation
     }
 
     [Authorize]
+    public Task<bool> AddProduto(AddProdutoCommand input,
+        [Service] ICommandHandler<AddProdutoCommand, bool> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
     public Task<bool> AddProdutoAtributos(AddProdutoAtributosCommand input,
         [Service] ICommandHandler<AddProdutoAtributosCommand, bool> handler)
     {

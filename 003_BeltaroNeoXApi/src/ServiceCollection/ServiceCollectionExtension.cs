@@ -63,7 +63,7 @@ public static class ServiceCollectionExtension
              .AddScoped<ICommandHandler<AddPedidoVendaCommand, Beltaro.NeoX.Entity.LjvPedido>, Beltaro.NeoX.Domain.CommandHandlers.PedidoVendaCommandHandler>()
              .AddScoped<ICommandHandler<AddProdutoAtributosCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddAtributosProdutoCommandHandler>()
              .AddScoped<ICommandHandler<AddProdutoMercadologicoCommand, int>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoMercadologicoCommandHandler>()
-             // (waits: handler not in the 018 build yet) .AddScoped<ICommandHandler<AddProdutoCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoCommandHandler>()
+             .AddScoped<ICommandHandler<AddProdutoCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoCommandHandler>()
              .AddScoped<ICommandHandler<AddProdutoFotosCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddProdutoFotosCommandHandler>()
              .AddScoped<ICommandHandler<DeleteProdutoFotosExclusaoCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.DeleteProdutoFotosCommandHandler>()
              .AddScoped<ICommandHandler<AddPrecoRemarcacaoCommand, bool>, Beltaro.NeoX.Domain.CommandHandlers.AddPrecoRemarcacaoCommandHandler>()

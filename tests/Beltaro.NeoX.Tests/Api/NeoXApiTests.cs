@@ -104,6 +104,7 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("addPedidoVenda", "{}", "erro: Pedido: '1' contém loja inválida: '1'")]
     [InlineData("addPrdItemFiscal", "{}", "erro: Código da Unidade Medida \"1\" não encontrado!")]
     [InlineData("addPrecoRemarcacao", "{}", "erro: Bandeira Rede - Código: [1] inválida.")]
+    [InlineData("addProduto", "{}", "erro: CriaProdutoSkuCodigoBarra Error: Produtos")]
     [InlineData("addProdutoAtributos", "{}", "true")]
     [InlineData("addProdutoFotos", "{}", "erro: Classificador “FOTO” não encontrado.")]
     [InlineData("addProdutoMercadologico", "{}", "erro: Relational-specific methods can only be used when the context is using a relational database provider.")]
