@@ -50,9 +50,11 @@ public class NeoXApiFactory : WebApplicationFactory<Beltaro.NeoX.Api.Program>
         var entrada = new JsonObject();
         foreach (var campo in tipo.Fields)
         {
-            if (campo.Type is NonNullType obrigatorio)
+            // 019 has no nullable annotations: its references (strings, lists, objects) are filled as the
+            // value types the schema requires.
+            if (campo.Type is NonNullType or ListType or InputObjectType or ScalarType { Name: "String" })
             {
-                entrada[campo.Name] = obrigatorio.NullableType switch
+                entrada[campo.Name] = campo.Type.NullableType() switch
                 {
                     ListType => new JsonArray(),
                     InputObjectType objeto => EntradaMinima(objeto),

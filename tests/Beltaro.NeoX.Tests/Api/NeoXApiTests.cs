@@ -90,7 +90,7 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("tagRfid", "{}", "null")]
     [InlineData("addChaveNfStatusDome", "{}", "true")]
     [InlineData("addExcecaoImposto", "{}", "erro: CFOP exterior informado não foi encontrad")]
-    [InlineData("addFilial", "{}", "erro: Tipo filial é obrigatório no cadastro Filial Visual Beltaro.")]
+    [InlineData("addFilial", "{}", "erro: Canal venda não encontrado para tipo filial")]
     [InlineData("addKitProduto", "{}", "erro: CriaKitProdutoAsync Error: PrdArtigo não encontrado.")]
     [InlineData("addLjvLancamentoTipo", """{"descNaoFiscal":"SANGRIA"}""", "true")]
     [InlineData("addLjvOperacaoVenda", "{}", "erro: Tabela de Preço \"1\" não encontrada.")]
