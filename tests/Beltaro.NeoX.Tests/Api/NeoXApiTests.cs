@@ -61,6 +61,20 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
         Assert.Equal("""{"idCrmPfj":4321,"nomeCliente":"Maria da Silva"}""", campo["data"]!["crmPfj"]!.ToJsonString());
     }
 
+    [Fact]
+    public async Task EnderecoNovo_PeloAddPfjEndereco_Gravado()
+    {
+        // The address entity's input refers to the whole party graph: the smallest input is written out here.
+        var resposta = await NeoXApiFactory.GraphQl(_factory.ClienteComToken(), """
+            mutation { addPfjEndereco(input: { idBeltaro: 1, endereco: { idPfjEndereco: 0, idBeltaro: 1, idPfj: 1, inativo: false,
+              indicaEnderecoUltilizado: false, indicaPrincipal: true, logradouro: "R", numero: "1", bairro: "B", uf: "SP", cep: "01001000" } })
+              { nomeEndereco } }
+            """);
+
+        Assert.Null(resposta["errors"]);
+        Assert.Equal("Endereço Principal", (string?)resposta["data"]!["addPfjEndereco"]!["nomeEndereco"]);
+    }
+
     /// <summary>
     /// Each field runs its own handler on an input made of the smallest value its input type
     /// accepts plus the given values; the answer is the handler's result (data) or the message of
