@@ -3,13 +3,9 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Commands;
 using Beltaro.NeoX.Entity;
 using Beltaro.NeoX.Infrastructure.EntityFramework;
-using Beltaro.NeoX.Domain.CommandHandlers;
 using Beltaro.NeoX.Tests.Api;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.TestHost;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.DependencyInjection.Extensions;
 
 namespace Beltaro.NeoX.Tests.Domain;
 
@@ -17,28 +13,11 @@ namespace Beltaro.NeoX.Tests.Domain;
 /// The inbound-invoice handler as the NeoX API resolves it, on the API's InMemory NeoXContext. Its
 /// last step runs the SQL Server procedure LX_FIN.FIN_GERA_ATENDIMENTO_NOTA, which InMemory can't.
 /// </summary>
-public class EntradaHandlerTests : IClassFixture<EntradaHandlerTests.Api>
+public class EntradaHandlerTests : IClassFixture<NeoXApiFactory>
 {
-    /// <summary>
-    /// The NeoX API with the entrada and pagamento handlers registered as 003's AddHandlers names
-    /// them (its lines for both are still commented out there); TryAdd keeps 003's own once it has them.
-    /// </summary>
-    public class Api : NeoXApiFactory
-    {
-        protected override void ConfigureWebHost(IWebHostBuilder builder)
-        {
-            base.ConfigureWebHost(builder);
-            builder.ConfigureTestServices(services =>
-            {
-                services.TryAddScoped<ICommandHandler<AddNotaFiscalEntradaCommand, LnfNotaFiscalEntrada>, AddNotaFiscalEntradaCommandHandler>();
-                services.TryAddScoped<ICommandHandler<AddNotaFiscalPagamentoCommand, List<LnfNotaFiscalPagamento>>, AddNotaFiscalPagamentoCommandHandler>();
-            });
-        }
-    }
+    private readonly NeoXApiFactory _api;
 
-    private readonly Api _api;
-
-    public EntradaHandlerTests(Api api) => _api = api;
+    public EntradaHandlerTests(NeoXApiFactory api) => _api = api;
 
     private static string Nfe(string cnpjEmitente, string cpfDestinatario, string numero) => $"""
         <nfeProc versao="4.00" xmlns="http://www.portalfiscal.inf.br/nfe">
