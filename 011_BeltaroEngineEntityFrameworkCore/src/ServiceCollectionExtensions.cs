@@ -49,15 +49,15 @@ public static class ServiceCollectionExtensions
     private static IServiceCollection UseCosmosDB(this IServiceCollection services) => services.AddSingleton<IDatabaseProviderResolver, CosmosDB.CosmosDBDatabaseResolver>();
 
     /// <summary>
-    /// A new table is built on every call. The in-memory context is registered as a singleton,
-    /// while the other providers use the default scoped lifetime.
+    /// A new table is built on every call. Every provider's context has the default scoped lifetime,
+    /// one per request; the named in-memory store keeps the data across contexts.
     /// </summary>
     private static Dictionary<DatabaseProviders,
             Action<IServiceCollection>>
         ProviderActions<TDbContext>() where TDbContext : DbContextBase => new()
         {
             [DatabaseProviders.SqlServer] = services => services.UseSqlServer().AddDbContext<TDbContext>(),
-            [DatabaseProviders.InMemory] = services => services.UseInMemoryDatabase().AddDbContext<TDbContext>(ServiceLifetime.Singleton),
+            [DatabaseProviders.InMemory] = services => services.UseInMemoryDatabase().AddDbContext<TDbContext>(),
             [DatabaseProviders.CosmosDB] = services => services.UseCosmosDB().AddDbContext<TDbContext>()
         };
 }

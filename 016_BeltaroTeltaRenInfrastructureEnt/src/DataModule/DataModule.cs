@@ -38,8 +38,6 @@ public class DataModule<TContext>(TContext dbContext) : IDataModule where TConte
             await transaction.DisposeAsync();
             transaction = null;
         }
-        // Changes still tracked belong to the undone work, so they are dropped with it.
-        CurrentContext.ChangeTracker.Clear();
     }
 
     public Task<int> SaveChangesAsync() => CurrentContext.SaveChangesAsync();

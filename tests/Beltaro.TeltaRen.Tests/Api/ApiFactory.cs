@@ -1,4 +1,3 @@
-using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Program = Beltaro.TeltaRen.Api.Program;
 
@@ -6,10 +5,6 @@ namespace Beltaro.TeltaRen.Tests.Api;
 
 /// <summary>
 /// The service as Program.Main builds it, in the Development environment (so a failing job answers
-/// with its exception text), with the services resolved per request as in a plain `dotnet run`.
+/// with its exception text).
 /// </summary>
-public class ApiFactory : WebApplicationFactory<Program>
-{
-    protected override void ConfigureWebHost(IWebHostBuilder builder)
-        => builder.UseDefaultServiceProvider(o => o.ValidateOnBuild = false);
-}
+public class ApiFactory : WebApplicationFactory<Program>;

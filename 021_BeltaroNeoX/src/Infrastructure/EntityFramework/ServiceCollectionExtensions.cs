@@ -55,10 +55,9 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework
         private static IDictionary<DatabaseProviders, Action<IServiceCollection>> ProviderActions<TDbContext>() where TDbContext : DbContextBase =>
             new Dictionary<DatabaseProviders, Action<IServiceCollection>>
             {
-                // The SQL Server context and its options are scoped, one per request; the
-                // in-memory context is a singleton with scoped options.
+                // The context and its options are scoped, one per request, on both providers.
                 [DatabaseProviders.SqlServer] = (services) => services.UseSqlServer().AddDbContext<TDbContext>(ServiceLifetime.Scoped, ServiceLifetime.Scoped),
-                [DatabaseProviders.InMemory] = (services) => services.UseInMemoryDatabase().AddDbContext<TDbContext>(ServiceLifetime.Singleton, ServiceLifetime.Scoped)
+                [DatabaseProviders.InMemory] = (services) => services.UseInMemoryDatabase().AddDbContext<TDbContext>(ServiceLifetime.Scoped, ServiceLifetime.Scoped)
             };
     }
 }
