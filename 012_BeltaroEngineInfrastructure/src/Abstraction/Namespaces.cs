@@ -17,17 +17,12 @@ namespace Beltaro.Engine.Infrastructure.Abstraction.UnitOfWork
     internal static class NamespaceMarker { }
 }
 
-namespace Beltaro.Engine.Infrastructure.Abstraction.Service
+namespace Beltaro.Engine.Infrastructure.Abstraction.Exceptions
 {
     internal static class NamespaceMarker { }
 }
 
 namespace Beltaro.Engine.Infrastructure.Abstraction.Model
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Beltaro.Engine.Infrastructure.Abstraction.Helpers
 {
     internal static class NamespaceMarker { }
 }
@@ -38,16 +33,6 @@ namespace Beltaro.Engine.Infrastructure.Abstraction.Commands
 }
 
 namespace Beltaro.Engine.Infrastructure.Abstraction.Domain
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Beltaro.Engine.Infrastructure.Options
-{
-    internal static class NamespaceMarker { }
-}
-
-namespace Beltaro.Engine.Domain
 {
     internal static class NamespaceMarker { }
 }
