@@ -1,3 +1,4 @@
+// Stand-in for the maker's security library (outside code): the check of a request's token.
 using Beltaro.Engine.AspNetCore.Abstraction.Authentication;
 using Beltaro.Engine.AspNetCore.Authentication.Custom;
 using Beltaro.Engine.Security;

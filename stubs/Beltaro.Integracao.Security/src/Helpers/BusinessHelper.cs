@@ -1,3 +1,4 @@
+// Stand-in for the maker's security library (outside code): the tenant data, read from the settings.
 using Beltaro.Integracao.Security.Contracts;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
@@ -7,9 +8,8 @@ namespace Beltaro.Integracao.Security.Helpers
     /// <summary>
     /// Tenant data of the running service, read from its settings: the connection string of each
     /// named database (section ConnectionStrings), the Beltaro id served by each database (section
-    /// Beltaro, key "{connectionName}:IdBeltaro", or "{connectionName}:{chaveCliente}:IdBeltaro"
-    /// for one client key) and the Melravia id (Beltaro:IdMelravia). The authentication name is
-    /// the name of the signed-in caller (empty outside a request).
+    /// Beltaro, key "{connectionName}:IdBeltaro") and the Melravia id (Beltaro:IdMelravia). The
+    /// authentication name is the name of the signed-in caller (empty outside a request).
     /// </summary>
     public class BusinessHelper : IBusinessHelper
     {
@@ -31,11 +31,7 @@ namespace Beltaro.Integracao.Security.Helpers
 
         public int GetIdBeltaro(string connectionName, string? chaveCliente = null)
         {
-            var chave = string.IsNullOrEmpty(chaveCliente)
-                ? $"{SecaoBeltaro}:{connectionName}:IdBeltaro"
-                : $"{SecaoBeltaro}:{connectionName}:{chaveCliente}:IdBeltaro";
-
-            return int.Parse(_configuration[chave]!);
+            return int.Parse(_configuration[$"{SecaoBeltaro}:{connectionName}:IdBeltaro"]!);
         }
 
         public int GetIdMelravia()

@@ -1,3 +1,4 @@
+// Stand-in for the maker's security library (outside code): the tenant data the handlers read.
 namespace Beltaro.Integracao.Security.Contracts
 {
     /// <summary>

@@ -1,9 +1,10 @@
+// Stand-in for the maker's security library (outside code): its parameter helper.
 using Beltaro.Integracao.Security.Contracts;
 
 namespace Beltaro.Integracao.Security.Helpers
 {
     /// <summary>
-    /// Parameter helper registered for the request scope; the callers use none of its members yet.
+    /// Parameter helper, a new one for each use; the callers use none of its members.
     /// </summary>
     public class ParameterHelper : IParameterHelper
     {

@@ -1,3 +1,4 @@
+// Stand-in for the maker's security library (outside code): namespaces of it that the handlers name.
 // Namespaces that the domain handlers name in using directives but take no member from. A namespace
 // exists only while it holds a type, so each holds one internal marker; nothing outside this
 // assembly can see or use it.

@@ -1,3 +1,4 @@
+// Stand-in for the maker's security library (outside code): the registration of its sign-in services.
 using Beltaro.Engine.AspNetCore.Abstraction.Authentication;
 using Beltaro.Integracao.Security.Authentication;
 using Microsoft.Extensions.DependencyInjection;

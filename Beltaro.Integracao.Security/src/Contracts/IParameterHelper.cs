@@ -1,6 +1,0 @@
-namespace Beltaro.Integracao.Security.Contracts
-{
-    public interface IParameterHelper
-    {
-    }
-}

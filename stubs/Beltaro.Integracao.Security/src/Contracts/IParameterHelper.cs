@@ -1,0 +1,7 @@
+// Stand-in for the maker's security library (outside code): its parameter helper (the callers use no member).
+namespace Beltaro.Integracao.Security.Contracts
+{
+    public interface IParameterHelper
+    {
+    }
+}
