@@ -1,3 +1,4 @@
+// Stand-in for the maker's password cipher, which is not known: a stored password is the Base64 of its UTF-8 text.
 using System;
 using System.Text;
 

@@ -1,5 +1,6 @@
 // Stand-in for HotChocolate's offset paging (package HotChocolate.Types.OffsetPagination, not served at this line).
-// The field gets `skip` and `take` arguments and returns a collection segment of its items, with page info and total count.
+// The field gets `skip` and `take` arguments and returns a collection segment of its items, with page info, and with the
+// total count when the field sets IncludeTotalCount; the segment type is named after the field, as the package names it.
 using System.Collections;
 using System.Reflection;
 using HotChocolate.Resolvers;
@@ -16,11 +17,12 @@ public sealed class UseOffsetPagingAttribute : ObjectFieldDescriptorAttribute
     protected override void OnConfigure(IDescriptorContext context, IObjectFieldDescriptor descriptor, MemberInfo? member)
     {
         var elementType = ElementType(member is MethodInfo method ? method.ReturnType : ((PropertyInfo)member!).PropertyType);
-        var paging = (IOffsetPaging)Activator.CreateInstance(typeof(OffsetPaging<>).MakeGenericType(elementType), MaxPageSize, DefaultPageSize)!;
+        var paging = (IOffsetPaging)Activator.CreateInstance(typeof(OffsetPaging<>).MakeGenericType(elementType), MaxPageSize, DefaultPageSize, IncludeTotalCount)!;
+        var segmentType = (IOutputType)Activator.CreateInstance(typeof(CollectionSegmentType<>).MakeGenericType(elementType), member!.Name + "CollectionSegment", IncludeTotalCount)!;
         descriptor
             .Argument("skip", a => a.Type<IntType>())
             .Argument("take", a => a.Type<IntType>())
-            .Type(typeof(CollectionSegmentType<>).MakeGenericType(elementType))
+            .Type(segmentType)
             .Use(next => async resolverContext =>
             {
                 await next(resolverContext);
@@ -43,7 +45,7 @@ internal interface IOffsetPaging
     object? Slice(object? source, int? skip, int? take);
 }
 
-internal sealed class OffsetPaging<T>(int maxPageSize, int defaultPageSize) : IOffsetPaging
+internal sealed class OffsetPaging<T>(int maxPageSize, int defaultPageSize, bool includeTotalCount) : IOffsetPaging
 {
     public object? Slice(object? source, int? skip, int? take)
     {
@@ -56,7 +58,7 @@ internal sealed class OffsetPaging<T>(int maxPageSize, int defaultPageSize) : IO
         var hasNext = page.Count > size;
         if (hasNext)
             page.RemoveAt(size);
-        return new CollectionSegment<T>(page, new CollectionSegmentInfo(hasNext, offset > 0), queryable.Count());
+        return new CollectionSegment<T>(page, new CollectionSegmentInfo(hasNext, offset > 0), includeTotalCount ? queryable.Count() : 0);
     }
 }
 
@@ -73,8 +75,12 @@ public sealed class CollectionSegmentInfo(bool hasNextPage, bool hasPreviousPage
     public bool HasPreviousPage { get; } = hasPreviousPage;
 }
 
-public sealed class CollectionSegmentType<T> : ObjectType<CollectionSegment<T>>
+public sealed class CollectionSegmentType<T>(string name, bool includeTotalCount) : ObjectType<CollectionSegment<T>>
 {
     protected override void Configure(IObjectTypeDescriptor<CollectionSegment<T>> descriptor)
-        => descriptor.Name(typeof(T).Name + "CollectionSegment");
+    {
+        descriptor.Name(name);
+        if (!includeTotalCount)
+            descriptor.Field(s => s.TotalCount).Ignore();
+    }
 }
