@@ -1,6 +1,7 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
-
-public class LcfCsIcmsView
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
 {
-    public string CstSaidaIcms { get; set; }
+    public class LcfCsIcmsView
+    {
+        public string CstSaidaIcms { get; set; }
+    }
 }

@@ -1,6 +1,7 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
-
-public class LcfSitTribIcmsSaidaView
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
 {
-    public string CodSitTribIcms { get; set; }
+    public class LcfSitTribIcmsSaidaView
+    {
+        public string CodSitTribIcms { get; set; }
+    }
 }

@@ -1,6 +1,7 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
-
-public class LxCodigoOperacaoFiscalView
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
 {
-    public bool MovimentaEstoque { get; set; }
+    public class LxCodigoOperacaoFiscalView
+    {
+        public bool MovimentaEstoque { get; set; }
+    }
 }

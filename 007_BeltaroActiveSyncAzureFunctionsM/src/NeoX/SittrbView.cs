@@ -1,6 +1,7 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
-
-public class SittrbView
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
 {
-    public string CodSittribPai { get; set; }
+    public class SittrbView
+    {
+        public string CodSittribPai { get; set; }
+    }
 }

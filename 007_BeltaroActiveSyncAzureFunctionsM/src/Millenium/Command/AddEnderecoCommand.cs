@@ -1,20 +1,21 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.Command;
-
-/// <summary>
-/// Address of a branch for the ERP, with its phone.
-/// </summary>
-public class AddEnderecoCommand
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.Command
 {
-    public string Logradouro { get; set; }
-    public string Numero { get; set; }
-    public string Complemento { get; set; }
-    public string Bairro { get; set; }
-    public string Cidade { get; set; }
-    public string Estado { get; set; }
-    public string Cep { get; set; }
-    public string NomePais { get; set; }
-    public string DescTipoEndereco { get; set; }
-    public string DicasEndereco { get; set; }
-    public string Ddd { get; set; }
-    public string Fone { get; set; }
+    /// <summary>
+    /// Address of a branch for the ERP, with its phone.
+    /// </summary>
+    public class AddEnderecoCommand
+    {
+        public string Logradouro { get; set; }
+        public string Numero { get; set; }
+        public string Complemento { get; set; }
+        public string Bairro { get; set; }
+        public string Cidade { get; set; }
+        public string Estado { get; set; }
+        public string Cep { get; set; }
+        public string NomePais { get; set; }
+        public string DescTipoEndereco { get; set; }
+        public string DicasEndereco { get; set; }
+        public string Ddd { get; set; }
+        public string Fone { get; set; }
+    }
 }

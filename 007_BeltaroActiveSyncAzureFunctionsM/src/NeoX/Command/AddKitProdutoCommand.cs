@@ -1,8 +1,9 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command;
-
-public class AddKitProdutoCommand
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command
 {
-    public string IdBeltaro { get; set; }
-    public string CodArtigo { get; set; }
-    public List<ProdutoKitUx> Item { get; set; }
+    public class AddKitProdutoCommand
+    {
+        public string IdBeltaro { get; set; }
+        public string CodArtigo { get; set; }
+        public List<ProdutoKitUx> Item { get; set; }
+    }
 }

@@ -1,9 +1,10 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command;
-
-public class AddLjvTerminalCommand
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command
 {
-    public int? IdBeltaro { get; set; }
-    public string CodTerminal { get; set; }
-    public string DescTerminal { get; set; }
-    public bool Inativo { get; set; }
+    public class AddLjvTerminalCommand
+    {
+        public int? IdBeltaro { get; set; }
+        public string CodTerminal { get; set; }
+        public string DescTerminal { get; set; }
+        public bool Inativo { get; set; }
+    }
 }

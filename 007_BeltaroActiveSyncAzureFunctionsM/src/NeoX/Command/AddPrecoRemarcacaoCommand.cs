@@ -1,7 +1,8 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command;
-
-public class AddPrecoRemarcacaoCommand
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command
 {
-    public AddPrecoRemarcacao Remarcacao { get; set; }
-    public List<AddPrecoRemarcacaoItem> Items { get; set; }
+    public class AddPrecoRemarcacaoCommand
+    {
+        public AddPrecoRemarcacao Remarcacao { get; set; }
+        public List<AddPrecoRemarcacaoItem> Items { get; set; }
+    }
 }

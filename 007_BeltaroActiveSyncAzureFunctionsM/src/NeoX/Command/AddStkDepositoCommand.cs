@@ -1,9 +1,10 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command;
-
-public class AddStkDepositoCommand
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command
 {
-    public int? IdBeltaro { get; set; }
-    public string CodDeposito { get; set; }
-    public string DescDeposito { get; set; }
-    public bool? PermiteSaldoNegativo { get; set; }
+    public class AddStkDepositoCommand
+    {
+        public int? IdBeltaro { get; set; }
+        public string CodDeposito { get; set; }
+        public string DescDeposito { get; set; }
+        public bool? PermiteSaldoNegativo { get; set; }
+    }
 }

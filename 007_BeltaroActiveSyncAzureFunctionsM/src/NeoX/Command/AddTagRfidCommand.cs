@@ -1,12 +1,13 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command;
-
-public class AddTagRfidCommand
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command
 {
-    public string Ean13 { get; set; }
-    public DateTime? DataAlteracao { get; set; }
-    public string Epc { get; set; }
-    public int IdBeltaro { get; set; }
-    public string CodFilial { get; set; }
-    public bool Inativo { get; set; }
-    public string UltimoTipoMov { get; set; }
+    public class AddTagRfidCommand
+    {
+        public string Ean13 { get; set; }
+        public DateTime? DataAlteracao { get; set; }
+        public string Epc { get; set; }
+        public int IdBeltaro { get; set; }
+        public string CodFilial { get; set; }
+        public bool Inativo { get; set; }
+        public string UltimoTipoMov { get; set; }
+    }
 }

@@ -1,9 +1,10 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command;
-
-public class SkuDefinicaoCor
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command
 {
-    public string Definicao1 { get; set; }
-    public string Valor1 { get; set; }
-    public string DescricaoValor1 { get; set; }
-    public List<SkuProduto> SKUProdutos { get; set; }
+    public class SkuDefinicaoCor
+    {
+        public string Definicao1 { get; set; }
+        public string Valor1 { get; set; }
+        public string DescricaoValor1 { get; set; }
+        public List<SkuProduto> SKUProdutos { get; set; }
+    }
 }

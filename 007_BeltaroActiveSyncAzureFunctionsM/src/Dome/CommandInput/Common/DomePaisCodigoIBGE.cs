@@ -1,9 +1,10 @@
-namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
-
-/// <summary>
-/// Country codes of the IBGE/BACEN table, as the partner and carrier commands carry them.
-/// </summary>
-public static class DomePaisCodigoIBGE
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common
 {
-    public const int BRASIL = 1058;
+    /// <summary>
+    /// Country codes of the IBGE/BACEN table, as the partner and carrier commands carry them.
+    /// </summary>
+    public static class DomePaisCodigoIBGE
+    {
+        public const int BRASIL = 1058;
+    }
 }
