@@ -2,6 +2,7 @@ using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
+using Command = Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.LnfNotaFiscalEntradaCommand;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome;
 

@@ -1,4 +1,5 @@
 using AutoMapper;
+using Beltaro.ActiveSync.AzureFunctions.Infrastructure.ExceptionExtensions;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;

@@ -4,6 +4,7 @@ using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
 using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome.Enum;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Dependencies.HttpClient;
 using Microsoft.Extensions.Logging;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome

@@ -1,3 +1,4 @@
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using System;

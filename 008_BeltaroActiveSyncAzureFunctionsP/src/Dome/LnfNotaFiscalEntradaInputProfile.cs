@@ -1,7 +1,10 @@
 using AutoMapper;
+using Beltaro.ActiveSync.AzureFunctions.Models.Enums;
+using Beltaro.ActiveSync.AzureFunctions.Models.ERP.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Converter.Dome;
 using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome.Enum;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome

@@ -1,12 +1,15 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Constants;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.EasyY3.QueryOutput.Dome.Common;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common.Constants;
 using System.Collections.Generic;
 using System.Linq;
 using System;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
 {

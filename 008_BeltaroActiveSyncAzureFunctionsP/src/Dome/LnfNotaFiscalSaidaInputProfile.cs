@@ -3,6 +3,7 @@ using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Application.Helpers;
 using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome.Enum;
 using System;
 using System.Collections.Generic;

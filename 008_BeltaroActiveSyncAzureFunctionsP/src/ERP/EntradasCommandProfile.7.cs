@@ -1,5 +1,6 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Enum;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Internal;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP

@@ -1,4 +1,6 @@
 using AutoMapper;
+using Beltaro.ActiveSync.AzureFunctions.Models.Commands.Erp;
+using Beltaro.ActiveSync.AzureFunctions.Models.Erp.Views.VMI;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP;
 public partial class EntradasCommandProfile : Profile

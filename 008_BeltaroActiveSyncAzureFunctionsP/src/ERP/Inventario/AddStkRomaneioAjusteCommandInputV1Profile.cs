@@ -1,6 +1,6 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Romaneio;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.Romaneio;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Romaneio;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.Inventario;
 

@@ -1,8 +1,9 @@
 using AutoMapper;
-using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Romaneio;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.Romaneio;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Enum;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Romaneio;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.SyncControl;
 using static Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.Romaneio.AddStkRomaneioAjusteCommandInput;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.Inventario

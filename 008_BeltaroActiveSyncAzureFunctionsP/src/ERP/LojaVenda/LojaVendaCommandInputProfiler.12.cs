@@ -3,6 +3,7 @@ using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using System;
 using System.Collections.Generic;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Enums;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda
 

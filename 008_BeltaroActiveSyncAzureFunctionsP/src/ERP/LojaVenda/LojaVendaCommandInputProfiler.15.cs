@@ -4,6 +4,8 @@ using static Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.Lo
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Enum;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Igt.Dto;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.IGT.Vendas;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 

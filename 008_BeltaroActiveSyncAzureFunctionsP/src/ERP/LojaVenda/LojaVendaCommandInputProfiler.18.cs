@@ -1,6 +1,11 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command.Request;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command.Response;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Messages;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Messages;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.SupportData;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 

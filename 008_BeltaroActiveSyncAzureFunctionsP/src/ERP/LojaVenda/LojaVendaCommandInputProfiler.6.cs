@@ -1,5 +1,6 @@
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Utils;
 using AutoMapper;
 using System;
 

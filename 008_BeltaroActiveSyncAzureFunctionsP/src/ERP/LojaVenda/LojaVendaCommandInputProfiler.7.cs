@@ -1,5 +1,6 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command.Base;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using System;
 using System.Linq;

@@ -1,4 +1,6 @@
 using AutoMapper;
+using Beltaro.ActiveSync.AzureFunctions.Models.ERP.LojaVenda;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Utils;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 public partial class LojaVendaCommandInputProfiler : Profile
