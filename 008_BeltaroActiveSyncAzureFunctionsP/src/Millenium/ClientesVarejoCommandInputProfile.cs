@@ -39,7 +39,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Mille
                 .ForMember(d => d.DataAlteracao, opt => opt.MapFrom(s => s.ultimaCompra))
                 .ForMember(d => d.NomeCliente, opt => opt.MapFrom(s => s.clienteVarejo))
                 .ForMember(d => d.RazaoSocialNomeCompleto, opt => opt.MapFrom(s => s.clienteVarejo))
-                .ForMember(d => d.IndicadorFiscal, opt => opt.MapFrom(s => s.tipoVarejo.Equals("PESSOA FISICA") ? IndicadorFiscal.PESSOA_FISICA.ToString() : IndicadorFiscal.NA.ToString()))
+                .ForMember(d => d.IndicadorFiscal, opt => opt.MapFrom(s => s.tipoVarejo.Equals("PESSOA FISICA") ? IndicadorFiscal.ICMS_NAO_CONTRIBUINTE.ToString() : IndicadorFiscal.NA.ToString()))
                 .ForMember(d => d.regimeTributario, opt => opt.MapFrom(s => IdRegimeTributario.INDEFINIDO.ToString()))
                 .ForMember(d => d.EnderecoEletronico, opt => opt.MapFrom(s => s.email))
                 .ForMember(d => d.DescPais, opt => opt.MapFrom(s => s.pais))
