@@ -263,7 +263,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Services
         {
             string json = await responseMessage.Content.ReadAsStringAsync();
 
-            // OData replies can report "errors" inside the body, so they are checked before the
+            // GraphQL replies can report "errors" inside the body, so they are checked before the
             // status code.
             if (tipoApi == TipoApi.GraphQl && !string.IsNullOrWhiteSpace(json))
             {
