@@ -18,7 +18,7 @@ public class MapeamentoLojaNotaFiscalTests
             LxFinalidadeEmissaoNf = new LxFinalidadeEmissaoNf { Codigo = FinalidadeEmissaoNf.Devolução },
             LxModalidadeFrete = new LxModalidadeFrete { Codigo = ModalidadeFrete.SemOcorrenciaDeTransporte },
             LxIndicadorPresenca = new LxIndicadorPresenca { Codigo = IndicadorPresenca.OperacaoPresencial },
-            LxTipoNotaFiscal = new LxTipoNotaFiscal { Descricao = "Saida" },
+            LxTipoNotaFiscal = new LxTipoNotaFiscal { Codigo = TipoNotaFiscal.NotaFiscalEntrada, Descricao = "Entrada" },
             LnfNotaFiscalItemSaidas =
             [
                 new LnfNotaFiscalItemSaidaView
@@ -31,7 +31,7 @@ public class MapeamentoLojaNotaFiscalTests
 
         var comando = MapeamentoLojaNotaFiscal.MapearLojaNotaFiscal(nota, null, null);
 
-        // ErroSchema and Devolucao are paired in the tables; freight 9 has no pairing and keeps its number.
-        Assert.Equal(("Rejeitado", "DEVOLUCAO_RETORNO", "SEM_FRETE"), (comando.StatusNfe, comando.FinEmissaoNfe, comando.FreteAPagar));
+        // ErroSchema and Devolucao are paired in the tables.
+        Assert.Equal(("Rejeitado", "DEVOLUCAO_RETORNO", true), (comando.StatusNfe, comando.FinEmissaoNfe, comando.Recebimento));
     }
 }

@@ -80,7 +80,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
 
                 QtdeCancelada = IsNotaCancelada == false ? decimal.Zero : lnfNotaFiscalSaida.LnfNotaFiscalItemSaidas.Sum(i => i.QtdeItem),
                 QtdeTotal = IsNotaCancelada ? decimal.Zero : lnfNotaFiscalSaida.LnfNotaFiscalItemSaidas.Sum(i => i.QtdeItem),
-                Recebimento = lnfNotaFiscalSaida.LxTipoNotaFiscal.Descricao.Equals(TipoNotaFiscal.NotaFiscalEntrada),
+                Recebimento = lnfNotaFiscalSaida.LxTipoNotaFiscal.Codigo.Equals(TipoNotaFiscal.NotaFiscalEntrada),
                 RegistroDpec = null,
                 RomaneioProduto = lnfNotaFiscalSaida.NumeroRomaneio.ToString(),
                 Seguro = IsNotaCancelada ? decimal.Zero : lnfNotaFiscalSaida.ValorSeguro,
