@@ -2,6 +2,7 @@ using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
+using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter;
 using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 using static Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.LojaVenda.AddLojaVendaCommandInput;
 
@@ -20,7 +21,7 @@ public class LojaVendaMappingTests
         PrecoBrutoItem = valor / qtde,
         LxTipoItem = new LxTipoItem { Codigo = tipo },
         PrdSkuProduto = new PrdSkuProdutoView { CodSku = "SKU" + seq, PrdSkuCodigoBarras = [new PrdSkuCodigoBarraView { CodigoBarra = "789" + seq }] },
-        LjvAtendimentoImpostos = [new LjvAtendimentoImpostoView { TaxaImposto = 18, ValorImposto = valor * 0.18m, BaseImposto = valor, LcfImposto = new LcfImpostoView { DescImposto = "ICMS" } }],
+        LjvAtendimentoImpostos = [new LjvAtendimentoImpostoView { TaxaImposto = 18, ValorImposto = valor * 0.18m, BaseImposto = valor, LcfImposto = new LcfImpostoView { DescImposto = "ICMS" }, LcfImpostoCst = new LcfImpostoCstView() }],
         LjvAtendimentoItemVendedores = [],
     };
 
@@ -29,6 +30,12 @@ public class LojaVendaMappingTests
         IdAtendimento = 10,
         DataAtendimento = new DateTime(2024, 5, 2),
         LxTipoAtendimento = new AzureFunctions.Models.Models.NeoX.LxTipoAtendimento { Codigo = TipoAtendimento.Venda },
+        LxTipoFiscal = new LxTipoFiscal { Codigo = TipoFiscal.NFCe },
+        QtdeMercadoriaServico = 3, ValorMercadoriaServico = 130, ValorTotal = 130,
+        TbcFilial = new TbcFilialView { CodigoFilial = "LOJA01" },
+        LjvCaixaCtrl = new LjvCaixaCtrlView { LjvVendedorGerentePeriodo = new LjvVendedorView(), LjvTerminal = new LjvTerminalView() },
+        PrdTabelaPreco = new PrdTabelaPrecoView(),
+        LjvOperacaoVenda = new LjvOperacaoVendaView(),
         LjvAtendimentoItems = [Item(1, 2, 100), Item(2, 1, 30)],
         LjvAtendimentoPgtos =
         [
@@ -36,7 +43,7 @@ public class LojaVendaMappingTests
             {
                 Parcela = 1, Valor = 130, Vencimento = new DateTime(2024, 5, 2),
                 LjvTipoPgto = new LjvTipoPgtoView { SiglaTipoPgto = "D", DescTipoPgto = "DINHEIRO" },
-                TcsMoedaIndicador = new TcsMoedaIndicadorView { SiglaMoedaIndicador = "R$" },
+                TcsMoedaIndicador = new TcsMoedaIndicadorView { SiglaMoedaIndicador = "R$" }, LjvAdmCartao = new LjvAdmCartaoView(),
             }
         ],
         LjvAtendimentoDocFiscais =
@@ -48,7 +55,7 @@ public class LojaVendaMappingTests
                 LxModalidadeFrete = new LxFretePagoAPagar { Codigo = AzureFunctions.Models.Models.ERP.Enum.FretePagoAPagar.SEM_FRETE },
             }
         ],
-        LjvAtendimentoVendedores = [],
+        LjvAtendimentoVendedores = [new LjvAtendimentoVendedorView { LjvVendedor = new LjvVendedorView() }],
     };
 
     [Fact]
@@ -56,10 +63,10 @@ public class LojaVendaMappingTests
     {
         var venda = Mapper.Map<InputData>(Atendimento());
 
-        Assert.Equal([1, 2], venda.LojaVendaProduto.Select(p => (int)p.Item));
+        Assert.Equal([(1, 2, 50m, 18m), (2, 1, 30m, 18m)], venda.LojaVendaProduto.Select(p => (p.Item, p.Qtde, p.PrecoLiquido, p.AliquotaICMS)));
         Assert.Equal("7891", venda.LojaVendaProduto.First().CodigoBarra);
         var parcela = Assert.Single(venda.VendaParcelas);
-        Assert.Equal((1, "R$"), (parcela.Parcela, parcela.Moeda));
+        Assert.Equal<(int, string, decimal?, decimal?)>((1, "R$", 130m, 130m), (parcela.Parcela, parcela.Moeda, parcela.Valor, parcela.ValorMoeda));
         Assert.False(venda.LojaVendaProduto.First().ItemExcluido);
         var nfce = Assert.Single(venda.DocFiscalNfeNfce);
         var imposto = Assert.Single(nfce.LojaNotaFiscalItens.First().LojaNotaFiscalImpostos);
@@ -75,5 +82,19 @@ public class LojaVendaMappingTests
         var venda = Mapper.Map<InputData>(atendimento);
 
         Assert.All(venda.LojaVendaProduto, p => Assert.True(p.ItemExcluido));
+        Assert.Equal([(0, 2), (0, 1)], venda.LojaVendaProduto.Select(p => (p.Qtde, p.QtdeCancelada)));
+        var parcela = Assert.Single(venda.VendaParcelas);
+        Assert.Equal<(decimal?, decimal?)>((null, 130m), (parcela.Valor, parcela.ValorCancelado));
+    }
+
+    [Fact]
+    public void MapearAtendimento_monta_a_venda_com_totais_itens_e_parcelas()
+    {
+        var venda = MapeamentoAtendimento.MapearAtendimento(Atendimento()).Input;
+
+        Assert.Equal((130m, 3, "LOJA01"), (venda.TotalVenda, venda.QtdeTotal, venda.CodigoFilial));
+        Assert.Equal([(2, 50m, 0), (1, 30m, 0)], venda.LojaVendaProduto.Select(p => (p.Qtde, p.PrecoLiquido, p.QtdeCancelada)));
+        Assert.Equal(130m, Assert.Single(venda.VendaParcelas).Valor);
+        Assert.Equal("NFCE1", Assert.Single(venda.DocFiscalNfeNfce).ChaveNfe);
     }
 }

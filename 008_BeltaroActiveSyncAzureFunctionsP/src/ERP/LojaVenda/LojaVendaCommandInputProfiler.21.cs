@@ -19,23 +19,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
     {
         public LojaVendaCommandInputProfiler(IOptions<AppConfigurationModel> appConfiguration)
         {
-            // A missing exchange rate defaults to 1, so the instalment value counts at face value;
-            // a missing value defaults to 0.
-            CreateMap<LjvAtendimentoPgtoView, AddVendaParcelasCommand>()
-                .ForMember(d => d.CotacaoMoeda, opt => opt.MapFrom(s => s.Cotacao ?? 1))
-                .ForMember(d => d.ValorMoeda, opt => opt.MapFrom(s => s.Valor ?? 0));
-
-            // ValorProduto is gross price less item discount, e.g. 50 − 5 = 45. Cancelled items
-            // get zero quantity, gross and final price. ICMS and IPI rates come from the first tax
-            // row whose description matches exactly, else 0.
+            // Cancelled items get zero gross and final price.
             CreateMap<LjvAtendimentoItemView, AddLojaVendaProdutoCommand>()
-                .ForMember(d => d.CustoProduto, opt => opt.MapFrom(s => s.CustoMedio ?? 0))
-                .ForMember(d => d.ValorDesconto, opt => opt.MapFrom(s => s.DescontoItem ?? 0))
-                .ForMember(d => d.ValorProduto, opt => opt.MapFrom(s => (s.PrecoBrutoItem ?? 0) - (s.DescontoItem ?? 0)))
-                .ForMember(d => d.QtdeProduto, opt => opt.MapFrom(s => s.ItemCancelado ? 0 : s.QtdeItem))
-                .ForMember(d => d.PrecoProduto, opt => opt.MapFrom(s => s.ItemCancelado ? s.QtdeItem : 0))
-                .ForMember(d => d.PorcICMS, opt => opt.MapFrom(s => s.LjvAtendimentoImpostos.FirstOrDefault(i => i.LcfImposto.DescImposto == "ICMS").TaxaImposto ?? 0))
-                .ForMember(d => d.PorcIPI, opt => opt.MapFrom(s => s.LjvAtendimentoImpostos.FirstOrDefault(i => i.LcfImposto.DescImposto == "IPI").TaxaImposto ?? 0))
                 .ForMember(d => d.PrecoBruto, opt => opt.MapFrom(s => s.ItemCancelado ? 0 : s.QtdeItem * (s.PrecoFinalItem ?? 0) ))
                 .ForMember(d => d.PrecoFinal, opt => opt.MapFrom(s => s.ItemCancelado ? 0 : s.PrecoFinalItem ?? 0))
                 .ForMember(d => d.FlagFechamentoOld, opt => opt.MapFrom(s => "I"));

@@ -13,7 +13,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
         /// </summary>
         private void LjvAtendimentoPgtoViewMap()
         {
-            // Cotacao, Valor, ValorMoeda and NsuCancelamento are ignored and must be set after
+            // A missing exchange rate defaults to 1, so the instalment value counts at face value;
+            // a missing value defaults to 0. NsuCancelamento is ignored and must be set after
             // mapping; ValorCancelado and ValorTac always start at zero. Nested sources such as
             // LjvAdmCartao and TcsMoedaIndicador are read through AutoMapper expressions, so a
             // null parent yields a default value rather than an exception.
@@ -25,7 +26,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                 .ForMember(d => d.CnpjCredenciadora, opt => opt.MapFrom(s => s.LjvAdmCartao.FinCredenciadoraCartao.Cnpj))
                 .ForMember(d => d.CodigoAdministradora, opt => opt.MapFrom(s => s.LjvAdmCartao.CodAdmCartao))
                 .ForMember(d => d.ContaCorrente, opt => opt.MapFrom(s => s.ContaCorrente))
-                .ForMember(d => d.Cotacao, opt => opt.Ignore())
+                .ForMember(d => d.Cotacao, opt => opt.MapFrom(s => s.Cotacao ?? 1))
                 .ForMember(d => d.DataHoraTef, opt => opt.MapFrom(s => s.DataHoraTef))
                 .ForMember(d => d.Moeda, opt => opt.MapFrom(s => string.IsNullOrWhiteSpace(s.TcsMoedaIndicador.SiglaMoedaIndicador) ? "R$" : s.TcsMoedaIndicador.SiglaMoedaIndicador))
                 .ForMember(d => d.NsuCancelamento, opt => opt.Ignore())
@@ -36,9 +37,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                 .ForMember(d => d.RedeControladora, opt => opt.MapFrom(s => s.IdRedeControladora))
                 .ForMember(d => d.TipoPgto, opt => opt.MapFrom(s => s.LjvTipoPgto.SiglaDePara))
                 .ForMember(d => d.Troco, opt => opt.MapFrom(s => s.Troco))
-                .ForMember(d => d.Valor, opt => opt.Ignore())
+                .ForMember(d => d.Valor, opt => opt.MapFrom(s => s.Valor ?? 0))
                 .ForMember(d => d.ValorCancelado, opt => opt.MapFrom(s => 0))
-                .ForMember(d => d.ValorMoeda, opt => opt.Ignore())
+                .ForMember(d => d.ValorMoeda, opt => opt.MapFrom(s => s.Valor ?? 0))
                 .ForMember(d => d.ValorTac, opt => opt.MapFrom(s => 0))
                 .ForMember(d => d.Vencimento, opt => opt.MapFrom(s => s.Vencimento))
                 .ForMember(d => d.IdAtendimentoPgtoOrigem, opt => opt.MapFrom(s => s.IdAtendimentoPgto))
