@@ -1,6 +1,7 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
 using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.LojaVenda;
 
 namespace Beltaro.ActiveSync.Tests;
@@ -20,6 +21,9 @@ public class NotaFiscalMappingTests
         NfNumero = 123,
         NfSerie = "1",
         ValorTotalNf = 150,
+        ValorDescontoNf = 10,
+        ValorFrete = 15,
+        LxTipoNotaFiscal = new LxTipoNotaFiscal { Codigo = TipoNotaFiscal.NotaFiscalEntrada },
         ProtocoloCancelamento = protocoloCancelamento,
         TbcPfjEmissor = new TbcPfjView { CodigoPfj = "LOJA01" },
         TbcPfjDestinatario = new TbcPfjView { CodigoPfj = "CLIENTE0000001X", CnpjCpf = "12345678901" },
@@ -39,7 +43,11 @@ public class NotaFiscalMappingTests
     {
         var nota = Mapper.Map<AddLojaNotaFiscalCommandBase>(Nota());
 
-        Assert.Equal(("LOJA01", "CLIENTE0000001"), (nota.CodigoFilial, nota.CodigoTerceiro));
+        Assert.Equal(("LOJA01", "CLIENTE0000001", true), (nota.CodigoFilial, nota.CodigoTerceiro, nota.Recebimento));
+        Assert.Equal([150, 150, 10, 15, 3], new[] { nota.ValorTotal, nota.ValorTotalItens, nota.Desconto, nota.Frete, nota.QtdeTotal });
+        // The 100 of the first item is two thirds of the 150 of items.
+        Assert.Equal<(decimal?, decimal?, decimal?)>([(66.66667m, 6.67m, 10m), (33.33333m, 3.33m, 5m)],
+            nota.LojaNotaFiscalItens.Select(i => (i.PorcentagemItemRateio, i.ValorDescontos, i.ValorRateioFrete)));
         Assert.Equal(["P1", "P2"], nota.LojaNotaFiscalItens.Select(i => i.CodigoItem));
         var impostos = nota.LojaNotaFiscalItens.First().LojaNotaFiscalImpostos;
         Assert.Equal(["ICMS", "DICMS"], impostos.Select(i => i.NomeImpostoSefaz));
@@ -53,5 +61,6 @@ public class NotaFiscalMappingTests
 
         Assert.All(nota.LojaNotaFiscalItens, i => Assert.Equal((0, 0), (i.QtdeItem, i.PrecoUnitario)));
         Assert.All(nota.LojaNotaFiscalItens.First().LojaNotaFiscalImpostos, i => Assert.Equal(0, i.ValorImposto));
+        Assert.Equal([0, 3, 150], new[] { nota.QtdeTotal, nota.QtdeCancelada, nota.ValorCancelado });
     }
 }
