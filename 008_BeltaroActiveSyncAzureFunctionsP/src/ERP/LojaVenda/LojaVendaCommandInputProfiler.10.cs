@@ -14,9 +14,9 @@ public partial class LojaVendaCommandInputProfiler : Profile
     /// </summary>
     private void LnfNotaFiscalItemEntradaViewMap()
     {
-        // Builds an item command from an incoming invoice line. Observation, approximate taxes,
-        // freight and insurance are ignored and stay at their defaults; the sequence number
-        // becomes zero when absent.
+        // Builds an item command from an incoming invoice line. Observation and approximate taxes
+        // are ignored and stay at their defaults; missing freight, insurance and sequence number
+        // become zero.
         CreateMap<LnfNotaFiscalItemEntradaView, AddLojaNotaFiscalItemCommand>()
         .ForMember(d => d.ClassificacaoFiscal, opt => opt.MapFrom(s => s.LcfClassifFiscal.CodClassifFiscal))
         .ForMember(d => d.CodigoBarra, opt => opt.MapFrom(s => s.CodigoBarra))
@@ -38,8 +38,8 @@ public partial class LojaVendaCommandInputProfiler : Profile
         .ForMember(d => d.QtdeItem, opt => opt.MapFrom(s => s.QtdeItem))
         .ForMember(d => d.TributIcms, opt => opt.MapFrom(s => s.LcfCsIcms.CstSaidaIcms))
         .ForMember(d => d.ValorAproxImpostos, opt => opt.Ignore())
-        .ForMember(d => d.ValorFrete, opt => opt.Ignore())
-        .ForMember(d => d.ValorSeguro, opt => opt.Ignore());
+        .ForMember(dest => dest.ValorFrete, opt => opt.MapFrom(s => s.ValorFrete ?? 0))
+        .ForMember(dest => dest.ValorSeguro, opt => opt.MapFrom(s => s.ValorSeguro ?? 0));
     }
 
     private void LnfNotaFiscalItemEntradaImpostosViewMap()

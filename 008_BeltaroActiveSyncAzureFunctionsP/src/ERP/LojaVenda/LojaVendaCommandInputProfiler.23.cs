@@ -26,9 +26,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
             .ForMember(dest => dest.ValorUnitario, opt => opt.MapFrom(s => (s.ValorItem / (decimal?)s.QtdeItem) ?? 0))
             .ForMember(dest => dest.CstIcms, opt => opt.MapFrom(s =>
             s.LnfNotaFiscalItemEntradaImpostos.FirstOrDefault(i => i.LcfImposto.DescImposto == "ICMS").CodSituacaoTributaria))
-            .ForMember(dest => dest.ValorIcms, opt => opt.MapFrom(s => s.LnfNotaFiscalItemEntradaImpostos.Sum(i => i.ValorImposto)))
-            .ForMember(dest => dest.ValorFrete, opt => opt.MapFrom(s => s.ValorFrete ?? 0))
-            .ForMember(dest => dest.ValorSeguro, opt => opt.MapFrom(s => s.ValorSeguro ?? 0));
+            .ForMember(dest => dest.ValorIcms, opt => opt.MapFrom(s => s.LnfNotaFiscalItemEntradaImpostos.Sum(i => i.ValorImposto)));
 
         CreateMap<LnfNotaFiscalItemEntradaImpostosView, AddLojaNotaFiscalImpostoCommand>()
            .ForMember(dest => dest.Base, opt => opt.MapFrom(s => s.ValorBaseImposto ?? 0))
