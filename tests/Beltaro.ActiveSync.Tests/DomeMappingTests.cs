@@ -3,6 +3,7 @@ using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.Common;
 using Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries;
 using static Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.LnfNotaFiscalSaidaRequestQuery;
 
 namespace Beltaro.ActiveSync.Tests;
@@ -23,7 +24,7 @@ public class DomeMappingTests
     {
         var item = new LnfNotaFiscalItemSaida
         {
-            IdItemFiscal = 7, ItemSequencia = 1, QtdeItem = 2, ValorItem = 100, ValorItemOriginal = 50,
+            IdItemFiscal = 7, ItemSequencia = 1, QtdeItem = 2, ValorItem = 100, ValorItemOriginal = 100,
             TbcUnidadeMedida = new TbcUnidadeMedidaView { SimboloUnidade = "UN", NomeUnidade = "Unidade" },
             LnfNotaFiscalItemSaidaImpostos = [Imposto("10", 20, 80, 14.4m), Imposto("50", 1, 100, 1.65m)]
         };
@@ -37,8 +38,22 @@ public class DomeMappingTests
         var doc = Mapper.Map<AddDocumentoFiscalCommand>(nota);
 
         Assert.Equal(("001", 55, 123, 2, 1), (doc.CodigoEmpresa, doc.Modelo, doc.NumeroDocumento, doc.Situacao, doc.TipoPagamento));
+        Assert.Equal((50d, 100d), (doc.Itens.Single().ValorUnidade, doc.Itens.Single().ValorTotal));
         var icms = Assert.Single(doc.Itens).Imposto.Icms;
         Assert.Equal((80d, 80d, 0d), (icms.ValorBaseTributadoICMS, icms.ValorBaseICMSReduzido, icms.ValorBaseOutrosICMS));
         Assert.Equal((80d, 1.65d), (doc.Totais.Icms.ValorBaseICMSReduzido, doc.Totais.Pis.ValorPIS));
+    }
+
+    [Fact]
+    public void Item_da_nota_de_entrada_leva_o_total_da_linha()
+    {
+        var nota = new LnfNotaFiscalEntradaRequestQuery.Item
+        {
+            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 2, ValorItemOriginal = 400, LnfNotaFiscalItemEntradaImpostos = [] }]
+        };
+
+        var item = Assert.Single(Mapper.Map<AddDocumentoFiscalCommand>(nota).Itens);
+
+        Assert.Equal((2d, 200d, 400d), (item.Quantidade, item.ValorUnidade, item.ValorTotal));
     }
 }

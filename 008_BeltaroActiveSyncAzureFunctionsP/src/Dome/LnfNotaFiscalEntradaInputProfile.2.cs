@@ -85,7 +85,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
 
             Quantidade = Convert.ToDouble(item.QtdeItem),
             ValorUnidade = Convert.ToDouble(item.ValorItemOriginal / (item.QtdeItem == 0 ? 1 : item.QtdeItem)),
-            ValorTotal = Convert.ToDouble(item.ValorItemOriginal * item.QtdeItem),
+            ValorTotal = Convert.ToDouble(item.ValorItemOriginal),
             ValorDescontoComercial = Convert.ToDouble((item != null && item.ValorDescontoItem.HasValue) ? item.ValorDescontoItem : 0),
             ValorDescontoZonaFranca = null,
             ValorDespesaAduaneira = null,

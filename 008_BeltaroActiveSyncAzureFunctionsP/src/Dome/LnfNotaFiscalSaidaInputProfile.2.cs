@@ -117,9 +117,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
             // by 1, so with value 50 and quantity 0 the unit value is 50. A null value or quantity
             // gives null and converts to 0.
             destItemDetalhe.ValorUnidade = Convert.ToDouble(item.ValorItemOriginal / (item.QtdeItem == decimal.Zero ? 1 : item.QtdeItem));
-            // Total is value times quantity, so value 20 and quantity 3 give 60. A null operand
-            // gives 0.
-            destItemDetalhe.ValorTotal = Convert.ToDouble(item.ValorItemOriginal * item.QtdeItem);
+            // The original item value is already the line total; null gives 0.
+            destItemDetalhe.ValorTotal = Convert.ToDouble(item.ValorItemOriginal);
             destItemDetalhe.ValorDescontoComercial = Convert.ToDouble(item?.ValorDescontoItem != null ? item.ValorDescontoItem : (decimal)0);
             destItemDetalhe.ValorDescontoZonaFranca = null;
             destItemDetalhe.ValorDespesaAduaneira = null;
