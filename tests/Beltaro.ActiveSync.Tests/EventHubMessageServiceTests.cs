@@ -55,6 +55,21 @@ public class EventHubMessageServiceTests
         Assert.Equal([42L], _repos.StatusAtualizado);
     }
 
+    [Fact]
+    public async Task UpdatePrecoRemarcacaoStatus_grava_o_status_de_cada_lote_e_um_lote_com_a_maior_versao()
+    {
+        var remarcacoes = new (short Status, long Versao)[] { (1, 7), (4, 9), (5, 8), (0, 2) }
+            .Select(r => new PrdRemarcacaoStgChange { ID_LOTE = Guid.NewGuid(), STATUS_PROCESSAMENTO = r.Status, VERSAO = r.Versao }).ToList();
+        _repos.Remarcacoes.AddRange(remarcacoes);
+
+        await new PrecoRemarcacaoStatus(_repos, _repos).UpdatePrecoRemarcacaoStatus(7, 3);
+
+        // Statuses 1-2 are rejected (3), 3-4 processed (4), 5 acknowledged (5), any other 0.
+        Assert.Equal(remarcacoes.Select(r => r.ID_LOTE).Zip([3, 4, 5, 0]), _repos.StatusPorLote);
+        var lote = Assert.Single(_repos.Lotes);
+        Assert.Equal((80002, 9L, 3, 7), (lote.Lote.ID_INTEGRACAO, lote.Lote.VERSAO, lote.Lote.ID_MELRAVIA, lote.IdBeltaro));
+    }
+
     private class FakeClient(EventHubProducerClient producer) : IEventHubClient
     {
         public EventHubProducerClient ProducerClient(string integrationName) => producer;
@@ -90,13 +105,15 @@ public class EventHubMessageServiceTests
         public List<(LoteIntegracao Lote, string Json)> Monitorados { get; } = [];
         public List<(LoteIntegracao Lote, int IdBeltaro)> Lotes { get; } = [];
         public List<long> StatusAtualizado { get; } = [];
+        public List<PrdRemarcacaoStgChange> Remarcacoes { get; } = [];
+        public List<(Guid, int)> StatusPorLote { get; } = [];
 
         public Task InsertMonitoriaLoteIntegracao(LoteIntegracao loteIntegracao, string json) { Monitorados.Add((loteIntegracao, json)); return Task.CompletedTask; }
         public Task InsertLoteIntegracao(LoteIntegracao loteIntegracao, int _idBeltaro) { Lotes.Add((loteIntegracao, _idBeltaro)); return Task.CompletedTask; }
         public Task UpdateMonitoriaLoteIntegracaoStatus(long idLoteIntegracaoMonitoria) { StatusAtualizado.Add(idLoteIntegracaoMonitoria); return Task.CompletedTask; }
 
         public Task<LoteRetry> GetLoteRetryInfo(Guid idLote) => throw new NotImplementedException();
-        public Task UpdateMonitoriaLoteIntegracaoStatus(Guid idLote, int status) => throw new NotImplementedException();
+        public Task UpdateMonitoriaLoteIntegracaoStatus(Guid idLote, int status) { StatusPorLote.Add((idLote, status)); return Task.CompletedTask; }
         public Task<IEnumerable<LjvAtendimentoChange>> GetLjvAtendimentoChanges(int a, int b, string c, int d = 1000) => throw new NotImplementedException();
         public Task<IEnumerable<StkRomaneioChange>> GetStkRomaneioChange(int a, int b, string c, int d = 1000) => throw new NotImplementedException();
         public Task<IEnumerable<TbcFilialChange>> GetStkTbcFilialChangesChange(int a, int b, string c, int d = 1000) => throw new NotImplementedException();
@@ -112,7 +129,7 @@ public class EventHubMessageServiceTests
         public Task<IEnumerable<NotaFiscalSaidaChange>> GetNotaFiscalSaidaConsumivel(int a, int b, string c, int d = 1000) => throw new NotImplementedException();
         public Task<IEnumerable<LjvCaixaCtrlChange>> GetLjvCaixaCtrlChange(int a, int b, string c, int d = 1000) => throw new NotImplementedException();
         public Task<IEnumerable<LjvCaixaLancamentoChange>> GetLjvCaixaLancamentoChange(int a, int b, string c, int d = 1000) => throw new NotImplementedException();
-        public Task<IEnumerable<PrdRemarcacaoStgChange>> GetPrdRemarcacaoStgChange(int a, int b) => throw new NotImplementedException();
+        public Task<IEnumerable<PrdRemarcacaoStgChange>> GetPrdRemarcacaoStgChange(int a, int b) => Task.FromResult<IEnumerable<PrdRemarcacaoStgChange>>(Remarcacoes);
         public Task<IEnumerable<LjvAtendimentoChange>> GetLjvAtendimentoClarityChanges(int a, int b, string c, int d = 1000) => throw new NotImplementedException();
         public Task<IEnumerable<PrdSkuEpcChange>> GetPrdSkuEpcChange(int a, int b, string c, int d = 1000) => throw new NotImplementedException();
     }
