@@ -78,7 +78,7 @@ public class Query
     public IQueryable<RepositorioNfeXml> RepositorioNfeXml(
         [Service] IRepositorioNfeXmlQuery context)
     {
-        return context.AsQueryable();
+        return context.AsQueryable().Include(r => r.RepositorioNfeXmlFatores);
     }
 
     [Authorize]

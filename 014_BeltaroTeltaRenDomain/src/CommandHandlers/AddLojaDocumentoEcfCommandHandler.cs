@@ -26,7 +26,7 @@ public class AddLojaDocumentoEcfCommandHandler(
 	{
 		var entidade = mapper.Map<LjDocumentoEcf>(request);
 
-		var documentoExistente = await documentoEcfQuery.ByCodigoFilialIdEquipamentoCoo(request.CodigoFilial, request.IdEquipamento, request.Coo).AsQueryable().FirstOrDefaultAsync(cancellationToken);
+		var documentoExistente = await documentoEcfQuery.ByCodigoFilialIdEquipamentoCoo(request.CodigoFilial, request.IdEquipamento, request.Coo).FirstOrDefaultAsync(cancellationToken);
 		if (documentoExistente != null){
 			entidade.IdDocumentoEcf = documentoExistente.IdDocumentoEcf;
 		}else {

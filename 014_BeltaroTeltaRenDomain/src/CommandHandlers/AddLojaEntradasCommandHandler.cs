@@ -19,7 +19,8 @@ public class AddLojaEntradasCommandHandler(
 	IFilialQuery filialQuery,
 	INatOpDeParaQuery natOpDeParaQuery,
 	ILojaTipoEntradaSaidaQuery lojaTipoEntradaSaidaQuery,
-	IFornecedorQuery fornecedorQuery
+	IFornecedorQuery fornecedorQuery,
+	IProdutosBarraQuery produtosBarraQuery
 ) : ICommandHandler<AddLojaEntradasCommand, LojaEntrada>
 {
 
@@ -27,22 +28,32 @@ public class AddLojaEntradasCommandHandler(
     {
 		// Supplier and branch are looked up by CNPJ and description; when either is missing its
 		// fields are left null and the validator decides whether that is accepted.
-		var fornecedor = await fornecedorQuery.ByCgcCpf(request.CnpjFornecedor).AsQueryable().FirstOrDefaultAsync(cancellationToken);
-		var filial = await filialQuery.ByDescricao(request.Filial).AsQueryable().FirstOrDefaultAsync(cancellationToken);
+		var fornecedor = await fornecedorQuery.ByCgcCpf(request.CnpjFornecedor).FirstOrDefaultAsync(cancellationToken);
+		var filial = await filialQuery.ByDescricao(request.Filial).FirstOrDefaultAsync(cancellationToken);
 		var lojaEntrada = mapper.Map<LojaEntrada>(request);
 
 		lojaEntrada.Filial = filial?.DescricaoFilial;
 		lojaEntrada.Fornecedor = fornecedor?.Fornecedor1;
 		lojaEntrada.CgcFornecedor = fornecedor?.CgcCpf;
 
+		// Each line's product, colour and size come from its barcode; an unknown barcode leaves
+		// Produto empty and the line validator refuses it.
+		foreach (var item in request.LojaEntradasProduto) {
+			var barra = await produtosBarraQuery.ByCodigoBarras(item.CodigoBarra).FirstOrDefaultAsync(cancellationToken);
+			var produto = new LojaEntradasProduto { Filial = lojaEntrada.Filial, RomaneioProduto = lojaEntrada.RomaneioProduto, Produto = barra?.Produto,
+				CorProduto = barra?.CorProduto, QtdeEntrada = item.QtdeItem, Valor = item.Preco, PedidoCompra = item.PedidoCompra, Pedido = item.Pedido };
+			produto.SetQuantidades(barra?.Tamanho ?? 0, item.QtdeItem);
+			lojaEntrada.LojaEntradasProdutos.Add(produto);
+		}
+
 		// The movement type and its description are filled only when a mapping exists for the
 		// operation purpose; otherwise both stay as mapped from the request.
 		var naturezaoOperacaoCodigo = await natOpDeParaQuery
 			.ByOperacaoFinalidade(request.IdOperacaoFinalidade)
-			.AsQueryable().FirstOrDefaultAsync(cancellationToken);
+			.FirstOrDefaultAsync(cancellationToken);
 		if (naturezaoOperacaoCodigo != null) {
 			lojaEntrada.TipoEntradaSaida = naturezaoOperacaoCodigo.TipoEntradaSaida;
-			var tipo = await lojaTipoEntradaSaidaQuery.ByTipoEntradaSaida(naturezaoOperacaoCodigo.TipoEntradaSaida).AsQueryable().FirstOrDefaultAsync(cancellationToken);
+			var tipo = await lojaTipoEntradaSaidaQuery.ByTipoEntradaSaida(naturezaoOperacaoCodigo.TipoEntradaSaida).FirstOrDefaultAsync(cancellationToken);
 			if (tipo != null) {
 				lojaEntrada.DescTipoEntradaSaida = tipo.DescTipoEntradaSaida;
 			}
@@ -54,7 +65,7 @@ public class AddLojaEntradasCommandHandler(
 		// Unlike the fiscal document handler, this one saves immediately, so it cannot join a
 		// caller's pending unit of work.
 		await context.SaveChangesAsync(cancellationToken);
-		return null;
+		return lojaEntrada;
 	}
 
 }

@@ -60,6 +60,9 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 // validation so the validator sees them.
                 entidade.NaturezaOperacaoCodigo = natOpDePara.NaturezaOperacaoCodigo;
                 entidade.TipoEntradaSaida = natOpDePara.TipoEntradaSaida;
+                // Each factor is a numbered row under IdRepositorio: 1, 2, ... in input order.
+                var numero = 0;
+                foreach (var fator in entidade.RepositorioNfeXmlFatores) fator.IdRepositorioNfeXmlFatores = ++numero;
 
                 await _validator.ValidateAndThrowAsync(entidade, cancellationToken);
 

@@ -1,6 +1,9 @@
 using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
+using Beltaro.TeltaRen.Entity;
+using Beltaro.TeltaRen.Infrastructure.EntityFramework;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Beltaro.TeltaRen.Tests.Api;
 
@@ -20,7 +23,8 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/Representante", new { descricaoRepresentante = "Rep Um", clifor = "RP01", cgcCpf = "2" })).StatusCode);
         Assert.Contains((await client.GetFromJsonAsync<JsonElement>("/Representante")).EnumerateArray(), r => r.GetProperty("descricaoRepresentante").GetString() == "Rep Um");
         Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/v1/CondEntPgtos", new { condicaoPgto = "E1", tipoCondicao = "T", descCondPgto = "Entrada" })).StatusCode);
-        Assert.Contains((await client.GetFromJsonAsync<JsonElement>("/v1/CondEntPgtos?pagina=1&registros=10")).EnumerateArray(), c => c.GetProperty("descCondPgto").GetString() == "Entrada");
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/v1/CondEntPgtos", new { condicaoPgto = "E1", tipoCondicao = "T", descCondPgto = "Entrada nova" })).StatusCode);
+        Assert.Equal("Entrada nova", (await client.GetFromJsonAsync<JsonElement>("/v1/CondEntPgtos?pagina=1&registros=10")).EnumerateArray().Single(c => c.GetProperty("condicaoPgto").GetString() == "E1").GetProperty("descCondPgto").GetString());
         Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/v1/CondSaidasPgtos", new { condicaoPgto = "S1", tipoCondicao = "T", descCondPgto = "Saida" })).StatusCode);
         Assert.Equal(JsonValueKind.Array, (await client.GetFromJsonAsync<JsonElement>("/v1/CondSaidasPgtos?pagina=1&registros=10")).ValueKind);
     }
@@ -98,12 +102,33 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
               tipoContagem: COMPLETA, saldoArmazenado: false, contagemPorAreaFechada: false, responsavel: "R" }) { nomeContagem } }
             """);
         Assert.Contains("Loja Varejo não existe", contagem.ToString());
-        var entrada = await client.GraphQl("""
-            mutation { addLojaEntrada(input: { filialOrigem: "SEM", emissao: "2024-01-02T00:00:00Z", dataSaida: "2024-01-02T00:00:00Z",
-              entradaConferida: false, entradaCancelada: false, idOperacaoFinalidade: 77 }) { filialOrigem } }
-            """);
-        Assert.Contains("Filial Invalida", entrada.ToString());
+        using (var scope = factory.Services.CreateScope())
+        {
+            // The branch, supplier, products with their barcodes and operation nature the handlers look up.
+            var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+            context.Filiais.Add(new Filial { DescricaoFilial = "Loja Entrada", CodFilial = "EN0001", Clifor = "EN0001", CgcCpf = "EN", Regiao = "", TipoTributacao = "" });
+            context.Fornecedores.Add(new Fornecedor { Fornecedor1 = "Fornecedor Entrada", CgcCpf = "EN1" });
+            context.Produtos.AddRange(new Produto { Produto1 = "EP1" }, new Produto { Produto1 = "EP2" });
+            context.ProdutosBarras.AddRange(new ProdutosBarra { CodigoBarra = "EB1", Produto = "EP1", CorProduto = "01", Tamanho = 2 },
+                new ProdutosBarra { CodigoBarra = "EB2", Produto = "EP2", CorProduto = "02", Tamanho = 3 });
+            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 79, NaturezaOperacaoCodigo = "1102" });
+            context.SaveChanges();
+        }
+        const string Entrada = """
+            mutation {{ addLojaEntrada(input: {{ filial: "Loja Entrada", cnpjFornecedor: "EN1", romaneioProduto: "{0}", numeroNfTransferencia: "1", emissao: "2024-01-02T00:00:00Z",
+              dataSaida: "2024-01-02T00:00:00Z", entradaConferida: false, entradaCancelada: false, idOperacaoFinalidade: 77, lojaEntradasProduto: [{1}] }}) {{ romaneioProduto }} }}
+            """;
+        Assert.Contains("Codigo de barra invalido!", (await client.GraphQl(string.Format(Entrada, "R0", """{ codigoBarra: "SEM", preco: 1, qtdeItem: 1 }"""))).ToString());
+        var entrada = await client.GraphQl(string.Format(Entrada, "R1", """{ codigoBarra: "EB1", preco: 10, qtdeItem: 3 }, { codigoBarra: "EB2", preco: 7, qtdeItem: 2 }"""));
+        Assert.Equal("R1", entrada.GetProperty("data").GetProperty("addLojaEntrada").GetProperty("romaneioProduto").GetString());
+        var linhas = (await client.GetFromJsonAsync<JsonElement>("/v1/LojaConsultaTransito?filial=Loja Entrada&pagina=1&registros=10")).EnumerateArray().Single().GetProperty("lojaConsultaTransitoProdutos");
+        Assert.Equal(["EP1 01 3 3 0", "EP2 02 2 0 2"], linhas.EnumerateArray().Select(l => string.Join(" ", new[] { "codProdutoSKU", "corProduto", "qtdeEntrada", "en2", "en3" }.Select(c => l.GetProperty(c)))).Order());
+
         var xml = await client.GraphQl("""mutation { addRepositorioNfeXml(input: { chaveNfe: "K", idOperacaoFinalidade: 77, movimentaEstoque: false }) { chaveNfe } }""");
         Assert.Contains("Não foi encontrada natureza de operação com a finalidade: 77", xml.ToString());
+        await client.GraphQl("""mutation { addRepositorioNfeXml(input: { chaveNfe: "K2", idOperacaoFinalidade: 79, movimentaEstoque: true, repositorioNfeXmlFatores: [{ codigoBarra: "EB1" }, { codigoBarra: "EB2" }] }) { chaveNfe } }""");
+        var fatores = (await client.GraphQl("{ repositorioNfeXml(take: 1000) { items { chaveNfe repositorioNfeXmlFatores { codigoBarra } } } }")).GetProperty("data").GetProperty("repositorioNfeXml").GetProperty("items")
+            .EnumerateArray().Single(r => r.GetProperty("chaveNfe").GetString() == "K2").GetProperty("repositorioNfeXmlFatores");
+        Assert.Equal(["EB1", "EB2"], fatores.EnumerateArray().Select(f => f.GetProperty("codigoBarra").GetString()).Order());
     }
 }
