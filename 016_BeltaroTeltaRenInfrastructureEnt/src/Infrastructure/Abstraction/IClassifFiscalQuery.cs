@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IClassifFiscalQuery : IQuery<ClassifFiscal>
     {
-        IClassifFiscalQuery ByClassifFiscal(string classifFiscal1);
     }
 }

@@ -6,8 +6,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
     public interface IClientesAtacadoQuery : IQuery<ClientesAtacado>
     {
         IClientesAtacadoQuery ByClienteAtacado(string clienteAtacado);
-        IClientesAtacadoQuery ByCodCliente(string codCliente);
-        IClientesAtacadoQuery ByCgcCpf(string cgcCpf);
-        IClientesAtacadoQuery ByCliFor(string cliFor);
     }
 }

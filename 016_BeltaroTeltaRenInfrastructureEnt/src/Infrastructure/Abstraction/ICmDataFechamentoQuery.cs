@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICmDataFechamentoQuery : IQuery<CmDataFechamento>
     {
-        ICmDataFechamentoQuery GetByFilial(string filial);
     }
 }

@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IComprasQuery : IQuery<Compras>
     {
-        IComprasQuery ByPrimaryKey(string pedido);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ICtbLxImpostoTipoQuery : IQuery<CtbLxImpostoTipo>
     {
-        ICtbLxImpostoTipoQuery ByIdImposto(byte idImposto);
         ICtbLxImpostoTipoQuery ByNomeTecnicoList(List<string> nomeTecnico);
     }
 }

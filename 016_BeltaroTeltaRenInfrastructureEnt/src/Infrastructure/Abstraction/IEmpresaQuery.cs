@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IEmpresaQuery : IQuery<Empresa>
     {
-        IEmpresaQuery ByPrimaryKey(int? empresa);
     }
 }

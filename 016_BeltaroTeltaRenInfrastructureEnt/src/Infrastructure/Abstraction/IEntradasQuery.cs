@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IEntradasQuery : IQuery<Entradas>
     {
-        IEntradasQuery ByPrimaryKey(string nfEntrada, string serieNfEntrada, string nomeClifor);
     }
 }

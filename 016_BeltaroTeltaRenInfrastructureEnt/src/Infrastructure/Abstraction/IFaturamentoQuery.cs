@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IFaturamentoQuery : IQuery<Faturamento>
     {
-        IFaturamentoQuery ByPrimaryKey(string nfSaida, string serieNf, string filial);
     }
 }

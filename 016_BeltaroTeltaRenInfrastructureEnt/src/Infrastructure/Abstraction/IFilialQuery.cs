@@ -9,8 +9,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
         IFilialQuery ByDescricao(string descricao);
         IFilialQuery ByCgcCpf(string cgcCpf);
         IFilialQuery ByCliFor(string clifor);
-        IFilialQuery ByMatriz(string matriz);
-        IFilialQuery ByMatrizFiscal(string matrizFiscal);
-        IFilialQuery ByEmpresa(int empresa);
     }
 }

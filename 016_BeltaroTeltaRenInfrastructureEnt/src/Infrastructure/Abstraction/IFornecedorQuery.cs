@@ -5,8 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IFornecedorQuery : IQuery<Fornecedor>
     {
-        IFornecedorQuery ByFornecedor(string fornecedor);
-        IFornecedorQuery ByCodFornecedor(string codFornecedor);
         IFornecedorQuery ByCliFor(string cliFor);
         IFornecedorQuery ByCgcCpf(string cgcCpf);
     }

@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IIntermediadorFilialLoja : IQuery<LojaIntermediadoresTransacaoFilial>
     {
-        IIntermediadorFilialLoja ByIntermediadorID(string codFilial, int IdIntermediador);
     }
 }

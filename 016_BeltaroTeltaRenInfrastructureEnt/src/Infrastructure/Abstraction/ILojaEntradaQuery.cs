@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaEntradaQuery : IQuery<LojaEntrada>
     {
-        ILojaEntradaQuery ByPk(string romaneioProduto, string filial);
     }
 }

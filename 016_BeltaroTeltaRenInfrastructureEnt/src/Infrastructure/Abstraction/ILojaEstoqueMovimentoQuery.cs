@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaEstoqueMovimentoQuery : IQuery<LojaNotaFiscal>
     {
-        ILojaEstoqueMovimentoQuery ByPkLojaNotaFiscal(string codigoFilial, string nfNumero, string serieNf);
     }
 }

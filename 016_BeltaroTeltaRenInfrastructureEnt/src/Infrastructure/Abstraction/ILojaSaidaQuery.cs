@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaSaidaQuery : IQuery<LojaSaida>
     {
-        ILojaSaidaQuery ByPk(string romaneioProduto, string filial);
     }
 }

@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaTerminaisQuery : IQuery<LojaTerminai>
     {
-        ILojaTerminaisQuery ByCodigoLoja(string codigoLoja);
         ILojaTerminaisQuery ByCodigoLojaAndTerminal(string codigoLoja, string terminal);
     }
 }

@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendaProdutosQuery : IQuery<LojaVendaProduto>
     {
-        ILojaVendaProdutosQuery ByItemVendaProduto(string ticket, string codigoFilial, DateTime dataVenda, string item);
     }
 }

@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ILojaVendaTrocasQuery : IQuery<LojaVendaTroca>
     {
-        ILojaVendaTrocasQuery ByItemVendaTroca(string ticket, string codigoFilial, DateTime dataVenda, string item);
     }
 }

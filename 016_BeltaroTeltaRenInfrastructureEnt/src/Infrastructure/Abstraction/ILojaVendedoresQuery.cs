@@ -6,6 +6,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
     public interface ILojaVendedoresQuery : IQuery<LojaVendedore>
     {
         ILojaVendedoresQuery byCodVendedor(string codVendedor);
-        ILojaVendedoresQuery byVendedorCpf(string cgf, string codigoFilial);
     }
 }

@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface INaturezasEntradasQuery : IQuery<NaturezasEntradas>
     {
-        INaturezasEntradasQuery ByPrimaryKey(string natureza);
     }
 }

@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface INaturezasSaidasQuery : IQuery<NaturezasSaidas>
     {
-        INaturezasSaidasQuery ByPrimaryKey(string NaturezaSaida);
     }
 }

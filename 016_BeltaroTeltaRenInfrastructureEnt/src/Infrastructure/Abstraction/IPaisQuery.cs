@@ -5,7 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IPaisQuery : IQuery<Pais>
     {
-        IPaisQuery ByDescricao(string descricao);
-        IPaisQuery ByCodPais(string codPais);
     }
 }

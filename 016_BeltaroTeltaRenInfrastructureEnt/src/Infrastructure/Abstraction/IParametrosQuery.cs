@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IParametrosQuery : IQuery<Parametros>
     {
-        IParametrosQuery ByParametro(string parametro);
     }
 }

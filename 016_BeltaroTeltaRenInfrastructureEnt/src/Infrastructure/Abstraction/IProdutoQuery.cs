@@ -5,9 +5,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IProdutoQuery : IQuery<Produto>
     {
-        IProdutoQuery ById(int? id);
         IProdutoQuery ByDescricaoContains(string descricao);
-        IProdutoQuery ByProdutoClean(string produto);
         IProdutoQuery ByProdutoFull(string produto);
     }
 }

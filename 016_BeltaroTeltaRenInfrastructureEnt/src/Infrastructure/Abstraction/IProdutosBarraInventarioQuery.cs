@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface IProdutosBarraInventarioQuery : IQuery<ProdutosBarraInventario>
     {
-        IProdutosBarraInventarioQuery ByCodigoBarras(string codigoBarra);
         IProdutosBarraInventarioQuery ByCodigoBarrasList(List<string> codigoBarras);
     }
 }

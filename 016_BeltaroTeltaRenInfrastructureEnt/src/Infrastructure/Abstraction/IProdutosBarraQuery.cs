@@ -7,6 +7,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
     {
         IProdutosBarraQuery ByCodigoBarras(string CodigoBarra);
         IProdutosBarraQuery ByCodigoBarrasList(List<string> CodigoBarra);
-        IProdutosBarraQuery ByCodigoBarrasClean(string CodigoBarra);
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
     public interface IRepositorioNfeXmlQuery : IQuery<RepositorioNfeXml>
     {
         IRepositorioNfeXmlQuery ByChaveNfe(string chaveNfe);
-        IRepositorioNfeXmlQuery ByCodigoFiscalOperacao(int natureOperacaoCodigo);
     }
 }

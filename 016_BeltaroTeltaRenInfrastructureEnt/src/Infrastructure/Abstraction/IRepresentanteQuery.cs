@@ -6,8 +6,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
     public interface IRepresentanteQuery : IQuery<Representante>
     {
         IRepresentanteQuery ByRepresentante(string representante);
-        IRepresentanteQuery ByCodRepresentante(string codRepresentante);
-        IRepresentanteQuery ByCliFor(string cliFor);
-        IRepresentanteQuery ByCgcCpf(string cgcCpf);
     }
 }

@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ITiposPgtoQuery : IQuery<TiposPgto>
     {
-        ITiposPgtoQuery ByTiposPgto(string tipoPgto);
     }
 }

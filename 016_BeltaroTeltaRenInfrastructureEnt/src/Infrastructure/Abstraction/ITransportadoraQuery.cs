@@ -5,7 +5,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction
 {
     public interface ITransportadoraQuery : IQuery<Transportadora>
     {
-        ITransportadoraQuery ByTransportadora(string transportadora1);
         ITransportadoraQuery ByCnpj(string cnpj);
     }
 }

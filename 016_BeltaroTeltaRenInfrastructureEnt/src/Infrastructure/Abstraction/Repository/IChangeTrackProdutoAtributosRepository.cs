@@ -5,6 +5,5 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction.Repository
     public interface IChangeTrackProdutoAtributosRepository
     {
         Task<LoteAtributoDefinicaoQueryResult> GetChangeTrackProdutoAtributos(int _idBeltaro, int _idMelravia);
-        Task<List<WProdutosTamanhosVerticalQueryResult>> GetProdutosTamanhosVertical(string grade);
     }
 }

@@ -4,7 +4,6 @@ namespace Beltaro.TeltaRen.Infrastructure.Abstraction.Repository
 {
     public interface ILoteIntegracaoRepository
     {
-        string QueryVersaoLote { get; }
         Task InsertLoteAsync(LoteIntegracao lote);
     }
 }
