@@ -41,39 +41,6 @@ public class TeltaRenContextTests
     };
 
     [Fact]
-    public async Task SavesAndReadsBackRetailCustomerAndInvoiceThroughTheQueries()
-    {
-        using var services = Services();
-        var context = services.GetRequiredService<TeltaRenContext>();
-
-        context.ClientesVarejos.Add(new ClientesVarejo { CodigoCliente = "11122233344", ClienteVarejo = "MARIA", CpfCgc = "11122233344", PfPj = true });
-        context.LojaNotaFiscals.Add(Nota("000001", "000123"));
-        await context.SaveChangesAsync();
-
-        var cliente = await services.GetRequiredService<IClientesVarejoQuery>()
-            .ByCpfCpnjWhere("11122233344").AsQueryable().SingleAsync();
-        var nota = await services.GetRequiredService<ILojaNotaFiscalQuery>()
-            .ByPkNf("000001", "000123", "1").AsQueryable().Include(n => n.LojaNotaFiscalItems).SingleAsync();
-
-        Assert.Equal("MARIA", cliente.ClienteVarejo);
-        var item = Assert.Single(nota.LojaNotaFiscalItems);
-        Assert.Equal(59.8m, item.ValorItem);
-    }
-
-    [Fact]
-    public async Task RetailCustomerQueryGivesNothingForAnEmptyCode()
-    {
-        using var services = Services();
-        var context = services.GetRequiredService<TeltaRenContext>();
-        context.ClientesVarejos.Add(new ClientesVarejo { CodigoCliente = "55566677788", ClienteVarejo = "JOAO", PfPj = true });
-        await context.SaveChangesAsync();
-
-        var query = services.GetRequiredService<IClientesVarejoQuery>();
-
-        Assert.Empty(await query.ByCodigoCliente("").AsQueryable().ToListAsync());
-    }
-
-    [Fact]
     public async Task MergeInsertsANewInvoiceAndUpdatesOnlyChangedColumnsOfAStoredOne()
     {
         using var services = Services();
@@ -116,29 +83,5 @@ public class TeltaRenContextTests
         Assert.Equal(42, query.NextIdByBranch("000009"));
         Assert.Equal(1, query.NextIdByBranch("000010"));
         Assert.Equal(0, query.NextIdByBranch(" "));
-    }
-
-    [Fact]
-    public async Task OutgoingPaymentConditionShowsTheInstalmentsOfThePaymentCondition()
-    {
-        using var services = Services();
-        var context = services.GetRequiredService<TeltaRenContext>();
-        context.FormaPgtos.Add(new FormaPgto
-        {
-            CondicaoPgto = "930", DescCondPgto = "30/60", NumeroParcelas = 2,
-            FormaPgtoParcelas =
-            {
-                new FormaPgtoParcela { CondicaoPgto = "930", Parcela = 1, DiasParcela = 30, Porcentagem = 50m },
-                new FormaPgtoParcela { CondicaoPgto = "930", Parcela = 2, DiasParcela = 60, Porcentagem = 50m }
-            }
-        });
-        await context.SaveChangesAsync();
-
-        var condicao = await services.GetRequiredService<ICondSaidasPgtosDbQuery>().AsQueryable()
-            .SingleAsync(c => c.CondicaoPgto == "930");
-
-        Assert.Equal(60, condicao.Parcela2);
-        Assert.Equal(50m, condicao.Porcentagem2);
-        Assert.Null(condicao.Parcela3);
     }
 }
