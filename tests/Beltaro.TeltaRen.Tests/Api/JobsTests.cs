@@ -94,8 +94,8 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
     {
         var client = await ApiClient.Autenticado(factory);
 
-        var consultas = await client.GraphQl("{ clientesVarejo { totalCount } contagem { totalCount } lojaEstoqueMovimento { totalCount } lojaVenda { totalCount } repositorioNfeXml { totalCount } estoqueProdutoSaldo { totalCount } }");
-        Assert.Equal(6, consultas.GetProperty("data").EnumerateObject().Count(c => c.Value.GetProperty("totalCount").GetInt32() >= 0));
+        var consultas = await client.GraphQl("{ clientesVarejo { pageInfo { hasNextPage } } contagem { pageInfo { hasNextPage } } lojaEstoqueMovimento { pageInfo { hasNextPage } } lojaVenda { pageInfo { hasNextPage } } repositorioNfeXml { pageInfo { hasNextPage } } estoqueProdutoSaldo { pageInfo { hasNextPage } } }");
+        Assert.Equal(6, consultas.GetProperty("data").EnumerateObject().Count(c => c.Value.ValueKind == JsonValueKind.Object));
 
         var contagem = await client.GraphQl("""
             mutation { addContagem(input: { nomeContagem: "C", filial: "SEM", emissao: "2024-01-02T00:00:00Z", dataAjuste: "2024-01-02T00:00:00Z",

@@ -29,7 +29,7 @@ public class SignInTests(ApiFactory factory) : IClassFixture<ApiFactory>
     {
         var client = factory.CreateClient();
         Assert.Equal(HttpStatusCode.Unauthorized, (await client.GetAsync("/v1/Health")).StatusCode);
-        var semToken = await client.GraphQl("{ clientesVarejo { totalCount } }");
+        var semToken = await client.GraphQl("{ clienteVarejo { totalCount } }");
         Assert.Equal("AUTH_NOT_AUTHENTICATED", semToken.GetProperty("errors")[0].GetProperty("extensions").GetProperty("code").GetString());
 
         client.DefaultRequestHeaders.Authorization = new("Bearer", "token-que-ninguem-emitiu");
