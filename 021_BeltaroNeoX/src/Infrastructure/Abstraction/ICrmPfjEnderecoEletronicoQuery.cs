@@ -6,9 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ICrmPfjEnderecoEletronicoQuery : IQuery<CrmPfjEndEletronico>
     {
-        ICrmPfjEnderecoEletronicoQuery ByEnderecoEletronico(string EnderecoEletronico);
-        ICrmPfjEnderecoEletronicoQuery ByInativo(bool inativo);
-        ICrmPfjEnderecoEletronicoQuery ByTipoEndEletronico(byte LxTipoEndEletronico);
-        ICrmPfjEnderecoEletronicoQuery ByIdCrmPfj(long IdCrmPfj);
     }
 }

@@ -8,10 +8,7 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ICrmPfjQuery ByCnpjCpf(string cnpjCpf);
         ICrmPfjQuery ByCpfCnpj(string cpfcnpj);
-        ICrmPfjQuery ByDescending();
-        ICrmPfjQuery ByIdBandeiraRede(int? IdBandeiraRede);
         ICrmPfjQuery ByCnpjCpfIdBandeiraRede(string cnpjCpf, int? IdBandeiraRede);
         ICrmPfjQuery ByIdCrmPfj(long idCrmPfj);
-        ICrmPfjQuery ByIdBeltaroCnpjCpfIdBandeiraRede(int? idBeltaro, string cnpjCpf, int? IdBandeiraRede);
     }
 }

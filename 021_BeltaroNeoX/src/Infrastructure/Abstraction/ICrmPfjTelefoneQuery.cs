@@ -6,10 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ICrmPfjTelefoneQuery : IQuery<CrmPfjTelefone>
     {
-        ICrmPfjTelefoneQuery ByDdd(string ddd);
-        ICrmPfjTelefoneQuery ByDdi(string ddi);
-        ICrmPfjTelefoneQuery ByInativo(bool inativo);
-        ICrmPfjTelefoneQuery ByTelefone(string telefone);
-        ICrmPfjTelefoneQuery ByIdCrmPfj(long IdCrmPfj);
     }
 }

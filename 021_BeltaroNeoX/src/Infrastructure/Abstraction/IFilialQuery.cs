@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IFilialQuery : IQuery<TbcFilial>
     {
-        IFilialQuery WithAllJoins();
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ILcfCfopOperacaoEntradasQuery : IQuery<LcfCfopOperacaoEntrada>
     {
-        ILcfCfopOperacaoEntradasQuery ByCodCfop(string cfopSaida);
     }
 }

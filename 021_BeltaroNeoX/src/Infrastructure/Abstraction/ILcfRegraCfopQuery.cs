@@ -7,7 +7,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILcfRegraCfopQuery : IQuery<LcfRegraCfop>
     {
         ILcfRegraCfopQuery ByIdCfopUfInternoOuIterestadual(short idCfop);
-        ILcfRegraCfopQuery ByIdFinalidade(short idFinalidade);
         ILcfRegraCfopQuery ByInativo(bool inativo);
         LcfRegraCfop GetRegraCFOPByCFOP(short idCfop);
         LcfRegraCfop GetRegraCFOPDoacaoByCFOP(short idCfop);

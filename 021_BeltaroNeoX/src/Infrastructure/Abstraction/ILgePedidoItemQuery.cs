@@ -8,7 +8,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ILgePedidoItemQuery ByCodItemFiscalOuReferenciaFornecedor(string codItemFiscal, string referenciaFornecedor);
         ILgePedidoItemQuery ByFilialCnpj(string filialCnpj);
-        ILgePedidoItemQuery ByIdSku(int idSku);
         ILgePedidoItemQuery ByNumItemFornecedor(string numeroItemFornecedor);
         ILgePedidoItemQuery ByNumPedidoFornecedor(int numeroPedido);
     }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILjvAdmCartaoQuery : IQuery<LjvAdmCartao>
     {
         ILjvAdmCartaoQuery ByDescAdmCartao(string DescAdmCartao);
-        ILjvAdmCartaoQuery ByDescending();
     }
 }

@@ -7,7 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILjvLojasQuery : IQuery<LjvLoja>
     {
         ILjvLojasQuery ByCodLoja(string CodLoja);
-        ILjvLojasQuery ById(int? IdLoja);
-        ILjvLojasQuery ByInativo(bool inativo);
     }
 }

@@ -7,6 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILjvPedidoEntregaQuery : IQuery<LjvPedidoEntrega>
     {
         ILjvPedidoEntregaQuery ByIdPedidoIdSeqEntrega(long idPedido, int id);
-        ILjvPedidoEntregaQuery ByDescending();
     }
 }

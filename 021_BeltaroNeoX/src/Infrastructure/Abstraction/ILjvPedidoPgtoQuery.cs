@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Beltaro.Engine.Infrastructure.Abstraction;
 using Beltaro.NeoX.Entity;
@@ -7,12 +6,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ILjvPedidoPgtoQuery : IQuery<LjvPedidoPgto>
     {
-        ILjvPedidoPgtoQuery ByDescending();
-        ILjvPedidoPgtoQuery ByIdPedido(long? IdPedido);
-        ILjvPedidoPgtoQuery ByIdTipoPagamento(byte LxIdTipoPgto);
-        ILjvPedidoPgtoQuery ByParcela(int? Parcela);
-        ILjvPedidoPgtoQuery ByValor(decimal? Valor);
-        ILjvPedidoPgtoQuery ByVencimento(DateTime Vencimento);
         ILjvPedidoPgtoQuery ByIdPedidoParcela(long? IdPedido, int? Parcela);
     }
 }

@@ -8,7 +8,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ILnfNotaFiscalEntradaQuery : IQuery<LnfNotaFiscalEntrada>
     {
-        ILnfNotaFiscalEntradaQuery ByIdNotaFiscalEntrada(long? idNotaFiscalEntrada);
         ILnfNotaFiscalEntradaQuery ByIdAtendimento(long? idAtendimento);
         ILnfNotaFiscalEntradaQuery ByChaveNFe(string chaveNFe);
         ILnfNotaFiscalEntradaQuery WithAllJoins();

@@ -6,11 +6,9 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ILnfNotaFiscalRelacionadoQuery : IQuery<LnfNotaFiscalRelacionado>
     {
-        ILnfNotaFiscalRelacionadoQuery ByChaveAcessoNf(string chaveAcesso);
         ILnfNotaFiscalRelacionadoQuery ByCnpjEmitenteNf(string cnpj);
         ILnfNotaFiscalRelacionadoQuery ByIdModeloFiscal(int idModeloFiscal);
         ILnfNotaFiscalRelacionadoQuery ByNumeroNf(string numeroNf);
-        ILnfNotaFiscalRelacionadoQuery BySerieNf(string serieNf);
         LnfNotaFiscalRelacionado NotaFiscalRelacionada(string serieNf, string nfNumero, string cnpjEmitente, int idModeloFiscal, string chaveNf, long? exIdAtendimento = null);
     }
 }

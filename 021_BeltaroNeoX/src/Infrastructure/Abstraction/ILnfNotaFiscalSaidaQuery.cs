@@ -8,7 +8,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ILnfNotaFiscalSaidaQuery : IQuery<LnfNotaFiscalSaida>
     {
-        ILnfNotaFiscalSaidaQuery ByIdNotaFiscalSaida(long? idNotaFiscalSaida);
         ILnfNotaFiscalSaidaQuery ByIdAtendimento(long? idAtendimento);
         ILnfNotaFiscalSaidaQuery ByChaveNFe(string chaveNFe);
         ILnfNotaFiscalSaidaQuery ConsumivelByIdNotaFiscalSaida(long? idNotaFiscalSaida);

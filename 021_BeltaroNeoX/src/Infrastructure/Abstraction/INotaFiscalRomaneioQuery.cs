@@ -6,7 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface INotaFiscalRomaneioQuery : IQuery<StkRomaneioNf>
     {
-        INotaFiscalRomaneioQuery ByIdStkRomaneio(long? idStkRomaneio);
-        INotaFiscalRomaneioQuery WithAllJoins();
     }
 }

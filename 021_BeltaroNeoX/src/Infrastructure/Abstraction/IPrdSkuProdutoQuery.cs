@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IPrdSkuProdutoQuery : IQuery<PrdSkuProduto>
     {
-        IPrdSkuProdutoQuery ByCodSku(string codSku);
     }
 }

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading.Tasks;
 using Beltaro.Engine.Infrastructure.Abstraction;
 using Beltaro.NeoX.Entity;
 
@@ -8,7 +7,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IProdutoTcsAtributoDefinicaoQuery : IQuery<TcsAtributoDefinicao>
     {
         IQueryable<TcsAtributoDefinicao> GetAllTcsAtributoDefinicao();
-        Task<TcsAtributoDefinicao> CreateAtributoDefinicao(TcsAtributoDefinicao addTcsAtributoDefinicao);
-        Task UpdateAtributoDefinicao(TcsAtributoDefinicao updateTcsAtributoDefinicao);
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Beltaro.Engine.Infrastructure.Abstraction;
 using Beltaro.NeoX.Entity;
@@ -8,12 +7,9 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IProdutoTcsAtributoQuery : IQuery<TcsAtributo>
     {
-        Task<List<TcsAtributo>> FilterTcsAtributo(List<string> CodigoAtributo);
         Task<List<TcsAtributo>> FilterTcsAtributos(List<TcsAtributo> tcsAtributos);
         Task<TcsAtributo> FilterTcsAtributoByIdDefinicao(string codAtributo, int idAtributoDefinicao, int idBeltaro, int? idTributoSuperior);
-        IQueryable<TcsAtributo> FilterTcsAtributoByDicionary(Dictionary<int, string> atributoDicionario);
         Task<TcsAtributo> CreateAtributo(TcsAtributo addTcsAtributo);
         Task<List<TcsAtributo>> CreateAtributoByList(List<TcsAtributo> tcsAtributos);
-        Task UpdateAtributo(TcsAtributo updateTcsAtributo);
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IStkMovSkuIntegracaoLogQuery : IQuery<StkMovSkuIntegracaoLog>
     {
-        IStkMovSkuIntegracaoLogQuery ByIdStkRomaneio(long idStkRomaneio);
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface IStkMovSkuIntegracaoQuery : IQuery<StkMovSkuIntegracao>
     {
-        IStkMovSkuIntegracaoQuery ByIdStkRomaneio(long idStkRomaneio);
     }
 }

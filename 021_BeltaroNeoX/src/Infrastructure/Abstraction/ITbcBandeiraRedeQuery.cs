@@ -6,7 +6,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ITbcBandeiraRedeQuery : IQuery<TbcBandeiraRede>
     {
-        ITbcBandeiraRedeQuery ById(int? IdBandeiraRede);
         ITbcBandeiraRedeQuery ByIdBeltaro(int IdBeltaro);
     }
 }

@@ -6,6 +6,5 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ITbcClienteAtacadosQuery : IQuery<TbcClienteAtacado>
     {
-        ITbcClienteAtacadosQuery ByIdClienteAtacado(int IdClienteAtacado);
     }
 }

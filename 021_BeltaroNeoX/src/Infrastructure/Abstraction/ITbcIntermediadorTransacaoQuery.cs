@@ -6,11 +6,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ITbcIntermediadorTransacaoQuery : IQuery<TbcIntermediadorTransacao>
     {
-        ITbcIntermediadorTransacaoQuery ById(int id);
-        ITbcIntermediadorTransacaoQuery ByCnpj(string cnpj);
-        ITbcIntermediadorTransacaoQuery ByIdIntermediadorOperacional(int? idIntermediadorOperacional);
-        ITbcIntermediadorTransacaoQuery ByCnpjIntermediador(string cnpjIntermediador);
-        TbcIntermediadorTransacao GetIntermediadorTransacaoPorId(int? idIntermediadorOperacional);
         TbcIntermediadorTransacao GetIntermediadorTransacaoOperacionalPorIdAdm(int? idIntermediadorAdministrativo);
     }
 }

@@ -6,8 +6,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
 {
     public interface ITcsMoedaIndicadorQuery : IQuery<TcsMoedaIndicador>
     {
-        ITcsMoedaIndicadorQuery ByNomeMoeda(string NomeMoeda);
         ITcsMoedaIndicadorQuery BySiglaMoedaIndicador(string siglaMoedaIndicador);
-        ITcsMoedaIndicadorQuery ByDescending();
     }
 }
