@@ -12,6 +12,11 @@ namespace Beltaro.NeoX.Domain.Abstraction.Constants
     internal static class NamespaceMarker { }
 }
 
+namespace Beltaro.NeoX.Domain.Abstraction.Enum
+{
+    internal static class NamespaceMarker { }
+}
+
 namespace Beltaro.NeoX.Domain.Abstraction.Exceptions
 {
     internal static class NamespaceMarker { }

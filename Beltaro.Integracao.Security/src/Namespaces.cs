@@ -17,6 +17,11 @@ namespace Beltaro.Integracao.Security.Cipher
     internal static class NamespaceMarker { }
 }
 
+namespace Beltaro.Integracao.Security.Exceptions
+{
+    internal static class NamespaceMarker { }
+}
+
 namespace Beltaro.Integracao.Security.SDK.Connection
 {
     internal static class NamespaceMarker { }

@@ -2,6 +2,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Commands;
 using Beltaro.NeoX.Entity;
 using Beltaro.NeoX.Infrastructure.EntityFramework;
+using Beltaro.Integracao.Security.Exceptions;
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using AutoMapper;
 using Microsoft.EntityFrameworkCore;

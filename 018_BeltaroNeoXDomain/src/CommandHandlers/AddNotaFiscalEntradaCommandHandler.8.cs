@@ -24,6 +24,7 @@ using Beltaro.NeoX.Infrastructure.Abstraction.Queries;
 using Beltaro.NeoX.Infrastructure.Abstraction.Repositories.BaseRepository;
 using Beltaro.NeoX.Infrastructure.EntityFramework.Queries;
 using Microsoft.EntityFrameworkCore;
+using Beltaro.NeoX.Entity.Common;
 using Beltaro.NeoX.Domain.Abstraction.Models;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.Engine.AspNetCore.Middleware.Error;

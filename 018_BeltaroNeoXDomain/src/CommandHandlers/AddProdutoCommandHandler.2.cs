@@ -2,6 +2,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Exceptions;
 using Beltaro.NeoX.Domain.Abstraction.Repositories;
 using Beltaro.NeoX.Entity;
+using Beltaro.NeoX.Entity.Enum;
 using Microsoft.Data.SqlClient;
 using AtributoDefinicao = Beltaro.NeoX.Domain.Abstraction.Models.Produto.AtributoDefinicao;
 using AddProdutoIntegracaoCommand = Beltaro.NeoX.Domain.Abstraction.Commands.AddProdutoCommand;

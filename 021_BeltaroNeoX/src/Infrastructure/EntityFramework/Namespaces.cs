@@ -31,3 +31,8 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Repositories
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Beltaro.NeoX.Repository.EntityFramework.Abstraction
+{
+    internal static class NamespaceMarker { }
+}

@@ -1,5 +1,6 @@
 using Beltaro.Engine.Infrastructure.Abstraction;
 using Beltaro.NeoX.Entity;
+using Beltaro.NeoX.Repository.EntityFramework.Abstraction;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.EntityFrameworkCore.SqlServer;

@@ -3,6 +3,7 @@ using Beltaro.NeoX.Entity;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Beltaro.NeoX.Domain.Abstraction.Enum;
 
 namespace Beltaro.NeoX.Repository.EntityFramework.Mapping
 {
