@@ -37,7 +37,7 @@ public class AtendimentoMonitoriaQueryHandler : IQueryHandler<AtendimentoMonitor
         }
 
         // Both bounds are inclusive and compare DataAtendimento, which is also returned as
-        // DataEmissao and DataCriacao. Sales whose LxTipoFiscal is NaoSeAplica are excluded before
+        // DataEmissao and DataCriacao. Sales whose LxTipoFiscal is NaoEmitido are excluded before
         // paging, so they never count toward a page.
         IQueryable<LjvAtendimento> query = _atendimentoQuery.AsQueryable().AsNoTracking()
         .Include(doc => doc.LjvAtendimentoDocFiscais)
@@ -46,7 +46,7 @@ public class AtendimentoMonitoriaQueryHandler : IQueryHandler<AtendimentoMonitor
         .Include(loja => loja.LjvLoja)
         .Where(x => x.DataAtendimento >= request.DataEmissaoInicio &&
         x.DataAtendimento <= request.DataEmissaoFim &&
-        x.LxTipoFiscal != (int)TipoFiscal.NaoSeAplica);
+        x.LxTipoFiscal != (int)TipoFiscal.NaoEmitido);
 
         // A null, empty or whitespace CodLoja means no store filter, so every store in the window
         // is returned.

@@ -39,6 +39,8 @@ namespace Beltaro.NeoX.Domain.Abstraction.Enumerators
         Indefinido = 0,
         [Display(Name = "Propria")]
         Propria = 1,
+        [Display(Name = "Normal")]
+        Normal = 3,
         [Display(Name = "Terceiro")]
         Terceiro = 2
     }
@@ -154,6 +156,8 @@ namespace Beltaro.NeoX.Domain.Abstraction.Enumerators
         Desenvolvimento = 104,
         [Display(Name = "SAT")]
         SAT = 105,
+        [Display(Name = "NaoEmitido")]
+        NaoEmitido = 106,
         [Display(Name = "NaoSeAplica")]
         NaoSeAplica = 99
     }

@@ -5,13 +5,13 @@ namespace Beltaro.NeoX.Domain.Abstraction.Models;
 public class StkRomaneioNfView
 {
     /// <summary>
-    /// New views default to the undefined issue type and status, and both invoice links start null, so
+    /// New views default to normal issue and created status, and both invoice links start null, so
     /// callers must check which side is present.
     /// </summary>
     public StkRomaneioNfView()
     {
-        LxTipoEmissao = new LxEnum<TipoEmissao>(TipoEmissao.Indefinido);
-        LxStatusRomaneio = new LxEnum<StatusRomaneio>(StatusRomaneio.Indefinido);
+        LxTipoEmissao = new LxEnum<TipoEmissao>(TipoEmissao.Normal);
+        LxStatusRomaneio = new LxEnum<StatusRomaneio>(StatusRomaneio.Pendente);
         LnfNotaFiscalEntrada = null;
         LnfNotaFiscalSaida = null;
     }
