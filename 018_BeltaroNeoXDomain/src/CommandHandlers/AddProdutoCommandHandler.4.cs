@@ -68,7 +68,6 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
 
         // The item is already committed at this point, so an attribute failure leaves the item
         // stored without its attributes.
-        // AtributosTrocaST, once a local function below, now stands as CriaPrdArtigoAtributo in AddProdutoCommandHandler.3.cs.
         await AtributosTrocaST(produtoBaseInfo, prdArtigo, cancellationToken);
 
         try
