@@ -1,8 +1,13 @@
-// Namespaces that the PostDataErp profiles name in using directives but take no member from. A
-// namespace exists only while it holds a type, so each holds one internal marker; nothing outside
-// this assembly can see or use it.
+// Namespaces that the models and the PostDataErp profiles name in using directives but take no
+// member from. A namespace exists only while it holds a type, so each holds one internal marker;
+// nothing outside this assembly can see or use it.
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Commands.Erp
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.ActiveSync.AzureFunctions.Models.ENUMValidations.ERP
 {
     internal static class NamespaceMarker { }
 }
@@ -23,6 +28,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Enums
 }
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Erp.Views.VMI
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.DicionarioDominio
 {
     internal static class NamespaceMarker { }
 }
@@ -107,12 +117,27 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Queries.SyncContr
     internal static class NamespaceMarker { }
 }
 
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Pipe
+{
+    internal static class NamespaceMarker { }
+}
+
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.SupportData
 {
     internal static class NamespaceMarker { }
 }
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Utils
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Base
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Validators
 {
     internal static class NamespaceMarker { }
 }

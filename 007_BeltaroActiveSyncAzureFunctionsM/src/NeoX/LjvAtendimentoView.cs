@@ -1,3 +1,4 @@
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.DicionarioDominio;
 using System;
 using System.Collections.Generic;
 

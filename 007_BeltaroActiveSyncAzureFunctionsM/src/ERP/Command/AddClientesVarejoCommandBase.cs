@@ -1,4 +1,5 @@
 using System.Text.Json.Serialization;
+using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Base;
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command
 {

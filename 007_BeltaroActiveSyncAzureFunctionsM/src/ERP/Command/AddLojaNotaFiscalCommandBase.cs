@@ -1,3 +1,5 @@
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.Pipe;
+using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Base;
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command
 {

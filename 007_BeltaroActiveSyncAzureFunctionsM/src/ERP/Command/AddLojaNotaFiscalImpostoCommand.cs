@@ -1,3 +1,4 @@
+using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Base;
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command
 {

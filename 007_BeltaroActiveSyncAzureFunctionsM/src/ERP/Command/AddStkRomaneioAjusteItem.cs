@@ -1,3 +1,5 @@
+using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Base;
+using Beltaro.ActiveSync.AzureFunctions.Models.Validations.ERP.Validators;
 
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.Command
 {
