@@ -15,11 +15,13 @@ namespace Beltaro.NeoX.Domain.QueryHandlers;
 public class AtendimentoDocFiscalQueryHandler(
     ILjvAtendimentoDocFiscalQuery query,
     ILnfNotaFiscalEntradaQuery queryNotaFiscalEntrada,
-    ILnfNotaFiscalSaidaQuery queryNotaFiscalSaida) : IQueryHandler<AtendimentoDocFiscalRequestQuery, List<LjvAtendimentoDocFiscalWithAtendimentoView>>
+    ILnfNotaFiscalSaidaQuery queryNotaFiscalSaida,
+    IMapper mapper) : IQueryHandler<AtendimentoDocFiscalRequestQuery, List<LjvAtendimentoDocFiscalWithAtendimentoView>>
 {
     private ILjvAtendimentoDocFiscalQuery _query = query;
     private ILnfNotaFiscalEntradaQuery _queryNotaFiscalEntrada = queryNotaFiscalEntrada;
     private ILnfNotaFiscalSaidaQuery _queryNotaFiscalSaida = queryNotaFiscalSaida;
+    private IMapper _mapper = mapper;
 
     /// <summary>
     /// Filters by both the visit id and the visit-document id from the request; when nothing
@@ -38,8 +40,15 @@ public class AtendimentoDocFiscalQueryHandler(
 
             // Each query is awaited before the next starts, because an Entity Framework Core
             // context does not allow two operations to run at once.
-            await queryableEntrada.ToListAsync(cancellationToken);
-            await queryableNotaFiscalSaida.ToListAsync(cancellationToken);
+            var lnfNotaFiscalEntradas = await queryableEntrada.ToListAsync(cancellationToken);
+            var lnfNotaFiscalSaidas = await queryableNotaFiscalSaida.ToListAsync(cancellationToken);
+
+            // The document's map picks its notes out of these lists by ExIdNotaFiscal.
+            result.Add(_mapper.Map(item, new LjvAtendimentoDocFiscalWithAtendimentoView(item, lnfNotaFiscalEntradas, lnfNotaFiscalSaidas), opt =>
+            {
+                opt.Items["LnfNotaFiscalEntradas"] = lnfNotaFiscalEntradas;
+                opt.Items["LnfNotaFiscalSaidas"] = lnfNotaFiscalSaidas;
+            }));
         }
 
         return result;

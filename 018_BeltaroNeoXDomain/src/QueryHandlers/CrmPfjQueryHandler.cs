@@ -9,9 +9,9 @@ using Microsoft.EntityFrameworkCore;
 namespace Beltaro.NeoX.Domain.QueryHandlers
 {
     /// <summary>
-    /// Fetches one customer by id with the store and the CEP municipality its view shows, or null
-    /// when none exists. Through MediatR the same lookup answers as a list: the customer found, or
-    /// an empty list.
+    /// Fetches one customer by id with the store, the CEP municipality and the addresses, phones and
+    /// e-mails its view shows, or null when none exists. Through MediatR the same lookup answers as
+    /// a list: the customer found, or an empty list.
     /// </summary>
     public class CrmPfjQueryHandler : IQueryHandler<CrmPfjRequestQuery, CrmPfjView>, IRequestHandler<CrmPfjRequestQuery, List<CrmPfjView>>
     {
@@ -29,6 +29,9 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
             var crmPfj = await _crmPfjQuery.ByIdCrmPfj(request.IdCrmPfj).AsQueryable()
                 .Include(i => i.LjvLoja)
                 .Include(i => i.GeoCep).ThenInclude(i => i.GeoMunicipio)
+                .Include(i => i.CrmPfjEnderecos)
+                .Include(i => i.CrmPfjTelefones)
+                .Include(i => i.CrmPfjEndEletronicos)
                 .AsNoTracking()
                 .FirstOrDefaultAsync(cancellationToken);
 

@@ -23,29 +23,39 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
         }
 
         /// <summary>
-        /// Loads what the sale view shows. Salespeople are not included: GetVendedor reads them.
+        /// Loads what the sale view shows and its validator reads. Salespeople are not included:
+        /// GetVendedor reads them.
         /// </summary>
         public IAtendimentoQuery WithAllJoins()
         {
             Queryable = Queryable
                 .Include(tb => tb.CrmPfj).ThenInclude(tb => tb.GeoCep).ThenInclude(tb => tb.GeoMunicipio)
+                .Include(tb => tb.CrmPfj).ThenInclude(tb => tb.CrmPfjEnderecos)
+                .Include(tb => tb.CrmPfj).ThenInclude(tb => tb.CrmPfjTelefones)
+                .Include(tb => tb.CrmPfj).ThenInclude(tb => tb.CrmPfjEndEletronicos)
                 .Include(tb => tb.LjvLoja)
                 .Include(tb => tb.TbcFilial)
                 .Include(tb => tb.LjvOperacaoVenda)
                 .Include(tb => tb.PrdTabelaPreco)
                 .Include(tb => tb.LjvMotivoCancelamento)
-                .Include(tb => tb.LjvEcfOperacao)
+                .Include(tb => tb.LjvEcfOperacao).ThenInclude(tb => tb.LjvEcf)
                 .Include(tb => tb.LjvCaixaCtrl).ThenInclude(tb => tb.LjvTerminal)
                 .Include(tb => tb.LjvCaixaCtrl).ThenInclude(tb => tb.LjvVendedorGerentePeriodo)
                 .Include(tb => tb.LjvCaixaCtrl).ThenInclude(tb => tb.LjvVendedorOperadorCaixa)
-                .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.PrdSkuProduto)
+                .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.PrdSkuProduto).ThenInclude(tb => tb.PrdSkuCodigoBarras)
+                .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.PrdSkuProduto).ThenInclude(tb => tb.PrdArtigo)
+                .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.PrdSkuProduto).ThenInclude(tb => tb.LcfFinalidade)
                 .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.StkCusto)
                 .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.VwLdcLojaVendaTrocaOrigem)
-                .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.LjvAtendimentoItemVendedores)
+                .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.LjvAtendimentoItemVendedores).ThenInclude(tb => tb.LjvAtendimentoVendedor).ThenInclude(tb => tb.LjvVendedor)
                 .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.LjvAtendimentoImpostos).ThenInclude(tb => tb.LcfImposto)
-                .Include(tb => tb.LjvAtendimentoPgtos)
+                .Include(tb => tb.LjvAtendimentoItems).ThenInclude(tb => tb.LjvAtendimentoImpostos).ThenInclude(tb => tb.LcfImpostoCst)
+                .Include(tb => tb.LjvAtendimentoPgtos).ThenInclude(tb => tb.LjvTipoPgto)
+                .Include(tb => tb.LjvAtendimentoPgtos).ThenInclude(tb => tb.LjvCondicaoPagamento)
+                .Include(tb => tb.LjvAtendimentoPgtos).ThenInclude(tb => tb.TcsMoedaIndicador)
+                .Include(tb => tb.LjvAtendimentoPgtos).ThenInclude(tb => tb.LjvAdmCartao)
                 .Include(tb => tb.LjvAtendimentoDocFiscais)
-                .Include(tb => tb.LjvAtendimentoFidelidades)
+                .Include(tb => tb.LjvAtendimentoFidelidades).ThenInclude(tb => tb.LjvFidelidadePrograma)
                 .AsSplitQuery();
 
             return this;

@@ -40,7 +40,19 @@ namespace Beltaro.NeoX.Domain.Profiles
                     .ForMember(target => target.LxSexo, mp => mp.MapFrom(mp => new LxEnum<TipoSexo>(mp.LxSexo)))
                     .ForMember(target => target.LxTipoTelefone, mp => mp.MapFrom(mp => new LxEnum<TipoTelefone>(mp.LxTipoTelefone)))
                     .ForMember(target => target.LxTipoEndereco, mp => mp.MapFrom(mp => new LxEnum<TipoEndereco>(mp.LxTipoEndereco)))
+                    .ForMember(target => target.CrmPfjEndereco, source => source.MapFrom(mp => mp.CrmPfjEnderecos))
+                    .ForMember(target => target.CrmPfjTelefone, source => source.MapFrom(mp => mp.CrmPfjTelefones))
+                    .ForMember(target => target.CrmPfjEndEletronico, source => source.MapFrom(mp => mp.CrmPfjEndEletronicos))
             ;
+
+            CreateMap<CrmPfjEnderecoView, CrmPfjEndereco>()
+            .ReverseMap();
+
+            CreateMap<CrmPfjTelefoneView, CrmPfjTelefone>()
+            .ReverseMap();
+
+            CreateMap<CrmPfjEndEletronicoView, CrmPfjEndEletronico>()
+            .ReverseMap();
 
             CreateMap<LjvCaixaCtrlView, LjvCaixaCtrl>()
                     .ReverseMap()
