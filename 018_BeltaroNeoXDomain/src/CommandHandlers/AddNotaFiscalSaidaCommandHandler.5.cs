@@ -53,17 +53,17 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             notaSaida.NfSerie = ide.serie;
 
             var pfjEmissor = await _pfjQuery.ByCnpjCpf(emit.Item).AsQueryable().AsNoTracking().FirstOrDefaultAsync();
+            var filial = pfjEmissor == null ? null : await _tbcFilialQuery.ByIdPfj(pfjEmissor.IdPfj).AsQueryable().AsNoTracking().FirstOrDefaultAsync();
+            if (filial == null)
+            {
+                throw new AppException("Filial não encontrada. Cnpj: "+emit.Item+".");
+            }
+
             notaSaida.TbcPfjEmissor = pfjEmissor;
             notaSaida.IdPfjEmissor = pfjEmissor.IdPfj;
             // The issuer was read with AsNoTracking, so it is attached as Unchanged to stop
             // SaveChanges from inserting it again through the navigation property.
             _context.Entry(pfjEmissor!).State = EntityState.Unchanged;
-
-            var filial = await _tbcFilialQuery.ByIdPfj(pfjEmissor.IdPfj).AsQueryable().AsNoTracking().FirstOrDefaultAsync();
-            if (filial == null)
-            {
-                throw new AppException("Filial não encontrada. Cnpj: "+emit.Item+".");
-            }
             notaSaida.NaturezaOperacao = ide.natOp;
             if (!string.IsNullOrEmpty(notaSaida.NfSerie) && notaSaida.TbcPfjEmissor!=null)
             {
