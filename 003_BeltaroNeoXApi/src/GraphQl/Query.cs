@@ -106,6 +106,13 @@ public class Query
     }
 
     [Authorize]
+    public Task<List<StkRomaneioNfView>> NotaFiscalRomaneio(NotaFiscalRomaneioRequestQuery input,
+        [Service] IQueryHandler<NotaFiscalRomaneioRequestQuery, List<StkRomaneioNfView>> handler)
+    {
+        return handler.Handle(input, default);
+    }
+
+    [Authorize]
     public Task<List<LnfNotaFiscalSaidaView>?> NotaFiscalSaida(NotaFiscalSaidaRequestQuery input,
         [Service] IQueryHandler<NotaFiscalSaidaRequestQuery, List<LnfNotaFiscalSaidaView>?> handler)
     {

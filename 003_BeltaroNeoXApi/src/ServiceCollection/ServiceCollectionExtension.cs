@@ -36,7 +36,7 @@ public static class ServiceCollectionExtension
              .AddScoped<IQueryHandler<LoteIntegracaoRequestQuery, long>, Beltaro.NeoX.Domain.QueryHandlers.LoteIntegracaoQueryHandler>()
              .AddScoped<IQueryHandler<NotaFiscalEntradaConsumivelRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.LnfNotaFiscalEntradaView>, Beltaro.NeoX.Domain.QueryHandlers.NotaFiscalEntradaConsumivelQueryHandler>()
              .AddScoped<IQueryHandler<NotaFiscalEntradaRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.LnfNotaFiscalEntradaView>>, Beltaro.NeoX.Domain.QueryHandlers.NotaFiscalEntradaQueryHandler>()
-             // (waits: handler not in the 018 build yet) .AddScoped<IQueryHandler<NotaFiscalRomaneioRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.StkRomaneioNfView>>, Beltaro.NeoX.Domain.QueryHandlers.NotaFiscalRomaneioQueryHandler>()
+             .AddScoped<IQueryHandler<NotaFiscalRomaneioRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.StkRomaneioNfView>>, Beltaro.NeoX.Domain.QueryHandlers.NotaFiscalRomaneioQueryHandler>()
              .AddScoped<IQueryHandler<PrecoRequestQuery, List<Beltaro.NeoX.Domain.Abstraction.Models.Preco.PrecoView>>, Beltaro.NeoX.Domain.QueryHandlers.PrecoQueryHandler>()
              .AddScoped<IQueryHandler<StkRomaneioAjusteRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Romaneio.StkRomaneioAjusteInventarioView>, Beltaro.NeoX.Domain.QueryHandlers.StkRomaneioAjusteQueryHandler>()
              .AddScoped<IQueryHandler<StkSaldoLoteExternoStatusRequestQuery, Beltaro.NeoX.Domain.Abstraction.Models.Estoque.StkSaldoLoteExternoView>, Beltaro.NeoX.Domain.QueryHandlers.StkSaldoLoteExternoStatusQueryHandler>()

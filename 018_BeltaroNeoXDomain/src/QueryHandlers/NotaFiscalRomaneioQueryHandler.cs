@@ -12,8 +12,8 @@ using Microsoft.EntityFrameworkCore;
 namespace Beltaro.NeoX.Domain.QueryHandlers
 {
     /// <summary>
-    /// Builds shipping manifest views for one IdBeltaro, attaching supplier item rules to manifests
-    /// with an inbound invoice and outbound invoices to those without.
+    /// Builds the invoice views of one shipping manifest, attaching supplier item rules to those
+    /// with an inbound invoice.
     /// </summary>
     public class NotaFiscalRomaneioQueryHandler : IQueryHandler<NotaFiscalRomaneioRequestQuery, List<StkRomaneioNfView>>
     {
@@ -50,38 +50,34 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
 
         public async Task<List<StkRomaneioNfView>> Handle(NotaFiscalRomaneioRequestQuery request, CancellationToken cancellationToken = default)
         {
-            // The ordering by manifest then detail fixes the result order; the rows are untracked
-            // because they are only read.
+            // The packing list's links, and its invoices as the FiltraNotaFiscalComAtendimento filter
+            // keeps them (with their items and taxes); a link whose invoice was filtered out has none.
             var romaneios = await _stkRomaneioNfQuery
-                .ByIdBeltaroNotaFiscalEntrada(request.IdBeltaro).OrderByIdStkRomaneioNf().ThenByIdStkRomaneioNfDetalhe().MarkAsNoTrack()
-                .AsQueryable().ToListAsync(cancellationToken);
+                .ByIdStkRomaneio(request.IdStkRomaneio).WithAllJoins()
+                .AsQueryable().AsNoTracking().ToListAsync(cancellationToken);
+            var notasFicaisEntrada = await _notaFiscalEntradaQuery.GetStkRomaneioNfEntradas(request.IdStkRomaneio, request.FiltraNotaFiscalComAtendimento);
+            var notasFicaisSaida = await _notaFiscalSaidaQuery.GetStkRomaneioNfSaidas(request.IdStkRomaneio, request.FiltraNotaFiscalComAtendimento).ToListAsync(cancellationToken);
 
             foreach (var romaneio in romaneios)
             {
+                romaneio.LnfNotaFiscalEntrada = notasFicaisEntrada.FirstOrDefault(nf => nf?.IdNotaFiscalEntrada == romaneio.ExIdNotaFiscalEntrada);
+                romaneio.LnfNotaFiscalSaida = notasFicaisSaida.FirstOrDefault(nf => nf?.IdNotaFiscalSaida == romaneio.ExIdNotaFiscalSaida);
+
                 await _romaneioValidator.ValidateAndThrowAsync(romaneio, cancellationToken);
 
-                // Inbound invoices here are loaded only to be validated; their data is not
-                // attached to the result.
-                if (romaneio.IdBeltaroNotaFiscalEntrada != null)
+                if (romaneio.LnfNotaFiscalEntrada != null)
                 {
-                    var notasFicaisEntrada = await _notaFiscalEntradaQuery
-                        .ByIdBeltaroNotaFiscalEntrada(romaneio.IdBeltaroNotaFiscalEntrada.Value)
-                        .OrderByDescendingDataHoraCriacaoEntrada()
-                        .SetQueryTimeout(TimeSpan.FromMinutes(2))
-                        .AsQueryable().ToListAsync(cancellationToken);
+                    await _entradaValidator.ValidateAndThrowAsync(romaneio.LnfNotaFiscalEntrada, cancellationToken);
+                }
 
-                    if (notasFicaisEntrada != null)
-                    {
-                        foreach (var notaFiscalEntrada in notasFicaisEntrada)
-                        {
-                            await _entradaValidator.ValidateAndThrowAsync(notaFiscalEntrada, cancellationToken);
-                        }
-                    }
+                // Any invalid outbound invoice aborts the whole request.
+                if (romaneio.LnfNotaFiscalSaida != null)
+                {
+                    await _saidaValidator.ValidateAndThrowAsync(romaneio.LnfNotaFiscalSaida, cancellationToken);
                 }
             }
 
-            // Split point: mapped views with an inbound invoice get supplier item rules, the rest
-            // are treated as directed transfers.
+            // Mapped views with an inbound invoice get supplier item rules.
             var result = _mapper.Map<List<StkRomaneioNfView>>(romaneios);
             
             foreach (var romaneio in result.Where(i => i.LnfNotaFiscalEntrada != null))
@@ -90,37 +86,15 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
                 // stay after it. The interpolated values are sent as SQL parameters.
                 await _context.Database.ExecuteSqlAsync($"""
                     EXEC neoX.sp_defineFornecedorSkuNf 
-                    @idBeltaroFornecedor = {romaneio.LnfNotaFiscalEntrada?.IdBeltaroFornecedor}, 
-                    @idBeltaroNotaFiscalEntrada = {romaneio.IdLinxnotaFiscalEntrada}
+                    @idBeltaroFornecedor = {romaneio.LnfNotaFiscalEntrada?.IdPfjEmissor}, 
+                    @idBeltaroNotaFiscalEntrada = {romaneio.IdNotaFiscal}
                     """, cancellationToken
                 );
 
-                // Reads back the rows the previous procedure defined for this invoice; no
-                // cancellation token is passed.
-                var skuFornecedorNotaFiscal = await _context
-                    .Set<PrdSkuFornecedorNotaFiscal>()
-                    .FromSqlInterpolated($"EXEC neoX.sp_getFornecedorSkuNf @idBeltaroNotaFiscalEntrada = {romaneio.IdLinxnotaFiscalEntrada}")
-                    .ToListAsync();
-
-                romaneio.PrdSkuFornecedorNf = _mapper.Map<List<PrdSkuFornecedorNfView>>(skuFornecedorNotaFiscal);
-            }
-
-            // Lazy query over result, evaluated once by the loop below.
-            var directedTransfer = result.Where(i => i.LnfNotaFiscalEntrada is null);
-
-            foreach (var romaneio in directedTransfer)
-            {
-                // One database call per manifest detail; large manifests mean many round trips.
-                var notasFicaisSaida = await _notaFiscalSaidaQuery.GetNotaFiscalSaidasByIdStkRomaneioNfDetalhe(romaneio.IdStkRomaneioNfDetalhe);
-
-                foreach (var notaFiscalSaida in notasFicaisSaida)
-                {
-                    // Any invalid outbound invoice aborts the whole request, discarding work
-                    // already done.
-                    await _saidaValidator.ValidateAndThrowAsync(notaFiscalSaida, cancellationToken);
-                }
-
-                romaneio.LnfNotaFiscalSaida = _mapper.Map<List<LnfNotaFiscalSaidaView>>(notasFicaisSaida);
+                // Reads back the rows the previous procedure defined for this invoice.
+                romaneio.LnfNotaFiscalEntrada.PrdSkuFornecedorNf = await _context.Database
+                    .SqlQuery<PrdSkuFornecedorNfView>($"EXEC neoX.sp_getFornecedorSkuNf @idBeltaroNotaFiscalEntrada = {romaneio.IdNotaFiscal}")
+                    .ToListAsync(cancellationToken);
             }
 
             return result;

@@ -28,6 +28,8 @@ public class LnfNotaFiscalEntradaView
     public List<PrdSkuFornecedorNfView> PrdSkuFornecedorNf { get; set; } = new List<PrdSkuFornecedorNfView>();
     public long IdNotaFiscalEntrada { get; set; }
 
+    public int? IdPfjEmissor { get; set; }
+
     public int? IdOperacaoFinalidade { get; set; }
 
     public DateTime? DataEntradaSaida { get; set; }
