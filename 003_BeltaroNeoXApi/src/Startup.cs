@@ -98,10 +98,6 @@ public class Startup : BeltaroStartupBase
             .AddQueryType<Query>()
             .AddMutationType<Mutation>()
             .AddConvention<HotChocolate.Types.Descriptors.INamingConventions, AsciiNamingConventions>()
-            // The NF-e XML model's PIS and COFINS groups hold only a polymorphic `object Item` (one of
-            // its XmlElement choices), which HotChocolate 16 does not infer; it is taken as Any.
-            .AddType(new HotChocolate.Types.InputObjectType<Domain.Abstraction.Models.NotasFiscais.Xml.TNFeInfNFeDetImpostoPIS>(d => d.Field(x => x.Item).Type<HotChocolate.Types.AnyType>()))
-            .AddType(new HotChocolate.Types.InputObjectType<Domain.Abstraction.Models.NotasFiscais.Xml.TNFeInfNFeDetImpostoCOFINS>(d => d.Field(x => x.Item).Type<HotChocolate.Types.AnyType>()))
             .AddErrorFilter<GraphQLErrorFilter>();
 
         // Global for the process: each rule stops at its first failed check and each validator

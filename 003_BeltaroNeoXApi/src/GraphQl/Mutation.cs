@@ -66,13 +66,6 @@ public class Mutation
     }
 
     [Authorize]
-    public Task<ICollection<LnfNotaFiscalCupomReferenciado>?> AddNotaFiscalCupomReferenciado(AddNotaFiscalCupomReferenciadoCommand input,
-        [Service] ICommandHandler<AddNotaFiscalCupomReferenciadoCommand, ICollection<LnfNotaFiscalCupomReferenciado>?> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
     public Task<LnfNotaFiscalEntrada> AddNotaFiscalEntrada(AddNotaFiscalEntradaCommand input,
         [Service] ICommandHandler<AddNotaFiscalEntradaCommand, LnfNotaFiscalEntrada> handler)
     {
@@ -87,13 +80,6 @@ public class Mutation
     }
 
     [Authorize]
-    public Task<List<LnfNotaFiscalPagamento>> AddNotaFiscalPagamento(AddNotaFiscalPagamentoCommand input,
-        [Service] ICommandHandler<AddNotaFiscalPagamentoCommand, List<LnfNotaFiscalPagamento>> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
     public Task<LnfNotaFiscalSaida> AddNotaFiscalSaida(AddNotaFiscalSaidaCommand input,
         [Service] ICommandHandler<AddNotaFiscalSaidaCommand, LnfNotaFiscalSaida> handler)
     {
@@ -101,22 +87,8 @@ public class Mutation
     }
 
     [Authorize]
-    public Task<ICollection<LnfNotaFiscalXml>> AddNotaFiscalXml(AddNotaFiscalXmlCommand input,
-        [Service] ICommandHandler<AddNotaFiscalXmlCommand, ICollection<LnfNotaFiscalXml>> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
     public Task<LjvPedido> AddPedidoVenda(AddPedidoVendaCommand input,
         [Service] ICommandHandler<AddPedidoVendaCommand, LjvPedido> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<TbcPfjEndereco> AddPfjEndereco(AddPfjEnderecoCommand input,
-        [Service] ICommandHandler<AddPfjEnderecoCommand, TbcPfjEndereco> handler)
     {
         return handler.Handle(input, default);
     }
@@ -187,13 +159,6 @@ public class Mutation
     [Authorize]
     public Task<bool> AddTagRfid(AddTagRfidCommand input,
         [Service] ICommandHandler<AddTagRfidCommand, bool> handler)
-    {
-        return handler.Handle(input, default);
-    }
-
-    [Authorize]
-    public Task<TbcTransportadora> AddTbcTransportadora(AddTbcTransportadoraCommand input,
-        [Service] ICommandHandler<AddTbcTransportadoraCommand, TbcTransportadora> handler)
     {
         return handler.Handle(input, default);
     }

@@ -68,8 +68,8 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
         /// <summary>
         /// The stored carrier whose party has the same CNPJ/CPF (active ones only unless
         /// incluirInativas), with its party. Otherwise the given carrier, on the stored party with
-        /// that CNPJ/CPF when there is one, its party marked as a carrier; unless dryRun it is saved,
-        /// and comes back with the ids the save gave it.
+        /// that CNPJ/CPF when there is one, its party marked as a carrier, added to the context: a
+        /// dry run leaves it to the caller's save, otherwise it is saved at once.
         /// </summary>
         public TbcTransportadora ResolveTransportadora(TbcTransportadora transportadora, bool incluirInativas, bool dryRun)
         {
@@ -86,18 +86,16 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 
             var tbcPfj = ResolvePfj(transportadora.TbcPfj, false);
             var pfjCadastrado = tbcPfj != transportadora.TbcPfj;
-            if (!dryRun && pfjCadastrado)
+            if (pfjCadastrado)
                 _context.TbcPfjs.Attach(tbcPfj);
 
             tbcPfj.IndicaTransportadora = true;
             transportadora.TbcPfj = tbcPfj;
             transportadora.IdTransportadora = tbcPfj.IdPfj;
 
+            _context.TbcTransportadora.Add(transportadora);
             if (!dryRun)
-            {
-                _context.TbcTransportadora.Add(transportadora);
                 _context.SaveChanges();
-            }
 
             return transportadora;
         }
