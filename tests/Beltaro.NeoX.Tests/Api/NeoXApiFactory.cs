@@ -3,6 +3,7 @@ using System.Net.Http.Json;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Beltaro.Engine.AspNetCore.Abstraction.Authentication;
+using Beltaro.NeoX.Infrastructure.EntityFramework;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
@@ -25,6 +26,15 @@ public class NeoXApiFactory : WebApplicationFactory<Beltaro.NeoX.Api.Program>
         var token = Services.GetRequiredService<IJwtAuthenticationService>().GetTokenInfo("teste").Token;
         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
         return client;
+    }
+
+    /// <summary>Stores the rows in the service's NeoXContext, as a request of their own.</summary>
+    public void Grava(params object[] linhas)
+    {
+        using var scope = Services.CreateScope();
+        var context = scope.ServiceProvider.GetRequiredService<NeoXContext>();
+        context.AddRange(linhas);
+        context.SaveChanges();
     }
 
     /// <summary>Posts one GraphQL operation and returns the response document.</summary>

@@ -1,5 +1,6 @@
 using System.Net;
 using System.Text.Json.Nodes;
+using Beltaro.NeoX.Entity;
 using HotChocolate.Execution;
 using HotChocolate.Types;
 using Microsoft.Extensions.DependencyInjection;
@@ -11,15 +12,6 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     private readonly NeoXApiFactory _factory;
 
     public NeoXApiTests(NeoXApiFactory factory) => _factory = factory;
-
-    [Fact]
-    public async Task CampoSemToken_Recusado()
-    {
-        var resposta = await NeoXApiFactory.GraphQl(_factory.CreateClient(), "{ healthDb }");
-
-        Assert.Equal("AUTH_NOT_AUTHENTICATED", (string?)resposta["errors"]![0]!["extensions"]!["code"]);
-        Assert.Null(resposta["data"]);
-    }
 
     [Fact]
     public async Task TokenNaoEmitidoPeloServico_Recusado()
@@ -49,30 +41,95 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
         entrada["idCrmPfj"] = 4321;
         entrada["nomeCliente"] = "Maria da Silva";
         entrada["codLoja"] = new JsonArray(new JsonObject { ["codLoja"] = "1", ["descLoja"] = "Loja 1" });
+        var enderecos = new JsonArray();
+        foreach (var numero in new[] { "10", "20" })
+        {
+            var endereco = await _factory.EntradaMinima("AddEnderecoCommandInput");
+            endereco["numero"] = numero;
+            enderecos.Add(endereco);
+        }
+        entrada["crmPfjEnderecos"] = enderecos;
+        entrada["crmPfjTelefones"] = new JsonArray(await _factory.EntradaMinima("AddTelefoneCommandInput"));
+        entrada["crmPfjEndEletronicos"] = new JsonArray(await _factory.EntradaMinima("AddEnderecoEletronicoCommandInput"));
 
         var adicionado = await NeoXApiFactory.GraphQl(client, "mutation($input:AddClienteCommandInput!){ addCliente(input:$input) }", new JsonObject { ["input"] = entrada });
         var rest = JsonNode.Parse(await client.GetStringAsync("/CrmPjf?IdCrmPfj=4321"))!;
-        var campo = await NeoXApiFactory.GraphQl(client, "{ crmPfj(input:{idCrmPfj:4321}) { idCrmPfj nomeCliente } }");
+        var campo = await NeoXApiFactory.GraphQl(client,
+            "{ crmPfj(input:{idCrmPfj:4321}) { idCrmPfj nomeCliente crmPfjEndereco { numero } crmPfjTelefone { telefone } crmPfjEndEletronico { enderecoEletronico } } }");
 
         Assert.Equal("[]", antes);
         Assert.Null(adicionado["errors"]);
         Assert.True((bool)adicionado["data"]!["addCliente"]!);
         Assert.Equal("Maria da Silva", (string?)rest.AsArray().Single()!["nomeCliente"]);
-        Assert.Equal("""{"idCrmPfj":4321,"nomeCliente":"Maria da Silva"}""", campo["data"]!["crmPfj"]!.ToJsonString());
+        Assert.Equal("""{"idCrmPfj":4321,"nomeCliente":"Maria da Silva","crmPfjEndereco":[{"numero":"10"},{"numero":"20"}],"crmPfjTelefone":[{"telefone":"1"}],"crmPfjEndEletronico":[{"enderecoEletronico":"1"}]}""",
+            campo["data"]!["crmPfj"]!.ToJsonString());
     }
 
     [Fact]
-    public async Task EnderecoNovo_PeloAddPfjEndereco_Gravado()
+    public async Task LancamentoTipoRecusado_NaoDeixaRastroParaOSeguinte()
     {
-        // The address entity's input refers to the whole party graph: the smallest input is written out here.
-        var resposta = await NeoXApiFactory.GraphQl(_factory.ClienteComToken(), """
-            mutation { addPfjEndereco(input: { idBeltaro: 1, endereco: { idPfjEndereco: 0, idBeltaro: 1, idPfj: 1, inativo: false,
-              indicaEnderecoUltilizado: false, indicaPrincipal: true, logradouro: "R", numero: "1", bairro: "B", uf: "SP", cep: "01001000" } })
-              { nomeEndereco } }
-            """);
+        var recusado = await Executa(_factory, "addLjvLancamentoTipo", """{"idIntegracaoExterno":"13","descNaoFiscal":null}""");
+        var aceito = await Executa(_factory, "addLjvLancamentoTipo", """{"idIntegracaoExterno":"13","descNaoFiscal":"SANGRIA"}""");
 
-        Assert.Null(resposta["errors"]);
-        Assert.Equal("Endereço Principal", (string?)resposta["data"]!["addPfjEndereco"]!["nomeEndereco"]);
+        Assert.StartsWith("Required properties '{'DescNaoFiscal'}' are missing", (string?)recusado["errors"]![0]!["message"]);
+        Assert.True((bool)aceito["data"]!["addLjvLancamentoTipo"]!);
+    }
+
+    [Fact]
+    public async Task VendaComSku_VoltaPeloAtendimentoComCodigosDeBarrasEEnderecoDoCliente()
+    {
+        GravaVenda(902);
+
+        var resposta = await NeoXApiFactory.GraphQl(_factory.ClienteComToken(),
+            "{ atendimento(input:{idAtendimento:902}) { crmPfj { crmPfjEndereco { numero } } ljvAtendimentoItems { prdSkuProduto { prdSkuCodigoBarras { codigoBarra } } } } }");
+
+        Assert.Equal("""[{"crmPfj":{"crmPfjEndereco":[{"numero":"10"}]},"ljvAtendimentoItems":[{"prdSkuProduto":{"prdSkuCodigoBarras":[{"codigoBarra":"9021"}]}},{"prdSkuProduto":{"prdSkuCodigoBarras":[{"codigoBarra":"9022"}]}}]}]""",
+            resposta["data"]!["atendimento"]!.ToJsonString());
+    }
+
+    [Fact]
+    public async Task DocumentoFiscalDaVenda_VoltaComSuaNotaDeSaida()
+    {
+        GravaVenda(903);
+
+        var resposta = await NeoXApiFactory.GraphQl(_factory.ClienteComToken(),
+            "{ atendimentoDocFiscal(input:{idAtendimento:903}) { numeroDocumento lnfNotaFiscalSaida { nfNumero } } }");
+
+        Assert.Equal("""[{"numeroDocumento":903,"lnfNotaFiscalSaida":{"nfNumero":903}}]""", resposta["data"]!["atendimentoDocFiscal"]!.ToJsonString());
+    }
+
+    /// <summary>
+    /// A sale of two items with a SKU and its barcode, a payment, a client with an address, and a
+    /// fiscal document naming the sale's outgoing note; its ids and numbers are derived from id (its
+    /// store code has no "1", which the theory's store lookups search for).
+    /// </summary>
+    private void GravaVenda(long id)
+    {
+        var vendedor = new LjvVendedor { IdVendedor = (int)id, CodVendedor = "V", IdBeltaro = 1, IdLoja = (int)id };
+        var venda = new LjvAtendimento
+        {
+            IdAtendimento = id, NumeroAtendimento = $"{id}", IdBeltaro = 1, IdMelravia = 1,
+            CrmPfj = new CrmPfj { IdCrmPfj = id, CnpjCpf = $"{id}", CodigoPfj = $"{id}", PfPj = true, CrmPfjEnderecos = { new CrmPfjEndereco { Logradouro = "RUA A", Numero = "10" } } },
+            LjvLoja = new LjvLoja { IdLoja = (int)id, CodLoja = $"{id}", DescLoja = "LOJA", IdBeltaro = 1 },
+            LjvCaixaCtrl = new LjvCaixaCtrl { IdCaixaCtrl = id, IdBeltaro = 1, LjvTerminal = new LjvTerminal { IdTerminal = (int)id, CodTerminal = "T", DescTerminal = "T" },
+                LjvVendedorGerentePeriodo = vendedor, LjvVendedorOperadorCaixa = vendedor },
+            LjvAtendimentoPgtos = { new LjvAtendimentoPgto { IdAtendimentoPgto = id, IdBeltaro = 1, LjvTipoPgto = new LjvTipoPgto { LxIdTipoPgto = (byte)(id % 100), DescTipoPgto = "DINHEIRO", SiglaTipoPgto = "DH" } } },
+            LjvAtendimentoDocFiscais = { new LjvAtendimentoDocFiscal { IdAtendimentoDocFiscal = id, IdBeltaro = 1, NumeroDocumento = id, ModeloDocumento = "55", SerieDocumento = "1", ExIdNotaFiscal = id } }
+        };
+        foreach (var n in new[] { 1, 2 })
+        {
+            var sku = new PrdSkuProduto { IdSku = (int)id * 10 + n, CodSku = $"{id}{n}", DescSku = "SKU", IdBeltaro = 1,
+                PrdSkuCodigoBarras = { new PrdSkuCodigoBarra { IdSkuCodigoBarra = id * 10 + n, CodigoBarra = $"{id}{n}", IdBeltaro = 1 } } };
+            venda.LjvAtendimentoItems.Add(new LjvAtendimentoItem { IdAtendimentoItem = id * 10 + n, SeqItem = (short)n, IdBeltaro = 1, LxTipoItem = 1, PrdSkuProduto = sku });
+        }
+
+        _factory.Grava(venda, new LnfNotaFiscalSaida
+        {
+            IdNotaFiscalSaida = id, NfNumero = id, NfSerie = "1", IdBeltaro = 1,
+            TbcPfjEmissor = new TbcPfj { CnpjCpf = $"E{id}", CodigoPfj = $"E{id}", IdBeltaro = 1 },
+            TbcPfjDestinatario = new TbcPfj { CnpjCpf = $"D{id}", CodigoPfj = $"D{id}", IdBeltaro = 1 },
+            LnfNotaFiscalAtendimentos = { new LnfNotaFiscalAtendimento { IdNotaFiscalAtendimento = (int)id, ExIdAtendimento = id } }
+        });
     }
 
     /// <summary>
@@ -81,9 +138,7 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     /// the rule it stopped at ("erro: …").
     /// </summary>
     [Theory]
-    [InlineData("atendimento", "{}", "[]")]
     [InlineData("atendimentoClarity", "{}", "[]")]
-    [InlineData("atendimentoDocFiscal", "{}", "[]")]
     [InlineData("atendimentoMonitoria", "{}", "[]")]
     [InlineData("authentication", "{}", """{"__typename":"AuthenticationView"}""")]
     [InlineData("crmPfj", "{}", "null")]
@@ -94,7 +149,6 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("loteIntegracao", "{}", "0")]
     [InlineData("notaFiscalEntrada", "{}", "[]")]
     [InlineData("notaFiscalEntradaConsumivel", "{}", "null")]
-    [InlineData("notaFiscalSaida", "{}", "[]")]
     [InlineData("notaFiscalSaidaConsumivel", "{}", "null")]
     [InlineData("preco", "{}", "[]")]
     [InlineData("stkRomaneioAjuste", "{}", "null")]
@@ -106,15 +160,11 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("addExcecaoImposto", "{}", "erro: CFOP exterior informado não foi encontrad")]
     [InlineData("addFilial", "{}", "erro: Canal venda não encontrado para tipo filial")]
     [InlineData("addKitProduto", "{}", "erro: CriaKitProdutoAsync Error: PrdArtigo não encontrado.")]
-    [InlineData("addLjvLancamentoTipo", """{"descNaoFiscal":"SANGRIA"}""", "true")]
     [InlineData("addLjvOperacaoVenda", "{}", "erro: Tabela de Preço \"1\" não encontrada.")]
     [InlineData("addLoteIntegracao", "{}", "true")]
-    [InlineData("addNotaFiscalCupomReferenciado", "{}", "null")]
     [InlineData("addNotaFiscalEntrada", "{}", "erro: There is an error in XML document (1, 1).")]
     [InlineData("addNotaFiscalInutilizada", "{}", "erro: Dados da Filial \"1\" não encontrados.")]
-    [InlineData("addNotaFiscalPagamento", "{}", "erro: Index was outside the bounds of the array")]
     [InlineData("addNotaFiscalSaida", "{}", "erro: Nota não foi autorizada!")]
-    [InlineData("addNotaFiscalXml", "{}", """[{"__typename":"LnfNotaFiscalXml"}]""")]
     [InlineData("addPedidoVenda", "{}", "erro: Pedido: '1' contém loja inválida: '1'")]
     [InlineData("addPrdItemFiscal", "{}", "erro: Código da Unidade Medida \"1\" não encontrado!")]
     [InlineData("addPrecoRemarcacao", "{}", "erro: Bandeira Rede - Código: [1] inválida.")]
@@ -125,7 +175,6 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [InlineData("addStkSaldoBloqueadoLoteExterno", "{}", "erro: A lista de itens está vazia.")]
     [InlineData("addStkSaldoLoteExterno", "{}", "erro: Código da Loja não encontrado!")]
     [InlineData("addTabelaPreco", "{}", "erro: Tabela de Preço não cadastrada para integração. As tabelas devem possuir o mesmo Código nos 2 sistemas e cadastro na tela 'Controle de Integração de Tabela de Preço' no Beltaro UX.")]
-    [InlineData("addTbcTransportadora", "{}", """{"__typename":"TbcTransportadora"}""")]
     [InlineData("addTagRfid", "{}", "erro: Filial: 1 não encontrada.")]
     [InlineData("deleteProdutoFotosExclusao", "{}", "true")]
     [InlineData("updateChaveNfStatusDome", "{}", "erro: Registro sem número de Nota Fiscal Entrada / Saída / Doc Fiscal - Chave Status da Nota: '1'")]

@@ -9,18 +9,12 @@ namespace Beltaro.NeoX.Tests.Domain;
 
 public class AtributosProdutoTests
 {
-    private static TcsAtributoDefinicao Definicao(int id, string desc) => new()
-    {
-        IdBeltaro = 71, IdAtributoDefinicao = id, DescAtributoDefinicao = desc, DescResumidaAtributo = desc,
-        ColunaCodValida = "COD", ColunaDescValida = "DESC", MascaraValor = "", ObsOrigemBeltaro = ""
-    };
-
     [Fact]
     public async Task O_subgrupo_e_gravado_abaixo_do_grupo_que_o_comando_nomeia()
     {
         using var provider = DominioInMemory.Build(nameof(AtributosProdutoTests));
         var context = provider.GetRequiredService<NeoXContext>();
-        context.TcsAtributoDefinicaos.AddRange(Definicao(7101, "PRODUTOS_GRUPO"), Definicao(7102, "PRODUTOS_SUBGRUPO"));
+        context.TcsAtributoDefinicaos.AddRange(ProdutoTests.Definicao(7101, "PRODUTOS_GRUPO"), ProdutoTests.Definicao(7102, "PRODUTOS_SUBGRUPO"));
         await context.SaveChangesAsync();
         var handler = new AddAtributosProdutoCommandHandler(new ProdutoTcsAtributoDefinicaoQuery(context), new ProdutoTcsAtributoQuery(context));
 
@@ -28,13 +22,13 @@ public class AtributosProdutoTests
         {
             ProdutosDefinicaoAtributos =
             [
-                new ProdutoDefinicao { IdBeltaro = 71, Definicao = "PRODUTOS_SUBGRUPO", CodAtributo = "11", DescAtributo = "Camisas",
+                new ProdutoDefinicao { IdBeltaro = 7, Definicao = "PRODUTOS_SUBGRUPO", CodAtributo = "11", DescAtributo = "Camisas",
                     DefinicaoSuperior = "PRODUTOS_GRUPO", CodAtributoSuperior = "1", DescAtributoSuperior = "Roupas" }
             ]
         });
 
-        var grupo = context.TcsAtributos.Single(a => a.IdBeltaro == 71 && a.IdAtributoDefinicao == 7101);
-        var subgrupo = context.TcsAtributos.Single(a => a.IdBeltaro == 71 && a.IdAtributoDefinicao == 7102);
+        var grupo = context.TcsAtributos.Single(a => a.IdBeltaro == 7 && a.IdAtributoDefinicao == 7101);
+        var subgrupo = context.TcsAtributos.Single(a => a.IdBeltaro == 7 && a.IdAtributoDefinicao == 7102);
         Assert.Equal(("1", "Roupas"), (grupo.CodAtributo, grupo.DescAtributo));
         Assert.Equal(grupo.IdAtributo, subgrupo.IdAtributoSuperior);
     }

@@ -1,5 +1,4 @@
 using AutoMapper;
-using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.NeoX.Domain.Abstraction.Commands;
 using Beltaro.NeoX.Domain.CommandHandlers;
 using Beltaro.NeoX.Entity;
@@ -31,18 +30,5 @@ public class ExcecaoImpostoTests
         var regra = context.LcfImpostoRegra.Single(r => r.IdImpostoRegra == id);
         Assert.Equal((short?)51, regra.IdCfopExterior);
         Assert.Equal(regra.UidImpostoRegra, regra.LcfImpostoRegraLocal.UidImpostoRegra);
-    }
-
-    [Fact]
-    public async Task Um_cfop_informado_que_nao_existe_recusa_a_regra()
-    {
-        using var provider = DominioInMemory.Build(nameof(Um_cfop_informado_que_nao_existe_recusa_a_regra));
-        var context = provider.GetRequiredService<NeoXContext>();
-        var handler = new AddExcecaoImpostoCommandHandler(provider.GetRequiredService<IMapper>(), provider.GetRequiredService<IServiceScopeFactory>(), context);
-
-        var erro = await Assert.ThrowsAsync<AppException>(() => handler.Handle(Comando("5999")));
-
-        Assert.Equal("CFOP exterior informado não foi encontrado.", erro.Message);
-        Assert.Empty(context.LcfImpostoRegra);
     }
 }

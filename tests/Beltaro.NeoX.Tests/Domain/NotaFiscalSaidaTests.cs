@@ -1,48 +1,80 @@
-using Beltaro.Engine.AspNetCore.Middleware.Error;
-using Beltaro.Engine.EntityFrameworkCore.Abstraction;
-using Beltaro.NeoX.Domain.Abstraction.Commands;
-using Beltaro.NeoX.Domain.CommandHandlers;
 using Beltaro.NeoX.Entity;
 using Beltaro.NeoX.Infrastructure.EntityFramework;
 using Beltaro.NeoX.Tests.Api;
-using Microsoft.AspNetCore.TestHost;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using static Beltaro.NeoX.Tests.Domain.EntradaHandlerTests;
 
 namespace Beltaro.NeoX.Tests.Domain;
 
 // The import ends in IAtendimentoRepository.ExecProcGeraAtendimentoNota (EXEC LX_FIN.FIN_GERA_ATENDIMENTO_NOTA),
 // a SQL Server stored procedure, so the InMemory provider can't run it to the end.
-public class NotaFiscalSaidaTests
+public class NotaFiscalSaidaTests : IClassFixture<NeoXApiFactory>
 {
-    private const string NfeProc = """
-        <nfeProc versao="4.00" xmlns="http://www.portalfiscal.inf.br/nfe">
-          <NFe><infNFe versao="4.00" Id="NFe35240112345678000199550010000012341000012345">
-            <ide><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>1234</nNF><finNFe>1</finNFe></ide>
-            <emit><CNPJ>12345678000199</CNPJ></emit>
-            <dest><CPF>12345678909</CPF><xNome>CLIENTE</xNome><enderDest><xLgr>RUA A</xLgr><UF>SP</UF></enderDest></dest>
-          </infNFe></NFe>
-        </nfeProc>
-        """;
+    private readonly NeoXApiFactory _api;
+
+    public NotaFiscalSaidaTests(NeoXApiFactory api) => _api = api;
 
     [Fact]
-    public async Task O_emissor_sem_filial_recusa_a_nota_autorizada()
+    public async Task O_emissor_que_nao_e_pessoa_cadastrada_recusa_a_nota_como_filial_nao_encontrada()
     {
-        // The NeoX API's own container, on an InMemory store of this test's own.
-        using var api = new NeoXApiFactory().WithWebHostBuilder(b => b.ConfigureTestServices(s =>
-            s.AddSingleton<IDatabaseProviderResolver>(new BancoDoTeste(nameof(NotaFiscalSaidaTests)))));
-        using var escopo = api.Services.CreateScope();
-        var servicos = escopo.ServiceProvider;
-        var context = servicos.GetRequiredService<NeoXContext>();
-        context.Add(new TbcPfj { IdPfj = 501, IdBeltaro = 7, CnpjCpf = "12345678000199", RazaoSocialNomeCompleto = "EMISSOR" });
-        await context.SaveChangesAsync();
-        context.ChangeTracker.Clear();
-        var handler = ActivatorUtilities.CreateInstance<AddNotaFiscalSaidaCommandHandler>(servicos,
-            ActivatorUtilities.CreateInstance<AddNotaFiscalPagamentoCommandHandler>(servicos),
-            ActivatorUtilities.CreateInstance<AddPfjEnderecoCommandHandler>(servicos));
+        var semFilial = await Importa(_api, "addNotaFiscalSaida", Nfe("65000000000101", "65000000001", "1"));
 
-        await Assert.ThrowsAsync<AppException>(() => handler.Handle(new AddNotaFiscalSaidaCommand { Xml = "<NFe/>", IdBeltaro = 7 }));
-        var erro = await Assert.ThrowsAsync<AppException>(() => handler.Handle(new AddNotaFiscalSaidaCommand { Xml = NfeProc, IdBeltaro = 7 }));
+        Assert.Equal("Filial não encontrada. Cnpj: 65000000000101.", (string?)semFilial["errors"]![0]!["message"]);
+    }
 
-        Assert.Equal("Filial não encontrada. Cnpj: 12345678000199.", erro.Message);
+    [Fact]
+    public async Task A_nota_gravada_com_seus_passos_volta_pelo_notaFiscalSaida()
+    {
+        const string filialCnpj = "66000000000101";
+        // The rows the items refer to: the unit of uCom, the purpose of finalidade 4 and the taxes.
+        _api.Grava(Filial(filialCnpj),
+            new TbcUnidadeMedida { IdUnidadeMedida = 66, NomeUnidade = "UN", NomeUnidadePlural = "UN", SimboloUnidade = "UN" },
+            new LcfFinalidade { IdFinalidade = 990, DescFinalidade = "DEVOLUCAO" },
+            new LcfImposto { IdImposto = 10, CodImposto = "ICMS", DescImposto = "ICMS" },
+            new LcfImposto { IdImposto = 50, CodImposto = "PIS", DescImposto = "PIS" },
+            new LcfImposto { IdImposto = 60, CodImposto = "COFINS", DescImposto = "COFINS" });
+
+        var gravada = await Importa(_api, "addNotaFiscalSaida", Nfe(filialCnpj, "66000000001", "1"));
+
+        Assert.Contains("relational database provider", (string?)gravada["errors"]![0]!["message"]);
+        using var scope = _api.Services.CreateScope();
+        var nota = scope.ServiceProvider.GetRequiredService<NeoXContext>().LnfNotaFiscalSaidas.AsNoTracking()
+            .Include(n => n.LnfNotaFiscalPagamentos).Include(n => n.LnfNotaFiscalCupomReferenciados).Include(n => n.LnfNotaFiscalXmls)
+            .Include(n => n.TbcTransportadora).ThenInclude(t => t.TbcPfj)
+            .Single(n => n.TbcPfjEmissor.CnpjCpf == filialCnpj);
+        Assert.Equal((1, 1, 1), (nota.LnfNotaFiscalPagamentos.Count, nota.LnfNotaFiscalCupomReferenciados.Count, nota.LnfNotaFiscalXmls.Count));
+        Assert.Equal("66000000000199", nota.TbcTransportadora.TbcPfj.CnpjCpf);
+        var lida = await NeoXApiFactory.GraphQl(_api.ClienteComToken(),
+            $"{{ notaFiscalSaida(input:{{idNotaFiscalSaida:{nota.IdNotaFiscalSaida}}}) {{ lnfNotaFiscalItemSaidas {{ codItemFiscal lnfNotaFiscalItemSaidaImpostos {{ valorImposto }} }} }} }}");
+        Assert.Equal("""[{"lnfNotaFiscalItemSaidas":[{"codItemFiscal":"001","lnfNotaFiscalItemSaidaImpostos":[{"valorImposto":18.00},{"valorImposto":1.65},{"valorImposto":7.60}]},{"codItemFiscal":"002","lnfNotaFiscalItemSaidaImpostos":[{"valorImposto":9.00},{"valorImposto":0.83},{"valorImposto":3.80}]}]}]""",
+            lida["data"]!["notaFiscalSaida"]!.ToJsonString());
+    }
+
+    [Fact]
+    public async Task O_romaneio_volta_com_sua_nota_de_saida_pelo_notaFiscalRomaneio()
+    {
+        var nota = new LnfNotaFiscalSaida { IdNotaFiscalSaida = 6701, NfNumero = 67, NfSerie = "1", LxStatusNfe = 8, IdBeltaro = 1,
+            TbcPfjEmissor = new TbcPfj { CnpjCpf = "67000000000101", CodigoPfj = "E67", IdBeltaro = 1 },
+            TbcPfjDestinatario = new TbcPfj { CnpjCpf = "67000000001", CodigoPfj = "D67", IdBeltaro = 1 } };
+        var unidade = new TbcUnidadeMedida { IdUnidadeMedida = 67, NomeUnidade = "UN", NomeUnidadePlural = "UN", SimboloUnidade = "UN" };
+        var imposto = new LcfImposto { IdImposto = 67, CodImposto = "ICMS", DescImposto = "ICMS" };
+        foreach (var n in new[] { 1, 2 })
+            nota.LnfNotaFiscalItemSaidas.Add(new LnfNotaFiscalItemSaida { ItemSequencia = n, CodItemFiscal = $"00{n}", DescItemFiscal = "PRODUTO", TbcUnidadeMedida = unidade,
+                LnfNotaFiscalItemSaidaImpostos = { new LnfNotaFiscalItemSaidaImposto { LcfImposto = imposto } } });
+        _api.Grava(nota, new StkRomaneio { IdStkRomaneio = 67, NumeroRomaneio = 670, IdBeltaro = 1 },
+            new StkRomaneioNf { IdStkRomaneio = 67, ExIdNotaFiscalSaida = 6701, IdBeltaro = 1 });
+
+        // The note has no sale: it is kept only when the filter asks for notes without one.
+        var semAtendimento = await NeoXApiFactory.GraphQl(_api.ClienteComToken(), """
+            { notaFiscalRomaneio(input:{idStkRomaneio:67,filtraNotaFiscalComAtendimento:true})
+              { tipoNotaFiscal lnfNotaFiscalSaida { numeroRomaneio lnfNotaFiscalItemSaidas { codItemFiscal } } } }
+            """);
+        var comAtendimento = await NeoXApiFactory.GraphQl(_api.ClienteComToken(),
+            "{ notaFiscalRomaneio(input:{idStkRomaneio:67,filtraNotaFiscalComAtendimento:false}) { tipoNotaFiscal } }");
+
+        Assert.Equal("""[{"tipoNotaFiscal":"NotaFiscalSaida","lnfNotaFiscalSaida":{"numeroRomaneio":670,"lnfNotaFiscalItemSaidas":[{"codItemFiscal":"001"},{"codItemFiscal":"002"}]}}]""",
+            semAtendimento["data"]!["notaFiscalRomaneio"]!.ToJsonString());
+        Assert.Contains("Romaneio sem nota fiscal", (string?)comAtendimento["errors"]![0]!["message"]);
     }
 }

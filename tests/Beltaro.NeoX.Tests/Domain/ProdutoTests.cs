@@ -75,7 +75,7 @@ public class ProdutoTests
         Assert.Equal("7890000000017", Assert.Single(Assert.Single(artigo.PrdSkuProdutos).PrdSkuCodigoBarras).CodigoBarra);
     }
 
-    private static TcsAtributoDefinicao Definicao(int id, string desc) => new()
+    internal static TcsAtributoDefinicao Definicao(int id, string desc) => new()
     {
         IdBeltaro = 7, IdAtributoDefinicao = id, DescAtributoDefinicao = desc, DescResumidaAtributo = desc,
         ColunaCodValida = "COD", ColunaDescValida = "DESC", MascaraValor = "", ObsOrigemBeltaro = ""
