@@ -89,8 +89,9 @@ public class Startup : BeltaroStartupBase
         services.AddAuthenticationProvider<ApiService>(Configuration);
 
         // Request size limit in bytes: 20,480,000 = 20,000 × 1,024, about 19.5 MiB.
-        // HotChocolate 16 builds the schema at boot by default (InitializeOnStartup is gone), so
-        // schema errors stop startup instead of failing the first request.
+        // HotChocolate 16 has no InitializeOnStartup: it does by default what that call did.
+        // InitializeOnStartup builds the schema at boot, so schema errors stop startup instead of
+        // failing the first request.
         services.AddGraphQLServer(maxAllowedRequestSize: 20_480_000)
             .AddAuthorization()
             .AddProjections()

@@ -99,8 +99,8 @@ namespace Beltaro.TeltaRen.Api
                 .AddErpDatabaseProvider<TeltaRenSequenceContext>(Configuration)
                 .AddErpDatabaseProvider<TeltaRenEstoqueContext>(Configuration)
                 .AddErpDatabaseProvider<BeltaroBalanceQueryContext>(Configuration)
-                .AddErpDatabaseProvider<TeltaRenUserContext>(Configuration)
-                .AddQuerySpecification()
+                .AddErpDatabaseProvider<TeltaRenUserContext>(Configuration);
+            services.AddQuerySpecification()
                 .AddScoped<IConnectionFactory, Infrastructure.Dapper.DataModule.SqlServerConnectionFactory>();
 
             services

@@ -19,8 +19,8 @@ public class AddLojaEntradasCommandHandler(
 	IFilialQuery filialQuery,
 	INatOpDeParaQuery natOpDeParaQuery,
 	ILojaTipoEntradaSaidaQuery lojaTipoEntradaSaidaQuery,
-	IFornecedorQuery fornecedorQuery,
-	IProdutosBarraQuery produtosBarraQuery
+	IProdutosBarraQuery produtosBarraQuery,
+	IFornecedorQuery fornecedorQuery
 ) : ICommandHandler<AddLojaEntradasCommand, LojaEntrada>
 {
 

@@ -15,8 +15,8 @@ namespace Beltaro.NeoX.Domain.QueryHandlers;
 public class AtendimentoDocFiscalQueryHandler(
     ILjvAtendimentoDocFiscalQuery query,
     ILnfNotaFiscalEntradaQuery queryNotaFiscalEntrada,
-    ILnfNotaFiscalSaidaQuery queryNotaFiscalSaida,
-    IMapper mapper) : IQueryHandler<AtendimentoDocFiscalRequestQuery, List<LjvAtendimentoDocFiscalWithAtendimentoView>>
+    IMapper mapper,
+    ILnfNotaFiscalSaidaQuery queryNotaFiscalSaida) : IQueryHandler<AtendimentoDocFiscalRequestQuery, List<LjvAtendimentoDocFiscalWithAtendimentoView>>
 {
     private ILjvAtendimentoDocFiscalQuery _query = query;
     private ILnfNotaFiscalEntradaQuery _queryNotaFiscalEntrada = queryNotaFiscalEntrada;

@@ -54,7 +54,7 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
             // keeps them (with their items and taxes); a link whose invoice was filtered out has none.
             var romaneios = await _stkRomaneioNfQuery
                 .ByIdStkRomaneio(request.IdStkRomaneio).WithAllJoins()
-                .AsQueryable().AsNoTracking().ToListAsync(cancellationToken);
+                .AsQueryable().ToListAsync(cancellationToken);
             var notasFicaisEntrada = await _notaFiscalEntradaQuery.GetStkRomaneioNfEntradas(request.IdStkRomaneio, request.FiltraNotaFiscalComAtendimento);
             var notasFicaisSaida = await _notaFiscalSaidaQuery.GetStkRomaneioNfSaidas(request.IdStkRomaneio, request.FiltraNotaFiscalComAtendimento).ToListAsync(cancellationToken);
 
@@ -70,7 +70,8 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
                     await _entradaValidator.ValidateAndThrowAsync(romaneio.LnfNotaFiscalEntrada, cancellationToken);
                 }
 
-                // Any invalid outbound invoice aborts the whole request.
+                // Any invalid outbound invoice aborts the whole request, discarding work
+                // already done.
                 if (romaneio.LnfNotaFiscalSaida != null)
                 {
                     await _saidaValidator.ValidateAndThrowAsync(romaneio.LnfNotaFiscalSaida, cancellationToken);
@@ -91,10 +92,11 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
                     """, cancellationToken
                 );
 
-                // Reads back the rows the previous procedure defined for this invoice.
+                // Reads back the rows the previous procedure defined for this invoice; no
+                // cancellation token is passed.
                 romaneio.LnfNotaFiscalEntrada.PrdSkuFornecedorNf = await _context.Database
                     .SqlQuery<PrdSkuFornecedorNfView>($"EXEC neoX.sp_getFornecedorSkuNf @idBeltaroNotaFiscalEntrada = {romaneio.IdNotaFiscal}")
-                    .ToListAsync(cancellationToken);
+                    .ToListAsync();
             }
 
             return result;

@@ -15,8 +15,8 @@ public partial class LojaVendaCommandInputProfiler : Profile
     private void LnfNotaFiscalItemEntradaViewMap()
     {
         // Builds an item command from an incoming invoice line. Observation and approximate taxes
-        // are ignored and stay at their defaults; missing freight, insurance and sequence number
-        // become zero.
+        // are ignored and stay at their defaults; freight, insurance and the sequence number each
+        // becomes zero when absent.
         CreateMap<LnfNotaFiscalItemEntradaView, AddLojaNotaFiscalItemCommand>()
         .ForMember(d => d.ClassificacaoFiscal, opt => opt.MapFrom(s => s.LcfClassifFiscal.CodClassifFiscal))
         .ForMember(d => d.CodigoBarra, opt => opt.MapFrom(s => s.CodigoBarra))

@@ -14,7 +14,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
         private void LjvAtendimentoPgtoViewMap()
         {
             // A missing exchange rate defaults to 1, so the instalment value counts at face value;
-            // a missing value defaults to 0. NsuCancelamento is ignored and must be set after
+            // a missing value defaults to 0.
+            // NsuCancelamento is ignored and must be set after
             // mapping; ValorCancelado and ValorTac always start at zero. Nested sources such as
             // LjvAdmCartao and TcsMoedaIndicador are read through AutoMapper expressions, so a
             // null parent yields a default value rather than an exception.

@@ -16,8 +16,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
 		void LjvAtendimentoItemView() 
 		{
             // PrecoLiquido is gross price less item discount, e.g. 50 − 5 = 45; a cancelled item
-            // moves its quantity to QtdeCancelada. AliquotaICMS and ValorIpi take the rate of the
-            // first ICMS and IPI tax row, else 0. MapFrom
+            // moves its quantity to QtdeCancelada. AliquotaICMS and ValorIpi take the rate of the first tax
+            // row whose description matches exactly, else 0.
+            // Ignored members stay at their defaults here and must be set by later steps. MapFrom
             // paths with FirstOrDefault take only the first barcode and first salesperson, and
             // AutoMapper yields null rather than throwing when a collection is empty.
             CreateMap<LjvAtendimentoItemView,AddLojaVendaProdutoCommand>()

@@ -55,7 +55,8 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework
         private static IDictionary<DatabaseProviders, Action<IServiceCollection>> ProviderActions<TDbContext>() where TDbContext : DbContextBase =>
             new Dictionary<DatabaseProviders, Action<IServiceCollection>>
             {
-                // The context and its options are scoped, one per request, on both providers.
+                // The SQL Server context and its options are scoped, one per request; the
+                // in-memory context too, every request's on the one named store.
                 [DatabaseProviders.SqlServer] = (services) => services.UseSqlServer().AddDbContext<TDbContext>(ServiceLifetime.Scoped, ServiceLifetime.Scoped),
                 [DatabaseProviders.InMemory] = (services) => services.UseInMemoryDatabase().AddDbContext<TDbContext>(ServiceLifetime.Scoped, ServiceLifetime.Scoped)
             };
