@@ -32,10 +32,14 @@ public class ClientesVarejoTests(ApiFactory factory) : IClassFixture<ApiFactory>
     {
         var client = await ApiClient.Autenticado(factory);
 
+        // Updating the contact needs a SQL Server sequence: that request fails and leaves nothing for the next one to save.
+        var recusado = await client.PostAsJsonAsync("/v1/ClientesVarejo", new { codigoCliente = "RS-00", nomeTerceiro = "Ana Reis", indicaAtendimento = false });
+        Assert.Equal(HttpStatusCode.InternalServerError, recusado.StatusCode);
         var post = await client.PostAsJsonAsync("/v1/ClientesVarejo", new { codigoCliente = "RS-01", nomeTerceiro = "Caio Lima", cidade = "Natal", indicaAtendimento = true });
         Assert.Equal(HttpStatusCode.OK, post.StatusCode);
         var lidos = (await client.GraphQl(Lidos)).GetProperty("data").GetProperty("clienteVarejo").GetProperty("items");
         Assert.Contains(lidos.EnumerateArray(), c => c.GetProperty("codigoCliente").GetString() == "RS-01" && c.GetProperty("clienteVarejo").GetString() == "Caio Lima");
+        Assert.DoesNotContain(lidos.EnumerateArray(), c => c.GetProperty("codigoCliente").GetString() == "RS-00");
 
         await ApiClient.ChegaAoSqlServer(client, "/v1/ClientesVarejo?codigoCliente=RS-01");
         await ApiClient.ChegaAoSqlServer(client, "/v1/ClientesVarejo/ChangeTrack");
