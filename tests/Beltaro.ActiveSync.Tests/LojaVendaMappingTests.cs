@@ -84,7 +84,7 @@ public class LojaVendaMappingTests
         Assert.All(venda.LojaVendaProduto, p => Assert.True(p.ItemExcluido));
         Assert.Equal([(0, 2), (0, 1)], venda.LojaVendaProduto.Select(p => (p.Qtde, p.QtdeCancelada)));
         var parcela = Assert.Single(venda.VendaParcelas);
-        Assert.Equal<(decimal?, decimal?)>((null, 130m), (parcela.Valor, parcela.ValorCancelado));
+        Assert.Equal<(decimal?, decimal?, decimal?)>((0m, 0m, 130m), (parcela.Valor, parcela.ValorMoeda, parcela.ValorCancelado));
     }
 
     [Fact]

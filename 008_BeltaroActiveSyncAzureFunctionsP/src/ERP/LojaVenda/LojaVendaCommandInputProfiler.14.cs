@@ -57,7 +57,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
                 // Read before Valor is zeroed below, so a cancelled instalment of 50 ends with
                 // ValorCancelado 50 and Valor 0.
                 vendaParcela.ValorCancelado = isCancelamento ? vendaParcela.Valor : default;
-                vendaParcela.Valor = isCancelamento ? default : vendaParcela.Valor * fator;
+                vendaParcela.Valor = isCancelamento ? 0 : vendaParcela.Valor * fator;
                 // Copied after Valor is adjusted, so the currency value carries the same sign and
                 // zeroing.
                 vendaParcela.ValorMoeda = vendaParcela.Valor;
