@@ -36,14 +36,20 @@ public class AddLojaEntradasCommandHandler(
 		lojaEntrada.Fornecedor = fornecedor?.Fornecedor1;
 		lojaEntrada.CgcFornecedor = fornecedor?.CgcCpf;
 
-		// Each line's product, colour and size come from its barcode; an unknown barcode leaves
-		// Produto empty and the line validator refuses it.
+		// Each barcode's product, colour and size come from its barcode, and the sizes of one
+		// product and colour share one line; an unknown barcode leaves Produto empty and the line
+		// validator refuses it.
 		foreach (var item in request.LojaEntradasProduto) {
 			var barra = await produtosBarraQuery.ByCodigoBarras(item.CodigoBarra).FirstOrDefaultAsync(cancellationToken);
-			var produto = new LojaEntradasProduto { Filial = lojaEntrada.Filial, RomaneioProduto = lojaEntrada.RomaneioProduto, Produto = barra?.Produto,
-				CorProduto = barra?.CorProduto, QtdeEntrada = item.QtdeItem, Valor = item.Preco, PedidoCompra = item.PedidoCompra, Pedido = item.Pedido };
-			produto.SetQuantidades(barra?.Tamanho ?? 0, item.QtdeItem);
-			lojaEntrada.LojaEntradasProdutos.Add(produto);
+			var produto = lojaEntrada.LojaEntradasProdutos.FirstOrDefault(p => p.Produto == barra?.Produto && p.CorProduto == barra?.CorProduto);
+			if (produto == null) {
+				produto = new LojaEntradasProduto { Filial = lojaEntrada.Filial, RomaneioProduto = lojaEntrada.RomaneioProduto, Produto = barra?.Produto,
+					CorProduto = barra?.CorProduto, QtdeEntrada = 0, PedidoCompra = item.PedidoCompra, Pedido = item.Pedido };
+				lojaEntrada.LojaEntradasProdutos.Add(produto);
+			}
+			produto.SetQuantidades(barra?.Tamanho ?? 0, produto.GetQuantidade(barra?.Tamanho ?? 0) + item.QtdeItem);
+			produto.QtdeEntrada += item.QtdeItem;
+			produto.Valor = produto.QtdeEntrada * item.Preco;
 		}
 
 		// The movement type and its description are filled only when a mapping exists for the

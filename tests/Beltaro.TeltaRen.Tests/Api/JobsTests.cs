@@ -109,7 +109,7 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
             context.Filiais.Add(new Filial { DescricaoFilial = "Loja Entrada", CodFilial = "EN0001", Clifor = "EN0001", CgcCpf = "EN", Regiao = "", TipoTributacao = "" });
             context.Fornecedores.Add(new Fornecedor { Fornecedor1 = "Fornecedor Entrada", CgcCpf = "EN1" });
             context.Produtos.AddRange(new Produto { Produto1 = "EP1" }, new Produto { Produto1 = "EP2" });
-            context.ProdutosBarras.AddRange(new ProdutosBarra { CodigoBarra = "EB1", Produto = "EP1", CorProduto = "01", Tamanho = 2 },
+            context.ProdutosBarras.AddRange(new ProdutosBarra { CodigoBarra = "EB1", Produto = "EP1", CorProduto = "01", Tamanho = 2 }, new ProdutosBarra { CodigoBarra = "EB1M", Produto = "EP1", CorProduto = "01", Tamanho = 3 },
                 new ProdutosBarra { CodigoBarra = "EB2", Produto = "EP2", CorProduto = "02", Tamanho = 3 });
             context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 79, NaturezaOperacaoCodigo = "1102" });
             context.SaveChanges();
@@ -119,10 +119,10 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
               dataSaida: "2024-01-02T00:00:00Z", entradaConferida: false, entradaCancelada: false, idOperacaoFinalidade: 77, lojaEntradasProduto: [{1}] }}) {{ romaneioProduto }} }}
             """;
         Assert.Contains("Codigo de barra invalido!", (await client.GraphQl(string.Format(Entrada, "R0", """{ codigoBarra: "SEM", preco: 1, qtdeItem: 1 }"""))).ToString());
-        var entrada = await client.GraphQl(string.Format(Entrada, "R1", """{ codigoBarra: "EB1", preco: 10, qtdeItem: 3 }, { codigoBarra: "EB2", preco: 7, qtdeItem: 2 }"""));
+        var entrada = await client.GraphQl(string.Format(Entrada, "R1", """{ codigoBarra: "EB1", preco: 10, qtdeItem: 3 }, { codigoBarra: "EB1M", preco: 10, qtdeItem: 1 }, { codigoBarra: "EB2", preco: 7, qtdeItem: 2 }"""));
         Assert.Equal("R1", entrada.GetProperty("data").GetProperty("addLojaEntrada").GetProperty("romaneioProduto").GetString());
         var linhas = (await client.GetFromJsonAsync<JsonElement>("/v1/LojaConsultaTransito?filial=Loja Entrada&pagina=1&registros=10")).EnumerateArray().Single().GetProperty("lojaConsultaTransitoProdutos");
-        Assert.Equal(["EP1 01 3 3 0", "EP2 02 2 0 2"], linhas.EnumerateArray().Select(l => string.Join(" ", new[] { "codProdutoSKU", "corProduto", "qtdeEntrada", "en2", "en3" }.Select(c => l.GetProperty(c)))).Order());
+        Assert.Equal(["EP1 01 4 3 1 40", "EP2 02 2 0 2 14"], linhas.EnumerateArray().Select(l => string.Join(" ", new[] { "codProdutoSKU", "corProduto", "qtdeEntrada", "en2", "en3", "valor" }.Select(c => l.GetProperty(c)))).Order());
 
         var xml = await client.GraphQl("""mutation { addRepositorioNfeXml(input: { chaveNfe: "K", idOperacaoFinalidade: 77, movimentaEstoque: false }) { chaveNfe } }""");
         Assert.Contains("Não foi encontrada natureza de operação com a finalidade: 77", xml.ToString());
