@@ -36,9 +36,8 @@ public class AddLojaEntradasCommandHandler(
 		lojaEntrada.Fornecedor = fornecedor?.Fornecedor1;
 		lojaEntrada.CgcFornecedor = fornecedor?.CgcCpf;
 
-		// Each barcode's product, colour and size come from its barcode, and the sizes of one
-		// product and colour share one line; an unknown barcode leaves Produto empty and the line
-		// validator refuses it.
+		// Product, colour and size come from each barcode, and the sizes of one product and colour
+		// share one line; an unknown barcode leaves Produto empty and the line validator refuses it.
 		foreach (var item in request.LojaEntradasProduto) {
 			var barra = await produtosBarraQuery.ByCodigoBarras(item.CodigoBarra).FirstOrDefaultAsync(cancellationToken);
 			var produto = lojaEntrada.LojaEntradasProdutos.FirstOrDefault(p => p.Produto == barra?.Produto && p.CorProduto == barra?.CorProduto);
