@@ -40,9 +40,9 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws InvalidOperationException. A size can be cleared only by
-            // setting it to 0.
-            quantidades[1] = value!.Value;
+            // Assigning null stores 0. A size can be cleared by
+            // setting it to 0 or null.
+            quantidades[1] = value ?? 0;
         }
     }
 
@@ -57,8 +57,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Same storage rule as En1: assigning null throws, and 0 is the empty value.
-            quantidades[2] = value!.Value;
+            // Same storage rule as En1: assigning null stores 0, and 0 is the empty value.
+            quantidades[2] = value ?? 0;
         }
     }
 
@@ -73,8 +73,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[3] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[3] = value ?? 0;
         }
     }
 
@@ -89,8 +89,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[4] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[4] = value ?? 0;
         }
     }
 
@@ -105,8 +105,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[5] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[5] = value ?? 0;
         }
     }
 
@@ -121,8 +121,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[6] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[6] = value ?? 0;
         }
     }
 
@@ -137,8 +137,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[7] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[7] = value ?? 0;
         }
     }
 
@@ -153,8 +153,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[8] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[8] = value ?? 0;
         }
     }
 
@@ -169,8 +169,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[9] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[9] = value ?? 0;
         }
     }
 
@@ -185,8 +185,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[10] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[10] = value ?? 0;
         }
     }
 
@@ -201,8 +201,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[11] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[11] = value ?? 0;
         }
     }
 
@@ -217,8 +217,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[12] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[12] = value ?? 0;
         }
     }
 
@@ -233,8 +233,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[13] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[13] = value ?? 0;
         }
     }
 
@@ -249,8 +249,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[14] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[14] = value ?? 0;
         }
     }
 
@@ -265,8 +265,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[15] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[15] = value ?? 0;
         }
     }
 
@@ -281,8 +281,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[16] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[16] = value ?? 0;
         }
     }
 
@@ -297,8 +297,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[17] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[17] = value ?? 0;
         }
     }
 
@@ -313,8 +313,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[18] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[18] = value ?? 0;
         }
     }
 
@@ -329,8 +329,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[19] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[19] = value ?? 0;
         }
     }
 
@@ -345,8 +345,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[20] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[20] = value ?? 0;
         }
     }
 
@@ -361,8 +361,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[21] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[21] = value ?? 0;
         }
     }
 
@@ -377,8 +377,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[22] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[22] = value ?? 0;
         }
     }
 
@@ -393,8 +393,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[23] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[23] = value ?? 0;
         }
     }
 
@@ -409,8 +409,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[24] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[24] = value ?? 0;
         }
     }
 
@@ -425,8 +425,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[25] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[25] = value ?? 0;
         }
     }
 
@@ -441,8 +441,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[26] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[26] = value ?? 0;
         }
     }
 
@@ -457,8 +457,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[27] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[27] = value ?? 0;
         }
     }
 
@@ -473,8 +473,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[28] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[28] = value ?? 0;
         }
     }
 
@@ -489,8 +489,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[29] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[29] = value ?? 0;
         }
     }
 
@@ -505,8 +505,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[30] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[30] = value ?? 0;
         }
     }
 
@@ -521,8 +521,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[31] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[31] = value ?? 0;
         }
     }
 
@@ -537,8 +537,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[32] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[32] = value ?? 0;
         }
     }
 
@@ -553,8 +553,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[33] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[33] = value ?? 0;
         }
     }
 
@@ -569,8 +569,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[34] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[34] = value ?? 0;
         }
     }
 
@@ -585,8 +585,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[35] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[35] = value ?? 0;
         }
     }
 
@@ -601,8 +601,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[36] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[36] = value ?? 0;
         }
     }
 
@@ -617,8 +617,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[37] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[37] = value ?? 0;
         }
     }
 
@@ -633,8 +633,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[38] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[38] = value ?? 0;
         }
     }
 
@@ -649,8 +649,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[39] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[39] = value ?? 0;
         }
     }
 
@@ -665,8 +665,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[40] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[40] = value ?? 0;
         }
     }
 
@@ -681,8 +681,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[41] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[41] = value ?? 0;
         }
     }
 
@@ -697,8 +697,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[42] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[42] = value ?? 0;
         }
     }
 
@@ -713,8 +713,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[43] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[43] = value ?? 0;
         }
     }
 
@@ -729,8 +729,8 @@ public partial class LojaEntradasProduto
         }
         set
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[44] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[44] = value ?? 0;
         }
     }
 
@@ -745,8 +745,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[45] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[45] = value ?? 0;
         }
     }
 
@@ -761,8 +761,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[46] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[46] = value ?? 0;
         }
     }
 
@@ -777,8 +777,8 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Assigning null throws. Use 0 for a size that has no quantity.
-            quantidades[47] = value!.Value;
+            // Assigning null stores 0. Use 0 for a size that has no quantity.
+            quantidades[47] = value ?? 0;
         }
     }
 
@@ -793,9 +793,9 @@ public partial class LojaEntradasProduto
         }
         set 
         {
-            // Size 48 is the highest index the 49-slot array can hold. Assigning null throws here,
+            // Size 48 is the highest index the 49-slot array can hold. Assigning null stores 0 here,
             // as in the other sizes.
-            quantidades[48] = value!.Value;
+            quantidades[48] = value ?? 0;
         }
     }
 
