@@ -26,7 +26,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
             _connectionFactory = connectionFactory;
             _loteIntegracaoRepository = loteIntegracaoRepository;
             // A missing setting becomes an empty string, never null. The change-context filter
-            // then sees an empty value.
+            // then compares against NULL.
             _sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "";
         }
 
@@ -42,7 +42,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 
             // Both the batch lookup and the projected rows use the fixed integration id 70002. If
             // it changed here, the query would start reading from a different batch history.
-            var ReturnProdutoAtributoList = await connection.QueryAsync<ProdutoAtributosDefinicaoQueryResult>(Getquery(_sysChangeContext), new
+            var ReturnProdutoAtributoList = await connection.QueryAsync<ProdutoAtributosDefinicaoQueryResult>(Getquery(string.IsNullOrEmpty(_sysChangeContext) ? "NULL" : _sysChangeContext), new
             {
                 idIntegracao = 70002,
                 _idBeltaro,
