@@ -27,7 +27,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
             this._loteRepository = loteRepo;
             // The value is inserted into the SQL text as-is, not bound as a parameter, so whatever
             // is configured becomes part of the query source.
-            this.sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "";
+            this.sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "NULL";
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 										ISNULL(CLI.TIPO_VAREJO, CASE WHEN CLI.PF_PJ = 1 THEN 'PESSOA FISICA' ELSE 'PESSOA JURIDICA' END) AS TIPOVAREJO,
 										CLI.CODIGO_CONTATO AS CODIGOCONTATO,
 										CLI.CLIENTE_VAREJO AS CLIENTEVAREJO,
-										CLI.NOME_SOCIAL AS CLIENTEVAREJO,
+										CLI.NOME_SOCIAL AS NOMESOCIAL,
 										CLI.CPF_CGC AS CPFCGC,
 										CLI.RG_IE AS RGIE,
 										CLI.EMAIL,
