@@ -17,8 +17,8 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
         {
             _connectionFactory = connectionFactory;
             _loteIntegracaoRepository = loteIntegracaoRepository;
-            // A missing setting becomes an empty string, and this text is put straight into both
-            // queries.
+            // A missing setting becomes an empty string, and both queries then compare against
+            // NULL instead of this text.
             sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "";
         }
 
@@ -52,7 +52,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                 FROM CHANGETABLE (CHANGES PRODUTOS_FOTO, @VERSAO) AS CT
                 WHERE 
                 CT.SYS_CHANGE_OPERATION <> 'D' 
-                AND (CT.SYS_CHANGE_CONTEXT <> " + sysChangeContext + @" OR  CT.SYS_CHANGE_CONTEXT IS NULL)
+                AND (CT.SYS_CHANGE_CONTEXT <> " + (string.IsNullOrEmpty(sysChangeContext) ? "NULL" : sysChangeContext) + @" OR  CT.SYS_CHANGE_CONTEXT IS NULL)
             )
             SELECT
                 NEWID()                   AS idLote,
@@ -186,7 +186,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
         FROM CHANGETABLE(CHANGES PRODUTOS_FOTO, @VERSAO ) AS CT
         WHERE CT.SYS_CHANGE_OPERATION = 'D'
           AND (
-               CT.SYS_CHANGE_CONTEXT <> " + sysChangeContext + @"
+               CT.SYS_CHANGE_CONTEXT <> " + (string.IsNullOrEmpty(sysChangeContext) ? "NULL" : sysChangeContext) + @"
                OR CT.SYS_CHANGE_CONTEXT  IS NULL
           ) ";
 
