@@ -24,9 +24,9 @@ public class ProdutoRepository(
     /// <summary>
     /// The value is spliced directly into the SQL text of the change-tracking queries, not passed
     /// as a parameter, so it must form a valid SQL expression for comparison with
-    /// SYS_CHANGE_CONTEXT. A missing setting falls back to an empty string.
+    /// SYS_CHANGE_CONTEXT. A missing setting falls back to NULL.
     /// </summary>
-    private readonly string sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "";
+    private readonly string sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "NULL";
 
     /// <summary>
     /// This builds the full product tree (product, store networks, colours, SKUs, barcodes,
@@ -490,7 +490,7 @@ public class ProdutoRepository(
                 AND BARRA.TIPO_COD_BAR = 1
                 AND SKE.COD_PADRAO = 1
             ORDER BY 
-                PCT.PRODUTO
+                PCT.PRODUTO, BARRA.CODIGO_BARRA, SKE.COD_SKU_EXTERNO
             OFFSET @offset ROWS FETCH NEXT @registros ROWS ONLY
     ";
 
@@ -646,7 +646,7 @@ public class ProdutoRepository(
                  LEFT JOIN  PRODUTOS_TIPOS PT (NOLOCK)  ON PT.TIPO_PRODUTO = P.TIPO_PRODUTO
 		         LEFT JOIN COLECOES CL (NOLOCK)  ON CL.COLECAO = P.COLECAO
 		         LEFT JOIN PRODUTOS_CATEGORIA (NOLOCK) CG  ON CG.COD_CATEGORIA = P.COD_CATEGORIA
-                 LEFT JOIN PRODUTOS_SUBCATEGORIA(NOLOCK) PSC ON PSC.COD_SUBCATEGORIA = P.COD_SUBCATEGORIA
+                 LEFT JOIN PRODUTOS_SUBCATEGORIA(NOLOCK) PSC ON PSC.COD_CATEGORIA = P.COD_CATEGORIA AND PSC.COD_SUBCATEGORIA = P.COD_SUBCATEGORIA
                  LEFT JOIN EMPRESA E (NOLOCK) ON E.ID_BELTARO = @idBeltaro AND E.ID_MELRAVIA = @idMelravia
                  WHERE P.PRODUTO = @codigoProduto";
 
@@ -770,7 +770,7 @@ public class ProdutoRepository(
 
                  FROM QUERY_PCT PCT
 					 JOIN PRODUTOS (NOLOCK) AS P ON P.PRODUTO = PCT.PRODUTO 
-					 JOIN EMPRESA E (NOLOCK) ON E.ID_BELTARO = @idBeltaro AND E.ID_MELRAVIA = @idMelravia
+					 JOIN EMPRESA E (NOLOCK) ON E.EMPRESA = P.EMPRESA AND E.ID_BELTARO = @idBeltaro AND E.ID_MELRAVIA = @idMelravia
 
                  ORDER BY P.PRODUTO
 
