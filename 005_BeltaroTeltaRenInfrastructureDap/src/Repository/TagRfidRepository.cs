@@ -22,8 +22,8 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
         {
             this._connectionFactory = connectionFactory;
             this._loteIntegracaoRepository = loteRepo;
-            // A missing setting becomes an empty string. The value is written straight into the
-            // query text, not passed as a parameter.
+            // A missing setting becomes an empty string, and the query then compares against NULL
+            // instead of this text.
             this._sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "";
         }
 
@@ -65,7 +65,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                                     WHERE 
                                         EMP.ID_BELTARO = @_idBeltaro 
                                         AND MEGA.SYS_CHANGE_OPERATION <> 'D' 
-                                        AND (MEGA.SYS_CHANGE_CONTEXT <> {this._sysChangeContext} OR MEGA.SYS_CHANGE_CONTEXT IS NULL)
+                                        AND (MEGA.SYS_CHANGE_CONTEXT <> {(string.IsNullOrEmpty(this._sysChangeContext) ? "NULL" : this._sysChangeContext)} OR MEGA.SYS_CHANGE_CONTEXT IS NULL)
 
 								UNION
 
@@ -81,7 +81,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                                     WHERE 
                                         EMP.ID_BELTARO = @_idBeltaro 
                                         AND MEGA.SYS_CHANGE_OPERATION <> 'D' 
-                                        AND (MEGA.SYS_CHANGE_CONTEXT <> {this._sysChangeContext} OR MEGA.SYS_CHANGE_CONTEXT IS NULL)
+                                        AND (MEGA.SYS_CHANGE_CONTEXT <> {(string.IsNullOrEmpty(this._sysChangeContext) ? "NULL" : this._sysChangeContext)} OR MEGA.SYS_CHANGE_CONTEXT IS NULL)
 
                                     ) F
                                 GROUP BY F.EPC";
