@@ -246,7 +246,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         /// Private setters are ignored by System.Text.Json by default, so these stay 0 after
         /// deserialisation unless the setter is opted in.
         /// </summary>
+        [JsonInclude]
         public decimal ValorRateioItem { get; private set; } 
+        [JsonInclude]
         public decimal PercentualRateioItem { get; private set; }
     }
 
