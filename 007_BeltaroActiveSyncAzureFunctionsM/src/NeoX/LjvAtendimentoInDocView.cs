@@ -34,10 +34,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public LxStatusAtendimento LxStatusAtendimento { get; set; }
         public LxTipoFiscal LxTipoFiscal { get; set; }
         /// <summary>
-        /// LjvLoja and TbcFilial are get-only with no initializer, so this class never assigns
+        /// LjvLoja and TbcFilial have no initializer, so this class never assigns
         /// them.
         /// </summary>
-        public LjvLojaView LjvLoja { get;  }
-        public TbcFilialView TbcFilial { get;  }
+        public LjvLojaView LjvLoja { get;  set; }
+        public TbcFilialView TbcFilial { get;  set; }
     }
 }
