@@ -358,7 +358,7 @@ public static class MapeamentoAtendimento
                         CfNumeroCancelamento = docCancelado?.NumeroDocumento,
                         ChaveCfe = doc.ChaveAcesso,
                         ChaveCfeCancelamento = docCancelado?.ChaveAcesso,
-                        CodigoCliente = atendimento.CrmPfj.CnpjCpf,
+                        CodigoCliente = atendimento.CrmPfj?.CnpjCpf,
                         CodigoFilial = atendimento.TbcFilial.CodigoFilial,
                         DataAutorizacaoCfe = doc.DataHoraAutorizacao!.Value,
                         DataCancelamento = docCancelado?.DataHoraAutorizacao,
@@ -541,7 +541,7 @@ public static class MapeamentoAtendimento
                     ChequeCartao = atendimentoPgto.ChequeCartao,
                     ChequeDigito = atendimentoPgto.ChequeDigito,
                     CnpjCredenciadora = atendimentoPgto.LjvAdmCartao?.FinCredenciadoraCartao?.Cnpj,
-                    CodigoAdministradora = atendimentoPgto.LjvAdmCartao.CodAdmCartao,
+                    CodigoAdministradora = atendimentoPgto.LjvAdmCartao?.CodAdmCartao,
                     ContaCorrente = atendimentoPgto.ContaCorrente,
                     Cotacao = atendimentoPgto.Cotacao ?? 1,
                     DataHoraTef = atendimentoPgto.DataHoraTef,
@@ -639,7 +639,7 @@ public static class MapeamentoAtendimento
                             : (int)atendimentoItem.QtdeItem
                     : 0,
                 ValorIpi = atendimentoItem.LjvAtendimentoImpostos
-                    .Where(w => w.LcfImposto.DescImposto == "IPI")?.FirstOrDefault()?.TaxaImposto ?? 0,
+                    .Where(w => w.LcfImposto.DescImposto == "IPI")?.FirstOrDefault()?.ValorImposto ?? 0,
                 VendaTrocaOMS = null,
                 VendaTrocaOrigem = null,
             });
