@@ -261,7 +261,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
                     ItemNfe = Convert.ToInt16(item.ItemSequencia.GetValueOrDefault()),
                     PesoLiquido = item.PesoLiquido,
                     PorcentagemItemRateio = porcentagemItemRateio,
-                    PrecoUnitario = !IsNotaCancelada ? (item.ValorItem / (decimal)(int)item.QtdeItem).GetValueOrDefault() : decimal.Zero,
+                    PrecoUnitario = !IsNotaCancelada ? (item.ValorItem / ((int)item.QtdeItem != 0 ? (decimal)(int)item.QtdeItem : (decimal)item.QtdeItem)).GetValueOrDefault() : decimal.Zero,
                     QtdeItem = IsNotaCancelada ? 0 : (int)item.QtdeItem,
                     TributIcms = item.LnfNotaFiscalItemSaidaImpostos.Where(w => w.LcfImposto.DescImposto == "ICMS")?.FirstOrDefault()?.CodSituacaoTributaria ?? null,
                     ValorAproxImpostos = !IsNotaCancelada ? item.LnfNotaFiscalItemSaidaImpostos.Sum(s => s.ValorImposto) ?? null : decimal.Zero,
@@ -284,8 +284,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
                 totalValorRateioSeguro += lojaNotaFiscalItem.ValorRateioSeguro;
                 totalValorRateioFrete += lojaNotaFiscalItem.ValorRateioFrete;
 
-                // PrecoUnitario divides by the quantity cut to a whole number, and QtdeItem is cut
-                // the same way. Example: a value of 10.00 with quantity 2.5 gives 2 units at 5.00.
+                // PrecoUnitario divides by the quantity cut to a whole number (or by the quantity
+                // itself when it is below one), and QtdeItem is cut to a whole number. Example: a
+                // value of 10.00 with quantity 2.5 gives 2 units at 5.00.
                 lojaNotaFiscalItens.Add(lojaNotaFiscalItem);
             }
 
@@ -416,7 +417,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
                     ItemNfe = Convert.ToInt16(item.ItemSequencia.GetValueOrDefault()),
                     PesoLiquido = item.PesoLiquido,
                     PorcentagemItemRateio = porcentagemItemRateio,
-                    PrecoUnitario = !IsNotaCancelada ? (item.ValorItem / (decimal)(int)item.QtdeItem).GetValueOrDefault() : decimal.Zero,
+                    PrecoUnitario = !IsNotaCancelada ? (item.ValorItem / ((int)item.QtdeItem != 0 ? (decimal)(int)item.QtdeItem : (decimal)item.QtdeItem)).GetValueOrDefault() : decimal.Zero,
                     QtdeItem = IsNotaCancelada ? 0 : (int)item.QtdeItem,
                     TributIcms = item.LnfNotaFiscalItemEntradaImpostos.Where(w => w.LcfImposto.DescImposto == "ICMS")?.FirstOrDefault()?.CodSituacaoTributaria ?? null,
                     ValorAproxImpostos = !IsNotaCancelada ? item.LnfNotaFiscalItemEntradaImpostos.Sum(s => s.ValorImposto) ?? null : decimal.Zero,
