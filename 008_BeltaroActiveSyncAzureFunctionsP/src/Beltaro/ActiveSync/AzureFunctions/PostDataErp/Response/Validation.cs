@@ -19,11 +19,12 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Response
             if (obj == null) return null;
             string indentString = new string(' ', indent);
             Type objType = obj.GetType();
-            // Includes non-public and static members, so a property that throws on read or needs
-            // an index argument will fail here.
+            // Includes non-public and static members, so a property that throws on read will
+            // fail here; properties that need an index argument are skipped.
             PropertyInfo[] properties = objType.GetProperties(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             foreach (PropertyInfo property in properties)
             {
+                if (property.GetIndexParameters().Length > 0) continue;
                 object propValue = property.GetValue(obj, null);
                 // Items in any IList are walked one by one instead of printed.
                 var elems = propValue as System.Collections.IList;
