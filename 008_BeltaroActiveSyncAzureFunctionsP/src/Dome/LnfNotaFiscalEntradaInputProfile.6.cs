@@ -36,9 +36,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                         impostos.Add(AdicionarImpostos(nota, src));
                     }
 
-                    // Every field is an element-wise sum over the per-item commands, so rates and
-                    // situation codes (AliquotaICMS, SituacaoTributariaICMSTabA and the like) come
-                    // out as sums too. Two items taxed at 18 each give AliquotaICMS = 36, not 18.
+                    // Most fields are element-wise sums over the per-item commands. The ICMS
+                    // situation codes and rates are taken from the first item instead of being
+                    // summed.
                     dest.Totais = new AddTotaisCommand()
                     {
                         Icms = new AddIcmsCommand()
@@ -48,11 +48,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                             ValorBaseICMSReduzido = impostos.Sum(x => x.Icms?.ValorBaseICMSReduzido),
                             ValorFCPUFDestino = impostos.Sum(x => x.Icms?.ValorFCPUFDestino),
                             ValorICMSUFRemetente = impostos.Sum(x => x.Icms?.ValorICMSUFRemetente),
-                            SituacaoTributariaICMSTabA = impostos.Sum(x => x.Icms?.SituacaoTributariaICMSTabA),
-                            SituacaoTributariaICMSTabB = impostos.Sum(x => x.Icms?.SituacaoTributariaICMSTabB),
+                            SituacaoTributariaICMSTabA = impostos.Select(x => x.Icms?.SituacaoTributariaICMSTabA).FirstOrDefault(),
+                            SituacaoTributariaICMSTabB = impostos.Select(x => x.Icms?.SituacaoTributariaICMSTabB).FirstOrDefault(),
                             BaseCalculoICMS = impostos.Sum(x => x.Icms?.BaseCalculoICMS),
-                            AliquotaICMS = impostos.Sum(x => x.Icms?.AliquotaICMS),
-                            AliquotaReducaoICMS = impostos.Sum(x => x.Icms?.AliquotaReducaoICMS),
+                            AliquotaICMS = impostos.Select(x => x.Icms?.AliquotaICMS).FirstOrDefault(),
+                            AliquotaReducaoICMS = impostos.Select(x => x.Icms?.AliquotaReducaoICMS).FirstOrDefault(),
                             ValorBaseTributadoICMS = impostos.Sum(x => x.Icms?.ValorBaseTributadoICMS),
                             ValorBaseIsentoICMS = impostos.Sum(x => x.Icms?.ValorBaseIsentoICMS),
 #pragma warning disable CS0618
