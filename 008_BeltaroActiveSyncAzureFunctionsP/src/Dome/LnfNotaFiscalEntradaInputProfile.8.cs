@@ -19,7 +19,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
         private void AfterTransporte(LnfNotaFiscalEntradaRequestQuery.Item src, AddDocumentoFiscalCommand dest)
         {
             // After this guard transp is non-null, but TbcPfj may still be null and is
-            // dereferenced directly for Complemento and the CnpjCpf length checks.
+            // dereferenced directly only in the CnpjCpf length checks.
             if(src.TbcTransportadora is null)
             {
                 return;
@@ -51,7 +51,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     Cnpj = !string.IsNullOrEmpty(transp?.TbcPfj?.CnpjCpf) && transp.TbcPfj.CnpjCpf.Length > 11 ? transp.TbcPfj.CnpjCpf : null,
                     Codigo = transp?.TbcPfj?.CodigoPfj,
                     CodigoCNAE = null,
-                    Complemento = transp.TbcPfj.Complemento,
+                    Complemento = transp.TbcPfj?.Complemento,
                     Cpf = !string.IsNullOrEmpty(transp?.TbcPfj?.CnpjCpf) && transp.TbcPfj.CnpjCpf.Length <= 11 ? transp.TbcPfj.CnpjCpf : null,
                     Ddd = transp.TbcPfj?.DddFixo,
                     Email = transp.TbcPfj?.Email,
