@@ -58,11 +58,20 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
         // nullable maps below.
         CreateMap<LnfNotaFiscalEntradaItemEntradaImposto, AddImpostoCommand>()
             .ForMember(dest => dest.Icms, src =>
-                src.Condition(s => s.LcfImposto != null && s.LcfImposto.LcfImpostoRegras != null))
+            {
+                src.Condition(s => s.LcfImposto != null && s.LcfImposto.LcfImpostoRegras != null);
+                src.MapFrom(s => s);
+            })
             .ForMember(dest => dest.Icmsst, src =>
-                src.Condition(s => s.LcfImposto != null))
+            {
+                src.Condition(s => s.LcfImposto != null);
+                src.MapFrom(s => s);
+            })
             .ForMember(dest => dest.Ipi, src =>
-                src.Condition(s => s.LcfImposto != null));
+            {
+                src.Condition(s => s.LcfImposto != null);
+                src.MapFrom(s => s);
+            });
 
         // The target is declared as the nullable AddIcmsCommand so the conditional Icms member
         // above resolves to this map. TabA and TabB fall back to 0 when LcfImposto is missing.
@@ -75,9 +84,9 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
             .ForMember(dest => dest.ValorBaseICMSReduzido, src =>
                 src.MapFrom(s => s.ValorDiferencaImposto))
             .ForMember(dest => dest.ValorFCPUFDestino, src =>
-                src.MapFrom(s => s.ValorIcmsPartilha))
-            .ForMember(dest => dest.ValorICMSUFRemetente, src =>
                 src.MapFrom(s => s.ValorFundcpPartilha))
+            .ForMember(dest => dest.ValorICMSUFRemetente, src =>
+                src.MapFrom(s => s.ValorIcmsPartilha))
             .ForMember(dest => dest.SituacaoTributariaICMSTabA, src =>
                 src.MapFrom(s => s.LcfImposto != null ? s.LcfImposto.TipoTabela : 0))
             .ForMember(dest => dest.SituacaoTributariaICMSTabB, src =>
@@ -207,19 +216,19 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
                                           ? x.TbvShpVl.ShpVlUnitCd 
                                           : string.Empty))
             .ForMember(dest => dest.PesoBruto, src =>
-                src.MapFrom(x => x != null && x.TbvShpVl != null && x.TbvShpVl.LvgWgtNetTotWgt != null
-                                          ? x.TbvShpVl.LvgWgtNetTotWgt.Value 
-                                          : (decimal?)null))
-            .ForMember(dest => dest.PesoLiquido, src =>
                 src.MapFrom(x => x != null && x.TbvShpVl != null && x.TbvShpVl.GrsWgtNetTotWgt != null
                                           ? x.TbvShpVl.GrsWgtNetTotWgt.Value 
+                                          : (decimal?)null))
+            .ForMember(dest => dest.PesoLiquido, src =>
+                src.MapFrom(x => x != null && x.TbvShpVl != null && x.TbvShpVl.LvgWgtNetTotWgt != null
+                                          ? x.TbvShpVl.LvgWgtNetTotWgt.Value 
                                           : (decimal?)null));
 
         // The area code is sent only for a positive DDD. For example, 11 becomes "11", while 0 or
         // a missing DDD becomes null. The phone type id and the country code both come from
         // TbcTipoTelefone.
         CreateMap<TbcPfjTelefone, AddPfjTelefonesCommand>()
-            .ForMember(dest => dest.Inativo, src => src.Condition(x => x.Inativo = false))
+            .ForMember(dest => dest.Inativo, src => src.Condition(x => x.Inativo == false))
             .ForMember(dest => dest.IdTbcTipoTelefone, src =>
                 src.MapFrom(s => s.TbcTipoTelefone.IdTbmSecundaryTextLabels))
             .ForMember(dest => dest.CodigoArea, src =>
