@@ -62,9 +62,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
         {
             if (!string.IsNullOrEmpty(inscricaoEstadual))
             {
-                // Only "//" pairs and hyphens are removed, so a lone slash, dots or spaces still
+                // Slashes, dots and hyphens are removed, so spaces or other separators still
                 // make the parse fail and the result null.
-                inscricaoEstadual = inscricaoEstadual.Replace("//", string.Empty).Replace("-", string.Empty);
+                inscricaoEstadual = inscricaoEstadual.Replace("/", string.Empty).Replace(".", string.Empty).Replace("-", string.Empty);
                 // A value that does not fit in an int, or still has non-digit characters, gives
                 // null rather than an error.
                 if (int.TryParse(inscricaoEstadual, out int inscricaoEstadualFormat))
