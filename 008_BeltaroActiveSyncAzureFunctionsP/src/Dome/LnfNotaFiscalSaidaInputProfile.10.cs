@@ -33,7 +33,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                 .ForMember(d => d.NumeroEmpresa,            opt => opt.MapFrom(s => s.IdEmpresa))
                 .ForMember(d => d.NumeroSerie,              opt => opt.MapFrom(s => s.LcfTipoDocumentoFiscal.DefaultNumeroSerie))
                 .ForMember(d => d.EspecieNF,                opt => opt.MapFrom(s => s.LcfTipoDocumentoFiscal.SiglaDocumentoFiscal))
-                .ForMember(d => d.CnpjCpf,                  opt => opt.MapFrom(s => s.LcfPessoaFilial.LcfPessoaEndereco.Numero))
+                .ForMember(d => d.CnpjCpf,                  opt => opt.MapFrom(s => s.LcfPessoaFilial.LcfPessoaEndereco.Cpf))
                 .ForMember(d => d.Emissao,                  opt => opt.MapFrom(s => s.DataHoraSaida.TrimSecondsFromDateTime().ToString("yyyy-MM-dd HH:mm:ss")))
                 .ForMember(d => d.DataHoraMovimento,        opt => opt.MapFrom(s => s.DataHoraSaida.TrimSecondsFromDateTime().ToString("yyyy-MM-dd HH:mm:ss")))
                 .ForMember(d => d.ModeloNotaFiscal,         opt => opt.MapFrom(s => s.LcfTipoDocumentoFiscal.DescTipoDocumentoFiscal))
