@@ -32,7 +32,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     lstImpostos.Add(AdicionarImpostos(item, src));
                 }
 
-                // Every total is a plain Sum over the per-item taxes. Items with a missing tax
+                // Every value total is a plain Sum over the per-item taxes; ICMS codes and rates
+                // come from the first item. Items with a missing tax
                 // group or a null field add nothing, and if every item lacks it the total is 0,
                 // not null.
                 dest.Totais = new AddTotaisCommand
@@ -44,11 +45,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                         ValorBaseICMSReduzido = lstImpostos.Sum(x => x.Icms?.ValorBaseICMSReduzido),
                         ValorFCPUFDestino = lstImpostos.Sum(x => x.Icms?.ValorFCPUFDestino),
                         ValorICMSUFRemetente = lstImpostos.Sum(x => x.Icms?.ValorICMSUFRemetente),
-                        SituacaoTributariaICMSTabA = lstImpostos.Sum(x => x.Icms?.SituacaoTributariaICMSTabA),
-                        SituacaoTributariaICMSTabB = lstImpostos.Sum(x => x.Icms?.SituacaoTributariaICMSTabB),
+                        SituacaoTributariaICMSTabA = lstImpostos.Select(x => x.Icms?.SituacaoTributariaICMSTabA).FirstOrDefault(),
+                        SituacaoTributariaICMSTabB = lstImpostos.Select(x => x.Icms?.SituacaoTributariaICMSTabB).FirstOrDefault(),
                         BaseCalculoICMS = lstImpostos.Sum(x => x.Icms?.BaseCalculoICMS),
-                        AliquotaICMS = lstImpostos.Sum(x => x.Icms?.AliquotaICMS),
-                        AliquotaReducaoICMS = lstImpostos.Sum(x => x.Icms?.AliquotaReducaoICMS),
+                        AliquotaICMS = lstImpostos.Select(x => x.Icms?.AliquotaICMS).FirstOrDefault(),
+                        AliquotaReducaoICMS = lstImpostos.Select(x => x.Icms?.AliquotaReducaoICMS).FirstOrDefault(),
                         ValorBaseTributadoICMS = lstImpostos.Sum(x => x.Icms?.ValorBaseTributadoICMS),
                         ValorBaseIsentoICMS = lstImpostos.Sum(x => x.Icms?.ValorBaseIsentoICMS),
                         AtivoPermanente = null,
