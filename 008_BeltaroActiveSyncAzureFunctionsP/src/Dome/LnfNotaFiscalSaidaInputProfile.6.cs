@@ -208,7 +208,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
             addIcmsSt.AliquotaMarkup = itemSaidaImpostos
                 .Where(x => x.LcfImposto?.LcfImpostoRegras != null)
                 .Select(x => x.LcfImposto.LcfImpostoRegras.FirstOrDefault())
-                .Select(p => Convert.ToDouble(p.PorcMargemAgregada))
+                .Select(p => Convert.ToDouble(p?.PorcMargemAgregada))
                 .FirstOrDefault();
 
             addIcmsSt.AliquotaICMSST = itemSaidaImpostos
