@@ -57,7 +57,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
         {
             ValorDesoneradoICMS =
                 Convert.ToDouble(
-                    Impostos.Where(x => x.LcfImposto.CodImposto == "12" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToInt64(x.ValorBaseImposto)).FirstOrDefault()),
+                    Impostos.Where(x => x.LcfImposto.CodImposto == "12" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorBaseImposto)).FirstOrDefault()),
             MotivoDesoneradoICMS = Impostos.Where(x => x.LcfImposto.CodImposto == "12" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => x.LcfImposto.LcfMotivoDesoneracaos.FirstOrDefault()?.DescMotivoDesoneracao).FirstOrDefault()
         };
 
@@ -112,7 +112,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
             PercentualPartilha = Impostos.Where(x => x.LcfImposto.CodImposto == "14" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => (int)x.Aliquota).FirstOrDefault(),
             ValorDestinoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "14" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault()),
             ValorOrigemICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "13" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault()),
-            PercentualFCP = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "09" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault()),
+            PercentualFCP = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "09" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.Aliquota)).FirstOrDefault()),
             ValorICMSFCP = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "09" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault())
         };
 
