@@ -43,7 +43,6 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
             (item.ValorDescontoItem ?? 0))) +
             (item.ValorDespesa ?? 0)) +
             (item.ValorSeguro ?? 0) -
-            (item.ValorDescontoItem ?? 0) -
             (item.ValorAcrescimoItem ?? 0)) +
             (item.ValorImpostoAgregado ?? 0);
 
@@ -155,7 +154,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
                 // Falls back to model 55 when the series has no fiscal model code. A non-numeric
                 // code makes Convert.ToInt32 throw.
                 AddDocumentosFiscaisReferenciad.Modelo = ((src == null || src?.MvdDocumentoSerie?.IdModeloFiscalNavigation?.CodModeloFiscal == null) ? 55 : Convert.ToInt32(src?.MvdDocumentoSerie?.IdModeloFiscalNavigation?.CodModeloFiscal));
-                AddDocumentosFiscaisReferenciad.Serie = result.IdNotaFiscalRelacionadaNavigation.SerieNf;
+                AddDocumentosFiscaisReferenciad.Serie = result.IdNotaFiscalRelacionadaNavigation?.SerieNf;
                 AddDocumentosFiscaisReferenciad.Subserie = null;
 
                 // A missing related note number becomes 0 rather than null.
