@@ -131,9 +131,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
 
             var transporte = new AddComplementosConhecimentoTransporteCommand();
 
-            // Only this type and TransportadorPrestador set a partner; any other type leaves both
+            // Only these types and TransportadorPrestador set a partner; any other type leaves both
             // partners at their defaults.
-            if (tipoTransportadoDOME == TipoTransportadoDOME.TransportadorPropriaEmpresaCTE)
+            if (tipoTransportadoDOME == TipoTransportadoDOME.TransportadorPropriaEmpresaCTE
+                || tipoTransportadoDOME == TipoTransportadoDOME.TransportadoraRedeDespacho)
             {
                 transporte.ParceiroConsignatario = null;
                 transporte.ParceiroRedespeacho = AdicionarParceiro(tbc);
