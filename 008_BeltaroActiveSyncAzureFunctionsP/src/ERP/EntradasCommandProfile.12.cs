@@ -33,12 +33,12 @@ public class EntradasCommandProfile : Profile
         // Unit value is the item value divided by its quantity, so 100 over 4 gives 25. If either
         // operand is null the lifted division yields null, and the result falls back to 0.
         CreateMap<LnfNotaFiscalItemEntradaView, EntradasItemCommand>()
-            .ForMember(dest => dest.ValorUnitario, opt => opt.MapFrom(s => (s.ValorItem / s.QtdeItem) ?? 0))
+            .ForMember(dest => dest.ValorUnitario, opt => opt.MapFrom(s => s.QtdeItem == 0 ? 0 : ((s.ValorItem / s.QtdeItem) ?? 0)))
             .ForMember(dest => dest.ValorUnitarioBruto, opt => opt.MapFrom(s => (s.ValorAcrescimoItem ?? 0) + (s.ValorDespesa ?? 0)));
 
         // Each missing tax amount or rate becomes 0 rather than null.
         CreateMap<LnfNotaFiscalItemEntradaImpostosView, EntradasImpostoCommand>()
-            .ForMember(dest => dest.ValorImposto, opt => opt.MapFrom(s => s.ValorBaseImposto ?? 0))
+            .ForMember(dest => dest.ValorImposto, opt => opt.MapFrom(s => s.ValorImposto ?? 0))
             .ForMember(dest => dest.PercentualAliquota, opt => opt.MapFrom(s => s.Aliquota ?? 0))
             .ForMember(dest => dest.ValorTotalImposto, opt => opt.MapFrom(s => s.ValorImposto ?? 0))
             .ForMember(dest => dest.ValorBaseCalculoImposto, opt => opt.MapFrom(s => s.ValorBaseImposto ?? 0));
