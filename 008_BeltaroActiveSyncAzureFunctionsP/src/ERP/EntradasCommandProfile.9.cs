@@ -32,6 +32,6 @@ public class EntradasCommandProfile : Profile
                 .Sum(i => i.LnfNotaFiscalItemEntradaImpostos.Where(i => i.LcfImposto.DescImposto == "IPI")
                     .Sum(i => i.ValorImposto ?? 0))))
             .ForMember(dest => dest.ValorIcms, opt => opt.MapFrom(s => s.LnfNotaFiscalItemEntradas
-                .Sum(i => i.LnfNotaFiscalItemEntradaImpostos.Where(i => i.LcfImposto.DescImposto == "ICMS").Sum(i => i.ValorBaseImposto ?? 0))));
+                .Sum(i => i.LnfNotaFiscalItemEntradaImpostos.Where(i => i.LcfImposto.DescImposto == "ICMS").Sum(i => i.ValorImposto ?? 0))));
     }
 }
