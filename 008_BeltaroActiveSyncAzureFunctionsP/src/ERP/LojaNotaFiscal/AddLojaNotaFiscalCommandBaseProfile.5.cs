@@ -9,7 +9,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
 /// AutoMapper profile that turns outgoing store invoice views, with their items and per-item taxes,
 /// into ERP add commands.
 /// </summary>
-internal class AddLojaNotaFiscalCommandBaseProfile : Profile
+internal partial class AddLojaNotaFiscalCommandBaseProfile : Profile
 {
     public AddLojaNotaFiscalCommandBaseProfile()
     {
