@@ -166,10 +166,10 @@ internal class AddLojaNotaFiscalCommandBaseProfile : Profile
         // same view to be mapped wherever an INfeDto is requested.
         CreateMap(typeof(LnfNotaFiscalSaidaView), typeof(INfeDto));
 
-        // This is the conversion for nullable decimal targets. The text goes straight to
-        // decimal.Parse under the current culture, with no empty check. This means null and empty
-        // text are treated differently here than in the non-nullable map below.
-        CreateMap<string, decimal?>().ConvertUsing(s => decimal.Parse(s));
+        // This is the conversion for nullable decimal targets. A null or empty string becomes
+        // null; other text goes to decimal.Parse under the current culture. This means null and
+        // empty text are treated differently here than in the non-nullable map below.
+        CreateMap<string, decimal?>().ConvertUsing(s => string.IsNullOrEmpty(s) ? (decimal?)null : decimal.Parse(s));
         // A null or empty string becomes 0, so optional text amounts can fill non-nullable
         // decimals. Whitespace-only text is not covered by this check and still goes to
         // decimal.Parse. Parsing uses the current culture, so the decimal separator that is
