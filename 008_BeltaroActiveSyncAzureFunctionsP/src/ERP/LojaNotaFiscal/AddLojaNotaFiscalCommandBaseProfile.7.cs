@@ -26,8 +26,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                                 s.LnfNotaFiscalItemSaidaImpostos.FirstOrDefault(i => i.LcfImposto.DescImposto == "ICMS").CodSituacaoTributaria ?? null
                                 )
                             )
-                .ForMember(d => d.AliquotaIpi, opt => opt.MapFrom(s => s.LnfNotaFiscalItemSaidaImpostos.Sum(i => i.ValorImposto) ?? 0))
-                .ForMember(d => d.ValorUnitario, opt => opt.MapFrom(s => (s.ValorItem / (decimal?)s.QtdeItem) ?? 0))
+                .ForMember(d => d.AliquotaIpi, opt => opt.MapFrom(s => s.LnfNotaFiscalItemSaidaImpostos.Where(i => i.LcfImposto.DescImposto == "IPI").Select(i => i.Aliquota).FirstOrDefault() ?? 0))
+                .ForMember(d => d.ValorUnitario, opt => opt.MapFrom(s => (decimal?)s.QtdeItem == 0 ? 0 : ((s.ValorItem / (decimal?)s.QtdeItem) ?? 0)))
                 .ForMember(d => d.ValorDesconto, opt => opt.MapFrom(s => s.ValorAcrescimoItem > 0 ? -1 * s.ValorAcrescimoItem : s.ValorDescontoItem == null ? 0 : s.ValorDescontoItem));
 
             // A missing base or rate is sent as 0.
