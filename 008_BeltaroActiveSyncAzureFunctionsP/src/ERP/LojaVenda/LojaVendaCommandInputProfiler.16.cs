@@ -80,13 +80,13 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                         // below.
                         if (!src.AtendimentoCancelado)
                         {
-                            // Max and [0] need at least one payment to exist; with an empty
-                            // payment list these calls throw.
+                            // With an empty payment list, Parcela starts at 1 and Vencimento
+                            // falls back to DataAtendimento.
                             ljvAtendimentoPgtos.Add(new Models.Models.NeoX.LjvAtendimentoPgtoView
                             {
-                                Parcela = ljvAtendimentoPgtos.Max(m => m.Parcela) + 1,
+                                Parcela = ljvAtendimentoPgtos.Count > 0 ? ljvAtendimentoPgtos.Max(m => m.Parcela) + 1 : 1,
                                 Valor = itemAtendimento.ValorItem * modoAplicarValorNegativo,
-                                Vencimento = ljvAtendimentoPgtos[0].Vencimento,
+                                Vencimento = ljvAtendimentoPgtos.Count > 0 ? ljvAtendimentoPgtos[0].Vencimento : src.DataAtendimento,
                                 ChequeCartao = itemAtendimento.CodigoBarra,
                                 LjvTipoPgto = new Models.Models.NeoX.LjvTipoPgtoView
                                 {
@@ -113,9 +113,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                         {
                             ljvAtendimentoPgtos.Add(new Models.Models.NeoX.LjvAtendimentoPgtoView
                             {
-                                Parcela = ljvAtendimentoPgtos.Max(m => m.Parcela) + 1,
+                                Parcela = ljvAtendimentoPgtos.Count > 0 ? ljvAtendimentoPgtos.Max(m => m.Parcela) + 1 : 1,
                                 Valor = itemAtendimento.ValorItem * modoAplicarValorNegativo,
-                                Vencimento = ljvAtendimentoPgtos[0].Vencimento,
+                                Vencimento = ljvAtendimentoPgtos.Count > 0 ? ljvAtendimentoPgtos[0].Vencimento : src.DataAtendimento,
                                 NumeroTitulo = itemAtendimento.CodigoBarra,
                                 LjvTipoPgto = new Models.Models.NeoX.LjvTipoPgtoView
                                 {
@@ -142,9 +142,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                         {
                             ljvAtendimentoPgtos.Add(new Models.Models.NeoX.LjvAtendimentoPgtoView
                             {
-                                Parcela = ljvAtendimentoPgtos.Max(m => m.Parcela) + 1,
+                                Parcela = ljvAtendimentoPgtos.Count > 0 ? ljvAtendimentoPgtos.Max(m => m.Parcela) + 1 : 1,
                                 Valor = itemAtendimento.ValorItem * modoAplicarValorNegativo,
-                                Vencimento = ljvAtendimentoPgtos[0].Vencimento,
+                                Vencimento = ljvAtendimentoPgtos.Count > 0 ? ljvAtendimentoPgtos[0].Vencimento : src.DataAtendimento,
                                 NumeroTitulo = itemAtendimento.ChaveFulfillment,
                                 ChequeCartao = itemAtendimento.ChaveFulfillment,
                                 LjvTipoPgto = new Models.Models.NeoX.LjvTipoPgtoView
@@ -183,9 +183,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
             {
                 ljvAtendimentoPgtos.Add(new Models.Models.NeoX.LjvAtendimentoPgtoView
                 {
-                    Parcela = ljvAtendimentoPgtos.Max(m => m.Parcela) + 1,
+                    Parcela = ljvAtendimentoPgtos.Count > 0 ? ljvAtendimentoPgtos.Max(m => m.Parcela) + 1 : 1,
                     Valor = totalFrete * modoAplicarValorNegativo,
-                    Vencimento = ljvAtendimentoPgtos[0].Vencimento,
+                    Vencimento = ljvAtendimentoPgtos.Count > 0 ? ljvAtendimentoPgtos[0].Vencimento : src.DataAtendimento,
                     NumeroTitulo = null,
                     ChequeCartao = null,
                     LjvTipoPgto = new NeoX.LjvTipoPgtoView
