@@ -27,7 +27,7 @@ public class LojaVendaCommandInputProfiler : Profile
             .ForMember(c => c.Numero,
                                opt => opt.MapFrom(s => s.NumeroNf))
             .ForMember(c => c.Cfop,
-                               opt => opt.MapFrom(s => string.IsNullOrWhiteSpace(s.ProtocoloCancelamento) ? '0' : s.Cfop))
+                               opt => opt.MapFrom(s => string.IsNullOrWhiteSpace(s.ProtocoloCancelamento) ? s.Cfop : '0'))
             .ForMember(c => c.ChaveDanfe,
                                opt => opt.MapFrom(s => s.ChaveNfe))
             .ForMember(c => c.RazaoSocialEmitente,
@@ -55,7 +55,7 @@ public class LojaVendaCommandInputProfiler : Profile
             .ForMember(c => c.Uf,
                                opt => opt.MapFrom(s => s.UfDestinatario))
             .ForMember(c => c.ValorProdutos,
-                               opt => opt.MapFrom(s => string.IsNullOrWhiteSpace(s.ProtocoloCancelamento) ? 0 : s.LnfNotaFiscalItemEntradas.Sum(i => i.ValorTotalItem) ?? 0))
+                               opt => opt.MapFrom(s => string.IsNullOrWhiteSpace(s.ProtocoloCancelamento) ? (s.LnfNotaFiscalItemEntradas.Sum(i => i.ValorTotalItem) ?? 0) : 0))
             .ForMember(c => c.FreteSeguro,
                                opt => opt.MapFrom(s => string.IsNullOrWhiteSpace(s.ProtocoloCancelamento) ? (s.ValorFrete ?? 0) : 0))
             .ForMember(c => c.ValorFrete,
