@@ -80,8 +80,8 @@ public class EnumProfile : Profile
         CreateMap<StatusNfe, StatusNfeEnum>().ConvertUsingEnumMapping(opt =>
         {
             opt.MapValue(StatusNfe.CancelamentoRejeitado, StatusNfeEnum.RejeitadoCancelamento)
-                .MapValue(StatusNfe.Imitado, StatusNfeEnum.Regularizado)
-                .MapValue(StatusNfe.Regularizado, StatusNfeEnum.EmitidaDanfe)
+                .MapValue(StatusNfe.Imitado, StatusNfeEnum.EmitidaDanfe)
+                .MapValue(StatusNfe.Regularizado, StatusNfeEnum.Regularizado)
                 .MapValue(StatusNfe.AdvertenciaCancelamento, StatusNfeEnum.EmitidaWs)
                 .MapValue(StatusNfe.EmAssinatura, StatusNfeEnum.EmitidaDanfe)
                 .MapValue(StatusNfe.AdvertenciaInutilizacao, StatusNfeEnum.InvalidoAI)
