@@ -86,8 +86,8 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
             EnderecoEletronico = GetClienteField(src, "EnderecoEletronico"),
             Ddd = GetEnderecoField(src, "Ddd"),
             Telefone = GetEnderecoField(src, "Telefone"),
-            DddCelular = GetEnderecoField(src, "DddCelular"),
-            Celular = GetEnderecoField(src, "Celular"),
+            DddCelular = GetClienteField(src, "DddCelular"),
+            Celular = GetClienteField(src, "Celular"),
             Logradouro = GetEnderecoField(src, "Logradouro"),
             Numero = GetEnderecoField(src, "Numero"),
             Complemento = GetEnderecoField(src, "Complemento"),
@@ -262,9 +262,8 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
 
         if (src.cliente is not null)
         {
-            // Throws when cliente is an empty list: FirstOrDefault returns null and the
-            // null-forgiving operator does not guard it. Only a null list falls back to PF.
-            var pfPj = src.cliente.FirstOrDefault()!.pf_pj;
+            // An empty cliente list or a blank pf_pj falls back to PF, as does a null list.
+            var pfPj = src.cliente.FirstOrDefault()?.pf_pj;
             if(!string.IsNullOrWhiteSpace(pfPj))
             {
                 ret = pfPj;
@@ -282,14 +281,14 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
         {
             if (PfPj(src).Equals(nameof(FlgPfPj.PF)))
             {
-                // Same assumption as PfPj: a non-null but empty cliente list throws here. For PF
+                // A non-null but empty cliente list yields null here. For PF
                 // the cpf is used, otherwise the cnpj, so any pf_pj value other than "PF" takes
                 // the cnpj.
-                ret = src.cliente.FirstOrDefault()!.cpf;
+                ret = src.cliente.FirstOrDefault()?.cpf;
             }
             else
             {
-                ret = src.cliente.FirstOrDefault()!.cnpj;
+                ret = src.cliente.FirstOrDefault()?.cnpj;
             }
         }
 
@@ -303,9 +302,8 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
 
         if (src.cliente is not null)
         {
-            // A non-null but empty cliente list throws here, since the first element is
-            // dereferenced without a check.
-            data_aniversario = src.cliente.FirstOrDefault()!.data_aniversario;
+            // A non-null but empty cliente list yields null here.
+            data_aniversario = src.cliente.FirstOrDefault()?.data_aniversario;
         }
 
         return data_aniversario;
