@@ -72,9 +72,9 @@ public class CrmClienteCommandInputProfile : Profile
 		{
 			dest.CrmPfjTelefones = new List<AddTelefoneCommand>();
 			
-			// Contact phones are added only when there are at least two contacts; a single contact
+			// Contact phones are added when there is at least one contact; an empty contact list
 			// leaves the list empty but not null.
-			if (src.contato.Count > 1)
+			if (src.contato.Count > 0)
 				for (int i = 0; i < src.contato.Count; i++)
 					dest.CrmPfjTelefones.Add
 					(
@@ -99,7 +99,7 @@ public class CrmClienteCommandInputProfile : Profile
 
 		// Contact e-mails are read only when the top-level e_mail is present, because that is the
 		// only case where the list exists. Contacts whose e-mail is null are skipped.
-		if (src.contato != null && src.contato.Count > 1 && src.e_mail != null)
+		if (src.contato != null && src.contato.Count > 0 && src.e_mail != null)
 		{
 			for (int i = 0; i < src.contato.Count; i++)
 			{
