@@ -41,7 +41,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Mille
             dest.Precos = new List<AddPrecoCommand>();
             dest.Precos.Add(new AddPrecoCommand
             {
-                Barra = src.idSkuNavigation?.prdSkuCodigoBarras.FirstOrDefault().codigoBarra.ToUpper().Trim(),
+                Barra = src.idSkuNavigation?.prdSkuCodigoBarras.FirstOrDefault()?.codigoBarra.ToUpper().Trim(),
                 CodProduto = src.idSkuNavigation == null ? src.idArtigoNavigation.codArtigo.ToUpper().Trim() : src.idSkuNavigation.idSku.ToString(),
                 Preco1 = PrecoPor(src),
                 Preco2 = src.precoOriginal,
