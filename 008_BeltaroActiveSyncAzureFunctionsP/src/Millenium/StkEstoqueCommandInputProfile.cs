@@ -34,7 +34,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Mille
             dest.Saldos = new System.Collections.Generic.List<AddSaldosCommand>();
             dest.Saldos.Add(new AddSaldosCommand
             {
-                barra = src.prdSkuProduto.prdSkuCodigoBarras.FirstOrDefault().codigoBarra.ToUpper(),
+                barra = src.prdSkuProduto.prdSkuCodigoBarras?.FirstOrDefault()?.codigoBarra?.ToUpper(),
                 Quantidade = ((int?)src.qtdeEstoque).ToString(),
                 Local = "",
             });
