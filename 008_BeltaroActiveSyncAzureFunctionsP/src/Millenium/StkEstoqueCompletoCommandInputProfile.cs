@@ -38,7 +38,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Mille
             // part (for example 7.9 gives "7"), and the line holds the number as text.
             dest.Saldos.Add(new AddSaldosCommand
             {
-                barra = src.prdSkuProduto.prdSkuCodigoBarras.FirstOrDefault().codigoBarra.TrimEndIfNotNull().ToUpper(),
+                barra = src.prdSkuProduto.prdSkuCodigoBarras.FirstOrDefault()?.codigoBarra.TrimEndIfNotNull()?.ToUpper(),
                 Local = "",
                 Quantidade = ((int?)src.qtdeEstoque).ToString()
             });
