@@ -26,7 +26,7 @@ public class EventHubMessageService : IEventHubMessageService
     /// </summary>
     public async Task SendMessage(Guid idLote)
     {
-        var producer = new EventHubProducerClient(_eventHubConnection, _eventHubName);
+        await using var producer = new EventHubProducerClient(_eventHubConnection, _eventHubName);
 
         // Create a batch of events
         using var eventBatch = await producer.CreateBatchAsync();
