@@ -17,6 +17,6 @@ public class DbContextBase : DbContext
         // The provider resolver runs each time a context instance is configured, so the database
         // used is whichever provider was registered at startup.
         databaseResolver.Resolve(optionsBuilder);
-        base.OnConfiguring(optionsBuilder.EnableSensitiveDataLogging(true));
+        base.OnConfiguring(optionsBuilder.EnableSensitiveDataLogging(false));
     }
 }
