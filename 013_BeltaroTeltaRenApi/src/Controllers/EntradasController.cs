@@ -19,7 +19,7 @@ public class EntradasController : ControllerBase
     [HttpPost]
     [Authorize]
     [ProducesResponseType(StatusCodes.Status401Unauthorized)]
-    [ProducesResponseType(StatusCodes.Status200OK)]
+    [ProducesResponseType(StatusCodes.Status201Created)]
     [ProducesResponseType(StatusCodes.Status500InternalServerError)]
     public async Task<IActionResult> PostAsync(
         [FromServices]
@@ -28,6 +28,6 @@ public class EntradasController : ControllerBase
         CancellationToken cancellationToken)
     {
         var result = await handler.Handle(value, cancellationToken);
-        return new OkObjectResult(Created("/controller", value));
+        return Created("/controller", value);
     }
 }
