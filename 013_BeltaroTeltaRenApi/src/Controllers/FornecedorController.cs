@@ -35,6 +35,7 @@ public class FornecedorController : ControllerBase
     }
     
     [HttpPost]
+    [Authorize]
     [ApiExplorerSettings(IgnoreApi = true)]
     public async Task<Fornecedor> Post(
         
