@@ -16,6 +16,7 @@ public class LojaNotaFiscalController : ControllerBase
     [ApiExplorerSettings(IgnoreApi = true)]
     [ApiVersion("1.0")]
     [HttpGet]
+    [Authorize]
     public Task<List<LojaNotaFiscal>> GetAll([FromServices] IQueryHandler<GetAllLojaNotaFiscalQuery, List<LojaNotaFiscal>> handler, [FromQuery] GetAllLojaNotaFiscalQuery query)
     {
         return handler.Handle(query);
@@ -24,6 +25,7 @@ public class LojaNotaFiscalController : ControllerBase
     [ApiExplorerSettings(IgnoreApi = true)]
     [ApiVersion("1.0")]
     [HttpPost, Route("PostOld")]
+    [Authorize]
     public Task<LojaNotaFiscal> Post([FromServices] ICommandHandler<AddLojaNotaFiscalCommand, LojaNotaFiscal> handler, [FromBody] AddLojaNotaFiscalCommand command)
     {
         return handler.Handle(command);
