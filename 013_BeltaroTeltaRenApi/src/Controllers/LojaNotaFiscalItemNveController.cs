@@ -3,6 +3,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.TeltaRen.Domain.Abstraction.Commands;
 using Beltaro.TeltaRen.Domain.Abstraction.Queries;
 using Beltaro.TeltaRen.Entity;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -11,6 +12,7 @@ namespace Beltaro.TeltaRen.Api.Controllers;
 [Route("[controller]")]
 [ApiController]
 [ApiExplorerSettings(IgnoreApi = true)]
+[Authorize]
 public class LojaNotaFiscalItemNveController : ControllerBase
 {
     [HttpGet]
@@ -21,7 +23,7 @@ public class LojaNotaFiscalItemNveController : ControllerBase
     }
 
     [HttpPost]
-    public async Task<LojaNotaFiscalItemNve> Post([FromKeyedServices] ICommandHandler<AddLojaNotaFiscalItemNveCommand, LojaNotaFiscalItemNve> handler, [FromBody] AddLojaNotaFiscalItemNveCommand command)
+    public async Task<LojaNotaFiscalItemNve> Post([FromServices] ICommandHandler<AddLojaNotaFiscalItemNveCommand, LojaNotaFiscalItemNve> handler, [FromBody] AddLojaNotaFiscalItemNveCommand command)
     {
         var result = await handler.Handle(command);
         return result;
