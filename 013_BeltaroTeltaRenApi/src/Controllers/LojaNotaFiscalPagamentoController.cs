@@ -3,12 +3,14 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.TeltaRen.Domain.Abstraction.Commands;
 using Beltaro.TeltaRen.Domain.Abstraction.Queries;
 using Beltaro.TeltaRen.Entity;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace Beltaro.TeltaRen.Api.Controllers;
 
 [Route("[controller]")]
 [ApiController]
+[Authorize]
 [ApiExplorerSettings(IgnoreApi = true)]
 public class LojaNotaFiscalPagamentoController : ControllerBase
 {
