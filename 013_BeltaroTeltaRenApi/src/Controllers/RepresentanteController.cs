@@ -3,6 +3,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.TeltaRen.Domain.Abstraction.Commands;
 using Beltaro.TeltaRen.Domain.Abstraction.Queries;
 using Beltaro.TeltaRen.Entity;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace Beltaro.TeltaRen.Api.Controllers;
@@ -10,6 +11,7 @@ namespace Beltaro.TeltaRen.Api.Controllers;
 [Route("[controller]")]
 [ApiController]
 [ApiExplorerSettings(IgnoreApi = true)]
+[Authorize]
 public class RepresentanteController : ControllerBase
 {
     [HttpGet]
