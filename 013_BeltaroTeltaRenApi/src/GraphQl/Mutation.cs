@@ -8,6 +8,7 @@ namespace Beltaro.TeltaRen.Api.GraphQl;
 
 public class Mutation
 {
+    [Authorize]
     public async Task<ClientesVarejo> AddClientesVarejo(
         AddClienteVarejoCommand input,
         [Service] ICommandHandler<AddClienteVarejoCommand, ClientesVarejo> handler)
