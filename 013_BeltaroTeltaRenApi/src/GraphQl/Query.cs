@@ -32,6 +32,7 @@ public class Query
         return context.AsQueryable();
     }
     
+    [Authorize]
     [UseOffsetPaging]
     [UseProjection]
     [UseFiltering]
