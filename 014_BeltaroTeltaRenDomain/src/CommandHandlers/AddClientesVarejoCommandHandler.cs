@@ -119,6 +119,8 @@ public class AddClientesVarejoCommandHandler : ICommandHandler<AddClienteVarejoC
                 _db.Add(enderecoExistente);
             }
 
+            sequenceEndereco = enderecoExistente.IdEndereco.ToString();
+
             enderecoExistente.Cep = StringUteis.TrimEndIfNotNull(contEnd.Cep);
             enderecoExistente.Bairro = StringUteis.TrimEndIfNotNull(contEnd.Bairro);
             enderecoExistente.Cidade = StringUteis.TrimEndIfNotNull(contEnd.Cidade);
@@ -132,8 +134,7 @@ public class AddClientesVarejoCommandHandler : ICommandHandler<AddClienteVarejoC
                 enderecoExistente.DataParaTransferencia = DateTime.Now;
         }
 
-        // Phones get linked to the last address id generated in the loop above; if no address was
-        // created, this is an empty string.
+        // Phones get linked to the id of the last address handled in the loop above.
         await AddOrUpdateTelefones(contato, request.Telefones, sequenceEndereco);
     }
 
@@ -151,7 +152,7 @@ public class AddClientesVarejoCommandHandler : ICommandHandler<AddClienteVarejoC
         foreach (var contTel in telefones)
         {
             var telefoneExistente =
-                contato.ContatoTelefones.FirstOrDefault(e => e.Ddd.Trim() == contTel.Ddd.Trim() && e.Telefone.Trim() == contTel.Telefone.Trim());
+                contato.ContatoTelefones.FirstOrDefault(e => e.Ddd?.Trim() == contTel.Ddd?.Trim() && e.Telefone?.Trim() == contTel.Telefone?.Trim());
 
             if (telefoneExistente == null)
             {
