@@ -85,7 +85,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                                         .ToListAsync(cancellationToken);
 
             // INSERE PARCELAS
-            if (listaParcelas == null)
+            if (listaParcelas.Count == 0)
             {            
                 await InsereRegitrosAsync(request);
             }
