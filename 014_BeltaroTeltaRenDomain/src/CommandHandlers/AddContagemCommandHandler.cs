@@ -151,7 +151,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             {
                 // Verifica se o código de barra informado na requisição é o mesmo cadastrado
 
-                ProdutosBarraInventario produtoBarra = produtosBarra.FirstOrDefault(x => (x.CodigoBarra?.Trim() ?? "") == item.CodigoBarras)!;
+                ProdutosBarraInventario produtoBarra = produtosBarra.FirstOrDefault(x => (x.CodigoBarra?.Trim() ?? "") == (item.CodigoBarras?.Trim() ?? ""))!;
 
                 if (produtoBarra == null)
                 {
@@ -159,9 +159,9 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 }
    
                 //Verifica se já existe o produto guardado na memória e percorre 
-                var contagemItemOtimizado = contagemItemQuery.FirstOrDefault(x => x.Produto.Equals(produtoBarra.Produto)
+                var contagemItemOtimizado = contagemItemQuery.FirstOrDefault(x => x.Produto.Trim().Equals(produtoBarra.Produto.Trim())
                                                                                     && x.NomeContagem.Equals(request.NomeContagem)
-                                                                                    && x.CorProduto.Equals(produtoBarra.CorProduto));
+                                                                                    && x.CorProduto.Trim().Equals(produtoBarra.CorProduto.Trim()));
   
                 //Verifica se o Estoque ja foi ajustado, pois nesse caso as quantidades recebidas em add contagem em sum ou update seria
                 //a quantidade ajustada referente ao grid q a filial informou.
