@@ -127,9 +127,9 @@ public partial class AddLojaEstoqueMovimentoCommandHandler(
 			obj.Preco1 = item.PrecoUnitario;
 			obj.Valor = obj.QtdeSaida * obj.Preco1;
 
-			// The check uses the running total for the product and colour, e.g. stock 5 with items
-			// of 3 and 3 fails on the second.
-			if (qtdeEstoque - obj.QtdeSaida.GetValueOrDefault() < 0 && !permiteEstNegativo) {
+			// The check uses the running total for the product, colour and size, e.g. stock 5 with
+			// items of 3 and 3 fails on the second.
+			if (qtdeEstoque - (quantidade + item.QtdeItem) < 0 && !permiteEstNegativo) {
 				throw new AppException($"Filial {filial} não permite estoque negativo para o item {produtosBarra.Produto} - {produtosBarra.CorProduto} - {produtosBarra.Tamanho}");
 			}
 		}
