@@ -138,9 +138,9 @@ public partial class AddLojaEstoqueMovimentoHandler(TeltaRenContext context, IVa
             // then 3 at 10 give Valor 50.
             FindDetailProduct.Valor = FindDetailProduct.QtdeSaida * FindDetailProduct.Preco1;
 
-            // The check uses the line total across all sizes against this size's stock, for
-            // example stock 4 with QtdeSaida 5 fails unless the branch allows negative stock.
-            if ((qtdeEstoque - (FindDetailProduct.QtdeSaida ?? 0)) < 0 && !permiteEstNegativo)
+            // The check uses this size's accumulated quantity against this size's stock, for
+            // example stock 4 with 5 units of the size fails unless the branch allows negative stock.
+            if ((qtdeEstoque - (entity + item.QtdeItem)) < 0 && !permiteEstNegativo)
                 throw new Engine.AspNetCore.Middleware.Error.AppException($"Filial {filial} não permite estoque negativo para o item {barra.Produto} - {barra.CorProduto} - {barra.Tamanho}");
         };
 
