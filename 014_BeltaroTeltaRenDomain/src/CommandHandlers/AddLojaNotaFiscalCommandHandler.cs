@@ -169,26 +169,12 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 });
                 context.LojaSaidas.UpdateRange(lojaSaidaListCancel);
 
-                // Incoming receipts are projected into new objects that carry only the listed
-                // fields. UpdateRange then attaches these objects as modified.
-                var lojaEntradaListCancel = await context.LojaEntradas.Where(x =>
+                // Incoming receipts are loaded with their products and tracked, so zeroing them
+                // here changes the loaded entities.
+                var lojaEntradaListCancel = await context.LojaEntradas.Include(i => i.LojaEntradasProdutos).Where(x =>
                            lojaNotaFiscal.SerieNf == x.SerieNfEntrada &&
                            lojaNotaFiscal.NfNumero == x.NumeroNfTransferencia &&
-                           lojaNotaFiscal.CodigoFilial == x.FilialOrigem).Select(x => new LojaEntrada
-                           {
-                               RomaneioProduto = x.RomaneioProduto,
-                               QtdeTotal = x.QtdeTotal,
-                               EntradaCancelada = x.EntradaCancelada,
-                               LojaEntradasProdutos = x.LojaEntradasProdutos.Select(p => new LojaEntradasProduto
-                               {
-                                   RomaneioProduto = p.RomaneioProduto,
-                                   Produto = p.Produto,
-                                   CorProduto = p.CorProduto,
-                                   QtdeEntrada = p.QtdeEntrada,
-                                   En1 = p.En1,
-                               })
-                               .ToList()
-                           }).ToListAsync(cancellationToken);
+                           lojaNotaFiscal.CodigoFilial == x.FilialOrigem).ToListAsync(cancellationToken);
                 // This mirrors the shipment cancellation: totals, quantities and En1 are zeroed,
                 // and the receipt is flagged cancelled.
                 lojaEntradaListCancel.ForEach(x =>
@@ -244,6 +230,8 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             {
                 case TipoTerceiro.Cliente:
                     clienteVarejo = await clienteVarejoQuery.ByCpfCpnj(request.CnpjCpfTerceiro).AsQueryable().FirstOrDefaultAsync();
+                    if (clienteVarejo == null && request.CnpjCpfTerceiro != null)
+                        clienteVarejo = await clienteVarejoQuery.ByCpfCpnjWhere(request.CnpjCpfTerceiro).AsQueryable().FirstOrDefaultAsync();
                     // If no retail customer is found, or the customer has no state, the fallback
                     // equals ufFilial, so the sale counts as in-state.
                     dentroEstado = ufFilial == (clienteVarejo?.Uf ?? ufFilial);
@@ -263,9 +251,8 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     break;
                 case TipoTerceiro.Fornecedor:
                     // A CodigoTerceiro of up to 6 characters is looked up as a CliFor code. A
-                    // longer or null code falls back to the CNPJ/CPF, because a null Length
-                    // compared with <= 6 is false.
-                    var fornecedor = request?.CodigoTerceiro?.Length <= 6 ?
+                    // longer, null or empty code falls back to the CNPJ/CPF.
+                    var fornecedor = !string.IsNullOrEmpty(request?.CodigoTerceiro) && request.CodigoTerceiro.Length <= 6 ?
                         await fornecedorQuery.ByCliFor(request.CodigoTerceiro).AsQueryable().FirstOrDefaultAsync() :
                         await fornecedorQuery.ByCgcCpf(request?.CnpjCpfTerceiro).AsQueryable().FirstOrDefaultAsync();
 
@@ -434,8 +421,8 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 entidade.SubItemTamanho = nfItem.SubItemTamanho;
                 entidade.DataParaTransferencia = DateTime.Now;
                 entidade.Incidencia = imposto.Incidencia;
-                entidade.AgregaAposEncargo = imposto.AgregaAposDesconto;
-                entidade.AgregaAposDesconto = imposto.AgregaAposEncargo;
+                entidade.AgregaAposEncargo = imposto.AgregaAposEncargo;
+                entidade.AgregaAposDesconto = imposto.AgregaAposDesconto;
 
                 Items.Add(entidade);
             }
