@@ -71,6 +71,14 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             // The wait result is ignored: after 30 minutes the handler proceeds without holding
             // the lock, yet the finally block still calls Release.
             await semaphore.WaitAsync(TimeSpan.FromMinutes(30), cancellationToken);
+            // A semaphore dropped from the map while this caller waited is given back and the
+            // current one is taken instead.
+            while (!_semaphoreDictionary.TryGetValue(Convert.ToInt32(request.IdAtendimento), out var semaphoreAtual) || semaphoreAtual != semaphore)
+            {
+                semaphore.Release();
+                semaphore = _semaphoreDictionary.GetOrAdd(Convert.ToInt32(request.IdAtendimento), new SemaphoreSlim(1, 1));
+                await semaphore.WaitAsync(TimeSpan.FromMinutes(30), cancellationToken);
+            }
 
             // Every write below, including the SaveChangesAsync calls inside SetIntermediador and
             // the nested handlers sharing this context, commits or rolls back as one unit.
@@ -364,13 +372,10 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             }
             finally
             {
+                // The entry is dropped only while it still maps to the semaphore held here, so the
+                // dictionary does not grow with every sale and earlier holders retry.
+                _semaphoreDictionary.TryRemove(new KeyValuePair<int, SemaphoreSlim>(Convert.ToInt32(request.IdAtendimento), semaphore));
                 semaphore.Release();
-                // When no other caller waits on this sale, the entry is dropped so the dictionary
-                // does not grow with every sale.
-                if (semaphore.CurrentCount == 1)
-                {
-                    _semaphoreDictionary.TryRemove(Convert.ToInt32(request.IdAtendimento), out _);
-                }
             }
         }
         /// <summary>
@@ -912,7 +917,17 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 var cfSatSemaphore = cfSatLocks.GetOrAdd(cfSatKey, _ => new SemaphoreSlim(1, 1));
 
                 await cfSatSemaphore.WaitAsync();
+                // A semaphore dropped from the map while this caller waited is given back and
+                // the current one is taken instead.
+                while (!cfSatLocks.TryGetValue(cfSatKey, out var cfSatAtual) || cfSatAtual != cfSatSemaphore)
+                {
+                    cfSatSemaphore.Release();
+                    cfSatSemaphore = cfSatLocks.GetOrAdd(cfSatKey, _ => new SemaphoreSlim(1, 1));
+                    await cfSatSemaphore.WaitAsync();
+                }
 
+                try
+                {
                 // Busca o cupom no banco e valida se ja existe se existir usa os dados
                 var cupom = await lojaCfSatQuery.ByCupomCfSat(codigoLoja, CFeSat.CfNumero, CFeSat.Terminal, CFeSat.IdEquipamento).AsQueryable().FirstOrDefaultAsync();
 
@@ -935,8 +950,6 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 // Throws when the request has no freight value.
                 CFeSat.Encargo = request.ValorFrete.Value;
 
-                try
-                {
                     var createdLojaCfeSat = await ljcfSatHandler.Handle(CFeSat);
 
                     // Coupon fields are overwritten by each coupon until one with status 5 has
@@ -959,10 +972,10 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 }
                 finally
                 {
+                    // The key is removed only while it still maps to the semaphore held here, so
+                    // a caller waiting on it retries with the current one.
+                    cfSatLocks.TryRemove(new KeyValuePair<string, SemaphoreSlim>(cfSatKey, cfSatSemaphore));
                     cfSatSemaphore.Release();
-                    // The key is removed on release even if another caller holds or awaits this
-                    // semaphore, so a later caller can get a fresh one.
-                    cfSatLocks.TryRemove(cfSatKey, out _);
                 }
             }
             return sats;
