@@ -319,8 +319,8 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         CancellationToken cancellationToken)
         {
             // Codes here are untrimmed, unlike the register lookup. Register codes are returned
-            // trimmed, so a code with surrounding spaces does not match its register price in
-            // ResolverPrecoParaCodigo.
+            // trimmed, so ResolverPrecoParaCodigo trims the code before matching its register
+            // price.
             var codigos = itens.Select(i => i.Consumivel).Distinct().ToList();
 
             List<ConsumiveisPrecosFilial> precosFilial = new();
@@ -374,7 +374,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
         {
             var precoFilial = precosFilial.FirstOrDefault(p => p.Consumivel == codigo)?.Preco;
             var precoTabela = precosTabela.FirstOrDefault(p => p.Consumivel == codigo)?.Preco;
-            var precoAvulso = cadastroItens.FirstOrDefault(c => c.CodigoItem == codigo)?.PrecoUnitario;
+            var precoAvulso = cadastroItens.FirstOrDefault(c => c.CodigoItem == codigo.Trim())?.PrecoUnitario;
 
             return EscolherPreco(precoFilial, precoTabela, precoAvulso);
         }
