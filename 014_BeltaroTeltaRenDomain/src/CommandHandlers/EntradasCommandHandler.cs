@@ -437,7 +437,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         filial.MatrizFiscal,
                         filial.DescricaoFilial.ToLower().Trim(),
                         dataDocumento,
-                        itemFiscal.TributOrigem.ToLower().Trim(),
+                        (itemFiscal.TributOrigem ?? "00").ToLower().Trim(),
                         item.CodigoFiscalOperacao.ToLower().Trim(),
                         item.CodigoItem, //Referência
                         clifor.NomeClifor,
