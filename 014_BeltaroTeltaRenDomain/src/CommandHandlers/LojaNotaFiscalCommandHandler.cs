@@ -130,7 +130,9 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                     .Where(a => a.SerieNfEntrada == _request.SerieNf
                              && a.NumeroNfTransferencia == _request.NfNumero
                              && a.FilialOrigem == _request.CodigoFilial
-                    ).ToListAsync(cancellationToken);
+                    )
+                    .Include(a => a.LojaEntradasProdutos)
+                    .ToListAsync(cancellationToken);
 
                 entradas.ForEach(x =>
                 {
@@ -160,6 +162,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 {
                     SetLojaNotaFiscal(_request, resposeNotFiscalExistente);
                     _dataModule.LojaNotaFiscalRepository.DbSet.Update(resposeNotFiscalExistente);
+                    _dataModule.LojaNotaFiscalRepository.DbSet.Entry(resposeNotFiscalExistente).State = EntityState.Detached;
                 }
             }
 
@@ -357,7 +360,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
         switch (request.TipoTerceiro)
         {
             case TipoTerceiro.ClientesVarejo:
-                clientesTerceiro = await _dataModule.ClientesVarejoRepository.GetAsync(a => a.CodigoCliente.Trim().ToLower() == request.CnpjCpfTerceiro.Trim().ToLower());
+                clientesTerceiro = request.CnpjCpfTerceiro == null ? null : await _dataModule.ClientesVarejoRepository.GetAsync(a => a.CodigoCliente.Trim().ToLower() == request.CnpjCpfTerceiro.Trim().ToLower());
                 // When the retail client is not found, its UF falls back to the branch UF, so the
                 // operation counts as in-state.
                 dentroEstado = ufFilial == (clientesTerceiro?.Uf ?? ufFilial);
