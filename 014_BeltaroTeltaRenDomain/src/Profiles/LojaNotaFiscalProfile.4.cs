@@ -17,8 +17,7 @@ public class LojaNotaFiscalProfile : Profile
             .ForMember(x => x.ValorImpostoAgregar, opt => opt.MapFrom(x => x.ValorImpostoAgregar ?? 0))
             .ForMember(x => x.QtdeCancelada, opt => opt.MapFrom(x => x.QtdeCancelada ?? 0));
 
-        // Item amounts default to zero the same way, except gross weight, which is computed as
-        // unit price times quantity (for example, 2.50 × 4 = 10). Unset members follow
+        // Item amounts and weights default to zero the same way. Unset members follow
         // AutoMapper's name matching.
         CreateMap<LojaNotaFiscalItemCommand, LojaNotaFiscalItem>()
             .ForMember(x => x.PorcentagemItemRateio, opt => opt.MapFrom(x => x.PorcentagemItemRateio ?? 0))
@@ -28,7 +27,7 @@ public class LojaNotaFiscalProfile : Profile
             .ForMember(x => x.ValorRateioFrete, opt => opt.MapFrom(x => x.ValorRateioFrete ?? 0))
             .ForMember(x => x.ValorRateioSeguro, opt => opt.MapFrom(x => x.ValorRateioSeguro ?? 0))
             .ForMember(x => x.ValorAproxImpostos, opt => opt.MapFrom(x => x.ValorAproxImpostos ?? 0))
-            .ForMember(x => x.PesoBruto, opt => opt.MapFrom(x => x.PrecoUnitario * x.QtdeItem))
+            .ForMember(x => x.PesoBruto, opt => opt.MapFrom(x => x.PesoBruto ?? 0))
             .ForMember(x => x.PesoLiquido, opt => opt.MapFrom(x => x.PesoLiquido ?? 0));
     }
 
