@@ -8,9 +8,8 @@ namespace Beltaro.TeltaRen.Domain.Validators
     {
         public EntradasValidator() 
         {
-            // This setting is process-wide. Once an EntradasValidator is built, every validator
-            // stops at its first failing rule.
-            ValidatorOptions.Global.DefaultClassLevelCascadeMode = CascadeMode.Stop;
+            // This setting applies to this validator only. It stops at its first failing rule.
+            ClassLevelCascadeMode = CascadeMode.Stop;
 
             RuleFor(x => x.SerieNfEntrada).NotEmpty().WithErrorCode("150").WithMessage("Serie Nf Entrada e obrigatoria");
             RuleFor(x => x.NfEntrada).NotEmpty().WithErrorCode("200").WithMessage("Nf Entrada e obrigatoria");
