@@ -10,7 +10,7 @@ public class LojaVendaValidator : AbstractValidator<LojaVendaPgto>
 
     private readonly TeltaRenContext db;
 
-    public LojaVendaValidator(TeltaRenContext db)
+    public LojaVendaValidator(TeltaRenContext db) : this()
     {
         this.db = db;
     }
