@@ -8,7 +8,7 @@ public class RepositorioNfeXmlValidator : AbstractValidator<RepositorioNfeXml>
 {
     private readonly TeltaRenContext db;
 
-    public RepositorioNfeXmlValidator(TeltaRenContext db)
+    public RepositorioNfeXmlValidator(TeltaRenContext db) : this()
     {
         this.db = db;
     }
