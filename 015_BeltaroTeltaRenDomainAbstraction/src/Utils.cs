@@ -10,8 +10,10 @@ namespace Beltaro.TeltaRen.Domain.Abstraction
         /// </summary>
         public static object? SetPropValue(this object? obj, string name, object? value)
         {
-            foreach (var part in name.Split('.'))
+            var parts = name.Split('.');
+            for (var i = 0; i < parts.Length; i++)
             {
+                var part = parts[i];
                 if (obj == null) { return null; }
 
                 var type = obj.GetType();
@@ -19,6 +21,7 @@ namespace Beltaro.TeltaRen.Domain.Abstraction
                 if (info == null) { return null; }
                 var st = info.GetValue(obj);
 
+                if (i < parts.Length - 1) { obj = st; continue; }
                 info.SetValue(obj, value);
 
             }
