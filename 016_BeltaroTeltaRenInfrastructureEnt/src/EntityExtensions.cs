@@ -31,9 +31,9 @@ namespace Beltaro.TeltaRen.Infrastructure.EntityFramework
             System.Collections.Generic.List<string> pks = context.ListPKColumns(entity);
             Expression<Func<TEntity, bool>> where = context.CreateWhere(entity, pks);
 
-            // The primary-key predicate text identifies the record, so a child reached twice
-            // through a cycle is merged only once.
-            var key = where.Body.ToString();
+            // The entity type and primary-key predicate text identify the record, so a child reached
+            // twice through a cycle is merged only once.
+            var key = entity.GetType().FullName + ":" + where.Body.ToString();
             if (visited.Contains(key)) return;
             visited.Add(key);
 
@@ -124,9 +124,8 @@ namespace Beltaro.TeltaRen.Infrastructure.EntityFramework
         static Expression<Func<TEntity, bool>> CreateWhere<TEntity>(this DbContextBase context, TEntity entity, List<string> columns)
           where TEntity : class
         {
-            // The parameter uses the runtime type, so a derived instance gets a predicate over its
-            // own properties.
-            ParameterExpression parameter = Expression.Parameter(entity.GetType(), "w");
+            // The parameter uses the declared type, so it matches the delegate's parameter type.
+            ParameterExpression parameter = Expression.Parameter(typeof(TEntity), "w");
 
             Expression expression = null;
 
