@@ -385,14 +385,15 @@ namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.Mapping
             // There is no inverse navigation, so only the branch side can reach the fiscal head
             // office. The link is made through the MatrizFiscal name held on this row.
             builder.HasOne(e => e.MatrizFiscalNav)
-                .WithOne()
-                .HasForeignKey<Filial>(e => e.MatrizFiscal);
+                .WithMany()
+                .HasForeignKey(e => e.MatrizFiscal);
 
-            // No principal key is configured, so the closings' CodFilial is matched against this
-            // entity's primary key (the branch name), not against COD_FILIAL.
+            // The principal key is COD_FILIAL, so the closings' CodFilial is matched against this
+            // entity's branch code, not against its primary key (the branch name).
             builder.HasMany(e => e.Fechamentos)
                 .WithOne(e => e.Filial)
-                .HasForeignKey(e => e.CodFilial);
+                .HasForeignKey(e => e.CodFilial)
+                .HasPrincipalKey(e => e.CodFilial);
 
             // Two relationships target the same receipt type. Each navigation pair is named
             // explicitly so EF can tell the destination branch apart from the origin branch.
