@@ -13,10 +13,10 @@ namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.Query
         public ILojaEstoqueMovimentoQuery ByPkLojaNotaFiscal(string codigoFilial, string nfNumero, string serieNf)
         {
             // Applies when any one argument is non-empty. The clause below joins the three
-            // comparisons with OR, so a row matches if any single field equals its argument.
+            // comparisons with AND, so a row matches only if every field equals its argument.
             if (!string.IsNullOrEmpty(codigoFilial) || !string.IsNullOrEmpty(nfNumero) || !string.IsNullOrEmpty(serieNf))
             {
-                Queryable = Queryable.Where(x => x.CodigoFilial.Equals(codigoFilial) || x.NfNumero.Equals(nfNumero) || x.SerieNf.Equals(serieNf));
+                Queryable = Queryable.Where(x => x.CodigoFilial.Equals(codigoFilial) && x.NfNumero.Equals(nfNumero) && x.SerieNf.Equals(serieNf));
             }
             return this;
         }
