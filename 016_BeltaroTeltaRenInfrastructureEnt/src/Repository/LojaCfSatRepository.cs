@@ -70,7 +70,13 @@ namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.Repository
             if (connection.State != ConnectionState.Open)
                 connection.Open();
 
+            // Without an outer transaction, a local one keeps the row locks for the whole batch.
+            using var ownTransaction = transaction == null ? connection.BeginTransaction() : null;
+            if (ownTransaction != null)
+                cmd.Transaction = ownTransaction;
+
             var result = cmd.ExecuteScalar();
+            ownTransaction?.Commit();
             // OUTPUT INSERTED.ULTIMO_ID returns the value after the increment.
             return (int)result;
         }
