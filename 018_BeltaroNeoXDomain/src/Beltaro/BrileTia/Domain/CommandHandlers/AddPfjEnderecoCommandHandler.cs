@@ -105,7 +105,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 if (string.IsNullOrEmpty(pfjendereco.Pais))
                 {
-                    if (pfjendereco.Uf != "EX" || pfjendereco.Municipio != "Exterior")
+                    if (pfjendereco.Uf == "EX")
                     {
                         var municipioExterior = await _geoMunicipioQuery.ByDescMunicipio("Exterior").AsQueryable().FirstOrDefaultAsync(cancellationToken);
 
