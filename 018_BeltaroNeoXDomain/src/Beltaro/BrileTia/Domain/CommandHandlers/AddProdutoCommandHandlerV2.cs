@@ -47,11 +47,10 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             // link is still created with that id.
             var idFornecedor = fornecedoresDb.FirstOrDefault(i => i.Key == item.CpfCnpjRef).Value;
 
-            // An existing link is matched by supplier id and the reference as sent, but a new link
-            // stores the trimmed reference, so a padded reference will not find the row it created
-            // earlier.
+            // An existing link is matched by supplier id and the trimmed reference, the same form
+            // a new link stores.
             var prdSkuFornecedor = prdSkuProduto.PrdSkuFornecedores.FirstOrDefault(i =>
-                i.IdFornecedor == idFornecedor && i.RefFornecedor == item.RefFornecedor
+                i.IdFornecedor == idFornecedor && i.RefFornecedor == item.RefFornecedor?.Trim()
             );
             if (prdSkuFornecedor == null)
             {
