@@ -28,12 +28,11 @@ public class StkSaldoLoteExternoItemQueryHandler(IMapper mapper,
 
     public async Task<StkSaldoLoteExternoItemView> Handle(StkSaldoLoteExternoItemRequestQuery request, CancellationToken cancellationToken = default)
     {
-        // Matches the first store whose code contains the requested code, so a partial code can
-        // match a longer one, and with no ordering which one is found is not fixed.
+        // Matches the store whose code equals the requested code.
         var loja = await _lojaQuery.AsQueryable()
             .AsNoTracking()
             .Select(x => new { x.IdLoja, x.CodLoja })
-            .FirstOrDefaultAsync(x => x.CodLoja.Contains(request.CodLoja), cancellationToken)
+            .FirstOrDefaultAsync(x => x.CodLoja == request.CodLoja.Trim(), cancellationToken)
             ?? throw new AppException("Código da Loja não encontrado!");
 
         var entity = await _stkSaldoLoteExternoQuery.GetStkSaldoLoteExterno(request.IdBeltaro, loja.IdLoja, request.IdLoteExterno)
