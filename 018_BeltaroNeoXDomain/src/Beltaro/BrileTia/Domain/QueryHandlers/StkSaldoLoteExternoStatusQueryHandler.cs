@@ -24,11 +24,11 @@ public class StkSaldoLoteExternoStatusQueryHandler(IMapper mapper,
     public async Task<StkSaldoLoteExternoView> Handle(StkSaldoLoteExternoStatusRequestQuery request, CancellationToken cancellationToken = default)
     {
         // The property pattern on a non-null result yields the id; null raises the store-not-found
-        // error. The contains match can return a store other than an exact match.
+        // error. The match is exact on the store code.
         int idLoja = await _lojaQuery.AsQueryable()
             .AsNoTracking()
             .Select(x => new { x.CodLoja, x.IdLoja })
-            .FirstOrDefaultAsync(x => x.CodLoja.Contains(request.CodLoja), cancellationToken)
+            .FirstOrDefaultAsync(x => x.CodLoja == request.CodLoja, cancellationToken)
             is { } loja
             ? loja.IdLoja
             : throw new AppException("Código da Loja não encontrado!");
