@@ -386,7 +386,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                x => x.IdClassTrib);
 
             var CreditoPresumidoTask = BuscarIdPorCodigo<LcfRtCreditoPresumido, int?>(
-               request.CodigoCreditoPresumido ?? 0,
+               request.CodigoCreditoPresumido,
                x => x.CodCreditoPresumido ?? 0,
                x => x.IdCreditoPresumido);
 
