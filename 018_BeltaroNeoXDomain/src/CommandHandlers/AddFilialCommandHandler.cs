@@ -14,7 +14,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 {
     /// <summary>
     /// Upserts a branch in one unit of work: every lookup and validation runs before any entity is
-    /// created or changed, and nothing reaches the database until the single SaveChangesAsync at
+    /// created or changed, and nothing reaches the database until the SaveChangesAsync calls at
     /// the end.
     /// </summary>
     public class AddFilialCommandHandler : ICommandHandler<AddFilialCommand, bool>
@@ -63,9 +63,16 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     CriarOuAtualizarStkDeposito(loja, request.AddLjvLojaCommand.AddStkDepositosCommand, filial);
             }
 
-            // Only call that persists; new party, branch, store, terminals and warehouse are
+            // First call that persists; new party, branch, store, terminals and warehouse are
             // inserted together and linked through their navigation properties.
             await _context.SaveChangesAsync(cancellationToken);
+
+            // A new head office can only point at itself once its key has been generated.
+            if (request.IsMatriz && filial.IdMatrizContabilPfj != filial.IdFilialPfj)
+            {
+                filial.IdMatrizContabilPfj = filial.IdFilialPfj;
+                await _context.SaveChangesAsync(cancellationToken);
+            }
 
             return true;
         }
@@ -115,9 +122,11 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             filial.NomeFilial = request.NomeFantasiaApelido;
             filial.IndicaMatrizContabil = request.IsMatriz;
             // For a new branch IdFilialPfj is still its default here, because the key is only
-            // generated when saved, so a new head office points at that default rather than at
-            // itself.
+            // generated when saved, so a new head office is left without a reference until the
+            // key exists and Handle links it to itself.
             filial.IdMatrizContabilPfj = request.IsMatriz ? filial.IdFilialPfj : matriz?.IdFilialPfj;
+            if (request.IsMatriz && filial.IdFilialPfj == default)
+                filial.IdMatrizContabilPfj = null;
             filial.IndicaLoja = request.IndicaLoja;
             filial.Inativo = request.Inativo;
             // These fields are always reset on each call, overwriting whatever a stored branch
