@@ -70,7 +70,11 @@ public class AddKitProdutoCommandHandler(NeoXContext context) : ICommandHandler<
             {
                 // One packaging row per tenant, kit SKU and component SKU; a repeated component in
                 // the request updates the same row again.
-                var skuEmbalagem = await _context.PrdSkuEmbalagens
+                var skuEmbalagem = _context.PrdSkuEmbalagens.Local.FirstOrDefault(x =>
+                        x.IdBeltaro == request.IdBeltaro &&
+                        x.IdSku == idSkuKit &&
+                        x.IdSkuUnidadeMenor == prdSkuProduto.IdSku)
+                    ?? await _context.PrdSkuEmbalagens
                     .Select(x => new PrdSkuEmbalagem
                     {
                         IdBeltaro = x.IdBeltaro,
@@ -95,16 +99,24 @@ public class AddKitProdutoCommandHandler(NeoXContext context) : ICommandHandler<
                 }
                 else
                 {
-                    // The row was read through a projection and is not tracked, so it is attached
-                    // and marked Modified to have its fields written back.
-                    _context.Attach(skuEmbalagem);
-                    _context.Entry(skuEmbalagem).State = EntityState.Modified;
+                    // A row read through a projection is not tracked, so it is attached; only the
+                    // fields set below are marked Modified to be written back.
+                    if (_context.Entry(skuEmbalagem).State == EntityState.Detached)
+                    {
+                        _context.Attach(skuEmbalagem);
+                    }
                 }
                 
                 // Quantity and description are set after tracking starts, so both new and existing
                 // rows carry them on save.
                 skuEmbalagem.Qtde = item.Qtde;
                 skuEmbalagem.DescSku = prdSkuProduto.DescSku;
+
+                if (_context.Entry(skuEmbalagem).State != EntityState.Added)
+                {
+                    _context.Entry(skuEmbalagem).Property(x => x.Qtde).IsModified = true;
+                    _context.Entry(skuEmbalagem).Property(x => x.DescSku).IsModified = true;
+                }
             }
         }
 
