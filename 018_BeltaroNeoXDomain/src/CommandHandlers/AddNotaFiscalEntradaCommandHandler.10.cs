@@ -273,16 +273,18 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         }
 
                         notasRelacaoSalvar.Add(romaneioNFRelacionada);
+                        _context.Add(romaneioNFRelacionada);
+                        _context.SaveChanges();
                     }
 
 
-                    // The navigation is set instead of the id, so a new invoice has no id yet. The
-                    // SQL builder reads IdRomaneioNfRelacionada and writes NULL unless something
-                    // has filled that id in before then.
+                    // Both the navigation and the id are set. A new invoice is saved above, so
+                    // its id is known here and the SQL builder reads IdRomaneioNfRelacionada.
                     relacao = new StkRomaneioItemRelacao
                     {
                         IdBeltaro = romaneioItem.IdBeltaro,
                         IdStkRomaneioItem = romaneioItem.IdStkRomaneioItem,
+                        IdRomaneioNfRelacionada = romaneioNFRelacionada.IdRomaneioNfRelacionada,
                         IdRomaneioNfRelacionadaNavigation = romaneioNFRelacionada
                     };
 
