@@ -445,15 +445,15 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             if (notaEntrada.LnfNotaFiscalItemEntradas!=null && notaEntrada.LnfNotaFiscalItemEntradas.Any() && EntradaAlmoxarifado(notaEntrada.ExEstabelecimento.CodigoEstabelecimento))
             {
                 // Every item must have ValorTotalDesconto, or .Value throws. When the items' sum
-                // differs from the header, the header is replaced, and the sum is added to the
-                // invoice total, not the difference. For example, with a header of 10, an item sum
-                // of 15 and a total of 100, the total becomes 115.
+                // differs from the header, the header is replaced, and the difference is added to
+                // the invoice total. For example, with a header of 10, an item sum of 15 and a
+                // total of 100, the total becomes 105.
                 decimal valorTotalDesconto = notaEntrada.LnfNotaFiscalItemEntradas.Sum(w => w.ValorTotalDesconto.Value);
 
                 if (valorTotalDesconto != notaEntrada.ValorTotalDesconto.Value)
                 {
+                    notaEntrada.ValorTotalNotaFiscal = notaEntrada.ValorTotalNotaFiscal + (valorTotalDesconto - notaEntrada.ValorTotalDesconto.Value);
                     notaEntrada.ValorTotalDesconto = valorTotalDesconto;
-                    notaEntrada.ValorTotalNotaFiscal = notaEntrada.ValorTotalNotaFiscal + valorTotalDesconto;
                 }
 
                 if (notaEntrada.LnfNotaFiscalItemEntradaRomaneios == null)
@@ -553,9 +553,9 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 #endregion
 
             }
-            // If QrCodNFeStr is null, this call throws before any key is built. The same happens
-            // when InfNFeSupl is null.
-            var manifestacao = nota.InfNFeSupl.QrCodNFeStr.IndexOf("p=");
+            // If QrCodNFeStr or InfNFeSupl is null, the key is taken from the end of the invoice
+            // id instead.
+            var manifestacao = nota.InfNFeSupl?.QrCodNFeStr?.IndexOf("p=");
 
             string chave;
             if (manifestacao >= 0)
@@ -564,6 +564,10 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 // string. Without that marker, the key is taken from just after the first "|". If
                 // the string is shorter than the start position plus 44, Substring throws.
                 chave = nota.InfNFeSupl.QrCodNFeStr.Substring(nota.InfNFeSupl.QrCodNFeStr.IndexOf("p=") + 2, 44);
+            }
+            else if (manifestacao == null)
+            {
+                chave = infNFe.Id.Substring(infNFe.Id.Length - 44);
             }
             else
             {
