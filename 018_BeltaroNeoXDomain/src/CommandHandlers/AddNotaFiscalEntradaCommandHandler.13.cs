@@ -183,7 +183,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
 
         if (notaEntrada.CnpjEmissor != null)
         {
-            if (!string.IsNullOrEmpty(notaEntrada.CnpjDestinatario) && notaEntrada.CnpjEmissor == notaEntrada.CnpjDestinatario && !notaEntrada.IndicaNfPropria && notaEntrada.LxOrigemNf == 1)
+            if (!string.IsNullOrEmpty(notaEntrada.CnpjDestinatario) && notaEntrada.CnpjEmissor == notaEntrada.CnpjDestinatario && notaPropria != true && lxorigemnf == 1)
             {
                 throw new AppException("Essa Nota não pode ser importada, mesmo Emissor/Destinatário.");
             }
@@ -261,7 +261,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
         notaEntrada.IdPfjSacado = null;
         notaEntrada.IdRedespacho = null;
         notaEntrada.IndicaNfIntegrada = true;
-        notaEntrada.IndicaNfPropria = true;
+        notaEntrada.IndicaNfPropria = notaPropria == true;
         notaEntrada.IdDocumentoTipo = 2011;
         notaEntrada.LxStatusNfe = 8;
 
