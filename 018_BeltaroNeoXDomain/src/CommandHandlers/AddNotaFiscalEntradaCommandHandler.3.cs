@@ -184,16 +184,16 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
                             // 29 in a leap year also lands on month end.
                             if (new List<int> { 2, 4, 6, 9, 11 }.Contains(dataVencimentoParcela.Month) && maiorDistancia > 28)
                             {
-                                // Builds the first day of the month as a "dd/MM/yyyy" string.
+                                // Builds the first day of the month.
                                 // Adding one month and subtracting one day gives the month's last
                                 // day.
-                                dataVencimentoParcela = DateTime.Parse("01" + "/" + (dataVencimentoParcela.Month >= 10 ? dataVencimentoParcela.Month.ToString() : "0" + dataVencimentoParcela.Month.ToString()) + "/" + dataVencimentoParcela.Year);
+                                dataVencimentoParcela = new DateTime(dataVencimentoParcela.Year, dataVencimentoParcela.Month, 1);
                                 dataVencimentoParcela = dataVencimentoParcela.AddMonths(1);
                                 dataVencimentoParcela = dataVencimentoParcela.AddDays(-1);
                             }
                             else
                             {
-                                dataVencimentoParcela = DateTime.Parse((maiorDistancia < 10 ? "0" + maiorDistancia.ToString() : maiorDistancia.ToString()) + "/" + (dataVencimentoParcela.Month >= 10 ? dataVencimentoParcela.Month.ToString() : "0" + dataVencimentoParcela.Month.ToString()) + "/" + dataVencimentoParcela.Year);
+                                dataVencimentoParcela = new DateTime(dataVencimentoParcela.Year, dataVencimentoParcela.Month, maiorDistancia);
                             }
                                                         
                             // The interval stayed in the same month and snapping changed the date,
