@@ -1351,8 +1351,11 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     // InvalidOperationException from .Value.
                     origImposto.Aliquota = (origImposto.ValorBaseImpostoOrig.Value / novoItem.ValorItem.Value) * 100;
 
-                    // Unlike the other records, this one gets only the link to its original
-                    // values. Its working base, rate and amount are left unset.
+                    // Like the other records, this one copies its working base, rate and amount
+                    // from the original values and links to them.
+                    novoImposto.ValorBaseImposto = origImposto.ValorBaseImpostoOrig ?? 0;
+                    novoImposto.Aliquota = origImposto.Aliquota ?? 0;
+                    novoImposto.ValorImposto = origImposto.ValorImpostoOrig ?? 0;
                     novoImposto.LnfNotaFiscalItemEntradaImpostoOrig = origImposto;
 
                     lnfNotaFiscalItemEntradaImpostos.Add(novoImposto);
