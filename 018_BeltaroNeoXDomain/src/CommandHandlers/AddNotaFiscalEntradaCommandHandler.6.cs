@@ -39,7 +39,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             
             LnfDiDeclaracaoImportacao declaracaoDaNota = null;
 						
-            // Each entry pairs a DI number with a sequence number taken from the XML. Only
+            // Each entry pairs a DI and addition number with a sequence number taken from the XML. Only
             // addition items whose sequence is recorded here get linked to this invoice item, so
             // items that already exist on a reused addition but are absent from this XML are left
             // out.
@@ -240,7 +240,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                         // The sequence is recorded even when the item already existed. This lets
                         // items on a reused addition still be linked to the invoice item.
-                        KeyValuePair<string, int> sequencialSalvo = new KeyValuePair<string, int>(declaracaoDaNota.NumeroDi,
+                        KeyValuePair<string, int> sequencialSalvo = new KeyValuePair<string, int>(declaracaoDaNota.NumeroDi + "/" + adicaoDaDeclaracao.NumeroAdicao,
                                                                                                   Convert.ToInt32(numeroSeqAdicao));
 
                         sequenciasDaNota.Add(sequencialSalvo);
@@ -296,21 +296,19 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     { 
                         foreach (var adi in dec.LnfDiAdicaos)
                         {
-                            var sequenciais = sequenciasDaNota.Where(c => c.Key == dec.NumeroDi).
+                            var sequenciais = sequenciasDaNota.Where(c => c.Key == dec.NumeroDi + "/" + adi.NumeroAdicao).
                                                 Select(c => c.Value).
                                                 ToList<int>();
 
                             // The items are filtered by the sequence numbers recorded for this DI
-                            // number. This filter is shared by every addition of the declaration
-                            // and is not tied to the addition number.
+                            // and addition number.
                             foreach (var adiitem in adi.LnfDiAdicaoItems.Where(c =>
                                                     sequenciais.Contains(c.SequenciaItemAdicao)).ToList())
                             {
-                                // New addition items all have id 0 until they are saved. Once the
-                                // first unsaved item is linked, this check treats every later
-                                // unsaved item as already linked.
+                                // New addition items all have id 0 until they are saved, so an
+                                // item counts as already linked only when the same item object is.
                                 if (!lnfNotaFiscalItemEntradaAdicaoItems.
-                                        Any(c => c.IdDiAdicaoItem == adiitem.IdDiAdicaoItem))
+                                        Any(c => ReferenceEquals(c.IdDiAdicaoItemNavigation, adiitem)))
                                 {
                                 
                                     notaFiscalItemEntradaAdicaoItem = new LnfNotaFiscalItemEntradaAdicaoItem
