@@ -343,10 +343,10 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 comandosPaginado.Add(comando);
             }
 
-            comandoInsertFixo = "INSERT INTO [LXSTK].[STKROMANEIODETALHE]";
-            comandoInsertFixo += "([IDLINX]";
-            comandoInsertFixo += ",[IDSTKROMANEIOitem]";
-            comandoInsertFixo += ",[NUMEROSERIE])";
+            comandoInsertFixo = "INSERT INTO [LX_STK].[STK_ROMANEIO_DETALHE]";
+            comandoInsertFixo += "([ID_BELTARO]";
+            comandoInsertFixo += ",[ID_STK_ROMANEIO_ITEM]";
+            comandoInsertFixo += ",[NUMERO_SERIE])";
             comandoInsertFixo += "VALUES \n";
 
             return ExecutaComandosPaginados(comandosPaginado, comandoInsertFixo);
