@@ -82,12 +82,12 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             }
 
             await InsereNfInutilizadas(request, entidadeFilial.IdFilialPfj, cancellationToken);
-            await InsereNfInutilizadasNF(request.NfInicial, request.NfFinal, cancellationToken);
+            await InsereNfInutilizadasNF(request.NfInicial, request.NfFinal, ByInutilizacao(request.NfInicial, entidadeFilial.IdFilialPfj, Convert.ToInt32(request.IdDocSerie)), cancellationToken);
 
             await _NeoXContext.SaveChangesAsync(cancellationToken);
 
-            return await _LnfNotaFiscalInutilizadaQuery.ByIdNfInicial(request.NfInicial)
-                .AsQueryable().FirstOrDefaultAsync(cancellationToken);
+            return await ByInutilizacao(request.NfInicial, entidadeFilial.IdFilialPfj, Convert.ToInt32(request.IdDocSerie))
+                .FirstOrDefaultAsync(cancellationToken);
         }
 
         public async Task CheckNFNotaFiscalXml(AddNotaFiscalInutilizadaCommand requestNotaFiscal, long idNotaFiscal, string tipoNotaFiscal, CancellationToken cancellationToken)
@@ -110,8 +110,12 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// </summary>
         public async Task InsereNfInutilizadasNF(int NfInicial, int NfFinal, CancellationToken cancellationToken)
         {
-            var resultNFInutilizadas = await _LnfNotaFiscalInutilizadaQuery.ByIdNfInicial(NfInicial)
-                                        .AsQueryable().FirstOrDefaultAsync(cancellationToken);
+            await InsereNfInutilizadasNF(NfInicial, NfFinal, _LnfNotaFiscalInutilizadaQuery.ByIdNfInicial(NfInicial).AsQueryable(), cancellationToken);
+        }
+
+        private async Task InsereNfInutilizadasNF(int NfInicial, int NfFinal, IQueryable<LnfInutilizacao> consulta, CancellationToken cancellationToken)
+        {
+            var resultNFInutilizadas = await consulta.FirstOrDefaultAsync(cancellationToken);
             if (resultNFInutilizadas != null)
             {
                 List<int> nfInutilizadas = new List<int>();
@@ -137,8 +141,8 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// </summary>
         public async Task InsereNfInutilizadas(AddNotaFiscalInutilizadaCommand requestNF, int idFilialPfj, CancellationToken cancellationToken)
         {
-            var resultNFInutilizadas = await _LnfNotaFiscalInutilizadaQuery.ByIdNfInicial(requestNF.NfInicial)
-                                        .AsQueryable().FirstOrDefaultAsync(cancellationToken);
+            var resultNFInutilizadas = await ByInutilizacao(requestNF.NfInicial, idFilialPfj, Convert.ToInt32(requestNF.IdDocSerie))
+                                        .FirstOrDefaultAsync(cancellationToken);
 
             if (resultNFInutilizadas == null)
             {
@@ -159,6 +163,12 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 await _NeoXContext.SaveChangesAsync(cancellationToken);
             }
+        }
+
+        private IQueryable<LnfInutilizacao> ByInutilizacao(int nfInicial, int idFilialPfj, int idDocSerie)
+        {
+            return _LnfNotaFiscalInutilizadaQuery.ByIdNfInicial(nfInicial).AsQueryable()
+                .Where(x => x.IdFilialPfj == idFilialPfj && x.IdDocSerie == idDocSerie);
         }
     }
 }
