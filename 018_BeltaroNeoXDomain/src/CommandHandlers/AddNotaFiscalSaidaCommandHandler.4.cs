@@ -154,6 +154,7 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
                 {
                     TNFeInfNFeDetImpostoICMSICMS70 tNFeInfNFeDetImpostoICMSICMS3 = (TNFeInfNFeDetImpostoICMSICMS70)Item2;
                     num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vICMS);
+                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vICMSST);
                     num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vFCPST);
                 }
                 else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS90))
@@ -291,8 +292,9 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
                 else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS70))
                 {
                     TNFeInfNFeDetImpostoICMSICMS70 tNFeInfNFeDetImpostoICMSICMS3 = (TNFeInfNFeDetImpostoICMSICMS70)Item2;
-                    // For CST 70 only FCP-ST is added here. The assessment total also adds own
-                    // ICMS for this CST, but not vICMSST.
+                    // For CST 70 ICMS-ST and FCP-ST are added here. The assessment total also adds
+                    // own ICMS for this CST.
+                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vICMSST);
                     num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vFCPST);
                 }
                 else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS90))
