@@ -189,19 +189,20 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         }
 
         /// <summary>
-        /// Turns the NFref entries into an LnfNotaFiscalRelacionado and links every output item to
-        /// it, with a relation type chosen by the invoice's emission purpose. When there are no
+        /// Turns the NFref entries into LnfNotaFiscalRelacionado records and links every output item
+        /// to each of them, with a relation type chosen by the invoice's emission purpose. When there are no
         /// references, the invoice is returned unchanged.
         /// </summary>
         private LnfNotaFiscalSaida ResolveNotaFiscalSaidaRelacionada(LnfNotaFiscalSaida notaSaida, TEnviNFe nota)
         {
             LnfNotaFiscalRelacionado notaRelacionada = null;
 
-            // Each NFref entry overwrites notaRelacionada, so when the XML carries several
-            // references only the last one is saved and linked to the items, while temReferencia
-            // stays true if any entry matched.
+            // Each NFref entry builds a notaRelacionada that is collected in notasRelacionadas, so
+            // every reference is saved and linked to the items, while temReferencia stays true if
+            // any entry matched.
             var notaFiscalRelacionada = nota.NFe.infNFe.ide.NFref;
             var temReferencia = false;
+            var notasRelacionadas = new List<LnfNotaFiscalRelacionado>();
 
             if (notaFiscalRelacionada != null && notaFiscalRelacionada.Length > 0)
             {
@@ -335,10 +336,16 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             temReferencia = true;
                             break;
                     }
+
+                    if (notaRelacionada != null && !notasRelacionadas.Contains(notaRelacionada))
+                        notasRelacionadas.Add(notaRelacionada);
                 }
             }
             if (temReferencia)
             {
+              foreach (var relacionada in notasRelacionadas)
+              {
+                notaRelacionada = relacionada;
                 LnfNotaFiscalRelacionado notaRelacionadaBanco = null;
 
                 // The existing record is looked up only when the model resolved, because
@@ -354,6 +361,8 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 foreach (var item in notaSaida.LnfNotaFiscalItemSaidas)
                 {
                     var itemNotaFiscalRelacionados = new List<LnfNotaFiscalItemRelacionado>();
+                    if (notaRelacionada != notasRelacionadas[0] && item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemSaidas != null)
+                        itemNotaFiscalRelacionados.AddRange(item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemSaidas);
                     var itemNotaFiscalRelacionado = new LnfNotaFiscalItemRelacionado
                     {
                         IdNotaFiscalItemEntrada = item.IdNotaFiscalItemSaida,
@@ -380,13 +389,13 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             break;
                     }
 
-                    _context.LnfNotaFiscalRelacionados.Add(notaRelacionada);
                     itemNotaFiscalRelacionados.Add(itemNotaFiscalRelacionado);
-                    // The same single-element list is assigned to both item navigation
+                    // The same list is assigned to both item navigation
                     // collections.
                     item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemSaidas = itemNotaFiscalRelacionados;
                     item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemSaidaRelacionadas = itemNotaFiscalRelacionados;
                 }
+              }
             }
 
             return notaSaida;
