@@ -12,8 +12,8 @@ using Microsoft.EntityFrameworkCore.Storage;
 namespace Beltaro.NeoX.Domain.CommandHandlers;
 
 /// <summary>
-/// Adds a fiscal item only if its unit, item code, origin, classification, CEST and purpose all
-/// resolve to existing rows; the lookups and the insert share one transaction.
+/// Adds a fiscal item only if its item code is not yet in use and its unit, origin, classification,
+/// CEST and purpose all resolve to existing rows; the lookups and the insert share one transaction.
 /// </summary>
 public class AddPrdItemFiscalCommandHandler : ICommandHandler<AddPrdItemFiscalCommand, bool>
 {
@@ -60,24 +60,24 @@ public class AddPrdItemFiscalCommandHandler : ICommandHandler<AddPrdItemFiscalCo
             // All six lookups run before any check, so a missing value does not skip the remaining
             // queries. When several rows match, the first one is used.
             var tbcUnidadeMedidas = await _tbcUnidadeMedidasQuery.ByCodUnidade(request.CodUnidadeMedida).AsQueryable().FirstOrDefaultAsync(cancellationToken);
-            // The item code must already exist. The new row copies the code from the found row,
-            // not from the request.
-            var prdItemFiscal = await _prdItemFiscalQuery.ByCodItemFiscal(request.CodItemFiscal).AsQueryable().FirstOrDefaultAsync(cancellationToken);
+            // The item code must not exist yet for this tenant and item type (the alternate key).
+            // The new row takes the code from the request.
+            var prdItemFiscal = await _prdItemFiscalQuery.ByCodItemFiscal(request.CodItemFiscal).AsQueryable().FirstOrDefaultAsync(w => w.IdBeltaro == _idBeltaro && w.LxTipoItemFiscal == request.LxTipoItemFiscal, cancellationToken);
             var lcfFinalidade = await _lcfFinalidadeQuery.ByDescFinalidade(request.DescFinalidade).AsQueryable().FirstOrDefaultAsync(cancellationToken);
             var lcfClassificacaoFiscal = await _lcfClassificacaoFiscalQuery.ByNcm(request.CodClassifFiscal).AsQueryable().FirstOrDefaultAsync(cancellationToken);
             // The origin id is matched by its string form.
             var lcfOrigemMercadoria =  await _lcfOrigemMercadoriaQuery.ByCodOrigemMercadoria(request.IdOrigemMercadoria.ToString()).AsQueryable().FirstOrDefaultAsync(cancellationToken);
             var entidadeLcfCodEspecificadorSt =  await _lcfCodEspecificadorStQuery.ByIdCest(request.IdCest).AsQueryable().FirstOrDefaultAsync(cancellationToken);
 
-            // Only the first missing value is reported, in this order: unit, item code, origin,
-            // classification, CEST, purpose.
+            // Only the first failed check is reported, in this order: unit, item code (already in
+            // use), origin, classification, CEST, purpose.
             if (tbcUnidadeMedidas is null)
             {
                 throw new AppException("Código da Unidade Medida \"" + request.CodUnidadeMedida + "\" não encontrado!");   
             }
-            if (prdItemFiscal is null)
+            if (prdItemFiscal is not null)
             {
-                throw new AppException("Código do Item Fiscal \"" + request.CodItemFiscal + "\" não encontrado!");
+                throw new AppException("Código do Item Fiscal \"" + request.CodItemFiscal + "\" já cadastrado!");
             }
             if (lcfOrigemMercadoria is null)
             {
@@ -103,7 +103,7 @@ public class AddPrdItemFiscalCommandHandler : ICommandHandler<AddPrdItemFiscalCo
                 IdBeltaro = _idBeltaro,
                 IdUnidadeMedida = tbcUnidadeMedidas.IdUnidadeMedida,
                 IdFinalidade = lcfFinalidade.IdFinalidade,
-                CodItemFiscal = prdItemFiscal.CodItemFiscal,
+                CodItemFiscal = request.CodItemFiscal,
                 DescItemFiscal = request.DescItemFiscal,
                 IdOrigemMercadoria = lcfOrigemMercadoria.IdOrigemMercadoria,
                 IdClassifFiscal = lcfClassificacaoFiscal.IdClassifFiscal,
