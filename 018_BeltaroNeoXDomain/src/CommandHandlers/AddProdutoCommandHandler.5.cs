@@ -58,7 +58,7 @@ public partial class AddProdutoCommandHandler
         artigo.IdBeltaro = request.IdBeltaro;
         artigo.IdMelraviaFiltro = request.IdMelraviaFiltro;
         artigo.IdStatus = prdStatus.IdStatus;
-        artigo.CodArtigo = request.CodArtigo;
+        artigo.CodArtigo = request.CodArtigo.SafeTrim();
         artigo.DescArtigo = request.DescArtigo;
         artigo.LxIndicadorMercadoria = request.LxIndicadorMercadoria;
         // A date earlier than SqlDateTime.MinValue cannot be stored in a SQL datetime column, so
