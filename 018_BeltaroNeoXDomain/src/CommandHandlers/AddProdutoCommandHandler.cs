@@ -386,7 +386,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                 // The new id is stored under the trimmed code, so GetTbcBandeiraRedePadrao can
                 // resolve a default network created in this same request.
                 bandeirasExistentes[novaBandeira.CodBandeiraRede] =
-                    Convert.ToInt16(Parameters[^1].Value);
+                    Convert.ToInt32(Parameters[^1].Value);
             }
         }
         return bandeirasExistentes;
