@@ -191,7 +191,12 @@ public class AddProdutoFotosCommandHandler(NeoXContext context) : ICommandHandle
         // Whether a link already exists for this key decides between updating the document and
         // creating it.
         var tabelaExistente = await _context.DocMultimidiaTabelas
-            .FirstOrDefaultAsync(x => x.IdChave == idChave && x.IdBeltaro == request.IdBeltaro, cancellationToken);
+            .FirstOrDefaultAsync(x => x.IdChave == idChave && x.IdBeltaro == request.IdBeltaro
+                                      && x.UidTabela == uidTabelaArtigo
+                                      && _context.DocMultimidia.Any(d => d.UidDocumento == x.UidDocumento
+                                                                         && d.NumeroFoto == request.NumeroFoto
+                                                                         && d.IdBeltaro == request.IdBeltaro),
+                cancellationToken);
 
         if (tabelaExistente is not null)
         {
