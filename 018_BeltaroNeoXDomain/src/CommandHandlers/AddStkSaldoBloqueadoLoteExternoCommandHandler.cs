@@ -43,9 +43,9 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             }
             #endregion
 
-            // The store code is matched with Contains, not equality, so the first store whose code
-            // includes the given text is used.
-            var loja = await _lojaQuery.AsQueryable().FirstOrDefaultAsync(x=> x.CodLoja.Contains(command.CodLoja), cancellationToken);
+            // The store code is matched by equality, so only the store with exactly the given code
+            // is used.
+            var loja = await _lojaQuery.AsQueryable().FirstOrDefaultAsync(x=> x.CodLoja == command.CodLoja, cancellationToken);
             if(loja == null)
             {
                 throw new AppException("Código da Loja não encontrado!");
