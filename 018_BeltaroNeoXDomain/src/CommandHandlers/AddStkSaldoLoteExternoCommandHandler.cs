@@ -27,12 +27,11 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
         public async Task<StkSaldoLoteExternoView> Handle(AddStkSaldoLoteExternoCommand command, CancellationToken cancellationToken = default)
         {
-            // Matches with Contains, so a partial store code can hit any store whose code includes
-            // it, and the first row returned wins.
+            // Matches the store code exactly, so only the store with that code is picked.
             var loja = await lojaQuery.AsQueryable()
                 .AsNoTracking()
                 .Select(x => new { x.CodLoja, x.IdLoja, IdStkDeposito = x.StkDepositos.Select(d => d.IdStkDeposito).FirstOrDefault() })
-                .FirstOrDefaultAsync(x => x.CodLoja.Contains(command.CodLoja), cancellationToken) ?? throw new AppException($"Código da Loja não encontrado!");
+                .FirstOrDefaultAsync(x => x.CodLoja == command.CodLoja, cancellationToken) ?? throw new AppException($"Código da Loja não encontrado!");
 
             // FirstOrDefault on an int id yields 0 when the store has no warehouse, so 0 here
             // means "none found" rather than a real id.
