@@ -234,12 +234,12 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// </summary>
         private async Task<int?> SearchCep(string cep) => await _db.GeoCeps
                                                                     .Where(x => x.Cep == cep)
-                                                                    .Select(x => x.IdCep)
+                                                                    .Select(x => (int?)x.IdCep)
                                                                     .FirstOrDefaultAsync();
 
         private async Task<int?> SearchLoja(string codLoja) => await _db.LjvLojas
                                                                         .Where(x => x.CodLoja == codLoja)
-                                                                        .Select(x => x.IdLoja)
+                                                                        .Select(x => (int?)x.IdLoja)
                                                                         .FirstOrDefaultAsync();
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// </summary>
         private async Task<int?> SearchBandeiraRede(string codLoja) => await _db.TbcBandeiraRede
                                                                                 .Where(x => x.LjvLojas.Any(y => y.CodLoja == codLoja))
-                                                                                .Select(x => x.IdBandeiraRede)
+                                                                                .Select(x => (int?)x.IdBandeiraRede)
                                                                                 .FirstOrDefaultAsync();
     }
 }
