@@ -153,14 +153,14 @@ public class PedidoVendaCommandHandler : ICommandHandler<AddPedidoVendaCommand, 
             await InsertLogPedido(entidade, message, cancellationToken);
 
 
-        // The result is re-read detached, with its children and customer. This lookup uses only
-        // NumeroPedido and IdBeltaro, not the store, and returns the first row in ByDescending
-        // order.
+        // The result is re-read detached, with its children and customer. This lookup uses
+        // NumeroPedido and IdBeltaro, narrowed to the IdPedido that was just updated.
         entidadeExists =
          await _queryLjvPedido.ByNumeroPedido(entidade.NumeroPedido)
         .ByIdBeltaro(entidade.IdBeltaro)
         .ByDescending()
         .AsQueryable()
+        .Where(p => p.IdPedido == entidade.IdPedido)
         .Include(i => i.LjvPedidoItems)
         .Include(i => i.LjvPedidoEntregas)
         .Include(i => i.LjvPedidoPgtos)
@@ -174,7 +174,7 @@ public class PedidoVendaCommandHandler : ICommandHandler<AddPedidoVendaCommand, 
     /// <summary>
     /// The customer is matched on CnpjCpf plus IdBandeiraRede. When found, every mapped column of
     /// the stored row is overwritten with the incoming values. The return value is read back by
-    /// CnpjCpf alone.
+    /// CnpjCpf plus IdBandeiraRede.
     /// </summary>
     private async Task<CrmPfj> InsertUpdateCliente(AddClienteCommand request, LjvPedido entidade, CancellationToken cancellationToken)
     {
@@ -208,7 +208,7 @@ public class PedidoVendaCommandHandler : ICommandHandler<AddPedidoVendaCommand, 
             await _db.SaveChangesAsync(cancellationToken);
         }
 
-        return await _queryCrmPfj.ByCpfCnpj(entidadeCrmPfj.CnpjCpf).AsQueryable().AsNoTracking().FirstOrDefaultAsync(cancellationToken);
+        return await _queryCrmPfj.ByCnpjCpfIdBandeiraRede(entidadeCrmPfj.CnpjCpf, entidadeCrmPfj.IdBandeiraRede).AsQueryable().AsNoTracking().FirstOrDefaultAsync(cancellationToken);
     }
 
     /// <summary>
@@ -421,7 +421,7 @@ public class PedidoVendaCommandHandler : ICommandHandler<AddPedidoVendaCommand, 
         enderecoCliente.LxTipoLogradouro = (byte)request.TipoLogradouro;
 
         await _validatorEndereco.ValidateAndThrowAsync(enderecoCliente, cancellationToken);
-        var existsEnderecoCliente = await _queryCrmPfjEndereco.ByCrmPfjEndereco(enderecoCliente.IdCrmPfj, enderecoCliente.Cep, enderecoCliente.Logradouro, enderecoCliente.Numero).AsQueryable().FirstOrDefaultAsync(cancellationToken);
+        var existsEnderecoCliente = await _queryCrmPfjEndereco.ByCrmPfjEndereco(enderecoCliente.IdCrmPfj, enderecoCliente.Cep, enderecoCliente.Logradouro, enderecoCliente.Numero).AsQueryable().AsNoTracking().FirstOrDefaultAsync(cancellationToken);
 
         if (existsEnderecoCliente is null)
         {
@@ -437,6 +437,8 @@ public class PedidoVendaCommandHandler : ICommandHandler<AddPedidoVendaCommand, 
             _db.Entry(enderecoCliente).Property(x => x.IdEndereco).IsModified = false;
         }
         await _db.SaveChangesAsync(cancellationToken);
+        // Not kept tracked, so the same address sent again (billing and delivery) can be attached.
+        _db.Entry(enderecoCliente).State = EntityState.Detached;
 
         // The address is re-read by the same four fields so the caller gets the stored IdEndereco,
         // including one just generated on insert.
