@@ -49,7 +49,7 @@ public class EstoqueProfile : Profile
                         mp.PrdMercadologico.TcsAtributo08,
                         mp.PrdMercadologico.TcsAtributo09,
                         mp.PrdMercadologico.TcsAtributo10,
-                    }.Where(qr => !string.IsNullOrEmpty(qr.CodAtributo)).ToList())
+                    }.Where(qr => qr != null && !string.IsNullOrEmpty(qr.CodAtributo)).ToList())
                 );
 
         // Each stock balance carries its cost record and its warehouse, which in turn carries
