@@ -38,9 +38,12 @@ public class StkSaldoSkuBloqueadoQueryHandler : IQueryHandler<StkSaldoSkuBloquea
         // Store filter always applies, so results are limited to one store's deposits.
         queryable = queryable.Where(i => i.StkDeposito.IdLojaNavigation.CodLoja == query.CodLoja);
 
-        // No OrderBy before Skip/Take, so page contents rely on the database's row order and may
-        // differ between calls.
+        // Rows are ordered by article, SKU and balance id before Skip/Take, so page contents do not
+        // rely on the database's row order.
         return queryable
+            .OrderBy(i => i.PrdSkuProduto.PrdArtigo.CodArtigo)
+            .ThenBy(i => i.PrdSkuProduto.CodSku)
+            .ThenBy(i => i.IdStkSaldoSku)
             .Select(i => new StkSaldoSkuBloqueadoView
             {
                 CodLoja = i.StkDeposito.IdLojaNavigation.CodLoja.TrimEnd(),
