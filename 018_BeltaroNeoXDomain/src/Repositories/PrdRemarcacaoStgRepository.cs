@@ -9,13 +9,14 @@ using Beltaro.NeoX.Infrastructure.Abstraction.Persistence.EntityFrameworkCore;
 using Beltaro.NeoX.Infrastructure.EntityFramework;
 using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Storage;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Beltaro.NeoX.Domain.Repositories
 {
     [ExcludeFromCodeCoverage]
-    public class PrdRemarcacaoStgRepository(NeoXContext context, IBusinessHelper businessHelper, IConnectionStringResolver connectionStringResolver) : IPrdRemarcacaoStgRepository
+    public class PrdRemarcacaoStgRepository(NeoXContext context, IBusinessHelper businessHelper) : IPrdRemarcacaoStgRepository
     {
         /// <summary>
         /// Finds or creates the price table, rejects a repeated batch, then writes the batch header
@@ -31,7 +32,7 @@ namespace Beltaro.NeoX.Domain.Repositories
             if (string.IsNullOrWhiteSpace(remarcacao.CodBandeiraRede))
             {
                 string codBandeiraRede = await GetValorParametro(450981, remarcacao.IdBeltaro, cancellationToken);
-                remarcacao.CodBandeiraRede = codBandeiraRede.TrimEnd();
+                remarcacao.CodBandeiraRede = codBandeiraRede?.TrimEnd();
             }
 
             // Pesquisa bandeira de rede
@@ -211,10 +212,11 @@ namespace Beltaro.NeoX.Domain.Repositories
                 dataTable.Rows.Add(row);
             }
 
-            var sourceConnectionString = connectionStringResolver.Resolve();
             // Rows are sent 5000 at a time. For example, 12000 items go in 3 batches: 5000, 5000
             // and 2000.
-            using var bulkCopy = new SqlBulkCopy(sourceConnectionString)
+            var connection = (SqlConnection)context.Database.GetDbConnection();
+            var sqlTransaction = (SqlTransaction)context.Database.CurrentTransaction!.GetDbTransaction();
+            using var bulkCopy = new SqlBulkCopy(connection, SqlBulkCopyOptions.Default, sqlTransaction)
             {
                 DestinationTableName = "LX_PRD.PRD_SKU_REMARCACAO_STG",
                 BatchSize = 5000
