@@ -21,12 +21,13 @@ public static class UtilitarioXml
         {
             using var writer = new StreamWriter(stream);
             writer.Write(xml);
-            // Flush and rewind so the deserializer reads all text from the start.
+            // Flush and rewind the buffered copy; the deserializer reads the text itself, whatever encoding it declares.
             writer.Flush();
             stream.Position = 0;
 
             var serializer = new XmlSerializer(typeof(T));
-            return (T)serializer.Deserialize(stream);
+            using var reader = new StringReader(xml);
+            return (T)serializer.Deserialize(reader);
         }
     }
 }
