@@ -40,9 +40,8 @@ public class AtendimentoValidator : AbstractValidator<LjvAtendimento>
             .WithErrorCode("301")
             .WithMessage("Atendimento Showrooming ativo e sem o campo CHAVEFULLFIMENT não será integrado.");
 
-        // Item LjvPedido is dereferenced without a null check, so an item with no order throws
-        // here.
-        RuleFor(rl => rl.AtendimentoCancelado == true && rl.LxPedidoOrigem == 5 && rl.LjvAtendimentoItems.Any(w => String.IsNullOrWhiteSpace(w.ChaveFulfillment) && w.LjvPedido.LjvPedidoEntregas.Count > 0))
+        // An item with no linked order does not count as having an order generated.
+        RuleFor(rl => rl.AtendimentoCancelado == true && rl.LxPedidoOrigem == 5 && rl.LjvAtendimentoItems.Any(w => String.IsNullOrWhiteSpace(w.ChaveFulfillment) && w.LjvPedido != null && w.LjvPedido.LjvPedidoEntregas.Count > 0))
            .NotEqual(true)
            .WithErrorCode("301")
            .WithMessage("Atendimento Showrooming cancelado, sem o campo CHAVEFULLFIMENT e com PEDIDO gerado não será integrado.");
