@@ -28,6 +28,7 @@ public class AddPrecoRemarcacao
     public int IdMelravia { get; set; }
 
     [Required(ErrorMessage = "O identificador do lote (idLote) é obrigatório.")]
+    [RegularExpression("^(?!0{8}-0{4}-0{4}-0{4}-0{12}$).+$", ErrorMessage = "O identificador do lote (idLote) é obrigatório.")]
     public Guid IdLote { get; set; }
 
     [Required(ErrorMessage = "O tipo de preço (lxTipoPreco) é obrigatório.")]
