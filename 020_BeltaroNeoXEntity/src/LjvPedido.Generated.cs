@@ -6,7 +6,7 @@ namespace Beltaro.NeoX.Entity
     public partial class LjvPedido
     {
         /// <summary>
-        /// The constructor sets IdCrmPfjNavigation to a new CrmPfj even though IdCrmPfj is
+        /// The constructor leaves IdCrmPfjNavigation null because IdCrmPfj is
         /// nullable.
         /// </summary>
         public LjvPedido()
@@ -17,9 +17,8 @@ namespace Beltaro.NeoX.Entity
             LjvPedidoItems = new HashSet<LjvPedidoItem>();
             LjvPedidoPgtos = new HashSet<LjvPedidoPgto>();
             LjvPedidoVendedors = new HashSet<LjvPedidoVendedor>();
-            // Because of this, a fresh order always carries a customer object until it is replaced
-            // or set to null.
-            IdCrmPfjNavigation = new CrmPfj();
+            // Because of this, a fresh order carries no customer object until one is assigned.
+            IdCrmPfjNavigation = null;
             LjvAtendimentoItems = new HashSet<LjvAtendimentoItem>();
         }
 
