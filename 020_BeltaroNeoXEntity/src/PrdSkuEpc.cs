@@ -50,5 +50,5 @@ public class PrdSkuEpc
     /// </summary>
     public virtual PrdSkuProduto PrdSkuProduto { get; set; } = null!;
 
-    public virtual ICollection<StkRomaneioItemEpc> StkRomaneioItemEpcs { get; set; }
+    public virtual ICollection<StkRomaneioItemEpc> StkRomaneioItemEpcs { get; set; } = new List<StkRomaneioItemEpc>();
 }
