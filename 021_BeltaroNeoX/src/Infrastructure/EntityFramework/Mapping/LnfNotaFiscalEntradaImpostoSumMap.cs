@@ -30,10 +30,9 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Mapping
             // no table to write to.
             builder.ToSqlQuery(sqlQuery);
 
-            // The key omits situation code and rate, yet the query groups by them, so two groups
-            // for one invoice and tax would share a key. A tax row with no LCF_IMPOSTO match
-            // yields a null ID_IMPOSTO.
-            builder.HasKey(e => new { e.IdNotaFiscalEntrada, e.IdImposto });
+            // The key matches the query's grouping: invoice, situation code, rate and tax. A tax
+            // row with no LCF_IMPOSTO match yields a null ID_IMPOSTO.
+            builder.HasKey(e => new { e.IdNotaFiscalEntrada, e.CodSituacaoTributaria, e.Aliquota, e.IdImposto });
 			
 			builder.Property(e => e.IdNotaFiscalEntrada)
                 .HasColumnName("ID_NOTA_FISCAL_ENTRADA");
