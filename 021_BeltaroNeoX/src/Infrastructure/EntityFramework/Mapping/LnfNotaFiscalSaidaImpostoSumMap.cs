@@ -30,9 +30,9 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Mapping
             // entity.
             builder.ToSqlQuery(sqlQuery);
 
-            // The key leaves out situation code and rate, which also split the groups, so it is
-            // unique only while each invoice and tax has one code and rate.
-            builder.HasKey(e => new { e.IdNotaFiscalSaida, e.IdImposto });
+            // The key includes situation code and rate, which also split the groups, so it is
+            // unique for each grouped row.
+            builder.HasKey(e => new { e.IdNotaFiscalSaida, e.IdImposto, e.CodSituacaoTributaria, e.Aliquota });
 			
 			builder.Property(e => e.IdNotaFiscalSaida)
                 .HasColumnName("ID_NOTA_FISCAL_SAIDA");
