@@ -31,7 +31,7 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework
             // containing "Encrypt" stops the suffix being appended.
             if (!connectionString.Contains("Encrypt"))
             {
-                connectionString += ";Encrypt = false";
+                connectionString += ";Encrypt = true";
             }
 
             return connectionString;
@@ -50,7 +50,6 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework
                 // Turned off because an explicit SQL login and integrated security cannot both
                 // apply.
                 connectionStringBuilder.IntegratedSecurity = false;
-                connectionStringBuilder.Encrypt = false;
             }
 
             return connectionStringBuilder.ConnectionString;
