@@ -50,10 +50,10 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework
                 string contextChange = $" WITH CHANGE_TRACKING_CONTEXT({context})";
 
                 //TRATAR OS COMANDOS DE SQL GERADOS
-                commandText = commandText.Replace("SET NOCOUNT ON;\r\nINSERT", $"SET NOCOUNT ON;\r\n {contextChange} INSERT");
-                // Only text with exactly "SET NOCOUNT ON;" followed by CRLF and the keyword is
+                commandText = commandText.Replace(";\r\nINSERT", $";\r\n {contextChange} INSERT");
+                // Only a keyword directly after a semicolon followed by CRLF is
                 // rewritten; other line endings or layouts pass through unchanged.
-                commandText = commandText.Replace("SET NOCOUNT ON;\r\nUPDATE", $"SET NOCOUNT ON;\r\n {contextChange} UPDATE");
+                commandText = commandText.Replace(";\r\nUPDATE", $";\r\n {contextChange} UPDATE");
             }
             return commandText;
         }
