@@ -519,7 +519,7 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
                 .ThenInclude(tb => tb.StkRomaneioNfs)
                 .ThenInclude(tb => tb.StkRomaneio)
                 .Include(tb => tb.StkRomaneio)
-                .Where(StkRomaneioNfs => StkRomaneioNfs.IdStkRomaneio == idStkRomaneio && StkRomaneioNfs.ExIdNotaFiscalSaida != null && StkRomaneioNfs.LnfNotaFiscalSaida.LnfNotaFiscalAtendimentos.Any(x => x.LnfNotaFiscalSaida.IdOperacaoFinalidade != IdOperacaoFinalidadeIntegracao || !filtraNotaFiscalComAtendimento) != filtraNotaFiscalComAtendimento)
+                .Where(StkRomaneioNfs => StkRomaneioNfs.IdStkRomaneio == idStkRomaneio && StkRomaneioNfs.ExIdNotaFiscalSaida != null && StkRomaneioNfs.LnfNotaFiscalSaida.IdOperacaoFinalidade != IdOperacaoFinalidadeIntegracao && StkRomaneioNfs.LnfNotaFiscalSaida.LnfNotaFiscalAtendimentos.Any() != filtraNotaFiscalComAtendimento)
                 .Select(StkRomaneioNfs => StkRomaneioNfs.LnfNotaFiscalSaida)
                 .AsQueryable();
         }
