@@ -20,9 +20,10 @@ namespace Beltaro.NeoX.Repository.EntityFramework.Mapping
 
             builder.HasIndex(e => e.LxIdTipoPgto, "IX_LX_ID_TIPO_PGTO");
 
-            // Unlike the network-brand table, this composite index is not marked unique, so the
-            // same payment type, operation and branch trio can repeat.
-            builder.HasIndex(e => new { e.LxIdTipoPgto, e.IdOperacaoFinalidade, e.IdFilialPfj }, "XAK1_FIN_TIPO_PGTO_OPERACAO_FINALIDADE");
+            // Like the network-brand table, this composite index is marked unique, so the
+            // same payment type, operation and branch trio cannot repeat.
+            builder.HasIndex(e => new { e.LxIdTipoPgto, e.IdOperacaoFinalidade, e.IdFilialPfj }, "XAK1_FIN_TIPO_PGTO_OPERACAO_FINALIDADE")
+                .IsUnique();
 
             builder.Property(e => e.IdTipoPgtoOperacaoFinalidade)
                 .HasColumnName("ID_TIPO_PGTO_OPERACAO_FINALIDADE");
