@@ -64,5 +64,8 @@ public class GeoCepMap : IEntityTypeConfiguration<GeoCep>
         builder.HasOne(d => d.GeoMunicipio).WithMany(p => p.GeoCeps)
             .HasForeignKey(d => d.IdMunicipio)
             .HasConstraintName("FK_GEO_CEP_8A34F6DD");
+
+        // Many people may share a postal code, so no single person row belongs to it.
+        builder.Ignore(e => e.IdTbcPfjNavigationCep);
     }
 }

@@ -229,11 +229,10 @@ namespace Beltaro.NeoX.Repository.EntityFramework.Mapping
                 .WithMany(p => p.IdTbcPfjNavigation)
                 .HasForeignKey(d => d.IdMunicipio);
 
-            // Declared one-to-one with GeoCep as the dependent side, so EF reads GeoCep.IdCep as
-            // the foreign key, not TbcPfj.IdCep.
+            // TbcPfj.IdCep is the foreign key to GeoCep; many people may share one postal code.
             builder.HasOne(d => d.GeoCeps)
-                .WithOne(p => p.IdTbcPfjNavigationCep)
-                .HasForeignKey<GeoCep>(d => d.IdCep);
+                .WithMany()
+                .HasForeignKey(d => d.IdCep);
         }
     }
 }
