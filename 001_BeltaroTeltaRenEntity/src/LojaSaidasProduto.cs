@@ -14,102 +14,101 @@ public partial class LojaSaidasProduto
 
     /// <summary>
     /// Each EnN reads and writes quantidades[N]. The getter never returns null, and an unset size
-    /// reads as 0. Assigning null throws InvalidOperationException from value.Value, so a null size
-    /// from the database cannot be loaded into this property.
+    /// reads as 0. Assigning null stores 0, so a null size from the database loads as 0.
     /// </summary>
-    public int? En1 { get => quantidades[1]; set => quantidades[1] = value.Value; }
+    public int? En1 { get => quantidades[1]; set => quantidades[1] = value ?? 0; }
 
-    public int? En2 { get => quantidades[2]; set => quantidades[2] = value.Value; }
+    public int? En2 { get => quantidades[2]; set => quantidades[2] = value ?? 0; }
 
-    public int? En3 { get => quantidades[3]; set => quantidades[3] = value.Value; }
+    public int? En3 { get => quantidades[3]; set => quantidades[3] = value ?? 0; }
 
-    public int? En4 { get => quantidades[4]; set => quantidades[4] = value.Value; }
+    public int? En4 { get => quantidades[4]; set => quantidades[4] = value ?? 0; }
 
-    public int? En5 { get => quantidades[5]; set => quantidades[5] = value.Value; }
+    public int? En5 { get => quantidades[5]; set => quantidades[5] = value ?? 0; }
 
-    public int? En6 { get => quantidades[6]; set => quantidades[6] = value.Value; }
+    public int? En6 { get => quantidades[6]; set => quantidades[6] = value ?? 0; }
 
-    public int? En7 { get => quantidades[7]; set => quantidades[7] = value.Value; }
+    public int? En7 { get => quantidades[7]; set => quantidades[7] = value ?? 0; }
 
-    public int? En8 { get => quantidades[8]; set => quantidades[8] = value.Value; }
+    public int? En8 { get => quantidades[8]; set => quantidades[8] = value ?? 0; }
 
-    public int? En9 { get => quantidades[9]; set => quantidades[9] = value.Value; }
+    public int? En9 { get => quantidades[9]; set => quantidades[9] = value ?? 0; }
 
-    public int? En10 { get => quantidades[10]; set => quantidades[10] = value.Value; }
+    public int? En10 { get => quantidades[10]; set => quantidades[10] = value ?? 0; }
 
-    public int? En11 { get => quantidades[11]; set => quantidades[11] = value.Value; }
+    public int? En11 { get => quantidades[11]; set => quantidades[11] = value ?? 0; }
 
-    public int? En12 { get => quantidades[12]; set => quantidades[12] = value.Value; }
+    public int? En12 { get => quantidades[12]; set => quantidades[12] = value ?? 0; }
 
-    public int? En13 { get => quantidades[13]; set => quantidades[13] = value.Value; }
+    public int? En13 { get => quantidades[13]; set => quantidades[13] = value ?? 0; }
 
-    public int? En14 { get => quantidades[14]; set => quantidades[14] = value.Value; }
+    public int? En14 { get => quantidades[14]; set => quantidades[14] = value ?? 0; }
 
-    public int? En15 { get => quantidades[15]; set => quantidades[15] = value.Value; }
+    public int? En15 { get => quantidades[15]; set => quantidades[15] = value ?? 0; }
 
-    public int? En16 { get => quantidades[16]; set => quantidades[16] = value.Value; }
+    public int? En16 { get => quantidades[16]; set => quantidades[16] = value ?? 0; }
 
-    public int? En17 { get => quantidades[17]; set => quantidades[17] = value.Value; }
-    public int? En18 { get => quantidades[18]; set => quantidades[18] = value.Value; }
-    public int? En19 { get => quantidades[19]; set => quantidades[19] = value.Value; }
+    public int? En17 { get => quantidades[17]; set => quantidades[17] = value ?? 0; }
+    public int? En18 { get => quantidades[18]; set => quantidades[18] = value ?? 0; }
+    public int? En19 { get => quantidades[19]; set => quantidades[19] = value ?? 0; }
 
-    public int? En20 { get => quantidades[20]; set => quantidades[20] = value.Value; }
+    public int? En20 { get => quantidades[20]; set => quantidades[20] = value ?? 0; }
 
-    public int? En21 { get => quantidades[21]; set => quantidades[21] = value.Value; }
+    public int? En21 { get => quantidades[21]; set => quantidades[21] = value ?? 0; }
 
-    public int? En22 { get => quantidades[22]; set => quantidades[22] = value.Value; }
+    public int? En22 { get => quantidades[22]; set => quantidades[22] = value ?? 0; }
 
-    public int? En23 { get => quantidades[23]; set => quantidades[23] = value.Value; }
+    public int? En23 { get => quantidades[23]; set => quantidades[23] = value ?? 0; }
 
-    public int? En24 { get => quantidades[24]; set => quantidades[24] = value.Value; }
+    public int? En24 { get => quantidades[24]; set => quantidades[24] = value ?? 0; }
 
-    public int? En25 { get => quantidades[25]; set => quantidades[25] = value.Value; }
+    public int? En25 { get => quantidades[25]; set => quantidades[25] = value ?? 0; }
 
-    public int? En26 { get => quantidades[26]; set => quantidades[26] = value.Value; }
+    public int? En26 { get => quantidades[26]; set => quantidades[26] = value ?? 0; }
 
-    public int? En27 { get => quantidades[27]; set => quantidades[27] = value.Value; }
+    public int? En27 { get => quantidades[27]; set => quantidades[27] = value ?? 0; }
 
-    public int? En28 { get => quantidades[28]; set => quantidades[28] = value.Value; }
+    public int? En28 { get => quantidades[28]; set => quantidades[28] = value ?? 0; }
 
-    public int? En29 { get => quantidades[29]; set => quantidades[29] = value.Value; }
+    public int? En29 { get => quantidades[29]; set => quantidades[29] = value ?? 0; }
 
-    public int? En30 { get => quantidades[30]; set => quantidades[30] = value.Value; }
+    public int? En30 { get => quantidades[30]; set => quantidades[30] = value ?? 0; }
 
-    public int? En31 { get => quantidades[31]; set => quantidades[31] = value.Value; }
+    public int? En31 { get => quantidades[31]; set => quantidades[31] = value ?? 0; }
 
-    public int? En32 { get => quantidades[32]; set => quantidades[32] = value.Value; }
+    public int? En32 { get => quantidades[32]; set => quantidades[32] = value ?? 0; }
 
-    public int? En33 { get => quantidades[33]; set => quantidades[33] = value.Value; }
+    public int? En33 { get => quantidades[33]; set => quantidades[33] = value ?? 0; }
 
-    public int? En34 { get => quantidades[34]; set => quantidades[34] = value.Value; }
+    public int? En34 { get => quantidades[34]; set => quantidades[34] = value ?? 0; }
 
-    public int? En35 { get => quantidades[35]; set => quantidades[35] = value.Value; }
+    public int? En35 { get => quantidades[35]; set => quantidades[35] = value ?? 0; }
 
-    public int? En36 { get => quantidades[36]; set => quantidades[36] = value.Value; }
+    public int? En36 { get => quantidades[36]; set => quantidades[36] = value ?? 0; }
 
-    public int? En37 { get => quantidades[37]; set => quantidades[37] = value.Value; }
+    public int? En37 { get => quantidades[37]; set => quantidades[37] = value ?? 0; }
 
-    public int? En38 { get => quantidades[38]; set => quantidades[38] = value.Value; }
+    public int? En38 { get => quantidades[38]; set => quantidades[38] = value ?? 0; }
 
-    public int? En39 { get => quantidades[39]; set => quantidades[39] = value.Value; }
+    public int? En39 { get => quantidades[39]; set => quantidades[39] = value ?? 0; }
 
-    public int? En40 { get => quantidades[40]; set => quantidades[40] = value.Value; }
+    public int? En40 { get => quantidades[40]; set => quantidades[40] = value ?? 0; }
 
-    public int? En41 { get => quantidades[41]; set => quantidades[41] = value.Value; }
+    public int? En41 { get => quantidades[41]; set => quantidades[41] = value ?? 0; }
 
-    public int? En42 { get => quantidades[42]; set => quantidades[42] = value.Value; }
+    public int? En42 { get => quantidades[42]; set => quantidades[42] = value ?? 0; }
 
-    public int? En43 { get => quantidades[43]; set => quantidades[43] = value.Value; }
+    public int? En43 { get => quantidades[43]; set => quantidades[43] = value ?? 0; }
 
-    public int? En44 { get => quantidades[44]; set => quantidades[44] = value.Value; }
+    public int? En44 { get => quantidades[44]; set => quantidades[44] = value ?? 0; }
 
-    public int? En45 { get => quantidades[45]; set => quantidades[45] = value.Value; }
+    public int? En45 { get => quantidades[45]; set => quantidades[45] = value ?? 0; }
 
-    public int? En46 { get => quantidades[46]; set => quantidades[46] = value.Value; }
+    public int? En46 { get => quantidades[46]; set => quantidades[46] = value ?? 0; }
 
-    public int? En47 { get => quantidades[47]; set => quantidades[47] = value.Value; }
+    public int? En47 { get => quantidades[47]; set => quantidades[47] = value ?? 0; }
 
-    public int? En48 { get => quantidades[48]; set => quantidades[48] = value.Value; }
+    public int? En48 { get => quantidades[48]; set => quantidades[48] = value ?? 0; }
 
     /// <summary>
     /// Valor and Preco1 to Preco4 are stored independently of the per-size quantities. Nothing here
