@@ -26,7 +26,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
         /// valid SQL expression to compare with SYS_CHANGE_CONTEXT. Rows whose context matches it
         /// are skipped, which keeps changes tagged with that context out of the result.
         /// </summary>
-        private readonly string sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "";
+        private readonly string sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "NULL";
 
         public async Task<List<FilialChangeTrackQueryResult>> ObterChangeTrackFilial(int idBeltaro, int idMelravia)
         {
