@@ -16,7 +16,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
         private IConnectionFactory _connectionFactory = connectionFactory;
         private ILoteIntegracaoRepository _loteIntegracaoRepository = loteIntegracaoRepository;
 
-        private readonly string sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "";
+        private readonly string sysChangeContext = configuration.GetValue<string>("SYS_CHANGE_CONTEXT") ?? "NULL";
 
         public async Task<List<LojaCaixaTipoChangeTrackQueryResult>> ObterChangeTrack(int idBeltaro, int idMelravia)
         {
