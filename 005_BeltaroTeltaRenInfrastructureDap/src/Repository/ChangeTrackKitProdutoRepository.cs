@@ -16,7 +16,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
     {
         private IConnectionFactory _connectionFactory = connectionFactory;
         private ILoteIntegracaoRepository _loteIntegracaoRepository = loteIntegracaoRepository;
-        private readonly string _sysChangeContext = configuration["SYS_CHANGE_CONTEXT"] ?? "";
+        private readonly string _sysChangeContext = configuration["SYS_CHANGE_CONTEXT"] ?? "NULL";
         private readonly int _topQuantityQuery = configuration.GetValue<int?>("TopQuantityQuery") ?? 1000;
         /// <summary>
         /// Returns 0 when no batch has been logged for integration 240000 and this company pair, so
