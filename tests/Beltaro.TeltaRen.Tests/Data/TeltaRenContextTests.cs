@@ -69,6 +69,34 @@ public class TeltaRenContextTests
     }
 
     [Fact]
+    public async Task MergeSavesAChildWhoseKeyEqualsItsParentsKey()
+    {
+        using var services = Services();
+        var context = services.GetRequiredService<TeltaRenContext>();
+        LojaVendaParcela Parcela() => new()
+        {
+            CodigoFilial = "000002", Terminal = "001", LancamentoCaixa = "000010", Parcela = "01", CodigoAdministradora = "", TipoPgto = "C",
+            NumeroTitulo = "", Moeda = "R$", Agencia = "", Banco = "", ContaCorrente = "", NumeroAprovacaoCartao = "", ChequeCartao = "",
+            NumeroLote = "", Finalizacao = "", RedeControladora = "", ChequeDigito = "", NsuCancelamento = ""
+        };
+        context.Merge(Parcela());
+        await context.SaveChangesAsync();
+        context.ChangeTracker.Clear();
+
+        // The instalment is sent again, now with its MFE data under the same four key columns.
+        var reenviada = Parcela();
+        reenviada.LojaVendaParcelasMfe = new LojaVendaParcelasMfe
+        {
+            CodigoFilial = "000002", Terminal = "001", LancamentoCaixa = "000010", Parcela = "01", Retorno = "", Cstat = "100"
+        };
+        context.Merge(reenviada);
+        await context.SaveChangesAsync();
+        context.ChangeTracker.Clear();
+
+        Assert.Equal("100", (await context.LojaVendaParcelasMves.SingleAsync()).Cstat);
+    }
+
+    [Fact]
     public async Task NextDocumentIdIsTheBranchMaximumPlusOneAndZeroForABlankBranch()
     {
         using var services = Services();
