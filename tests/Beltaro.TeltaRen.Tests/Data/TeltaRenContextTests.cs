@@ -97,6 +97,22 @@ public class TeltaRenContextTests
     }
 
     [Fact]
+    public async Task TwoBranchesSavedTogetherBothKeepTheirSharedFiscalHeadOffice()
+    {
+        using var services = Services();
+        var context = services.GetRequiredService<TeltaRenContext>();
+        Filial Filial(string nome, string codigo, string matrizFiscal) => new()
+        {
+            DescricaoFilial = nome, CodFilial = codigo, Clifor = codigo, MatrizFiscal = matrizFiscal, CgcCpf = "", Regiao = "", TipoTributacao = ""
+        };
+        context.Filiais.AddRange(Filial("Matriz", "000001", null!), Filial("Loja A", "000002", "Matriz"), Filial("Loja B", "000003", "Matriz"));
+        await context.SaveChangesAsync();
+        context.ChangeTracker.Clear();
+
+        Assert.Equal(["Loja A", "Loja B"], await context.Filiais.Where(f => f.MatrizFiscal == "Matriz").Select(f => f.DescricaoFilial).OrderBy(n => n).ToListAsync());
+    }
+
+    [Fact]
     public async Task NextDocumentIdIsTheBranchMaximumPlusOneAndZeroForABlankBranch()
     {
         using var services = Services();
