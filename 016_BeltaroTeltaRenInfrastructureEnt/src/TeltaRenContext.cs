@@ -381,7 +381,7 @@ public class TeltaRenContext : DbContextBase
         {
             entity.HasKey(e => e.ContaContabil);
             entity.HasOne(d => d.BancoNavigation).WithMany(p => p.CtbContaPlanos).HasForeignKey(d => d.Banco);
-            entity.HasOne(d => d.CodFilialNavigation).WithMany(p => p.CtbContaPlanos).HasForeignKey(d => d.CodFilial);
+            entity.HasOne(d => d.CodFilialNavigation).WithMany(p => p.CtbContaPlanos).HasForeignKey(d => d.CodFilial).HasPrincipalKey(p => p.CodFilial);
             entity.HasOne(d => d.IdImpostoNavigation).WithMany(p => p.CtbContaPlanos).HasForeignKey(d => d.IdImposto);
             entity.HasOne(d => d.MoedaNavigation).WithMany(p => p.CtbContaPlanos).HasForeignKey(d => d.Moeda);
         });
@@ -400,7 +400,7 @@ public class TeltaRenContext : DbContextBase
         {
             entity.HasKey(e => e.IdExcecaoImposto);
             entity.HasOne(d => d.CfopObrigatorioNavigation).WithMany(p => p.CtbExcecaoImpostoCfopObrigatorioNavigations).HasForeignKey(d => d.CfopObrigatorio);
-            entity.HasOne(d => d.CodFilialNavigation).WithMany(p => p.CtbExcecaoImpostos).HasForeignKey(d => d.CodFilial);
+            entity.HasOne(d => d.CodFilialNavigation).WithMany(p => p.CtbExcecaoImpostos).HasForeignKey(d => d.CodFilial).HasPrincipalKey(p => p.CodFilial);
             entity.HasOne(d => d.CodigoFiscalOperacaoNavigation).WithMany(p => p.CtbExcecaoImpostoCodigoFiscalOperacaoNavigations).HasForeignKey(d => d.CodigoFiscalOperacao);
             entity.HasOne(d => d.IdExcecaoGrupoNavigation).WithMany(p => p.CtbExcecaoImpostos).HasForeignKey(d => d.IdExcecaoGrupo);
             entity.HasOne(d => d.IndicadorCfopNavigation).WithMany(p => p.CtbExcecaoImpostos).HasForeignKey(d => d.IndicadorCfop);
@@ -628,7 +628,7 @@ public class TeltaRenContext : DbContextBase
         modelBuilder.Entity<LojaIntermediadoresTransacaoFilial>(entity =>
         {
             entity.HasKey(e => new { e.IdIntermediador, e.CodFilial });
-            entity.HasOne(d => d.CodFilialNavigation).WithMany().HasForeignKey(d => d.CodFilial);
+            entity.HasOne(d => d.CodFilialNavigation).WithMany().HasForeignKey(d => d.CodFilial).HasPrincipalKey(p => p.CodFilial);
             entity.HasOne(d => d.IdIntermediadorNavigation).WithMany(p => p.LojaIntermediadoresTransacaoFilials).HasForeignKey(d => d.IdIntermediador);
         });
 
