@@ -33,57 +33,56 @@ namespace Beltaro.TeltaRen.Entity
 
         /// <summary>
         /// The getter never returns null, since an unset slot reads 0. Assigning null to the setter
-        /// throws InvalidOperationException through the int cast, so materialising a null column
-        /// fails here.
+        /// stores 0, so a null column materialises as 0.
         /// </summary>
-        public Nullable<int> Es1 { get => (int?)quantidades[1]; set => quantidades[1] = (int)value; }
-        public Nullable<int> Es2 { get => (int?)quantidades[2]; set => quantidades[2] = (int)value; }
-        public Nullable<int> Es3 { get => (int?)quantidades[3]; set => quantidades[3] = (int)value; }
-        public Nullable<int> Es4 { get => (int?)quantidades[4]; set => quantidades[4] = (int)value; }
-        public Nullable<int> Es5 { get => (int?)quantidades[5]; set => quantidades[5] = (int)value; }
-        public Nullable<int> Es6 { get => (int?)quantidades[6]; set => quantidades[6] = (int)value; }
-        public Nullable<int> Es7 { get => (int?)quantidades[7]; set => quantidades[7] = (int)value; }
-        public Nullable<int> Es8 { get => (int?)quantidades[8]; set => quantidades[8] = (int)value; }
-        public Nullable<int> Es9 { get => (int?)quantidades[9]; set => quantidades[9] = (int)value; }
-        public Nullable<int> Es10 { get => (int?)quantidades[10]; set => quantidades[10] = (int)value; }
-        public Nullable<int> Es11 { get => (int?)quantidades[11]; set => quantidades[11] = (int)value; }
-        public Nullable<int> Es12 { get => (int?)quantidades[12]; set => quantidades[12] = (int)value; }
-        public Nullable<int> Es13 { get => (int?)quantidades[13]; set => quantidades[13] = (int)value; }
-        public Nullable<int> Es14 { get => (int?)quantidades[14]; set => quantidades[14] = (int)value; }
-        public Nullable<int> Es15 { get => (int?)quantidades[15]; set => quantidades[15] = (int)value; }
-        public Nullable<int> Es16 { get => (int?)quantidades[16]; set => quantidades[16] = (int)value; }
-        public Nullable<int> Es17 { get => (int?)quantidades[17]; set => quantidades[17] = (int)value; }
-        public Nullable<int> Es18 { get => (int?)quantidades[18]; set => quantidades[18] = (int)value; }
-        public Nullable<int> Es19 { get => (int?)quantidades[19]; set => quantidades[19] = (int)value; }
-        public Nullable<int> Es20 { get => (int?)quantidades[20]; set => quantidades[20] = (int)value; }
-        public Nullable<int> Es21 { get => (int?)quantidades[21]; set => quantidades[21] = (int)value; }
-        public Nullable<int> Es22 { get => (int?)quantidades[22]; set => quantidades[22] = (int)value; }
-        public Nullable<int> Es23 { get => (int?)quantidades[23]; set => quantidades[23] = (int)value; }
-        public Nullable<int> Es24 { get => (int?)quantidades[24]; set => quantidades[24] = (int)value; }
-        public Nullable<int> Es25 { get => (int?)quantidades[25]; set => quantidades[25] = (int)value; }
-        public Nullable<int> Es26 { get => (int?)quantidades[26]; set => quantidades[26] = (int)value; }
-        public Nullable<int> Es27 { get => (int?)quantidades[27]; set => quantidades[27] = (int)value; }
-        public Nullable<int> Es28 { get => (int?)quantidades[28]; set => quantidades[28] = (int)value; }
-        public Nullable<int> Es29 { get => (int?)quantidades[29]; set => quantidades[29] = (int)value; }
-        public Nullable<int> Es30 { get => (int?)quantidades[30]; set => quantidades[30] = (int)value; }
-        public Nullable<int> Es31 { get => (int?)quantidades[31]; set => quantidades[31] = (int)value; }
-        public Nullable<int> Es32 { get => (int?)quantidades[32]; set => quantidades[32] = (int)value; }
-        public Nullable<int> Es33 { get => (int?)quantidades[33]; set => quantidades[33] = (int)value; }
-        public Nullable<int> Es34 { get => (int?)quantidades[34]; set => quantidades[34] = (int)value; }
-        public Nullable<int> Es35 { get => (int?)quantidades[35]; set => quantidades[35] = (int)value; }
-        public Nullable<int> Es36 { get => (int?)quantidades[36]; set => quantidades[36] = (int)value; }
-        public Nullable<int> Es37 { get => (int?)quantidades[37]; set => quantidades[37] = (int)value; }
-        public Nullable<int> Es38 { get => (int?)quantidades[38]; set => quantidades[38] = (int)value; }
-        public Nullable<int> Es39 { get => (int?)quantidades[39]; set => quantidades[39] = (int)value; }
-        public Nullable<int> Es40 { get => (int?)quantidades[40]; set => quantidades[40] = (int)value; }
-        public Nullable<int> Es41 { get => (int?)quantidades[41]; set => quantidades[41] = (int)value; }
-        public Nullable<int> Es42 { get => (int?)quantidades[42]; set => quantidades[42] = (int)value; }
-        public Nullable<int> Es43 { get => (int?)quantidades[43]; set => quantidades[43] = (int)value; }
-        public Nullable<int> Es44 { get => (int?)quantidades[44]; set => quantidades[44] = (int)value; }
-        public Nullable<int> Es45 { get => (int?)quantidades[45]; set => quantidades[45] = (int)value; }
-        public Nullable<int> Es46 { get => (int?)quantidades[46]; set => quantidades[46] = (int)value; }
-        public Nullable<int> Es47 { get => (int?)quantidades[47]; set => quantidades[47] = (int)value; }
-        public Nullable<int> Es48 { get => (int?)quantidades[48]; set => quantidades[48] = (int)value; }
+        public Nullable<int> Es1 { get => (int?)quantidades[1]; set => quantidades[1] = value ?? 0; }
+        public Nullable<int> Es2 { get => (int?)quantidades[2]; set => quantidades[2] = value ?? 0; }
+        public Nullable<int> Es3 { get => (int?)quantidades[3]; set => quantidades[3] = value ?? 0; }
+        public Nullable<int> Es4 { get => (int?)quantidades[4]; set => quantidades[4] = value ?? 0; }
+        public Nullable<int> Es5 { get => (int?)quantidades[5]; set => quantidades[5] = value ?? 0; }
+        public Nullable<int> Es6 { get => (int?)quantidades[6]; set => quantidades[6] = value ?? 0; }
+        public Nullable<int> Es7 { get => (int?)quantidades[7]; set => quantidades[7] = value ?? 0; }
+        public Nullable<int> Es8 { get => (int?)quantidades[8]; set => quantidades[8] = value ?? 0; }
+        public Nullable<int> Es9 { get => (int?)quantidades[9]; set => quantidades[9] = value ?? 0; }
+        public Nullable<int> Es10 { get => (int?)quantidades[10]; set => quantidades[10] = value ?? 0; }
+        public Nullable<int> Es11 { get => (int?)quantidades[11]; set => quantidades[11] = value ?? 0; }
+        public Nullable<int> Es12 { get => (int?)quantidades[12]; set => quantidades[12] = value ?? 0; }
+        public Nullable<int> Es13 { get => (int?)quantidades[13]; set => quantidades[13] = value ?? 0; }
+        public Nullable<int> Es14 { get => (int?)quantidades[14]; set => quantidades[14] = value ?? 0; }
+        public Nullable<int> Es15 { get => (int?)quantidades[15]; set => quantidades[15] = value ?? 0; }
+        public Nullable<int> Es16 { get => (int?)quantidades[16]; set => quantidades[16] = value ?? 0; }
+        public Nullable<int> Es17 { get => (int?)quantidades[17]; set => quantidades[17] = value ?? 0; }
+        public Nullable<int> Es18 { get => (int?)quantidades[18]; set => quantidades[18] = value ?? 0; }
+        public Nullable<int> Es19 { get => (int?)quantidades[19]; set => quantidades[19] = value ?? 0; }
+        public Nullable<int> Es20 { get => (int?)quantidades[20]; set => quantidades[20] = value ?? 0; }
+        public Nullable<int> Es21 { get => (int?)quantidades[21]; set => quantidades[21] = value ?? 0; }
+        public Nullable<int> Es22 { get => (int?)quantidades[22]; set => quantidades[22] = value ?? 0; }
+        public Nullable<int> Es23 { get => (int?)quantidades[23]; set => quantidades[23] = value ?? 0; }
+        public Nullable<int> Es24 { get => (int?)quantidades[24]; set => quantidades[24] = value ?? 0; }
+        public Nullable<int> Es25 { get => (int?)quantidades[25]; set => quantidades[25] = value ?? 0; }
+        public Nullable<int> Es26 { get => (int?)quantidades[26]; set => quantidades[26] = value ?? 0; }
+        public Nullable<int> Es27 { get => (int?)quantidades[27]; set => quantidades[27] = value ?? 0; }
+        public Nullable<int> Es28 { get => (int?)quantidades[28]; set => quantidades[28] = value ?? 0; }
+        public Nullable<int> Es29 { get => (int?)quantidades[29]; set => quantidades[29] = value ?? 0; }
+        public Nullable<int> Es30 { get => (int?)quantidades[30]; set => quantidades[30] = value ?? 0; }
+        public Nullable<int> Es31 { get => (int?)quantidades[31]; set => quantidades[31] = value ?? 0; }
+        public Nullable<int> Es32 { get => (int?)quantidades[32]; set => quantidades[32] = value ?? 0; }
+        public Nullable<int> Es33 { get => (int?)quantidades[33]; set => quantidades[33] = value ?? 0; }
+        public Nullable<int> Es34 { get => (int?)quantidades[34]; set => quantidades[34] = value ?? 0; }
+        public Nullable<int> Es35 { get => (int?)quantidades[35]; set => quantidades[35] = value ?? 0; }
+        public Nullable<int> Es36 { get => (int?)quantidades[36]; set => quantidades[36] = value ?? 0; }
+        public Nullable<int> Es37 { get => (int?)quantidades[37]; set => quantidades[37] = value ?? 0; }
+        public Nullable<int> Es38 { get => (int?)quantidades[38]; set => quantidades[38] = value ?? 0; }
+        public Nullable<int> Es39 { get => (int?)quantidades[39]; set => quantidades[39] = value ?? 0; }
+        public Nullable<int> Es40 { get => (int?)quantidades[40]; set => quantidades[40] = value ?? 0; }
+        public Nullable<int> Es41 { get => (int?)quantidades[41]; set => quantidades[41] = value ?? 0; }
+        public Nullable<int> Es42 { get => (int?)quantidades[42]; set => quantidades[42] = value ?? 0; }
+        public Nullable<int> Es43 { get => (int?)quantidades[43]; set => quantidades[43] = value ?? 0; }
+        public Nullable<int> Es44 { get => (int?)quantidades[44]; set => quantidades[44] = value ?? 0; }
+        public Nullable<int> Es45 { get => (int?)quantidades[45]; set => quantidades[45] = value ?? 0; }
+        public Nullable<int> Es46 { get => (int?)quantidades[46]; set => quantidades[46] = value ?? 0; }
+        public Nullable<int> Es47 { get => (int?)quantidades[47]; set => quantidades[47] = value ?? 0; }
+        public Nullable<int> Es48 { get => (int?)quantidades[48]; set => quantidades[48] = value ?? 0; }
         public Nullable<System.DateTime> DataParaTransferencia { get; set; }
         public Nullable<DateTime> DataAjuste { get; set; }
         public Nullable<DateTime> PrimeiraEntrada { get; set; }
