@@ -139,7 +139,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
                 // tax code, so a rule on a non-ST tax can supply the markup.
                 Icmsst.AliquotaMarkup = ImpostosList.Where(x => x.LcfImposto?.LcfImpostoRegras != null)
                     .Select(x => x.LcfImposto.LcfImpostoRegras.FirstOrDefault())
-                    .Select(p => Convert.ToDouble(p.PorcMargemAgregada))
+                    .Select(p => Convert.ToDouble(p?.PorcMargemAgregada))
                     .FirstOrDefault();
                 Icmsst.AliquotaICMSST = ImpostosList.Where(x =>
                     x.LcfImposto.CodImposto == "15" && x.IdImposto == x.LcfImposto.IdImposto).Select(x =>
