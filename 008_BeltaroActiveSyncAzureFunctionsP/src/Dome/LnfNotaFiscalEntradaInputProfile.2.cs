@@ -169,7 +169,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
         if (item == null) return null;
 
         return Convert.ToDouble(item.ValorItem + item.ValorFrete - item.ValorDescontoItem
-                    + item.ValorDespesa + item.ValorSeguro - item.ValorDescontoItem
+                    + item.ValorDespesa + item.ValorSeguro
                     - item.ValorAcrescimoItem + item.ValorImpostoAgregado);
     }
 
