@@ -16,8 +16,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
 		void LjvAtendimentoItemView() 
 		{
             // PrecoLiquido is gross price less item discount, e.g. 50 − 5 = 45; a cancelled item
-            // moves its quantity to QtdeCancelada. AliquotaICMS and ValorIpi take the rate of the first tax
-            // row whose description matches exactly, else 0.
+            // moves its quantity to QtdeCancelada. AliquotaICMS takes the rate and ValorIpi the
+            // amount of the first tax row whose description matches exactly, else 0.
             // Ignored members stay at their defaults here and must be set by later steps. MapFrom
             // paths with FirstOrDefault take only the first barcode and first salesperson, and
             // AutoMapper yields null rather than throwing when a collection is empty.
@@ -32,7 +32,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
                 .ForMember(d => d.PrecoLiquido,opt => opt.MapFrom(s => (s.PrecoBrutoItem ?? 0) - (s.DescontoItem ?? 0)))
                 .ForMember(d => d.Qtde,opt => opt.MapFrom(s => s.ItemCancelado ? 0 : (int)s.QtdeItem))
                 .ForMember(d => d.QtdeCancelada,opt => opt.MapFrom(s => s.ItemCancelado ? (int)s.QtdeItem : 0))
-                .ForMember(d => d.ValorIpi,opt => opt.MapFrom(s => s.LjvAtendimentoImpostos.FirstOrDefault(i => i.LcfImposto.DescImposto == "IPI").TaxaImposto ?? 0))
+                .ForMember(d => d.ValorIpi,opt => opt.MapFrom(s => s.LjvAtendimentoImpostos.FirstOrDefault(i => i.LcfImposto.DescImposto == "IPI").ValorImposto ?? 0))
                 .ForMember(d => d.VendaTrocaOMS,opt => opt.Ignore())
                 .ForMember(d => d.VendaTrocaOrigem, opt => opt.MapFrom(s => s.LojaVendaTrocaOrigem))
                 .ForMember(d => d.ItemExcluido,opt => opt.MapFrom(s => s.ItemCancelado));
