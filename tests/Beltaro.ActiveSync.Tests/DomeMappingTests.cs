@@ -56,4 +56,58 @@ public class DomeMappingTests
 
         Assert.Equal((2d, 200d, 400d), (item.Quantidade, item.ValorUnidade, item.ValorTotal));
     }
+
+    private static LnfNotaFiscalItemSaida ItemSaida(short seq, params LnfNotaFiscalItemSaidaImposto[] impostos) => new()
+    {
+        IdItemFiscal = seq, ItemSequencia = seq, QtdeItem = 1, ValorItem = 100, ValorItemOriginal = 100,
+        TbcUnidadeMedida = new TbcUnidadeMedidaView(), LnfNotaFiscalItemSaidaImpostos = [.. impostos]
+    };
+
+    [Fact]
+    public void Totais_das_notas_levam_a_aliquota_do_icms_e_nao_a_soma_dos_itens()
+    {
+        var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1, Imposto("10", 0, 100, 18)), ItemSaida(2, Imposto("10", 0, 100, 18))] };
+        LnfNotaFiscalItemEntrada ItemEntrada(short seq) => new()
+        {
+            ItemSequencia = seq, QtdeItem = 1, ValorItemOriginal = 100,
+            LnfNotaFiscalItemEntradaImpostos = [new LnfNotaFiscalItemEntradaImposto { IdImposto = 1, ValorBaseImposto = 100, Aliquota = 18, ValorImposto = 18, LcfImposto = Imposto("10", 0, 100, 18).LcfImposto }]
+        };
+        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item { LnfNotaFiscalItemEntradas = [ItemEntrada(1), ItemEntrada(2)] };
+
+        var icms = Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.Icms;
+        var icmsEntrada = Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais.Icms;
+
+        Assert.Equal((18d, 200d, 36d), (icms.AliquotaICMS, icms.ValorBaseICMS, icms.ValorICMS));
+        Assert.Equal((18d, 200d, 36d), (icmsEntrada.AliquotaICMS, icmsEntrada.BaseCalculoICMS, icmsEntrada.ValorICMS));
+    }
+
+    [Fact]
+    public void Imposto_com_lista_de_regras_vazia_nao_derruba_as_notas_de_saida_e_de_entrada()
+    {
+        var imposto = Imposto("10", 0, 100, 18);
+        imposto.LcfImposto.LcfImpostoRegras = [];
+        var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1, imposto)] };
+        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item
+        {
+            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItemOriginal = 100,
+                LnfNotaFiscalItemEntradaImpostos = [new LnfNotaFiscalItemEntradaImposto { IdImposto = 1, LcfImposto = imposto.LcfImposto }] }]
+        };
+
+        Assert.Single(Mapper.Map<AddDocumentoFiscalCommand>(saida).Itens);
+        Assert.Single(Mapper.Map<AddDocumentoFiscalCommand>(entrada).Itens);
+    }
+
+    [Fact]
+    public void Redespacho_da_nota_de_saida_vai_como_parceiro_de_redespacho()
+    {
+        var nota = new Item
+        {
+            LnfNotaFiscalItemSaidas = [ItemSaida(1)],
+            TbcRedespacho = new TbcTransportadora { TbcPfj = new TbcPfj { CodigoPfj = "TRANSP01", TbcPfjEnderecos = [] } }
+        };
+
+        var complemento = Assert.Single(Mapper.Map<AddDocumentoFiscalCommand>(nota).ComplementosConhecimentoTransporte);
+
+        Assert.Equal("TRANSP01", complemento.ParceiroRedespeacho?.Codigo);
+    }
 }
