@@ -97,4 +97,36 @@ public class LojaVendaMappingTests
         Assert.Equal(130m, Assert.Single(venda.VendaParcelas).Valor);
         Assert.Equal("NFCE1", Assert.Single(venda.DocFiscalNfeNfce).ChaveNfe);
     }
+
+    [Fact]
+    public void MapearAtendimento_aceita_cupom_sat_sem_cliente_pago_em_dinheiro()
+    {
+        var atendimento = Atendimento();
+        atendimento.LjvAtendimentoPgtos[0].LjvAdmCartao = null;
+        atendimento.LjvAtendimentoDocFiscais[0].ModeloDocumento = "59";
+        atendimento.LjvAtendimentoDocFiscais[0].DataHoraAutorizacao = new DateTime(2024, 5, 2);
+        foreach (var item in atendimento.LjvAtendimentoItems)
+        {
+            item.PrdSkuProduto!.PrdArtigo = new PrdArtigoView();
+            item.LjvAtendimentoImpostos[0].LcfImposto.LxIncidencia = new LxIncidencia();
+        }
+
+        var venda = MapeamentoAtendimento.MapearAtendimento(atendimento).Input;
+
+        Assert.Null(Assert.Single(venda.DocFiscalCfeSat).CodigoCliente);
+        Assert.Null(Assert.Single(venda.VendaParcelas).CodigoAdministradora);
+        Assert.Null(Assert.Single(Mapper.Map<InputData>(atendimento).DocFiscalCfeSat).CodigoCliente);
+    }
+
+    [Fact]
+    public void Valor_do_ipi_do_produto_e_o_valor_do_imposto_e_nao_a_aliquota()
+    {
+        var atendimento = Atendimento();
+        atendimento.LjvAtendimentoItems[1].LjvAtendimentoImpostos.Add(new LjvAtendimentoImpostoView { TaxaImposto = 10, ValorImposto = 3, BaseImposto = 30, LcfImposto = new LcfImpostoView { DescImposto = "IPI" } });
+
+        var produto = Mapper.Map<InputData>(atendimento).LojaVendaProduto.Last();
+        var produtoConvertido = MapeamentoAtendimento.MapearAtendimento(atendimento).Input.LojaVendaProduto.Last();
+
+        Assert.Equal((3m, 3m), (produto.ValorIpi, produtoConvertido.ValorIpi));
+    }
 }
