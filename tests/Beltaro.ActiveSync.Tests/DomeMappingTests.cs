@@ -110,4 +110,31 @@ public class DomeMappingTests
 
         Assert.Equal("TRANSP01", complemento.ParceiroRedespeacho?.Codigo);
     }
+
+    [Fact]
+    public void Valor_contabil_do_item_tira_o_desconto_uma_vez()
+    {
+        var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1)] };
+        saida.LnfNotaFiscalItemSaidas[0].ValorDescontoItem = 10;
+        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item
+        {
+            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItem = 100, ValorItemOriginal = 100, ValorDescontoItem = 10,
+                ValorFrete = 0, ValorDespesa = 0, ValorSeguro = 0, ValorAcrescimoItem = 0, ValorImpostoAgregado = 0, LnfNotaFiscalItemEntradaImpostos = [] }]
+        };
+
+        Assert.Equal(90d, Assert.Single(Mapper.Map<AddDocumentoFiscalCommand>(saida).Itens).ValorContabil);
+        Assert.Equal(90d, Assert.Single(Mapper.Map<AddDocumentoFiscalCommand>(entrada).Itens).ValorContabil);
+    }
+
+    [Fact]
+    public void Transportadora_sem_pessoa_na_nota_de_entrada_vai_sem_dados_do_parceiro()
+    {
+        var nota = new LnfNotaFiscalEntradaRequestQuery.Item
+        {
+            TbcTransportadora = new TbcTransportadora(),
+            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItemOriginal = 100, LnfNotaFiscalItemEntradaImpostos = [] }]
+        };
+
+        Assert.Null(Mapper.Map<AddDocumentoFiscalCommand>(nota).Transporte.Transportadora.Complemento);
+    }
 }
