@@ -21,7 +21,7 @@ internal partial class AddLojaNotaFiscalCommandBaseProfile : Profile
             .ForMember(d => d.ChaveNfe, opt => opt.MapFrom(s => s.NfDanfeChave))
             .ForMember(d => d.CnpjCpfTerceiro, opt => opt.MapFrom(s => s.TbcPfjDestinatario.CnpjCpf))
             .ForMember(d => d.CodigoFilial, opt => opt.MapFrom(s => s.TbcPfjEmissor.CodigoPfj))
-            .ForMember(d => d.CodigoTerceiro, opt => opt.MapFrom(s => s.TbcPfjDestinatario.CodigoPfj.Substring(0, 14)))
+            .ForMember(d => d.CodigoTerceiro, opt => opt.MapFrom(s => s.TbcPfjDestinatario.CodigoPfj.Substring(0, Math.Min(14, s.TbcPfjDestinatario.CodigoPfj.Length))))
             .ForMember(d => d.DataAutorizacaoNfe, opt => opt.MapFrom(s => s.DataHoraAutorizacaoNfe))
             .ForMember(d => d.DataCancelamento, opt => opt.MapFrom(s => s.DataHoraCancelamento))
             .ForMember(d => d.DataContingencia, opt => opt.Ignore())
