@@ -102,7 +102,7 @@ unidade_uso = !string.IsNullOrWhiteSpace(src.tbcUnidadeMedida.simboloUnidade) ? 
                         .Add
                         (new AddSkuProdutoCommand
                         {
-                            barra = codigoBarra.codigoBarra.TrimEndIfNotNull().ToUpper(),
+                            barra = codigoBarra.codigoBarra.TrimEndIfNotNull()?.ToUpper(),
                             referencia = item.idSku.ToString().TrimEndIfNotNull(),
                             cod_cor = codAtributoCor.TrimEndIfNotNull(),
                             desc_cor = labelVarianteCor.TrimEndIfNotNull(),
