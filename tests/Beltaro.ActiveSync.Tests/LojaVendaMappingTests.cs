@@ -129,4 +129,17 @@ public class LojaVendaMappingTests
 
         Assert.Equal((3m, 3m), (produto.ValorIpi, produtoConvertido.ValorIpi));
     }
+
+    [Fact]
+    public void Vale_presente_sem_pagamentos_vira_a_primeira_parcela()
+    {
+        var atendimento = Atendimento();
+        atendimento.LjvAtendimentoPgtos = [];
+        atendimento.LjvAtendimentoItems.Add(Item(3, 1, 20, TipoItem.VALE_PRESENTE));
+
+        var venda = Mapper.Map<InputData>(atendimento);
+
+        var parcela = Assert.Single(venda.VendaParcelas);
+        Assert.Equal<(int, decimal?)>((1, -20m), (parcela.Parcela, parcela.Valor));
+    }
 }
