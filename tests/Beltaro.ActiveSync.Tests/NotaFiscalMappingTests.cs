@@ -63,4 +63,23 @@ public class NotaFiscalMappingTests
         Assert.All(nota.LojaNotaFiscalItens.First().LojaNotaFiscalImpostos, i => Assert.Equal(0, i.ValorImposto));
         Assert.Equal([0, 3, 150], new[] { nota.QtdeTotal, nota.QtdeCancelada, nota.ValorCancelado });
     }
+
+    [Fact]
+    public void Nota_de_entrada_com_codigo_do_destinatario_curto_mapeia_o_terceiro()
+    {
+        var nota = Mapper.Map<AddLojaNotaFiscalCommand>(new LnfNotaFiscalEntradaView
+        {
+            NfNumero = 77, NfSerie = "1",
+            LxTipoNotaFiscal = new LxTipoNotaFiscal { Codigo = TipoNotaFiscal.NotaFiscalEntrada },
+            LxFinalidadeEmissaoNf = new LxFinalidadeEmissaoNf { Codigo = FinalidadeEmissaoNf.Normal },
+            LxStatusNfe = new LxStatusNfe { Codigo = StatusNfe.Autorizado },
+            LxModalidadeFrete = new LxModalidadeFrete { Codigo = ModalidadeFrete.SemCobranca },
+            LxIndicadorPresenca = new LxIndicadorPresenca { Codigo = IndicadorPresenca.NaoPresencial },
+            TbcPfjEmissor = new TbcPfjView { CodigoPfj = "LOJA01" },
+            TbcPfjDestinatario = new TbcPfjView { CodigoPfj = "FORN01" },
+            LnfNotaFiscalItemEntradas = []
+        });
+
+        Assert.Equal(("LOJA01", "FORN01"), (nota.CodigoFilial, nota.CodigoTerceiro));
+    }
 }
