@@ -58,4 +58,58 @@ public class MilleniumMappingTests
         Assert.Equal(((byte)7, "VISA", nameof(BandeiraTef.VISA)), (pgto.LxTipoPgto, pgto.AdmCartao, pgto.BandeiraTef));
         Assert.Equal(("12345678901", nameof(IndicadorFiscal.NAO_CONTRIBUI)), (pedido.IdCrmPfjNavigation.CnpjCpf, pedido.IdCrmPfjNavigation.IndicadorFiscal));
     }
+
+    [Fact]
+    public void Cliente_com_um_contato_leva_o_celular_e_o_e_mail_do_contato()
+    {
+        var cliente = Mapper.Map<AddClienteCommandInput>(new CrmClienteRequest
+        {
+            pf_pj = "PF", cpf = "12345678901", nome = "Ana", e_mail = "ana@loja.com",
+            contato = [new contato { ddd_celular = "81", celular = "999990000", e_mail = "contato@loja.com" }]
+        });
+
+        var telefone = Assert.Single(cliente.CrmPfjTelefones);
+        Assert.Equal(("81", "999990000"), (telefone.Ddd, telefone.Telefone));
+        Assert.Equal("contato@loja.com", Assert.Single(cliente.CrmPfjEndEletronicos).EnderecoEletronico);
+    }
+
+    [Fact]
+    public void Pedido_leva_o_celular_do_cliente()
+    {
+        var pedido = Mapper.Map<AddLjvPedidoCommandInput.InputData>(new LjvPedidoRequestQuery
+        {
+            cod_filial = "01",
+            cliente = [new LjvPedidoRequestQuery.Cliente { pf_pj = "PF", cpf = "12345678901", ddd_cel = "81", cel = "912345678" }]
+        });
+
+        Assert.Equal(("81", "912345678"), (pedido.IdCrmPfjNavigation.DddCelular, pedido.IdCrmPfjNavigation.Celular));
+    }
+
+    [Fact]
+    public void Pedido_com_lista_de_clientes_vazia_vira_pedido_sem_documento()
+    {
+        var pedido = Mapper.Map<AddLjvPedidoCommandInput.InputData>(new LjvPedidoRequestQuery { cod_filial = "01", cliente = [] });
+
+        Assert.Equal(("01", null, nameof(IndicadorFiscal.NAO_CONTRIBUI)), (pedido.CodLoja, pedido.CpfCnpj, pedido.IdCrmPfjNavigation.IndicadorFiscal));
+    }
+
+    [Fact]
+    public void Preco_e_estoque_de_sku_sem_codigo_de_barras_vao_sem_barra()
+    {
+        var preco = Assert.Single(Mapper.Map<AddPrdSkuPrecoCommandInput>(new PrdSkuPrecoRequestQuery.Item
+        {
+            precoOriginal = 50, idSkuNavigation = new() { idSku = 9, prdSkuCodigoBarras = [] }, idTabPrecoNavigation = new() { IdTabPrecoExterno = 3 }
+        }).Precos);
+        Assert.Equal((null, "9"), (preco.Barra, preco.CodProduto));
+
+        var estoque = new StkEstoqueRequestQuery.Item
+        {
+            qtdeEstoque = 7, stkDeposito = new() { ljvLojas = [new() { codLoja = "01" }] }, prdSkuProduto = new() { prdSkuCodigoBarras = [] }
+        };
+        foreach (var perfil in new Profile[] { new StkEstoqueCommandInputProfile(), new StkEstoqueCompletoCommandInputProfile() })
+        {
+            var saldo = Assert.Single(new MapperConfiguration(cfg => cfg.AddProfile(perfil)).CreateMapper().Map<AddStkEstoqueCommandInput>(estoque).Saldos);
+            Assert.Equal((null, "7"), (saldo.barra, saldo.Quantidade));
+        }
+    }
 }
