@@ -111,7 +111,7 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
             context.Produtos.AddRange(new Produto { Produto1 = "EP1" }, new Produto { Produto1 = "EP2" });
             context.ProdutosBarras.AddRange(new ProdutosBarra { CodigoBarra = "EB1", Produto = "EP1", CorProduto = "01", Tamanho = 2 }, new ProdutosBarra { CodigoBarra = "EB1M", Produto = "EP1", CorProduto = "01", Tamanho = 3 },
                 new ProdutosBarra { CodigoBarra = "EB2", Produto = "EP2", CorProduto = "02", Tamanho = 3 });
-            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 79, NaturezaOperacaoCodigo = "1102" });
+            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 79, NaturezaOperacaoCodigo = "1102", TipoEntradaSaida = "E" });
             context.SaveChanges();
         }
         const string Entrada = """
