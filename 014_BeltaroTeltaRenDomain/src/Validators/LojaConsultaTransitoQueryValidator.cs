@@ -7,8 +7,7 @@ public class LojaConsultaTransitoQueryValidator : AbstractValidator<LojaConsulta
 {
     public LojaConsultaTransitoQueryValidator()
     {
-        // This sets a process-wide FluentValidation default the moment an instance is built. It
-        // affects every validator, not just this one.
-        ValidatorOptions.Global.DefaultClassLevelCascadeMode = CascadeMode.Stop;
+        // This setting applies to this validator only.
+        ClassLevelCascadeMode = CascadeMode.Stop;
     }
 }
