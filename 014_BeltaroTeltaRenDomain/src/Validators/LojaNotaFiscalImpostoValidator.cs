@@ -7,10 +7,9 @@ public class LojaNotaFiscalImpostoValidator : AbstractValidator<LojaNotaFiscalIm
 {
     public LojaNotaFiscalImpostoValidator()
     {
-        // This changes the global default for every validator in the process, not only this class.
-        // With Stop, validation of an object ends at the first failing rule, so only one 400 error
-        // is reported at a time.
-        ValidatorOptions.Global.DefaultClassLevelCascadeMode = CascadeMode.Stop;
+        // This setting applies to this validator only. With Stop, validation of an object ends at
+        // the first failing rule, so only one 400 error is reported at a time.
+        ClassLevelCascadeMode = CascadeMode.Stop;
         // NotNull only rejects null. Empty strings and zero values pass.
         RuleFor(x => x.CodigoFilial)
             .NotNull()
