@@ -7,10 +7,9 @@ public class LojaNotaFiscalItemValidator : AbstractValidator<LojaNotaFiscalItem>
 {
     public LojaNotaFiscalItemValidator()
     {
-        // This sets a process-wide static, so it changes every validator in the application, not
-        // just this one. With class-level Stop, validation halts at the first failing rule, so
-        // only one error is ever reported.
-        ValidatorOptions.Global.DefaultClassLevelCascadeMode = CascadeMode.Stop;
+        // This setting applies to this validator only. With class-level Stop, validation halts at
+        // the first failing rule, so only one error is ever reported.
+        ClassLevelCascadeMode = CascadeMode.Stop;
 
         // Length rules run before the NotNull rules, so an over-long field is reported ahead of a
         // missing one. These rules pass on null and use FluentValidation's default message,
