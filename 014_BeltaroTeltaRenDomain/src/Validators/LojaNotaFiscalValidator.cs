@@ -8,10 +8,9 @@ namespace Beltaro.TeltaRen.Domain.Validators
     {
         public LojaNotaFiscalValidator(ILojasVarejoQuery lojaQuery)
         {
-            // This sets a process-wide FluentValidation default on every construction, so it
-            // affects all validators in the app, not just this one; within a rule chain it does
-            // not apply, only across rules of this class.
-            ValidatorOptions.Global.DefaultClassLevelCascadeMode = CascadeMode.Stop;
+            // This setting applies to this validator only; within a rule chain it does not apply,
+            // only across rules of this class.
+            ClassLevelCascadeMode = CascadeMode.Stop;
 
             // NotEmpty also rejects zero for a numeric type, so a status whose enum value is 0
             // fails here even when StatusNfeValid would accept it.
