@@ -78,6 +78,22 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Contains("Filial SEM não encontrada!", await post.Content.ReadAsStringAsync());
     }
 
+    [Fact]
+    public async Task RepositorioNfeXml_sem_tipo_de_entrada_saida_no_de_para_e_recusado()
+    {
+        var client = await ApiClient.Autenticado(factory);
+        using (var scope = factory.Services.CreateScope())
+        {
+            var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 81, NaturezaOperacaoCodigo = "1102" });
+            context.SaveChanges();
+        }
+
+        var xml = await client.GraphQl("""mutation { addRepositorioNfeXml(input: { chaveNfe: "K3", idOperacaoFinalidade: 81, movimentaEstoque: false }) { chaveNfe } }""");
+
+        Assert.Contains("Tipo de Entrada / Saida para a Operação Finalidade", xml.ToString());
+    }
+
     [Theory]
     [InlineData("/v1/Filial/changeTrack")]
     [InlineData("/v1/Fornecedor/Sequencial?cgcCpf=SEM")]
