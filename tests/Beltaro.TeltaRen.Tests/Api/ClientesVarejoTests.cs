@@ -1,6 +1,10 @@
 using System.Net;
 using System.Net.Http.Json;
+using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using Beltaro.TeltaRen.Infrastructure.EntityFramework;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.TestHost;
+using Microsoft.Extensions.DependencyInjection;
 using Program = Beltaro.TeltaRen.Api.Program;
 
 namespace Beltaro.TeltaRen.Tests.Api;
@@ -43,5 +47,32 @@ public class ClientesVarejoTests(ApiFactory factory) : IClassFixture<ApiFactory>
 
         await ApiClient.ChegaAoSqlServer(client, "/v1/ClientesVarejo?codigoCliente=RS-01");
         await ApiClient.ChegaAoSqlServer(client, "/v1/ClientesVarejo/ChangeTrack");
+    }
+
+    [Fact]
+    public async Task Telefone_novo_num_endereco_ja_gravado_liga_ao_endereco()
+    {
+        // The contact's codes come from a counter here instead of the SQL Server sequences.
+        var comSequencia = factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<ISequenceRepository, SequenciaContador>()));
+        var client = await ApiClient.Autenticado(comSequencia);
+        var endereco = new { endereco = "Rua Sol", numero = "10", cep = "50000", cidade = "Recife", uf = "PE", lxTipoLogradouro = "R" };
+
+        var primeiro = await client.PostAsJsonAsync("/v1/ClientesVarejo", new { codigoCliente = "SQ-01", nomeTerceiro = "Rui Sol", cnpjCpf = "SQ01", enderecos = new[] { endereco } });
+        Assert.Equal(HttpStatusCode.OK, primeiro.StatusCode);
+        var segundo = await client.PostAsJsonAsync("/v1/ClientesVarejo", new { codigoCliente = "SQ-01", nomeTerceiro = "Rui Sol", cnpjCpf = "SQ01", enderecos = new[] { endereco },
+            telefones = new[] { new { ddd = "81", telefone = "30001000", tipoTelefone = 1 } } });
+        Assert.Equal(HttpStatusCode.OK, segundo.StatusCode);
+
+        using var scope = comSequencia.Services.CreateScope();
+        var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+        var contato = context.Contatos.Single(c => c.CpfCgc == "SQ01").CodigoContato;
+        Assert.Equal(context.ContatoEnderecos.Single(e => e.CodigoContato == contato).IdEndereco, context.ContatoTelefones.Single(t => t.CodigoContato == contato).IdEndereco);
+    }
+
+    private class SequenciaContador : ISequenceRepository
+    {
+        private static int ultimo = 9000;
+
+        public Task<string> GetNewSequence(string tabelaColuna) => Task.FromResult(Interlocked.Increment(ref ultimo).ToString());
     }
 }
