@@ -4,6 +4,7 @@ using System.Text.Json;
 using Beltaro.TeltaRen.Entity;
 using Beltaro.TeltaRen.Infrastructure.EntityFramework;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Program = Beltaro.TeltaRen.Api.Program;
 
@@ -62,5 +63,39 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Equal(HttpStatusCode.InternalServerError, post.StatusCode);
         Assert.Contains("Não foi encontrada natureza de operação com a finalidade 77", await post.Content.ReadAsStringAsync());
         Assert.Equal("Não foi encontrada natureza de operação com a finalidade 77", (await postOld.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("message").GetString());
+    }
+
+    [Fact]
+    public async Task Nota_cancelada_cancela_a_entrada_da_transferencia_e_guarda_seus_dados()
+    {
+        var client = await ApiClient.Autenticado(factory);
+        using (var scope = factory.Services.CreateScope())
+        {
+            // The branch, its store, the operation nature and the receipt of the transfer that the invoice made.
+            var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja Cancela", Clifor = "NF0003", Uf = "PE" });
+            context.Filiais.Add(new Filial { DescricaoFilial = "Loja Cancela", Clifor = "NF0003", CodFilial = "NF0003", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
+            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "NF0003", Filial = "Loja Cancela" });
+            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 80, NaturezaOperacaoCodigo = "5152" });
+            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "5152", OperacaoDentroEstado = true, CtbTipoOperacao = 2, NaturezaEntrada = "E" });
+            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 2 });
+            context.LojaEntradas.Add(new LojaEntrada { RomaneioProduto = "RC1", Filial = "Loja Destino", FilialOrigem = "NF0003", NumeroNfTransferencia = "000200", SerieNfEntrada = "1",
+                Fornecedor = "Loja Cancela", Responsavel = "Ana", TipoEntradaSaida = "T", DescTipoEntradaSaida = "T", CgcFornecedor = "", Obs = "", QtdeTotal = 3,
+                LojaEntradasProdutos = { new LojaEntradasProduto { Produto = "P1", CorProduto = "01", QtdeEntrada = 3, En1 = 3, CorSortidaTrocada = "", PedidoCompra = "", Pedido = "", ItemImpressao = "", LjPedidoCompra = "" } } });
+            context.SaveChanges();
+        }
+
+        var nota = string.Format(Nota, "NF0003", "000200", 80).Replace("notaCancelada: false", """notaCancelada: false, dataCancelamento: "2024-01-03T00:00:00Z" """);
+        var mutation = await client.GraphQl($"mutation {{ addLojaEstoqueMovimento(input: {{ lojaNotaFiscal: {nota} }}) {{ nfNumero }} }}");
+        Assert.Equal("000200", mutation.GetProperty("data").GetProperty("addLojaEstoqueMovimento").GetProperty("nfNumero").GetString());
+
+        using (var scope = factory.Services.CreateScope())
+        {
+            var entrada = scope.ServiceProvider.GetRequiredService<TeltaRenContext>().LojaEntradas.Include(e => e.LojaEntradasProdutos).Single(e => e.RomaneioProduto == "RC1");
+            Assert.True(entrada.EntradaCancelada);
+            Assert.Equal(0, entrada.QtdeTotal);
+            Assert.Equal(0, entrada.LojaEntradasProdutos.Single().QtdeEntrada);
+            Assert.Equal(("Ana", "NF0003"), (entrada.Responsavel, entrada.FilialOrigem));
+        }
     }
 }
