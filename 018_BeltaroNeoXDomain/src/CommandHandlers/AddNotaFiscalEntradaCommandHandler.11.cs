@@ -122,6 +122,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     }
                     else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMS70))
                     {
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS70)l).vICMSST);
                         retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS70)l).vFCPST);
                     }
                     else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMS90))
@@ -304,6 +305,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     {
                         TNFeInfNFeDetImpostoICMSICMS70 valor = (TNFeInfNFeDetImpostoICMSICMS70)o;
                         vImposto += decimal.Parse("0" + valor.vICMS);
+                        vImposto += decimal.Parse("0" + valor.vICMSST);
                         vImposto += decimal.Parse("0" + valor.vFCPST);
                     }
                     else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS90))
