@@ -27,10 +27,12 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             LnfNotaFiscalRelacionado? notaRelacionada = null;
             var notasRelacionadasXml = nota.NFe.infNFe.ide.NFref;
             bool notaRelacionada_existe = false;
+            var notasRelacionadas = new List<LnfNotaFiscalRelacionado>();
             if(notasRelacionadasXml != null && notasRelacionadasXml.Length > 0)
             {
-                // Each pass replaces notaRelacionada, so only the last recognised reference in
-                // NFref is stored and linked to the items. Other reference kinds are ignored.
+                // Each pass builds a notaRelacionada that is collected in notasRelacionadas, so
+                // every recognised reference in NFref is stored and linked to the items. Other
+                // reference kinds are ignored.
                 foreach(var notaRelacionadaXml in notasRelacionadasXml)
                 {
                     switch(notaRelacionadaXml.ItemElementName)
@@ -136,10 +138,16 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             notaRelacionada_existe = true;
                             break;
                     }
+
+                    if(notaRelacionada != null && !notasRelacionadas.Contains(notaRelacionada))
+                        notasRelacionadas.Add(notaRelacionada);
                 }
             }
             if(notaRelacionada_existe)
             {
+              foreach(var relacionada in notasRelacionadas)
+              {
+                notaRelacionada = relacionada;
                 var notaNfRelacionada = null as LnfNotaFiscalRelacionado;
                 // The lookup for an existing match runs only when a model was resolved, because
                 // GetNotaFiscalRelacionada casts IdModeloFiscal to int and would throw on null.
@@ -157,6 +165,8 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 foreach(var item in notaEntrada.LnfNotaFiscalItemEntradas)
                 {
                     List<LnfNotaFiscalItemRelacionado> nf_lista = new List<LnfNotaFiscalItemRelacionado>();
+                    if(notaRelacionada != notasRelacionadas[0] && item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemEntradas != null)
+                        nf_lista.AddRange(item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemEntradas);
                     var nfItem = new LnfNotaFiscalItemRelacionado()
                     {
                         IdNotaFiscalItemEntrada = item.IdNotaFiscalItemEntrada,
@@ -181,11 +191,12 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             break;
                     }
                     nf_lista.Add(nfItem);
-                    // Each item gets one new link, and the same list is set on both navigation
-                    // collections.
+                    // Each item gets one new link per reference, and the same list is set on both
+                    // navigation collections.
                     item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemEntradas = nf_lista;
                     item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemEntradaRelacionadas = nf_lista;
                 }
+              }
             }
             return notaEntrada;
         }
