@@ -77,4 +77,29 @@ public class NotaFiscalSaidaTests : IClassFixture<NeoXApiFactory>
             semAtendimento["data"]!["notaFiscalRomaneio"]!.ToJsonString());
         Assert.Contains("Romaneio sem nota fiscal", (string?)comAtendimento["errors"]![0]!["message"]);
     }
+
+    [Fact]
+    public async Task Cada_nota_referenciada_no_xml_fica_gravada()
+    {
+        const string filialCnpj = "68000000000101";
+        _api.Grava(Filial(filialCnpj));
+        static string Chave(string n) => $"35240168000000000199550010000000{n}1000012345";
+        var xml = Nfe(filialCnpj, "68000000001", "1").Replace("<NFref><refECF><mod>2D</mod><nECF>001</nECF><nCOO>000123</nCOO></refECF></NFref>",
+            $"<NFref><refNFe>{Chave("11")}</refNFe></NFref><NFref><refNFe>{Chave("12")}</refNFe></NFref>");
+
+        var gravada = await Importa(_api, "addNotaFiscalSaida", xml);
+
+        Assert.Contains("relational database provider", (string?)gravada["errors"]![0]!["message"]);
+        using var scope = _api.Services.CreateScope();
+        Assert.Equal([Chave("11"), Chave("12")], scope.ServiceProvider.GetRequiredService<NeoXContext>().LnfNotaFiscalRelacionados
+            .Where(r => r.CnpjEmitenteNf == "68000000000199").Select(r => r.ChaveAcessoNf).OrderBy(c => c).ToList());
+    }
+
+    [Fact]
+    public async Task O_xml_que_se_declara_utf16_e_lido()
+    {
+        var resposta = await Importa(_api, "addNotaFiscalSaida", """<?xml version="1.0" encoding="utf-16"?>""" + Nfe("69000000000101", "69000000001", "1"));
+
+        Assert.EndsWith("Cnpj: 69000000000101.", (string?)resposta["errors"]![0]!["message"]);
+    }
 }
