@@ -105,4 +105,21 @@ public class EntradaHandlerTests : IClassFixture<NeoXApiFactory>
         Assert.Equal("000123", Assert.Single(nota.LnfNotaFiscalCupomReferenciados).NumeroCoo);
         Assert.Equal("62000000000199", nota.TbcTransportadora.TbcPfj.CnpjCpf);
     }
+
+    [Fact]
+    public async Task Cada_nota_referenciada_no_xml_fica_gravada()
+    {
+        const string filialCnpj = "63000000000101";
+        _api.Grava(Filial(filialCnpj));
+        static string Chave(string n) => $"35240163000000000199550010000000{n}1000012345";
+        var xml = Nfe(filialCnpj, "63000000001", "3").Replace("<NFref><refECF><mod>2D</mod><nECF>001</nECF><nCOO>000123</nCOO></refECF></NFref>",
+            $"<NFref><refNFe>{Chave("11")}</refNFe></NFref><NFref><refNFe>{Chave("12")}</refNFe></NFref>");
+
+        var gravada = await Importa(_api, "addNotaFiscalEntrada", xml);
+
+        Assert.Contains("relational database provider", (string?)gravada["errors"]![0]!["message"]);
+        using var scope = _api.Services.CreateScope();
+        Assert.Equal([Chave("11"), Chave("12")], scope.ServiceProvider.GetRequiredService<NeoXContext>().LnfNotaFiscalRelacionados
+            .Where(r => r.CnpjEmitenteNf == "63000000000199").Select(r => r.ChaveAcessoNf).OrderBy(c => c).ToList());
+    }
 }
