@@ -218,4 +218,19 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
 
         return await NeoXApiFactory.GraphQl(client, $"{raiz}($input:{tipo}!){{ {campo}(input:$input) {selecao} }}", new JsonObject { ["input"] = entrada });
     }
+
+    [Fact]
+    public async Task InutilizacaoDeOutraFilialComOMesmoNumeroInicial_NaoImpedeANova()
+    {
+        _factory.Grava(new TbcFilial { CodigoFilial = "F70", IdMelravia = 1, IdBeltaro = 1, TbcFilialPfj = new TbcPfj { CnpjCpf = "70000000000101", CodigoPfj = "F70", IdBeltaro = 1 } },
+            new LnfInutilizacao { NfInicial = 700, NfFinal = 700, IdDocSerie = 7, IdFilialPfj = 7099, IdBeltaro = 1, ProtocoloInutilizacao = "P", Justificativa = "J" });
+
+        var resposta = await Executa(_factory, "addNotaFiscalInutilizada", """{"codFilial":"F70","idBeltaro":1,"nfInicial":700,"nfFinal":701,"idDocSerie":"7"}""");
+
+        Assert.Null(resposta["errors"]);
+        using var scope = _factory.Services.CreateScope();
+        var context = scope.ServiceProvider.GetRequiredService<Beltaro.NeoX.Infrastructure.EntityFramework.NeoXContext>();
+        var nova = context.LnfInutilizacaos.Single(i => i.NfInicial == 700 && i.IdFilialPfj != 7099);
+        Assert.Equal([700L, 701L], context.LnfInutilizacaoNfs.Where(n => n.IdInutilizacao == nova.IdInutilizacao).Select(n => n.NfNumero).OrderBy(n => n).ToList());
+    }
 }
