@@ -19,4 +19,18 @@ public class ValidadoresTests
         Assert.False(resultado.IsValid);
         Assert.Contains(resultado.Errors, e => e.ErrorMessage == "CrmPfj sem o campo CodigoPfj." && e.ErrorCode == "200");
     }
+
+    [Fact]
+    public void O_showrooming_cancelado_com_item_sem_pedido_e_validado_sem_erro()
+    {
+        using var provider = new ServiceCollection()
+            .AddValidatorsFromAssemblyContaining<AtendimentoValidator>()
+            .BuildServiceProvider();
+        var atendimento = new LjvAtendimento { AtendimentoCancelado = true, LxPedidoOrigem = 5 };
+        atendimento.LjvAtendimentoItems.Add(new LjvAtendimentoItem());
+
+        var resultado = provider.GetRequiredService<IValidator<LjvAtendimento>>().Validate(atendimento);
+
+        Assert.True(resultado.IsValid);
+    }
 }
