@@ -102,4 +102,20 @@ public class NotaFiscalSaidaTests : IClassFixture<NeoXApiFactory>
 
         Assert.EndsWith("Cnpj: 69000000000101.", (string?)resposta["errors"]![0]!["message"]);
     }
+
+    [Fact]
+    public async Task A_nota_de_integracao_nao_volta_pelo_notaFiscalRomaneio()
+    {
+        // IdOperacaoFinalidade 2300462 marks a note made by the integration only.
+        var nota = new LnfNotaFiscalSaida { IdNotaFiscalSaida = 7201, NfNumero = 72, NfSerie = "1", LxStatusNfe = 8, IdBeltaro = 1, IdOperacaoFinalidade = 2300462,
+            TbcPfjEmissor = new TbcPfj { CnpjCpf = "72000000000101", CodigoPfj = "E72", IdBeltaro = 1 },
+            TbcPfjDestinatario = new TbcPfj { CnpjCpf = "72000000001", CodigoPfj = "D72", IdBeltaro = 1 } };
+        _api.Grava(nota, new StkRomaneio { IdStkRomaneio = 72, NumeroRomaneio = 720, IdBeltaro = 1 },
+            new StkRomaneioNf { IdStkRomaneio = 72, ExIdNotaFiscalSaida = 7201, IdBeltaro = 1 });
+
+        var lida = await NeoXApiFactory.GraphQl(_api.ClienteComToken(),
+            "{ notaFiscalRomaneio(input:{idStkRomaneio:72,filtraNotaFiscalComAtendimento:true}) { tipoNotaFiscal } }");
+
+        Assert.Contains("Romaneio sem nota fiscal", (string?)lida["errors"]?[0]?["message"]);
+    }
 }
