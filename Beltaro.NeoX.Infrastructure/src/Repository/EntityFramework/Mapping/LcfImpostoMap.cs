@@ -5,7 +5,7 @@ using Microsoft.EntityFrameworkCore.Metadata.Builders;
 namespace Beltaro.NeoX.Repository.EntityFramework.Mapping;
 
 /// <summary>
-/// Maps the tax catalogue (LcfImposto) onto LX_LCF.LCF_IMPOSTO. The table has no map of its own in the first commit; its rows are referenced by the tax rule, CST and invoice tax tables.
+/// Maps the tax catalogue (LcfImposto) onto LX_LCF.LCF_IMPOSTO. Its rows are referenced by the tax rule, CST and invoice tax tables.
 /// </summary>
 public class LcfImpostoMap : IEntityTypeConfiguration<LcfImposto>
 {
