@@ -5,8 +5,8 @@ using Beltaro.NeoX.Infrastructure.Abstraction;
 namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 {
     /// <summary>
-    /// Every By method narrows the same Queryable in place, so reusing one instance for two lookups
-    /// carries the first lookup's filters into the second.
+    /// Every By method narrows the same Queryable in place and returns this. AsQueryable hands the
+    /// query back and resets it, so each lookup starts from a clean query.
     /// </summary>
     public class CrmPfjEnderecoQuery : Query<CrmPfjEndereco>, ICrmPfjEnderecoQuery
     {

@@ -34,8 +34,8 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 
         /// <summary>
         /// Returns the first active rule for the CFOP, or null if none exists. There is no
-        /// ordering, so with several matches which one comes back is not defined. The filters also
-        /// stay on this instance.
+        /// ordering, so with several matches which one comes back is not defined. AsQueryable resets
+        /// the filters, so the next lookup starts from a clean query.
         /// </summary>
         public LcfRegraCfop GetRegraCFOPByCFOP(short idCfop)
         {
@@ -43,8 +43,8 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
         }
 
         /// <summary>
-        /// Same as GetRegraCFOPByCFOP but restricted to finalidade 461. The filters stay on this
-        /// instance, so reusing it narrows later calls.
+        /// Same as GetRegraCFOPByCFOP but restricted to finalidade 461. AsQueryable resets the
+        /// filters, so later calls are not narrowed by them.
         /// </summary>
         public LcfRegraCfop GetRegraCFOPDoacaoByCFOP(short idCfop)
         {

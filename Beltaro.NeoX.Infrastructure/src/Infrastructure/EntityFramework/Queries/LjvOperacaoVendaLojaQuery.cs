@@ -12,7 +12,7 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 
         /// <summary>
         /// Narrows to rows of one sales operation; calls mutate this instance's Queryable and
-        /// stack, so reuse carries earlier filters.
+        /// stack until AsQueryable hands it back and resets it.
         /// </summary>
         public ILjvOperacaoVendaLojaQuery ByIdOperacaoVenda(int idOperacaoVenda)
         {

@@ -56,8 +56,8 @@ public class LnfNotaFiscalRelacionadoQuery : Query<LnfNotaFiscalRelacionado>, IL
             .FirstOrDefault();
 
         // The access key lookup runs only when the series, number, issuer and model lookup found
-        // nothing and a key was given. Its filters are added to the same Queryable, so it also
-        // keeps the earlier series, number and issuer filters.
+        // nothing and a key was given. AsQueryable reset the Queryable, so it filters by key and
+        // model only.
         if (x == null && !string.IsNullOrEmpty(chaveNf))
         {
             x = ByChaveAcessoNf(chaveNf)

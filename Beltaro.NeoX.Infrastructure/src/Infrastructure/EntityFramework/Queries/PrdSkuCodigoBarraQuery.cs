@@ -5,7 +5,8 @@ using Beltaro.NeoX.Infrastructure.Abstraction;
 namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries;
 
 /// <summary>
-/// Query over barcodes. Chained filters add to the same Queryable and are not reset.
+/// Query over barcodes. Chained filters add to the same Queryable until AsQueryable hands it back
+/// and resets it.
 /// </summary>
 public class PrdSkuCodigoBarraQuery : Query<PrdSkuCodigoBarra>, IPrdSkuCodigoBarraQuery
 {

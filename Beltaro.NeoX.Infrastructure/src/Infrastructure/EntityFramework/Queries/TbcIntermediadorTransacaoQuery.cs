@@ -62,8 +62,8 @@ public class TbcIntermediadorTransacaoQuery(NeoXContext context) : Query<TbcInte
     {
         TbcIntermediadorTransacao intermediadorTransacao = null;
 
-        // These calls add filters to this same instance, so later filters are AND-combined with
-        // earlier ones.
+        // Each lookup ends in AsQueryable, which resets the Queryable, so each starts from a clean
+        // query.
         var intermediadorAdministrativo = GetIntermediadorTransacaoPorId(idIntermediadorAdministrativo);
 
         if (intermediadorAdministrativo is not null)
