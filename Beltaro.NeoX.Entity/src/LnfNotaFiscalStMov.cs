@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Beltaro.NeoX.Entity
 {
     /// <summary>
-    /// Row of schema: "LX_LNF.name: "LNF_NOTA_FISCAL_ST_MOV.
+    /// Row of LX_LNF.LNF_NOTA_FISCAL_ST_MOV.
     /// </summary>
     public partial class LnfNotaFiscalStMov
     {
