@@ -23,10 +23,10 @@ namespace Beltaro.NeoX.Repository.EntityFramework.Mapping
             // A fill factor of 80 leaves a fifth of each index page free, so inserts cause fewer
             // page splits.
             builder.HasIndex(e => e.IdReceberCartao, "IX_ID_RECEBER_CARTAO")
-                .HasFillFactor((byte)80);
+                .HasFillFactor(80);
 
             builder.HasIndex(e => e.IdUsuario, "IX_ID_USUARIO")
-                .HasFillFactor((byte)80);
+                .HasFillFactor(80);
 
             builder.Property(e => e.IdFinReceberCartaoHistorico).HasColumnName("ID_FIN_RECEBER_CARTAO_HISTORICO");
 

@@ -33,7 +33,7 @@ namespace Beltaro.NeoX.Repository.EntityFramework.Mapping
             // This is the only index here with a fill factor. At 95, only 5% of each page is left
             // free for inserts.
             builder.HasIndex(e => e.IdDocMovResumo, "IX_ID_DOC_MOV_RESUMO")
-                .HasFillFactor((byte)95);
+                .HasFillFactor(95);
 
             builder.HasIndex(e => e.IdDocMovResumoCancelamento, "IX_ID_DOC_MOV_RESUMO_CANCELAMENTO");
 
