@@ -223,7 +223,7 @@ public class LnfNotaFiscalEntradaQuery : Query<LnfNotaFiscalEntrada>, ILnfNotaFi
             // loaded XML list, so it depends on the Include of LnfNotaFiscalXmls above.
             if (qr!.LnfNotaFiscalXmls.Count == 0 || (qr.LnfNotaFiscalXmls.FirstOrDefault().XmlDistribuicao == null))
             {
-                var lnfNotaFiscalItemEntradas =
+                qr.LnfNotaFiscalItemEntradas =
                     await context.LnfNotaFiscalItemEntradas.AsNoTracking()
                         .Include(tb => tb.LnfNotaFiscalItemRateios)
                         .Include(tb => tb.LcfCodEspecificadorSt)
@@ -238,7 +238,6 @@ public class LnfNotaFiscalEntradaQuery : Query<LnfNotaFiscalEntrada>, ILnfNotaFi
                         .Where(LnfNotaFiscalItemEntradas =>
                             LnfNotaFiscalItemEntradas.IdNotaFiscalEntrada == qr.IdNotaFiscalEntrada)
                         .ToListAsync();
-                qr.LnfNotaFiscalItemEntradas = lnfNotaFiscalItemEntradas;
             }
         }
 
@@ -400,9 +399,7 @@ public class LnfNotaFiscalEntradaQuery : Query<LnfNotaFiscalEntrada>, ILnfNotaFi
         {
             // This call runs on the same context, one after another. Awaiting each call before the
             // next is needed because a DbContext does not allow concurrent operations.
-            var lnfNotaFiscalItemEntradas = await GetLnfNotaFiscalItemEntradas(qr.IdNotaFiscalEntrada);
-
-            qr.LnfNotaFiscalItemEntradas = lnfNotaFiscalItemEntradas;
+            qr.LnfNotaFiscalItemEntradas = await GetLnfNotaFiscalItemEntradas(qr.IdNotaFiscalEntrada);
         }
 
         return lnfNotaFiscalEntradas;

@@ -363,7 +363,7 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
         {
             // The Include calls are overridden by the Select projection that follows. The barcode
             // path is loaded because the projection names it.
-            var selectAsyncli2 = _context.LnfNotaFiscalItemSaidas
+            return _context.LnfNotaFiscalItemSaidas
                 .Include(tb => tb.PrdExItemFiscal)
                 .ThenInclude(tb => tb.PrdItemFiscalSkus)
                 .ThenInclude(tb => tb.PrdSkuProdutoOrigem)
@@ -448,8 +448,6 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
                         .ToList()
                 })
                 .ToListAsync();
-
-            return selectAsyncli2;
         }
 
 

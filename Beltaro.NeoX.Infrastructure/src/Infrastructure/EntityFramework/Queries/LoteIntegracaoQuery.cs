@@ -20,9 +20,8 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
         /// </summary>
         public async Task<long> GetMaxLoteIntegracaoByIdIntegracao(int idIntegracao, int idBeltaro, int idGpcon)
         {
-            var versaoAtual = await (_Context.LotesIntegracao.Where(l => l.IDIntegracao == idIntegracao && l.IdBeltaro == idBeltaro && l.IdGpcon == idGpcon)
+            return await (_Context.LotesIntegracao.Where(l => l.IDIntegracao == idIntegracao && l.IdBeltaro == idBeltaro && l.IdGpcon == idGpcon)
             .MaxAsync(l => (long?)l.Versao)) ?? 0L;
-            return versaoAtual;
         }
 
         /// <summary>

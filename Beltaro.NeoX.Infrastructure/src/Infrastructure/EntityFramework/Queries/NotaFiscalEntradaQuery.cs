@@ -263,8 +263,7 @@ public class NotaFiscalEntradaQuery : Query<LnfNotaFiscalEntrada>, INotaFiscalEn
 
         // Line items are loaded with one query per invoice after the header list comes back. Ten
         // invoices cost eleven round trips.
-        var lnfNotaFiscalEntradasIncludes = lnfNotaFiscalEntradas?.Where(qr => qr is not null);
-        foreach (var LnfNotaFiscalEntrada in lnfNotaFiscalEntradasIncludes)
+        foreach (var LnfNotaFiscalEntrada in lnfNotaFiscalEntradas?.Where(qr => qr is not null))
         {
             if (LnfNotaFiscalEntrada is null) continue;
             // This assigns to the same objects held in lnfNotaFiscalEntradas, so the returned list

@@ -25,7 +25,7 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 		/// </summary>
 		public IQueryable<TcsAtributoDefinicao> GetAllTcsAtributoDefinicao()
 		{
-			var tcsAtributoDefinicaos = _Context.TcsAtributoDefinicaos
+			return _Context.TcsAtributoDefinicaos
 				.AsNoTracking()
 				.Select(x => new TcsAtributoDefinicao
 				{
@@ -33,8 +33,6 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 					IdAtributoDefinicaoSuperior = x.IdAtributoDefinicaoSuperior,
 					DescAtributoDefinicao = x.DescAtributoDefinicao
 				});
-
-			return tcsAtributoDefinicaos;
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 		/// </summary>
 		public async Task<List<TcsAtributo>> FilterTcsAtributo(List<string> CodigoAtributo)
 		{
-			var tcsAtributos = await _Context.TcsAtributos
+			return await _Context.TcsAtributos
 				.AsNoTracking()
 				.Where(a => CodigoAtributo.Contains(a.CodAtributo.Trim()))
 				.Select(x => new TcsAtributo()
@@ -39,8 +39,6 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 					IdBeltaro = x.IdBeltaro,
 				}
 				).ToListAsync();
-
-			return tcsAtributos;
 		}
 
 		/// <summary>
@@ -84,11 +82,9 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 		/// </summary>
 		public async Task<TcsAtributo> FilterTcsAtributoByIdDefinicao(string codAtributo, int idAtributoDefinicao, int idBeltaro, int? idTributoSuperior)
 		{
-			var tcsAtributo = await _Context.TcsAtributos.FirstOrDefaultAsync(x
+			return await _Context.TcsAtributos.FirstOrDefaultAsync(x
 					=> x.CodAtributo.Trim() == codAtributo.Trim() && x.IdAtributoDefinicao == idAtributoDefinicao && x.IdBeltaro == idBeltaro
 					&& x.IdAtributoSuperior == idTributoSuperior);
-
-			return tcsAtributo;
 		}
 
 		/// <summary>
