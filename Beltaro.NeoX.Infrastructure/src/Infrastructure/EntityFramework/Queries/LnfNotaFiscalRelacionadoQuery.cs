@@ -48,7 +48,7 @@ public class LnfNotaFiscalRelacionadoQuery : Query<LnfNotaFiscalRelacionado>, IL
     {
         // FirstOrDefault with no ordering means that when several rows match, which one is
         // returned is not fixed.
-        var x = BySerieNf(serieNf)
+        var notaFiscalRelacionada = BySerieNf(serieNf)
             .ByNumeroNf(nfNumero)
             .ByCnpjEmitenteNf(cnpjEmitente)
             .ByIdModeloFiscal(idModeloFiscal)
@@ -58,21 +58,21 @@ public class LnfNotaFiscalRelacionadoQuery : Query<LnfNotaFiscalRelacionado>, IL
         // The access key lookup runs only when the series, number, issuer and model lookup found
         // nothing and a key was given. AsQueryable reset the Queryable, so it filters by key and
         // model only.
-        if (x == null && !string.IsNullOrEmpty(chaveNf))
+        if (notaFiscalRelacionada == null && !string.IsNullOrEmpty(chaveNf))
         {
-            x = ByChaveAcessoNf(chaveNf)
+            notaFiscalRelacionada = ByChaveAcessoNf(chaveNf)
                 .ByIdModeloFiscal(idModeloFiscal)
                 .AsQueryable()
                 .FirstOrDefault();
         }
 
-        if (x != null)
+        if (notaFiscalRelacionada != null)
         {
             // When no candidate is found, or the found row's ExIdAtendimento differs from the one
             // given, the result is null. Null equals only null, so a row linked to a service
             // record is rejected when none is given.
-            if ((exIdAtendimento == null && x.ExIdAtendimento == null) || exIdAtendimento == x.ExIdAtendimento)
-                return x;
+            if ((exIdAtendimento == null && notaFiscalRelacionada.ExIdAtendimento == null) || exIdAtendimento == notaFiscalRelacionada.ExIdAtendimento)
+                return notaFiscalRelacionada;
             else
                 return null;
         }
