@@ -8,6 +8,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     {
         ILjvOperacaoVendaQuery ByCodOperacao(string codOperacao);
         ILjvOperacaoVendaQuery BydIdBandeiraRede(int idBandeiraRede);
-        ILjvOperacaoVendaQuery ByIdMelraviaFiltroOrNull(int idgMelraviaFiltro);
+        ILjvOperacaoVendaQuery ByIdMelraviaFiltroOrNull(int idMelraviaFiltro);
     }
 }

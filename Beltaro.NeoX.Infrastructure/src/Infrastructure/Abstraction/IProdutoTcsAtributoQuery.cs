@@ -8,7 +8,7 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface IProdutoTcsAtributoQuery : IQuery<TcsAtributo>
     {
         Task<List<TcsAtributo>> FilterTcsAtributos(List<TcsAtributo> tcsAtributos);
-        Task<TcsAtributo> FilterTcsAtributoByIdDefinicao(string codAtributo, int idAtributoDefinicao, int idBeltaro, int? idTributoSuperior);
+        Task<TcsAtributo> FilterTcsAtributoByIdDefinicao(string codAtributo, int idAtributoDefinicao, int idBeltaro, int? idAtributoSuperior);
         Task<TcsAtributo> CreateAtributo(TcsAtributo addTcsAtributo);
         Task<List<TcsAtributo>> CreateAtributoByList(List<TcsAtributo> tcsAtributos);
     }

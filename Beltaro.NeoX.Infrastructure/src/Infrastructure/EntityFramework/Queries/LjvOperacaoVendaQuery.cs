@@ -30,9 +30,9 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
         /// Keeps rows tied to this filter and rows with no filter at all, so unassigned operations
         /// match every argument.
         /// </summary>
-        public ILjvOperacaoVendaQuery ByIdMelraviaFiltroOrNull(int idgMelraviaFiltro)
+        public ILjvOperacaoVendaQuery ByIdMelraviaFiltroOrNull(int idMelraviaFiltro)
         {
-            Queryable = Queryable.Where(i => i.IdMelraviaFiltro == idgMelraviaFiltro || i.IdMelraviaFiltro == null);
+            Queryable = Queryable.Where(i => i.IdMelraviaFiltro == idMelraviaFiltro || i.IdMelraviaFiltro == null);
             return this;
         }
     }

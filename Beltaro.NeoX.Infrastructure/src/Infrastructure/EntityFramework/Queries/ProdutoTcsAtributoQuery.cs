@@ -77,14 +77,14 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 		}
 
 		/// <summary>
-		/// Returns the first match or null. A null idTributoSuperior compares as IS NULL in the
+		/// Returns the first match or null. A null idAtributoSuperior compares as IS NULL in the
 		/// translated query, so only top-level attributes match.
 		/// </summary>
-		public async Task<TcsAtributo> FilterTcsAtributoByIdDefinicao(string codAtributo, int idAtributoDefinicao, int idBeltaro, int? idTributoSuperior)
+		public async Task<TcsAtributo> FilterTcsAtributoByIdDefinicao(string codAtributo, int idAtributoDefinicao, int idBeltaro, int? idAtributoSuperior)
 		{
 			return await _Context.TcsAtributos.FirstOrDefaultAsync(x
 					=> x.CodAtributo.Trim() == codAtributo.Trim() && x.IdAtributoDefinicao == idAtributoDefinicao && x.IdBeltaro == idBeltaro
-					&& x.IdAtributoSuperior == idTributoSuperior);
+					&& x.IdAtributoSuperior == idAtributoSuperior);
 		}
 
 		/// <summary>
