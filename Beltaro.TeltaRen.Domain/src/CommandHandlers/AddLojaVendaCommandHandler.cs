@@ -20,8 +20,8 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
     IMapper mapper,
     IIntermediadorLoja intermediadorLoja,
     IProdutosBarraQuery produtosBarraQuery,
-    IFilialQuery filialQuery1,
-    ILojaVendedoresQuery lojaVendedoresQuery1,
+    IFilialQuery filialQuery,
+    ILojaVendedoresQuery lojaVendedoresQuery,
     ICredenciadoraCartaoQuery credenciadoraCartaoQuery,
     ILojaCfSatQuery lojaCfSatQuery,
     IAdministradoraCartaoQuery administradoraCartaoQuery,
@@ -49,7 +49,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             // Convert.ToInt32 throws if the id does not fit an int or is not numeric.
             var semaphore = _semaphoreDictionary.GetOrAdd(Convert.ToInt32(request.IdAtendimento), new SemaphoreSlim(1, 1));
 
-            var filialQuery = await filialQuery1.ById(request.CodigoFilial).AsQueryable()
+            var dadosFilial = await filialQuery.ById(request.CodigoFilial).AsQueryable()
                 .Select(x => new
                 {
                     x.LojasVarejo.CodigoFilial,
@@ -58,12 +58,12 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 })
                 .FirstOrDefaultAsync(cancellationToken);
 
-            if (filialQuery == null)
+            if (dadosFilial == null)
             {
                 throw new ArgumentException($"Filial {request.CodigoFilial} não encontrada!");
             }
 
-            if (string.IsNullOrEmpty(filialQuery.CodigoFilial))
+            if (string.IsNullOrEmpty(dadosFilial.CodigoFilial))
             {
                 throw new ArgumentException($"Loja {request.CodigoFilial} não encontrada!");
             }
@@ -82,7 +82,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
             // Every write below, including the SaveChangesAsync calls inside SetIntermediador and
             // the nested handlers sharing this context, commits or rolls back as one unit.
-            using var context2 = await context.Database.BeginTransactionAsync(cancellationToken);
+            using var transacao = await context.Database.BeginTransactionAsync(cancellationToken);
 
             try
             {
@@ -97,7 +97,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                 if (request.Cliente != null)
                 {
-                    cliente = await SetCliente(request.Cliente, filialQuery.Filial, request.CpfcnpjCliente, request.Data.Date);
+                    cliente = await SetCliente(request.Cliente, dadosFilial.Filial, request.CpfcnpjCliente, request.Data.Date);
                 }
 
                 var entidade = mapper.Map<LojaVendaPgto>(request);
@@ -142,7 +142,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                 // The terminal is matched against the branch code read from the database, not the
                 // raw request code.
-                var lojaTerminalResult = await lojaTerminaisQuery.ByCodigoLojaAndTerminal(filialQuery.CodigoFilial, request.Terminal.Trim()).AsQueryable().FirstOrDefaultAsync();
+                var lojaTerminalResult = await lojaTerminaisQuery.ByCodigoLojaAndTerminal(dadosFilial.CodigoFilial, request.Terminal.Trim()).AsQueryable().FirstOrDefaultAsync();
                 if (lojaTerminalResult == null)
                 {
                     throw new ArgumentException($"O Terminal {request.Terminal.Trim()} não foi encontrado na filial {request.CodigoFilial.Trim()}!");
@@ -153,7 +153,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 var pgtoIntermediador = false;
                 if (request.Intermediador != null)
                 {
-                    var resultadoIntermediador = await GetIntermediador(context, request, filialQuery.Filial, cancellationToken);
+                    var resultadoIntermediador = await GetIntermediador(context, request, dadosFilial.Filial, cancellationToken);
                     idIntermediador = resultadoIntermediador.idIntermediador;
                     pgtoIntermediador = resultadoIntermediador.pgtoIntermediador;
                 }
@@ -182,9 +182,9 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                 // The database branch code wins whenever it differs from the request, even over
                 // the existing sale's branch.
-                if (request.CodigoFilial.Trim() != filialQuery.CodigoFilial.Trim())
+                if (request.CodigoFilial.Trim() != dadosFilial.CodigoFilial.Trim())
                 {
-                    codigoFilial = filialQuery.CodigoFilial;
+                    codigoFilial = dadosFilial.CodigoFilial;
                 }
 
                 if (string.IsNullOrWhiteSpace(ticket))
@@ -221,7 +221,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 // with both runs both blocks.
                 if (request.LojaVendaProduto?.Any(w => w.Qtde > 0 || w.QtdeCancelada > 0) == true)
                 {
-                    var (lojaVendaProdutos, vendedores) = await SetVendaProdutos(request, ticket, codigoFilial, filialQuery.Filial, filialQuery.Uf);
+                    var (lojaVendaProdutos, vendedores) = await SetVendaProdutos(request, ticket, codigoFilial, dadosFilial.Filial, dadosFilial.Uf);
 
                     lojaVendumRequest.LojaVendaProdutos = lojaVendaProdutos;
                     lojaVendumRequest.LojaVendaVendedores = vendedores;
@@ -238,7 +238,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                     LojaVenda = null;
 
-                    var (_, vendedores) = await SetVendaProdutos(request, ticket, codigoFilial, filialQuery.Filial, filialQuery.Uf);
+                    var (_, vendedores) = await SetVendaProdutos(request, ticket, codigoFilial, dadosFilial.Filial, dadosFilial.Uf);
 
                     lojaVendumRequest.LojaVendaVendedores = vendedores;
                 }
@@ -335,7 +335,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                 if (request.DocFiscalEcf != null)
                 {
-                    var docFiscalEcf = await FillDocumentoEcf(request.DocFiscalEcf, filialQuery.CodigoFilial);
+                    var docFiscalEcf = await FillDocumentoEcf(request.DocFiscalEcf, dadosFilial.CodigoFilial);
                     // The latest ECF document by emission time sets the coupon fields and is
                     // linked to every instalment.
                     SetDocEcf(entidade, docFiscalEcf.OrderBy(x => x.DataHoraEmissao).LastOrDefault());
@@ -360,14 +360,14 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 }
 
                 await context.SaveChangesAsync(cancellationToken);
-                await context2.CommitAsync(cancellationToken);
+                await transacao.CommitAsync(cancellationToken);
 
                 return entidade;
             }
             catch (Exception ex)
             {
                 logger.LogError(ex, "{Error}", ex.Message);
-                await context2.RollbackAsync(cancellationToken);
+                await transacao.RollbackAsync(cancellationToken);
                 throw;
             }
             finally
@@ -532,7 +532,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
         }
         private async Task<(int idIntermediador, bool pgtoIntermediador)> GetIntermediador(TeltaRenContext context, AddLojaVendaCommand request, string filial, CancellationToken cancellationToken)
         {
-            var FilialERP = await filialQuery1.ByDescricao(filial.Trim()).AsQueryable().FirstOrDefaultAsync(cancellationToken);
+            var FilialERP = await filialQuery.ByDescricao(filial.Trim()).AsQueryable().FirstOrDefaultAsync(cancellationToken);
 
             int idIntermediador = 0;
             var pgtoIntermediador = false;
@@ -671,7 +671,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
             if (vendedorEncontrado == null)
             {
-                var busca = await lojaVendedoresQuery1.byCodVendedor(Vendedor).AsQueryable().FirstOrDefaultAsync();
+                var busca = await lojaVendedoresQuery.byCodVendedor(Vendedor).AsQueryable().FirstOrDefaultAsync();
 
                 if (busca == null)
                 {
@@ -807,17 +807,17 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         throw new ArgumentException("O código de barras [" + itemTroca.CodigoBarra.TrimEnd() + "] não localizou um produto ativo");
                     }
 
-                    var ItemProd1 = mapper.Map<LojaVendaTroca>(itemTroca);
-                    ItemProd1.Ticket = ticket;
-                    ItemProd1.CodigoFilial = codigoFilial;
-                    ItemProd1.DataVenda = request.Data.Date;
-                    ItemProd1.Produto = prdBarraQuery.Produto;
-                    ItemProd1.Tamanho = (short)prdBarraQuery.Tamanho;
-                    ItemProd1.CorProduto = prdBarraQuery.CorProduto;
+                    var lojaVendaTroca = mapper.Map<LojaVendaTroca>(itemTroca);
+                    lojaVendaTroca.Ticket = ticket;
+                    lojaVendaTroca.CodigoFilial = codigoFilial;
+                    lojaVendaTroca.DataVenda = request.Data.Date;
+                    lojaVendaTroca.Produto = prdBarraQuery.Produto;
+                    lojaVendaTroca.Tamanho = (short)prdBarraQuery.Tamanho;
+                    lojaVendaTroca.CorProduto = prdBarraQuery.CorProduto;
 
                     var vendaVendedores = await SetVendaVendedores(itemTroca, ticket, codigoFilial, request.Data.Date, request.CodigoVendedor, ObjVendedor);
 
-                    ItemProd1.IdVendedor = vendaVendedores.IdVendedor;
+                    lojaVendaTroca.IdVendedor = vendaVendedores.IdVendedor;
 
                     if (itemTroca.VendaTrocaOrigem != null)
                     {
@@ -849,10 +849,10 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                             DataParaTransferencia = DateTime.Now
                         };
 
-                        ItemProd1.LojaVendaTrocaOrigems.Add(vendaTrocaOrigem);
+                        lojaVendaTroca.LojaVendaTrocaOrigems.Add(vendaTrocaOrigem);
                     }
 
-                    objTroca.Add(ItemProd1);
+                    objTroca.Add(lojaVendaTroca);
 
                     await SetItemNotaReferenciadaAsync(request, itemTroca, prdBarraQuery);
                 }
