@@ -94,10 +94,10 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 // A receipt is identified by branch, receipt number, terminal and equipment id.
                 // Sending the same receipt again reuses its stored identifiers, so it replaces the
                 // existing record instead of adding a second one.
-                LojaCfSat LojaCfSat = await _lojaCfSatQuery.ByCupomCfSat(filial.LojasVarejo.CodigoFilial.Trim(), request.CfNumero, request.Terminal, request.IdEquipamento).AsQueryable().FirstOrDefaultAsync(cancellationToken);
+                LojaCfSat cfSatExistente = await _lojaCfSatQuery.ByCupomCfSat(filial.LojasVarejo.CodigoFilial.Trim(), request.CfNumero, request.Terminal, request.IdEquipamento).AsQueryable().FirstOrDefaultAsync(cancellationToken);
                 LjCFSat.CodigoFilial = filial.LojasVarejo.CodigoFilial.Trim();
 
-                if (LojaCfSat == null)
+                if (cfSatExistente == null)
                 {
                     LjCFSat.GuidVendaSat = Guid.NewGuid();
                     LjCFSat.ProtocoloAutorizacaoCfe = Guid.NewGuid();
@@ -106,9 +106,9 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 }
                 else
                 {
-                    LjCFSat.GuidVendaSat = LojaCfSat.GuidVendaSat;
-                    LjCFSat.IdLojaCfSat = LojaCfSat.IdLojaCfSat;
-                    LjCFSat.ProtocoloAutorizacaoCfe = LojaCfSat.ProtocoloAutorizacaoCfe;
+                    LjCFSat.GuidVendaSat = cfSatExistente.GuidVendaSat;
+                    LjCFSat.IdLojaCfSat = cfSatExistente.IdLojaCfSat;
+                    LjCFSat.ProtocoloAutorizacaoCfe = cfSatExistente.ProtocoloAutorizacaoCfe;
                 }
                 // A cancellation protocol is created only when the request is a cancellation and
                 // none was mapped from the request. An existing value is kept as it is.
@@ -192,7 +192,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 throw new Exception($"Filial {request.CodigoFilial.Trim()} não econtrada");
             }
 
-            string ufFilial = dadosFilial.CodigoFilial;
+            string codigoLoja = dadosFilial.CodigoFilial;
             decimal valorTotalImpAgregar = 0;
 
             foreach (var item in request.LojaCfSatItems)
@@ -222,7 +222,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 newItem.ValorItem = item.PrecoUnitario * (decimal)item.QtdeItem;
 
                 var taxException =  
-                    await _notaFiscalRepository.InvoiceTaxException(ctbLxTipoOperacao.CtbTipoOperacao, request.CodigoCliente?? filial.CodFilial, (int)newItem.IndicadorCfop, ltipoOperacao, filial.DescricaoFilial, request.DataAutorizacaoCfe.Date, newItem.TributOrigem, item.CodigoFiscalOperacao, produtosBarra.Produto, filial.DescricaoFilial, "P", natureza, ufFilial);
+                    await _notaFiscalRepository.InvoiceTaxException(ctbLxTipoOperacao.CtbTipoOperacao, request.CodigoCliente?? filial.CodFilial, (int)newItem.IndicadorCfop, ltipoOperacao, filial.DescricaoFilial, request.DataAutorizacaoCfe.Date, newItem.TributOrigem, item.CodigoFiscalOperacao, produtosBarra.Produto, filial.DescricaoFilial, "P", natureza, codigoLoja);
 
                 // Without a tax exception the line cannot be taxed, so the whole receipt is
                 // rejected with the lookup keys in the message.
