@@ -34,21 +34,21 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
         await _dataModule.StartTransactionAsync();
         try
         {
-            LojaNotaFiscal _request = _mapper.Map<LojaNotaFiscal>(request);
+            LojaNotaFiscal lojaNotaFiscal = _mapper.Map<LojaNotaFiscal>(request);
             NatOpDePara natOpDePara =  await _dataModule.NatOpDeParaRepository.GetAsync(a => a.IdOperacaoFinalidade == (request.IdOperacaoFinalidade)) ?? throw new System.ArgumentException($"Não foi encontrada natureza de operação com a finalidade {request.IdOperacaoFinalidade}");
-            _request.NaturezaOperacaoCodigo = natOpDePara.NaturezaOperacaoCodigo;
+            lojaNotaFiscal.NaturezaOperacaoCodigo = natOpDePara.NaturezaOperacaoCodigo;
             // If no carrier is found, all carrier fields are set to empty strings rather than
             // null.
             Transportadora transportadora = await _dataModule.TransportadoraRepository.GetAsync(a => a.Cgc.Trim().ToLower() == request.TranspCnpj);
-            _request.TranspRazaoSocial = transportadora?.RazaoSocial ?? "";
-            _request.TranspUf = transportadora?.Uf ?? "";
-            _request.TranspCidade = transportadora?.Cidade ?? "";
-            _request.TranspCgc = transportadora?.Cgc ?? "";
-            _request.TranspInscricao = transportadora?.Inscricao ?? "";
-            _request.TranspEndereco = transportadora?.Endereco ?? "";
+            lojaNotaFiscal.TranspRazaoSocial = transportadora?.RazaoSocial ?? "";
+            lojaNotaFiscal.TranspUf = transportadora?.Uf ?? "";
+            lojaNotaFiscal.TranspCidade = transportadora?.Cidade ?? "";
+            lojaNotaFiscal.TranspCgc = transportadora?.Cgc ?? "";
+            lojaNotaFiscal.TranspInscricao = transportadora?.Inscricao ?? "";
+            lojaNotaFiscal.TranspEndereco = transportadora?.Endereco ?? "";
             // A cancelled invoice gets log status 99 and every other status gets 0. This is
             // derived from the mapped StatusNfe, not read from the request.
-            _request.LogStatusNfe = (short?)(_request.StatusNfe == (short)StatusNfeEnum.Cancelada ? 99 : 0);
+            lojaNotaFiscal.LogStatusNfe = (short?)(lojaNotaFiscal.StatusNfe == (short)StatusNfeEnum.Cancelada ? 99 : 0);
             var filial = await _dataModule.FilialRepository.DbSet
                 .Where(a => a.Clifor.Trim().ToLower() == request.CodigoFilial.Trim().ToLower())
                 .AsQueryable()
@@ -57,10 +57,10 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 .Select(a => new { a.CadastroCliFor.Uf, a.DescricaoFilial, a.Empresa, a.LojasVarejo })
                 .FirstOrDefaultAsync(cancellationToken) ?? throw new System.ArgumentException("Filial " + request.CodigoFilial.Trim() + " não econtrada");
 
-            _request.Empresa = filial.Empresa;
+            lojaNotaFiscal.Empresa = filial.Empresa;
             // The request's branch code is replaced by the store code of the resolved branch. All
             // later lookups and keys use this store code.
-            _request.CodigoFilial = filial.LojasVarejo.CodigoFilial;
+            lojaNotaFiscal.CodigoFilial = filial.LojasVarejo.CodigoFilial;
             Fornecedor? Fornecedor;
             if (request.FornecedorCommand != null)
             {
@@ -75,7 +75,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 throw new System.ArgumentException("Os dados do fornecedor são obrigatórios.");
             }
 
-            await FillCodigoTerceiro(request, _request);
+            await FillCodigoTerceiro(request, lojaNotaFiscal);
 
             var (itens, totalIcms) = await FillItens(request
                                         , Fornecedor.CodFornecedor
@@ -91,20 +91,20 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 throw new System.ArgumentException("Não foram encontrados os itens informados.");
             }
 
-            _request.LojaNotaFiscalItems = itens;
+            lojaNotaFiscal.LojaNotaFiscalItems = itens;
 
-            _request.DataParaTransferencia = System.DateTime.Now;
-            await _validator.ValidateAndThrowAsync(_request, cancellationToken);
+            lojaNotaFiscal.DataParaTransferencia = System.DateTime.Now;
+            await _validator.ValidateAndThrowAsync(lojaNotaFiscal, cancellationToken);
 
             // This branch runs only for cancelled invoices, meaning DataCancelamento is set. It
             // zeroes the stock outputs and inputs linked by series, number and branch, then adds
             // or updates the header. The header is looked up and saved again after this branch.
-            if (_request.DataCancelamento != null)
+            if (lojaNotaFiscal.DataCancelamento != null)
             {
                 System.Collections.Generic.List<LojaSaida> saidas = await _dataModule.LojaSaidaRepository.DbSet
-                    .Where(a => a.SerieNf == _request.SerieNf
-                             && a.NumeroNfTransferencia == _request.NfNumero
-                             && a.Filial == _request.CodigoFilial
+                    .Where(a => a.SerieNf == lojaNotaFiscal.SerieNf
+                             && a.NumeroNfTransferencia == lojaNotaFiscal.NfNumero
+                             && a.Filial == lojaNotaFiscal.CodigoFilial
                     )
                     .AsQueryable()
                     .Include(a => a.LojaSaidasProduto)
@@ -127,9 +127,9 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 // Inputs are matched on the origin branch (FilialOrigem), while outputs are
                 // matched on Filial. Both use the store code resolved from the branch.
                 System.Collections.Generic.List<LojaEntrada> entradas = await _dataModule.LojaEntradasRepository.DbSet
-                    .Where(a => a.SerieNfEntrada == _request.SerieNf
-                             && a.NumeroNfTransferencia == _request.NfNumero
-                             && a.FilialOrigem == _request.CodigoFilial
+                    .Where(a => a.SerieNfEntrada == lojaNotaFiscal.SerieNf
+                             && a.NumeroNfTransferencia == lojaNotaFiscal.NfNumero
+                             && a.FilialOrigem == lojaNotaFiscal.CodigoFilial
                     )
                     .Include(a => a.LojaEntradasProdutos)
                     .ToListAsync(cancellationToken);
@@ -148,19 +148,19 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
 
                 // Validation runs again here, after the stock movements have been changed and
                 // before the header is written.
-                await _validator.ValidateAndThrowAsync(_request, cancellationToken);
+                await _validator.ValidateAndThrowAsync(lojaNotaFiscal, cancellationToken);
 
                 LojaNotaFiscal? resposeNotFiscalExistente = await _dataModule.LojaNotaFiscalRepository.GetAsync(
-                    x => x.CodigoFilial.Trim().ToLower() == _request.CodigoFilial.Trim().ToLower() &&
-                         x.NfNumero.Trim().ToLower() == _request.NfNumero.Trim().ToLower() &&
-                         x.SerieNf.Trim().ToLower() == _request.SerieNf.Trim().ToLower());
+                    x => x.CodigoFilial.Trim().ToLower() == lojaNotaFiscal.CodigoFilial.Trim().ToLower() &&
+                         x.NfNumero.Trim().ToLower() == lojaNotaFiscal.NfNumero.Trim().ToLower() &&
+                         x.SerieNf.Trim().ToLower() == lojaNotaFiscal.SerieNf.Trim().ToLower());
                 if (resposeNotFiscalExistente == null)
                 {
-                    await _dataModule.LojaNotaFiscalRepository.DbSet.AddAsync(_request, cancellationToken);
+                    await _dataModule.LojaNotaFiscalRepository.DbSet.AddAsync(lojaNotaFiscal, cancellationToken);
                 }
                 else
                 {
-                    SetLojaNotaFiscal(_request, resposeNotFiscalExistente);
+                    SetLojaNotaFiscal(lojaNotaFiscal, resposeNotFiscalExistente);
                     _dataModule.LojaNotaFiscalRepository.DbSet.Update(resposeNotFiscalExistente);
                     _dataModule.LojaNotaFiscalRepository.DbSet.Entry(resposeNotFiscalExistente).State = EntityState.Detached;
                 }
@@ -170,21 +170,21 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
             // row exists, the mapped request itself is attached and updated, which marks all of
             // its columns as modified.
             LojaNotaFiscal? resposeNotFiscal = await _dataModule.LojaNotaFiscalRepository.ListNoTracking(
-                x => x.NfNumero.ToLower().Trim() == _request.NfNumero.ToLower().Trim() &&
-                     x.SerieNf.ToLower().Trim() == _request.SerieNf.ToLower().Trim() &&
-                     x.CodigoFilial.ToLower().Trim() == _request.CodigoFilial.ToLower().Trim())
+                x => x.NfNumero.ToLower().Trim() == lojaNotaFiscal.NfNumero.ToLower().Trim() &&
+                     x.SerieNf.ToLower().Trim() == lojaNotaFiscal.SerieNf.ToLower().Trim() &&
+                     x.CodigoFilial.ToLower().Trim() == lojaNotaFiscal.CodigoFilial.ToLower().Trim())
                 .FirstOrDefaultAsync(cancellationToken);
             if (resposeNotFiscal == null)
             {
-                await _dataModule.LojaNotaFiscalRepository.DbSet.AddAsync(_request, cancellationToken);
+                await _dataModule.LojaNotaFiscalRepository.DbSet.AddAsync(lojaNotaFiscal, cancellationToken);
             }
             else
             {
-                _dataModule.LojaNotaFiscalRepository.DbSet.Attach(_request);
-                _dataModule.LojaNotaFiscalRepository.DbSet.Update(_request);
+                _dataModule.LojaNotaFiscalRepository.DbSet.Attach(lojaNotaFiscal);
+                _dataModule.LojaNotaFiscalRepository.DbSet.Update(lojaNotaFiscal);
             }
             await _dataModule.CommitDataAsync();
-            return _request;
+            return lojaNotaFiscal;
         }
         catch (System.Exception ex)
         {
