@@ -429,7 +429,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     {
                         throw new ArgumentException("Informar o ICMS Tributável do item.");
                     }
-                    InvoiceTaxException excessionId = await GetExcessaoImposto(
+                    InvoiceTaxException excecaoImposto = await GetExcessaoImposto(
                         natureza.CtbTipoOperacao ?? 0,
                         clifor.Clifor,
                         itemFiscal.IndicadorCfop ?? 0,
@@ -446,7 +446,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         filial.CodFilial.ToLower().Trim(),
                         itemFiscal.CodigoItem.ToLower().Trim()
                     );
-                    if (!excessionId.TaxExceptionId.HasValue)
+                    if (!excecaoImposto.TaxExceptionId.HasValue)
                     {
                         throw new ArgumentException($"Não foi encontrada exceção de imposto para essa movimentação para o Fornecedor: {clifor.NomeClifor.ToLower().Trim()}, para a Filial {filial.DescricaoFilial.ToLower().Trim()}, com o item Fiscal {itemFiscal.CodigoItem.ToLower().Trim()}, com Tipo Operação {natureza.CtbTipoOperacao}");
                     }
@@ -483,7 +483,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         if (item.EntradasImpostoCommands.Any())
                         {
                             EntradasItem itemFiscalEntrada = entidadeEntradaItem;
-                            List<EntradasImposto> impostosPedido = await SetImpostosEntrada(item, excessionId, clifor.NomeClifor, nfEntrada, serieEntrada);
+                            List<EntradasImposto> impostosPedido = await SetImpostosEntrada(item, excecaoImposto, clifor.NomeClifor, nfEntrada, serieEntrada);
                             itemFiscalEntrada.EntradasImpostos = impostosPedido;
                             itemFiscalEntrada = null;
                         }
@@ -521,7 +521,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         if (item.EntradasImpostoCommands.Any())
                         {
                             EntradasItem itemFiscalEntrada = entradaItem;
-                            List<EntradasImposto> impostosPedido = await SetImpostosEntrada(item, excessionId, clifor.NomeClifor, nfEntrada, serieEntrada);
+                            List<EntradasImposto> impostosPedido = await SetImpostosEntrada(item, excecaoImposto, clifor.NomeClifor, nfEntrada, serieEntrada);
                             itemFiscalEntrada.EntradasImpostos = impostosPedido;
                             itemFiscalEntrada = null;
                         }
@@ -542,7 +542,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             }
         }
 
-        private async Task<List<EntradasImposto>> SetImpostosEntrada(EntradasItemCommand item, InvoiceTaxException excessionId, string nomeClifor, string nfEntrada, string serieEntrada)
+        private async Task<List<EntradasImposto>> SetImpostosEntrada(EntradasItemCommand item, InvoiceTaxException excecaoImposto, string nomeClifor, string nfEntrada, string serieEntrada)
         {
             try
             {
@@ -573,7 +573,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         entidadeEntradaImposto.AgregaAposEncargo = impostoTecnico.AgregaAposEncargo;
                         entidadeEntradaImposto.Aliquota = impostoTecnico.Aliquota;
                         entidadeEntradaImposto.DataParaTransferencia = DateTime.Now;
-                        CtbExcecaoImpostoItem itemException = await dataModule.CtbExcecaoImpostoItemRepository.GetAsync(x => x.IdExcecaoImposto == excessionId.TaxExceptionId);
+                        CtbExcecaoImpostoItem itemException = await dataModule.CtbExcecaoImpostoItemRepository.GetAsync(x => x.IdExcecaoImposto == excecaoImposto.TaxExceptionId);
                         if (itemException.PorcRecuperacao >= 100)
                         {
                             entidadeEntradaImposto.ValorImposto = imp.ValorImposto;
@@ -597,7 +597,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         entradaImposto.AgregaAposEncargo = impostoTecnico.AgregaAposEncargo;
                         entradaImposto.Aliquota = impostoTecnico.Aliquota;
                         entradaImposto.DataParaTransferencia = DateTime.Now;
-                        CtbExcecaoImpostoItem itemException = await dataModule.CtbExcecaoImpostoItemRepository.GetAsync(x => x.IdExcecaoImposto == excessionId.TaxExceptionId);
+                        CtbExcecaoImpostoItem itemException = await dataModule.CtbExcecaoImpostoItemRepository.GetAsync(x => x.IdExcecaoImposto == excecaoImposto.TaxExceptionId);
                         if (itemException.PorcRecuperacao >= 100)
                         {
                             entradaImposto.ValorImposto = imp.ValorImposto;
@@ -627,7 +627,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             }
         }
 
-        private Task<InvoiceTaxException> GetExcessaoImposto(int ctbTipoOperacao, string cliFor, int indicadorCFOP, string entradaSaida, string matrizFiscal, string filial, DateTime emissaoRecebimento, string tributOrigem, string codigoFiscalOperacao, string referencia, string nomeCliFor, string codFilha, string natureza, string codFilial, string codigoItem)
+        private Task<InvoiceTaxException> GetExcessaoImposto(int ctbTipoOperacao, string cliFor, int indicadorCFOP, string entradaSaida, string matrizFiscal, string filial, DateTime emissaoRecebimento, string tributOrigem, string codigoFiscalOperacao, string referencia, string nomeCliFor, string tipoItem, string natureza, string codFilial, string codigoItem)
         {
             try
             {
@@ -644,7 +644,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 stringBuilder = stringBuilder.Append("'" + EscapeSql(codigoFiscalOperacao) + "', ");
                 stringBuilder = stringBuilder.Append("'" + EscapeSql(referencia) + "', ");
                 stringBuilder = stringBuilder.Append("'" + EscapeSql(nomeCliFor) + "', ");
-                stringBuilder = stringBuilder.Append("'" + EscapeSql(codFilha) + "', ");
+                stringBuilder = stringBuilder.Append("'" + EscapeSql(tipoItem) + "', ");
                 stringBuilder = stringBuilder.Append("'" + EscapeSql(natureza) + "', ");
                 stringBuilder = stringBuilder.Append("'" + EscapeSql(codFilial) + "'");
                 stringBuilder = stringBuilder.Append(")  as TaxExceptionId");
