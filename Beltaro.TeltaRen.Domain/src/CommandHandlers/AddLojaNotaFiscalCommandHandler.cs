@@ -237,14 +237,14 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     dentroEstado = ufFilial == (clienteVarejo?.Uf ?? ufFilial);
                     break;
                 case TipoTerceiro.Loja:
-                    var filialTercei = string.IsNullOrEmpty(request.CodigoTerceiro) ?
+                    var filialTerceiro = string.IsNullOrEmpty(request.CodigoTerceiro) ?
                         await filialQuery.ByCgcCpf(request.CnpjCpfTerceiro)
                             .AsQueryable()
                             .Include(i => i.LojasVarejo).FirstOrDefaultAsync() :
                         await filialQuery.ByCliFor(request.CodigoTerceiro)
                             .AsQueryable()
                             .Include(i => i.LojasVarejo).FirstOrDefaultAsync();
-                    cliente = await cadastroCliForQuery.ByCodClifor(filialTercei?.Clifor).AsQueryable().FirstOrDefaultAsync();
+                    cliente = await cadastroCliForQuery.ByCodClifor(filialTerceiro?.Clifor).AsQueryable().FirstOrDefaultAsync();
                     // If the branch or its CliFor record is missing, cliente?.Uf is null and the
                     // operation counts as out-of-state.
                     dentroEstado = ufFilial == cliente?.Uf;
