@@ -91,9 +91,9 @@ public partial class AddLojaEstoqueMovimentoCommandHandler(
 
 			// Items are grouped by packing list, branch, product and colour; sizes of the same
 			// product share one row.
-			var obj = Items.FirstOrDefault(w => w.RomaneioProduto.Equals(romaneioProduto.Trim()) && w.Filial.Equals(filial.Trim()) && w.Produto.Equals(produtos.Produto1.Trim()) && w.CorProduto.Equals(produtosBarra.CorProduto.Trim()));
-			if (obj == null) {
-				obj = new LojaSaidasProduto
+			var produtoSaida = Items.FirstOrDefault(w => w.RomaneioProduto.Equals(romaneioProduto.Trim()) && w.Filial.Equals(filial.Trim()) && w.Produto.Equals(produtos.Produto1.Trim()) && w.CorProduto.Equals(produtosBarra.CorProduto.Trim()));
+			if (produtoSaida == null) {
+				produtoSaida = new LojaSaidasProduto
 				{
 					RomaneioProduto = romaneioProduto.Trim(),
 					Filial = filial.Trim(),
@@ -101,7 +101,7 @@ public partial class AddLojaEstoqueMovimentoCommandHandler(
 					CorProduto = produtosBarra.CorProduto.Trim(),
 					QtdeSaida = 0
 				};
-				Items.Add(obj);
+				Items.Add(produtoSaida);
 			}
 
 			var qtdeEstoque = 0;
@@ -119,13 +119,13 @@ public partial class AddLojaEstoqueMovimentoCommandHandler(
 				}
 			}
 
-			var quantidade = obj.GetQuantidade(produtosBarra.Tamanho);
+			var quantidade = produtoSaida.GetQuantidade(produtosBarra.Tamanho);
 			// For a cancelled exit the size quantity is set to zero, while QtdeSaida still
 			// accumulates.
-			obj.SetQuantidades(produtosBarra.Tamanho, saidaCancelada ? 0 : quantidade + item.QtdeItem);
-			obj.QtdeSaida += item.QtdeItem;
-			obj.Preco1 = item.PrecoUnitario;
-			obj.Valor = obj.QtdeSaida * obj.Preco1;
+			produtoSaida.SetQuantidades(produtosBarra.Tamanho, saidaCancelada ? 0 : quantidade + item.QtdeItem);
+			produtoSaida.QtdeSaida += item.QtdeItem;
+			produtoSaida.Preco1 = item.PrecoUnitario;
+			produtoSaida.Valor = produtoSaida.QtdeSaida * produtoSaida.Preco1;
 
 			// The check uses the running total for the product, colour and size, e.g. stock 5 with
 			// items of 3 and 3 fails on the second.

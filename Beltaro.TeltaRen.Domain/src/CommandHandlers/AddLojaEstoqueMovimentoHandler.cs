@@ -93,12 +93,12 @@ public partial class AddLojaEstoqueMovimentoHandler(TeltaRenContext context, IVa
 
             var produtos = await this.context.Produtos.Where(w => w.Produto1 == produto.Trim()).FirstOrDefaultAsync();
 
-            var FindDetailProduct = Items.FirstOrDefault(w => w.RomaneioProduto.Equals(romaneioProduto.Trim()) &&
+            var produtoSaida = Items.FirstOrDefault(w => w.RomaneioProduto.Equals(romaneioProduto.Trim()) &&
                 w.Filial.Equals(filial.Trim()) && w.Produto.Equals(produtos.Produto1.Trim()) && w.CorProduto.Equals(barra.CorProduto.Trim()));
 
-            if (FindDetailProduct == null)
+            if (produtoSaida == null)
             {
-                FindDetailProduct = new LojaSaidasProduto()
+                produtoSaida = new LojaSaidasProduto()
                 {
                     RomaneioProduto = romaneioProduto.Trim(),
                     Filial = filial.Trim(),
@@ -107,7 +107,7 @@ public partial class AddLojaEstoqueMovimentoHandler(TeltaRenContext context, IVa
                     QtdeSaida = 0
                 };
 
-                Items.Add(FindDetailProduct);
+                Items.Add(produtoSaida);
             }
 
             var qtdeEstoque = 0;
@@ -126,21 +126,21 @@ public partial class AddLojaEstoqueMovimentoHandler(TeltaRenContext context, IVa
                     throw new Engine.AspNetCore.Middleware.Error.AppException($"Existe um ajuste para o item {barra.Produto} ({estoque.DataAjuste}) mais recente que a emissão da NFe ({request.DataAutorizacaoNfe})");
             }
 
-            var entity = FindDetailProduct.GetQuantidade(barra.Tamanho);
+            var quantidade = produtoSaida.GetQuantidade(barra.Tamanho);
 
             // On cancellation the size quantity is set to 0, while QtdeSaida below still
             // accumulates.
-            FindDetailProduct.SetQuantidades(barra.Tamanho, saidaCancelada ? 0 : (entity + item.QtdeItem));
+            produtoSaida.SetQuantidades(barra.Tamanho, saidaCancelada ? 0 : (quantidade + item.QtdeItem));
 
-            FindDetailProduct.QtdeSaida = FindDetailProduct.QtdeSaida + item.QtdeItem;
-            FindDetailProduct.Preco1 = item.PrecoUnitario;
+            produtoSaida.QtdeSaida = produtoSaida.QtdeSaida + item.QtdeItem;
+            produtoSaida.Preco1 = item.PrecoUnitario;
             // The price of the last item merged into a line applies to its whole quantity: 2 units
             // then 3 at 10 give Valor 50.
-            FindDetailProduct.Valor = FindDetailProduct.QtdeSaida * FindDetailProduct.Preco1;
+            produtoSaida.Valor = produtoSaida.QtdeSaida * produtoSaida.Preco1;
 
             // The check uses this size's accumulated quantity against this size's stock, for
             // example stock 4 with 5 units of the size fails unless the branch allows negative stock.
-            if ((qtdeEstoque - (entity + item.QtdeItem)) < 0 && !permiteEstNegativo)
+            if ((qtdeEstoque - (quantidade + item.QtdeItem)) < 0 && !permiteEstNegativo)
                 throw new Engine.AspNetCore.Middleware.Error.AppException($"Filial {filial} não permite estoque negativo para o item {barra.Produto} - {barra.CorProduto} - {barra.Tamanho}");
         };
 
