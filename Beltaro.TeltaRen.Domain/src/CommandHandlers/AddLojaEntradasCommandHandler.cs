@@ -53,12 +53,12 @@ public class AddLojaEntradasCommandHandler(
 
 		// The movement type and its description are filled only when a mapping exists for the
 		// operation purpose; otherwise both stay as mapped from the request.
-		var naturezaoOperacaoCodigo = await natOpDeParaQuery
+		var natOpDePara = await natOpDeParaQuery
 			.ByOperacaoFinalidade(request.IdOperacaoFinalidade)
 			.FirstOrDefaultAsync(cancellationToken);
-		if (naturezaoOperacaoCodigo != null) {
-			lojaEntrada.TipoEntradaSaida = naturezaoOperacaoCodigo.TipoEntradaSaida;
-			var tipo = await lojaTipoEntradaSaidaQuery.ByTipoEntradaSaida(naturezaoOperacaoCodigo.TipoEntradaSaida).FirstOrDefaultAsync(cancellationToken);
+		if (natOpDePara != null) {
+			lojaEntrada.TipoEntradaSaida = natOpDePara.TipoEntradaSaida;
+			var tipo = await lojaTipoEntradaSaidaQuery.ByTipoEntradaSaida(natOpDePara.TipoEntradaSaida).FirstOrDefaultAsync(cancellationToken);
 			if (tipo != null) {
 				lojaEntrada.DescTipoEntradaSaida = tipo.DescTipoEntradaSaida;
 			}
