@@ -205,9 +205,9 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                 // A null or non-positive percentage makes the comparison false, so that slot's
                 // stored row is left unchanged by this loop.
-                if (porcentagemRequest.TryGetValue(numeroParcela, out decimal? _porc))
+                if (porcentagemRequest.TryGetValue(numeroParcela, out decimal? porcentagem))
                 {
-                    if (_porc > 0)
+                    if (porcentagem > 0)
                     {
                         // Matches on slot number only, so at most one stored row per slot is
                         // expected.
@@ -225,7 +225,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                                 LxTipoDocumento = 1,
                                 Parcela = (byte)numeroParcela,
                                 VendaParcelamento = 0,
-                                Porcentagem = (decimal)_porc
+                                Porcentagem = (decimal)porcentagem
                             };
                             _context.Add(nova);
                         }
@@ -233,7 +233,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         {
                             existente.DiasParcela = request.DiasParcela;
                             existente.VendaParcelamento = 0;
-                            existente.Porcentagem = (decimal)_porc;
+                            existente.Porcentagem = (decimal)porcentagem;
                         }
                     }
 
