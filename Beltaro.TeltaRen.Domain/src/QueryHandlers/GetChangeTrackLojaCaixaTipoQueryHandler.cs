@@ -24,9 +24,9 @@ public class GetChangeTrackLojaCaixaTipoQueryHandler : IQueryHandler<GetLojaCaix
     public async Task<List<LojaCaixaTipoChangeTrackQueryResult>> Handle(GetLojaCaixaTipoChangeTrackQuery requestQuery, CancellationToken cancellationToken = default)
     {
         // The cancellation token is not passed on; the repository call runs to completion.
-        var series = await _query.ObterChangeTrack(requestQuery.IdBeltaro, requestQuery.IdMelravia);
+        var lojaCaixaTipos = await _query.ObterChangeTrack(requestQuery.IdBeltaro, requestQuery.IdMelravia);
 
         // Copies the result into a List to match the handler's declared return type.
-        return series.ToList();
+        return lojaCaixaTipos.ToList();
     }
 }

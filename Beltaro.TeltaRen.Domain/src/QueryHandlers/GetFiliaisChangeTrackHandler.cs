@@ -23,10 +23,8 @@ public class GetFiliaisChangeTrackHandler : IQueryHandler<GetFilialChangeTrackQu
 
     public async Task<List<FilialChangeTrackQueryResult>> Handle(GetFilialChangeTrackQuery request, CancellationToken cancellationToken = default)
     {
-        // The variable name says customers, but the rows are branch change results from the branch
-        // repository.
-        var clientesVarejos = await _query.ObterChangeTrackFilial(request.IdBeltaro, request.IdMelravia);
+        var filiais = await _query.ObterChangeTrackFilial(request.IdBeltaro, request.IdMelravia);
 
-        return clientesVarejos.ToList();
+        return filiais.ToList();
     }
 }
