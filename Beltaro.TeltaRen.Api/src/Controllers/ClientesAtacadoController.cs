@@ -17,14 +17,12 @@ public class ClientesAtacadoController : ControllerBase
     [HttpGet]
     public async Task<List<ClientesAtacado>> GetAll([FromServices] IQueryHandler<GetAllClientesAtacadoQuery, List<ClientesAtacado>> handler, [FromQuery] GetAllClientesAtacadoQuery query)
     {
-        var result = await handler.Handle(query);
-        return result;
+        return await handler.Handle(query);
     }
 
     [HttpPost]
     public async Task<ClientesAtacado> Post([FromServices] ICommandHandler<AddClientesAtacadoCommand, ClientesAtacado> handler, [FromBody] AddClientesAtacadoCommand command)
     {
-        var result = await handler.Handle(command);
-        return result;
+        return await handler.Handle(command);
     }
 }

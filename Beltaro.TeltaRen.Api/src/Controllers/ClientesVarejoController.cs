@@ -24,7 +24,7 @@ public class ClientesVarejoController : ControllerBase
         [FromBody] AddClienteVarejoCommand value,
         CancellationToken cancellationToken)
     {
-        var clientesVarejo = await handler.Handle(value, cancellationToken);
+        await handler.Handle(value, cancellationToken);
         return new OkResult();
     }
 
@@ -37,8 +37,7 @@ public class ClientesVarejoController : ControllerBase
         [FromServices] IQueryHandler<GetClientesVarejoChangeTrackQuery, List<Domain.Abstraction.QueryResults.ClientesVarejoChangeTrackQueryResult>> handler, [FromQuery]
         GetClientesVarejoChangeTrackQuery query)
     {
-        var clientesVarejo = await handler.Handle(query, CancellationToken.None);
-        return clientesVarejo;
+        return await handler.Handle(query, CancellationToken.None);
     }
 
     [Authorize]
@@ -50,7 +49,6 @@ public class ClientesVarejoController : ControllerBase
         IQueryHandler<GetClientesVarejoByCodigoQuery, Domain.Abstraction.QueryResults.ClientesVarejoQueryResult> handler,
         [FromQuery] GetClientesVarejoByCodigoQuery query)
     {
-        var clientesVarejo = await handler.Handle(query, CancellationToken.None);
-        return clientesVarejo;
+        return await handler.Handle(query, CancellationToken.None);
     }
 }

@@ -28,8 +28,7 @@ public class CondEntPgtosController : ControllerBase
         [FromServices] IQueryHandler<CondEntPgtosQuery, List<Domain.Abstraction.QueryResults.CondEntPgtosQueryResult>> handler,
         [FromQuery] CondEntPgtosQuery query, CancellationToken cancellationToken)
     {
-        var cond = await handler.Handle(query, cancellationToken);
-        return Ok(cond);
+        return Ok(await handler.Handle(query, cancellationToken));
     }
     
     [ApiVersion("1.0")]
@@ -43,7 +42,7 @@ public class CondEntPgtosController : ControllerBase
         [FromBody] AddCondEntPgtosCommand value,
         CancellationToken cancellationToken)
     {
-        var isSuccess = await handler.Handle(value, cancellationToken);
+        await handler.Handle(value, cancellationToken);
         return new OkResult();
     }
 }

@@ -28,8 +28,7 @@ public class CondSaidasPgtosController : ControllerBase
         [FromServices] IQueryHandler<CondSaidasPgtosQuery, List<CondSaidasPgtosQueryResult>> handler,
         [FromQuery] CondSaidasPgtosQuery query, CancellationToken cancellationToken)
     {
-        var cond = await handler.Handle(query, cancellationToken);
-        return Ok(cond);
+        return Ok(await handler.Handle(query, cancellationToken));
     }
     
     [ApiVersion("1.0")]
@@ -43,7 +42,7 @@ public class CondSaidasPgtosController : ControllerBase
         [FromBody] AddCondSaidasPgtosCommand value,
         CancellationToken cancellationToken)
     {
-        var isSuccess = await commandHandler.Handle(value, cancellationToken);
+        await commandHandler.Handle(value, cancellationToken);
         return new OkResult();
     }
 }

@@ -27,7 +27,7 @@ public class EntradasController : ControllerBase
         EntradasCommand value, 
         CancellationToken cancellationToken)
     {
-        var result = await handler.Handle(value, cancellationToken);
+        await handler.Handle(value, cancellationToken);
         return Created("/controller", value);
     }
 }

@@ -24,8 +24,7 @@ public class FilialController : ControllerBase
         GetFilialQuery query, 
         CancellationToken cancellationToken)
     {
-        var result = await handler.Handle(query, cancellationToken);
-        return result;
+        return await handler.Handle(query, cancellationToken);
     }
 
     [ApiVersion("1.0")]
@@ -40,7 +39,6 @@ public class FilialController : ControllerBase
         GetFilialChangeTrackQuery query,
         CancellationToken cancellationToken)
     {
-        var result = await handler.Handle(query, cancellationToken);
-        return result;
+        return await handler.Handle(query, cancellationToken);
     }
 }

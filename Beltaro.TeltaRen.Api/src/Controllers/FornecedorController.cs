@@ -30,8 +30,7 @@ public class FornecedorController : ControllerBase
         IQueryHandler<GetAllFornecedorQuery, string> handler,
         [FromQuery] GetAllFornecedorQuery query, CancellationToken cancellationToken)
     {
-        var cond = await handler.Handle(query, cancellationToken);
-        return Ok(cond);
+        return Ok(await handler.Handle(query, cancellationToken));
     }
     
     [HttpPost]
@@ -43,7 +42,6 @@ public class FornecedorController : ControllerBase
         ICommandHandler<AddFornecedorCommand,Fornecedor> handler,[FromBody] 
         AddFornecedorCommand command)
     {
-        var fornecedor = await handler.Handle(command, default);
-        return fornecedor;
+        return await handler.Handle(command, default);
     }
 }

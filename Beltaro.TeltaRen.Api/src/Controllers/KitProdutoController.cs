@@ -21,8 +21,7 @@ public class KitProdutoController : ControllerBase
     [Authorize]
     public async Task<KitProdutoCommand> GetKitProduto([FromServices] IQueryHandler<KitProdutoQuery, KitProdutoCommand> handler, [FromQuery] KitProdutoQuery query)
     {
-        var result = await handler.Handle(query);
-        return result;
+        return await handler.Handle(query);
     }
 
     [ApiVersion("1.0")]
@@ -31,7 +30,6 @@ public class KitProdutoController : ControllerBase
     [Authorize]
     public async Task<List<KitProdutoChangeTrack>> ChangeTrackKitProduto([FromServices] IQueryHandler<GetKitProdutoChangeTrackQuery, List<KitProdutoChangeTrack>> handler, [FromQuery] GetKitProdutoChangeTrackQuery query)
     {
-        var result = await handler.Handle(query);
-        return result;
+        return await handler.Handle(query);
     }
 }

@@ -20,7 +20,6 @@ public class LoginController : ControllerBase
     public async Task<LoginResult> Login([FromServices] ICommandHandler<LoginCommand, LoginResult> handler,
         [FromBody] LoginCommand query,  CancellationToken cancellationToken)
     {
-        var r = await handler.Handle(query, cancellationToken);
-        return r;
+        return await handler.Handle(query, cancellationToken);
     }
 }

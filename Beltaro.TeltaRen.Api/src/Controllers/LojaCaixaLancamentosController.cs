@@ -20,7 +20,7 @@ public class LojaCaixaLancamentosController : ControllerBase
     public async Task<IActionResult> PostAsync([FromServices] ICommandHandler<AddLojaCaixaLancamentosCommand, LojaCaixaLancamento> handler,
         [FromBody] AddLojaCaixaLancamentosCommand value, CancellationToken cancellationToken)
     {
-        var r = await handler.Handle(value, cancellationToken);
+        await handler.Handle(value, cancellationToken);
 
         return new OkResult();
     }
@@ -38,7 +38,7 @@ public class LojaCaixaLancamentosController : ControllerBase
     public async Task<IActionResult> PostCaixaCtrlAsync([FromServices] ICommandHandler<AddLojaCaixaLancamentosCtrlCommand, bool> handler,
         [FromBody] AddLojaCaixaLancamentosCtrlCommand value, CancellationToken cancellationToken)
     {
-        var r = await handler.Handle(value, cancellationToken);
+        await handler.Handle(value, cancellationToken);
 
         return new OkResult();
     }

@@ -22,8 +22,7 @@ public class LojaCaixaTipoController : ControllerBase
     public async Task<LojaCaixaTipoQueryResult> Get([FromServices] IQueryHandler<GetLojaCaixaTipoQuery, LojaCaixaTipoQueryResult> handler,
         [FromQuery] GetLojaCaixaTipoQuery query, CancellationToken cancellationToken)
     {
-        var result = await handler.Handle(query, cancellationToken);
-        return result;
+        return await handler.Handle(query, cancellationToken);
     }
 
     [ApiVersion("1.0")]
@@ -35,7 +34,6 @@ public class LojaCaixaTipoController : ControllerBase
     public async Task<List<LojaCaixaTipoChangeTrackQueryResult>> ChangeTrack([FromServices] IQueryHandler<GetLojaCaixaTipoChangeTrackQuery, List<LojaCaixaTipoChangeTrackQueryResult>> handler,
         [FromQuery] GetLojaCaixaTipoChangeTrackQuery query, CancellationToken cancellationToken)
     {
-        var result = await handler.Handle(query, cancellationToken);
-        return result;
+        return await handler.Handle(query, cancellationToken);
     }
 }

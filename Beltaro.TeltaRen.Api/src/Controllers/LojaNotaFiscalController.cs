@@ -37,7 +37,7 @@ public class LojaNotaFiscalController : ControllerBase
     public async Task<IActionResult> PostConsumiveisAsync([FromServices] ICommandHandler<LojaNotaFiscalCommand, LojaNotaFiscal> handler,
         [FromBody] LojaNotaFiscalCommand value, CancellationToken cancellationToken)
     {
-        var r = await handler.Handle(value, cancellationToken);
+        await handler.Handle(value, cancellationToken);
 
         return new OkResult();
     }

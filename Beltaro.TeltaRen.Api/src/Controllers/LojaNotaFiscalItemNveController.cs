@@ -18,14 +18,12 @@ public class LojaNotaFiscalItemNveController : ControllerBase
     [HttpGet]
     public async Task<List<LojaNotaFiscalItemNve>> GetAll([FromServices] IQueryHandler<GetAllLojaNotaFiscalItemNveQuery, List<LojaNotaFiscalItemNve>> handler, [FromQuery] GetAllLojaNotaFiscalItemNveQuery query)
     {
-        var result = await handler.Handle(query);
-        return result;
+        return await handler.Handle(query);
     }
 
     [HttpPost]
     public async Task<LojaNotaFiscalItemNve> Post([FromServices] ICommandHandler<AddLojaNotaFiscalItemNveCommand, LojaNotaFiscalItemNve> handler, [FromBody] AddLojaNotaFiscalItemNveCommand command)
     {
-        var result = await handler.Handle(command);
-        return result;
+        return await handler.Handle(command);
     }
 }

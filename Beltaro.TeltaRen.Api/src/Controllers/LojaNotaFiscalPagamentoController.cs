@@ -17,14 +17,12 @@ public class LojaNotaFiscalPagamentoController : ControllerBase
     [HttpGet]
     public async Task<List<LojaNotaFiscalPagamento>> GetAll([FromServices] IQueryHandler<GetAllLojaNotaFiscalPagamentoQuery, List<LojaNotaFiscalPagamento>> handler, [FromQuery] GetAllLojaNotaFiscalPagamentoQuery query)
     {
-        var result = await handler.Handle(query);
-        return result;
+        return await handler.Handle(query);
     }
 
     [HttpPost]
     public async Task<LojaNotaFiscalPagamento> Post([FromServices] ICommandHandler<AddLojaNotaFiscalPagamentoCommand, LojaNotaFiscalPagamento> handler, [FromBody] AddLojaNotaFiscalPagamentoCommand command)
     {
-        var result = await handler.Handle(command);
-        return result;
+        return await handler.Handle(command);
     }
 }

@@ -17,14 +17,12 @@ public class RepresentanteController : ControllerBase
     [HttpGet]
     public async Task<List<Representante>> GetAll([FromServices] IQueryHandler<GetAllRepresentanteQuery, List<Representante>> handler, [FromQuery] GetAllRepresentanteQuery query)
     {
-        var result = await handler.Handle(query);
-        return result;
+        return await handler.Handle(query);
     }
 
     [HttpPost]
     public async Task<Representante> Post([FromServices] ICommandHandler<AddRepresentanteCommand, Representante> handler, [FromBody] AddRepresentanteCommand command)
     {
-        var result = await handler.Handle(command);
-        return result;
+        return await handler.Handle(command);
     }
 }

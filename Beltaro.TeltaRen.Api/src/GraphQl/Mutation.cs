@@ -13,16 +13,14 @@ public class Mutation
         AddClienteVarejoCommand input,
         [Service] ICommandHandler<AddClienteVarejoCommand, ClientesVarejo> handler)
     {
-        var clienteVarejo = await handler.Handle(input , default);
-        return clienteVarejo;
+        return await handler.Handle(input , default);
     }
     
     [Authorize]	
     public async Task<Contagem> AddContagem(AddContagemCommand input,
         [Service] ICommandHandler<AddContagemCommand, Contagem> handler)
     {
-        var contagem = await handler.Handle(input, default);
-        return contagem;
+        return await handler.Handle(input, default);
     }
     
     [Authorize]
@@ -30,8 +28,7 @@ public class Mutation
         AddLojaEntradasCommand input,
         [Service] ICommandHandler<AddLojaEntradasCommand , LojaEntrada> handler)
     {
-        var lojaEntrada = await handler.Handle(input , default);
-        return lojaEntrada;
+        return await handler.Handle(input , default);
     }
 
     [Authorize]
@@ -61,8 +58,7 @@ public class Mutation
         AddRepositorioNfeXmlCommand input,
         [Service] ICommandHandler<AddRepositorioNfeXmlCommand , RepositorioNfeXml> handler)
     {
-        var repositorioNfeXml =  await handler.Handle(input, default);
-        return repositorioNfeXml;
+        return await handler.Handle(input, default);
     }
     
 }
