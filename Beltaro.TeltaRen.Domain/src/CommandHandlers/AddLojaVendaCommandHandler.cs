@@ -232,11 +232,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 // discarded.
                 if (request.LojaVendaProduto?.Any(w => w.Qtde < 0 || w.QtdeCancelada < 0) == true)
                 {
-                    var LojaVenda = lojaVendumRequest;
-
-                    LojaVenda.LojaVendaTrocas = await SetVendaTroca(request, ticket, codigoFilial);
-
-                    LojaVenda = null;
+                    lojaVendumRequest.LojaVendaTrocas = await SetVendaTroca(request, ticket, codigoFilial);
 
                     var (_, vendedores) = await SetVendaProdutos(request, ticket, codigoFilial, dadosFilial.Filial, dadosFilial.Uf);
 
@@ -328,9 +324,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                 if (request.VendaParcelas != null && request.VendaParcelas.Count > 0)
                 {
-                    var lojaVendaParcelaResultado = entidade;
-                    lojaVendaParcelaResultado.LojaVendaParcelas = await SetVendaParcelas(request, lancamentoCaixa, codigoFilial);
-                    lojaVendaParcelaResultado = null;
+                    entidade.LojaVendaParcelas = await SetVendaParcelas(request, lancamentoCaixa, codigoFilial);
                 }
 
                 if (request.DocFiscalEcf != null)
@@ -956,10 +950,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     // been processed; after that they stay fixed.
                     if (!jaAtualizouAutorizado)
                     {
-                        var statusCfe = createdLojaCfeSat.StatusCfe;
-                        var statusAsInt = (int?)statusCfe;
-
-                        if (statusAsInt == 5)
+                        if (createdLojaCfeSat.StatusCfe == 5)
                         {
                             jaAtualizouAutorizado = true;
                         }

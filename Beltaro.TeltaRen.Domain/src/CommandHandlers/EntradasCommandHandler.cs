@@ -143,8 +143,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     entrada.Natureza = naturezaEntrada.NaturezaEntrada;
                     entrada.TipoEntradas = "MATERIAL DE CONSUMO";
                     entrada.IdIntermediador = null;
-                    var entidade = entrada;
-                    entidade.EntradasItens = await SetItensEntrada(request.EntradasItemCommands, naturezaEntrada, fornecedor.CadastroCliFor, filial, entrada.NfEntrada, entrada.SerieNfEntrada, entrada.RateioFilial, entrada.RateioCentroCusto, entrada.DataHoraEmissao ?? DateTime.Now, cancellationToken, entrada.Desconto ?? 0, request.EntradasItemCommands.Any() ? request.EntradasItemCommands.Count : 0);
+                    entrada.EntradasItens = await SetItensEntrada(request.EntradasItemCommands, naturezaEntrada, fornecedor.CadastroCliFor, filial, entrada.NfEntrada, entrada.SerieNfEntrada, entrada.RateioFilial, entrada.RateioCentroCusto, entrada.DataHoraEmissao ?? DateTime.Now, cancellationToken, entrada.Desconto ?? 0, request.EntradasItemCommands.Any() ? request.EntradasItemCommands.Count : 0);
                     await dataModule.CommitDataAsync();
                     return entrada;
                 }
@@ -482,10 +481,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         }
                         if (item.EntradasImpostoCommands.Any())
                         {
-                            EntradasItem itemFiscalEntrada = entidadeEntradaItem;
-                            List<EntradasImposto> impostosPedido = await SetImpostosEntrada(item, excecaoImposto, clifor.NomeClifor, nfEntrada, serieEntrada);
-                            itemFiscalEntrada.EntradasImpostos = impostosPedido;
-                            itemFiscalEntrada = null;
+                            entidadeEntradaItem.EntradasImpostos = await SetImpostosEntrada(item, excecaoImposto, clifor.NomeClifor, nfEntrada, serieEntrada);
                         }
                         else
                         {
@@ -520,10 +516,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                         }
                         if (item.EntradasImpostoCommands.Any())
                         {
-                            EntradasItem itemFiscalEntrada = entradaItem;
-                            List<EntradasImposto> impostosPedido = await SetImpostosEntrada(item, excecaoImposto, clifor.NomeClifor, nfEntrada, serieEntrada);
-                            itemFiscalEntrada.EntradasImpostos = impostosPedido;
-                            itemFiscalEntrada = null;
+                            entradaItem.EntradasImpostos = await SetImpostosEntrada(item, excecaoImposto, clifor.NomeClifor, nfEntrada, serieEntrada);
                         }
                         else
                         {
