@@ -54,11 +54,9 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
         private async Task<LojaCaixaLancamento> GetLojaCaixaLancamento(string codigoFilial, string terminal, string periodoFechamento, string tipoLancamentoCaixa, DateTime data, CancellationToken cancellationToken)
         {
-            var lojaCaixaLancamentos = await _lojaCaixaLancamentosQuery.AsQueryable()
+            return await _lojaCaixaLancamentosQuery.AsQueryable()
                 .FirstOrDefaultAsync(i => i.CodigoFilial == codigoFilial && i.Terminal == terminal
                     && i.Data == data.Date && i.PeriodoFechamento == periodoFechamento && i.TipoLancamentoCaixa == tipoLancamentoCaixa, cancellationToken);
-
-            return lojaCaixaLancamentos;
         }
 
         private async Task AddOrUpdateLancamentoCaixa(TeltaRenContext context, AddLojaCaixaLancamentosCtrlCommand request, LojaCaixaLancamento lancamento, DateTime data, string tipoLancamentoCaixa)

@@ -39,9 +39,7 @@ public partial class AddLojaEstoqueMovimentoHandler(TeltaRenContext context, IVa
             request.LojaNotaFiscal.CodigoFilial = request.LojaNotaFiscal.CodigoFilial.Trim();
             request.LojaNotaFiscal.CodigoTerceiro = request.LojaNotaFiscal.CodigoTerceiro?.Trim();
 
-            var command = request.LojaNotaFiscal;
-
-            LojaNotaFiscal entidade = await this.mediator.Send(command, cancellationToken);
+            LojaNotaFiscal entidade = await this.mediator.Send(request.LojaNotaFiscal, cancellationToken);
 
             #region Saidas
             if (request.LojaNotaFiscal.MovimentaEstoque)

@@ -115,9 +115,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             await _context.Vendas.AddAsync(entityVenda, cancellationToken);
             await _context.SaveChangesAsync(cancellationToken);
 
-            var dto = _mapper.Map<VendaConsumivel>(entityVenda);
-
-            return dto;
+            return _mapper.Map<VendaConsumivel>(entityVenda);
         }
 
 

@@ -13,7 +13,6 @@ public static class PaginationQueryHandlerHelper
 
         // Pages are 1-based: page 3 with 20 records skips 40 rows and takes the next 20.
         var skipAmount = (request.Pagina - 1) * request.Registros;
-        data = data.Skip(skipAmount).Take(request.Registros);
-        return data;
+        return data.Skip(skipAmount).Take(request.Registros);
     }
 }

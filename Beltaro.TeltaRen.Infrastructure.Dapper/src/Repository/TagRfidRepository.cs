@@ -173,9 +173,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 
             var execute = await connection.QueryFirstOrDefaultAsync<TagRfidQueryResult>(query, param);
             // When no tag matches, an empty result object is returned instead of null.
-            var result = execute ?? new TagRfidQueryResult();
-
-            return result;
+            return execute ?? new TagRfidQueryResult();
         }
 
         public async Task InsertTagRfidMovAsync(string xmlTagRfidMov)
@@ -209,10 +207,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 
             // When no tag matches, reading into int gives 0. The nullable result is therefore
             // never null, and 0 means not found.
-            var execute = await connection.QueryFirstOrDefaultAsync<int>(query, param);
-            int? result = execute;
-
-            return result;
+            return await connection.QueryFirstOrDefaultAsync<int>(query, param);
         }
     }
 }
