@@ -219,10 +219,10 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                 newItem.IndicadorCfop = produtosBarra.Produtos.IndicadorCfop ?? 11;
                 // Example: a unit price of 19.90 and a quantity of 3 give 59.70.
-                newItem.ValorItem = item.PrecoUnitario * (decimal)item.QtdeItem;
+                newItem.ValorItem = item.PrecoUnitario * item.QtdeItem;
 
                 var taxException =  
-                    await _notaFiscalRepository.InvoiceTaxException(ctbLxTipoOperacao.CtbTipoOperacao, request.CodigoCliente?? filial.CodFilial, (int)newItem.IndicadorCfop, ltipoOperacao, filial.DescricaoFilial, request.DataAutorizacaoCfe.Date, newItem.TributOrigem, item.CodigoFiscalOperacao, produtosBarra.Produto, filial.DescricaoFilial, "P", natureza, codigoLoja);
+                    await _notaFiscalRepository.InvoiceTaxException(ctbLxTipoOperacao.CtbTipoOperacao, request.CodigoCliente?? filial.CodFilial, newItem.IndicadorCfop, ltipoOperacao, filial.DescricaoFilial, request.DataAutorizacaoCfe.Date, newItem.TributOrigem, item.CodigoFiscalOperacao, produtosBarra.Produto, filial.DescricaoFilial, "P", natureza, codigoLoja);
 
                 // Without a tax exception the line cannot be taxed, so the whole receipt is
                 // rejected with the lookup keys in the message.

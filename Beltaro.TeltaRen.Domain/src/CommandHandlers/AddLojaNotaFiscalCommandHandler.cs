@@ -342,7 +342,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 // The third-party code passed here is the CliFor code, then the retail customer
                 // code, then the store's own code. For example, a Cliente with no match ends up
                 // using codigoLoja.
-                var txException = await notaFiscalRepository.InvoiceTaxException((int)tiposOperacao.CtbTipoOperacao, cliente?.CodClifor ?? clienteVarejo?.CodigoCliente ?? codigoLoja, (int)nfItem.IndicadorCfop, sigla, filial, request.Emissao.Date, nfItem.TributOrigem, item.CodigoFiscalOperacao, produtoBarra.Produto, filial, "P", naturezaOperacao, codigoLoja);
+                var txException = await notaFiscalRepository.InvoiceTaxException(tiposOperacao.CtbTipoOperacao, cliente?.CodClifor ?? clienteVarejo?.CodigoCliente ?? codigoLoja, nfItem.IndicadorCfop, sigla, filial, request.Emissao.Date, nfItem.TributOrigem, item.CodigoFiscalOperacao, produtoBarra.Produto, filial, "P", naturezaOperacao, codigoLoja);
 
                 // Every item must resolve a tax exception, so one unmatched item rejects the whole
                 // invoice.
@@ -409,7 +409,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 var imposto = impostos.Where(x => x.NomeTecnico.Trim() == imp?.NomeImpostoSefaz).Distinct().FirstOrDefault();
                 if (imposto == null) throw new AppException($"O imposto {imp?.NomeImpostoSefaz} não existe com o mesmo nome tecnico na lista de Impostos.");
 
-                await lojaNotaFiscalImpostoQuery.ByPkNfItemImposto(codigoFilial, nfNumero, serieNF, (int)imposto.IdImposto, nfItem.ItemImpressao, nfItem.SubItemTamanho)
+                await lojaNotaFiscalImpostoQuery.ByPkNfItemImposto(codigoFilial, nfNumero, serieNF, imposto.IdImposto, nfItem.ItemImpressao, nfItem.SubItemTamanho)
                     .AsQueryable().AsNoTracking().FirstOrDefaultAsync();
 
                 entidade.CodigoFilial = codigoFilial;

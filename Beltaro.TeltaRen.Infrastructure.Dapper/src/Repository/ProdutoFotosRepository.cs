@@ -124,18 +124,17 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                             idMelravia,
                             sysChangeContext = !string.IsNullOrEmpty(sysChangeContext) ? (object)sysChangeContext : DBNull.Value
                         })).ToList();
-                // Every result row must be castable to LoteIntegracao for Versao and IdLote to be
-                // read. An empty result gives 0, so no batch is written and the next run starts
-                // from the same version. For rows with versions 12, 15 and 15, the batch stores
-                // 15, and the next run reads only changes after 15.
-                long versao = resultList.Any() ? resultList.Max(r => ((LoteIntegracao)r).Versao) : 0;
+                // An empty result gives 0, so no batch is written and the next run starts from the
+                // same version. For rows with versions 12, 15 and 15, the batch stores 15, and the
+                // next run reads only changes after 15.
+                long versao = resultList.Any() ? resultList.Max(r => r.Versao) : 0;
                 if (versao > 0)
                 {
                     // Uses the NEWID of the first row as the batch id. Every row gets its own
                     // NEWID, so the other rows' IdLote values differ from the stored one.
                     var loteIntegracao = new Entity.LoteIntegracao
                     {
-                        IdLote = ((LoteIntegracao)resultList[0]).IdLote,
+                        IdLote = resultList[0].IdLote,
                         IdIntegracao = 70004,
                         IdBeltaro = idBeltaro,
                         Versao = versao,
@@ -206,12 +205,12 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                     .ToList();
                 // This uses the same rule as for updates: the highest version is stored only when
                 // at least one deletion was found.
-                long versao = resultList.Any() ? resultList.Max(r => ((LoteIntegracao)r).Versao) : 0;
+                long versao = resultList.Any() ? resultList.Max(r => r.Versao) : 0;
                 if (versao > 0)
                 {
                     var loteIntegracao = new Entity.LoteIntegracao
                     {
-                        IdLote = ((LoteIntegracao)resultList[0]).IdLote,
+                        IdLote = resultList[0].IdLote,
                         IdIntegracao = 70005,
                         IdBeltaro = idBeltaro,
                         IdGpcon = idMelravia,
