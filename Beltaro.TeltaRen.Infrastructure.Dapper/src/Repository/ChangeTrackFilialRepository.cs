@@ -3,6 +3,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
 using Beltaro.TeltaRen.Domain.Abstraction.QueryResults;
 using Beltaro.TeltaRen.Entity;
 using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using Beltaro.TeltaRen.Infrastructure.Dapper.Constants;
 using Microsoft.Extensions.Configuration;
 using System.Data;
 
@@ -108,7 +109,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 
             var results = (await connection.QueryAsync<FilialChangeTrackQueryResult>(command, new
             {
-                idIntegracao = 60001,
+                idIntegracao = EIntegracoes.FilialByErpAzure,
                 idBeltaro,
                 idMelravia,
             })).ToList();
@@ -126,7 +127,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                 LoteIntegracao loteIntegracao = new LoteIntegracao
                 {
                     IdLote = lote_integracao,
-                    IdIntegracao = 60001,
+                    IdIntegracao = EIntegracoes.FilialByErpAzure,
                     IdBeltaro = idBeltaro,
                     Versao = versaoFinal,
                     IdGpcon = idMelravia

@@ -3,6 +3,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
 using Beltaro.TeltaRen.Domain.Abstraction.Queries;
 using Beltaro.TeltaRen.Entity;
 using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using Beltaro.TeltaRen.Infrastructure.Dapper.Constants;
 using Microsoft.Extensions.Configuration;
 using System.Data;
 
@@ -64,14 +65,14 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
             // parameter.
             long versao = await connection.QuerySingleOrDefaultAsync<long>(_getVersaoSql, new
             {
-                idIntegracao = 240000,
+                idIntegracao = EIntegracoes.PrdKitProdutoByErpAzure,
                 idBeltaro,
                 idMelravia
             });
 
             var parameters = new
             {
-                idIntegracao = 240000,
+                idIntegracao = EIntegracoes.PrdKitProdutoByErpAzure,
                 idBeltaro,
                 idMelravia,
                 versao = versao
@@ -93,7 +94,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                 LoteIntegracao loteIntegracao = new LoteIntegracao
                 {
                     IdLote = lote_integracao,
-                    IdIntegracao = 240000,
+                    IdIntegracao = EIntegracoes.PrdKitProdutoByErpAzure,
                     IdBeltaro = idBeltaro,
                     Versao = versaoFinal,
                     IdGpcon = idMelravia

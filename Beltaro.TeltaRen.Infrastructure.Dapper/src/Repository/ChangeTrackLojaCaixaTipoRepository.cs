@@ -3,6 +3,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
 using Beltaro.TeltaRen.Domain.Abstraction.QueryResults;
 using Beltaro.TeltaRen.Entity;
 using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using Beltaro.TeltaRen.Infrastructure.Dapper.Constants;
 using Microsoft.Extensions.Configuration;
 using System.Data;
 
@@ -62,7 +63,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 
             var results = (await connection.QueryAsync<LojaCaixaTipoChangeTrackQueryResult>(command, new
             {
-                idIntegracao = 10011,
+                idIntegracao = EIntegracoes.LojaCaixaTipoByErpAzure,
                 idBeltaro,
                 idMelravia,
             })).ToList();
@@ -79,7 +80,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                 LoteIntegracao loteIntegracao = new LoteIntegracao
                 {
                     IdLote = lote_integracao,
-                    IdIntegracao = 10011,
+                    IdIntegracao = EIntegracoes.LojaCaixaTipoByErpAzure,
                     IdBeltaro = idBeltaro,
                     Versao = versaoFinal,
                     IdGpcon = idMelravia

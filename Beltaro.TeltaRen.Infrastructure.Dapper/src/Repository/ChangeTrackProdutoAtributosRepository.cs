@@ -3,6 +3,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
 using Beltaro.TeltaRen.Domain.Abstraction.QueryResults;
 using Beltaro.TeltaRen.Entity;
 using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using Beltaro.TeltaRen.Infrastructure.Dapper.Constants;
 using Microsoft.Extensions.Configuration;
 
 namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
@@ -44,7 +45,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
             // it changed here, the query would start reading from a different batch history.
             var ReturnProdutoAtributoList = await connection.QueryAsync<ProdutoAtributosDefinicaoQueryResult>(Getquery(string.IsNullOrEmpty(_sysChangeContext) ? "NULL" : _sysChangeContext), new
             {
-                idIntegracao = 70002,
+                idIntegracao = EIntegracoes.PrdAtributoProdutoByErpAzure,
                 _idBeltaro,
                 _idMelravia,
                 _sysChangeContext = string.IsNullOrEmpty(_sysChangeContext) ? (object)DBNull.Value : _sysChangeContext
@@ -68,7 +69,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                 var loteIntegracao = new LoteIntegracao
                 {
                     IdLote = ReturnProdutoAtributoListList[0].IdLote,
-                    IdIntegracao = 70002,
+                    IdIntegracao = EIntegracoes.PrdAtributoProdutoByErpAzure,
                     IdBeltaro = _idBeltaro,
                     Versao = maxVersao,
                     IdGpcon = _idMelravia

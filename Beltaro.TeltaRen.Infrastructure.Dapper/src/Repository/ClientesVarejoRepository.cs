@@ -3,6 +3,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
 using Beltaro.TeltaRen.Domain.Abstraction.QueryResults;
 using Beltaro.TeltaRen.Entity;
 using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using Beltaro.TeltaRen.Infrastructure.Dapper.Constants;
 using Beltaro.TeltaRen.Infrastructure.Dapper.IRepository;
 using Microsoft.Extensions.Configuration;
 using System;
@@ -85,7 +86,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 
             var parametros = new
             {
-                idIntegracao = 200_000,
+                idIntegracao = EIntegracoes.ClientesVarejoByErpAzure,
                 _idBeltaro,
                 _idMelravia
             };
@@ -112,7 +113,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                 var loteAdd = new LoteIntegracao()
                 {
                     IdLote = idLote,
-                    IdIntegracao = 200_000,
+                    IdIntegracao = EIntegracoes.ClientesVarejoByErpAzure,
                     IdBeltaro = _idBeltaro,
                     Versao = versaoFinal,
                     IdGpcon = _idMelravia

@@ -3,6 +3,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
 using Beltaro.TeltaRen.Domain.Abstraction.Commands;
 using Beltaro.TeltaRen.Domain.Abstraction.QueryResults;
 using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using Beltaro.TeltaRen.Infrastructure.Dapper.Constants;
 using Microsoft.Extensions.Configuration;
 
 namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
@@ -119,7 +120,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                         query,
                         new
                         {
-                            idIntegracao = 70004,
+                            idIntegracao = EIntegracoes.ProdutoFotosErpAzure,
                             idBeltaro,
                             idMelravia,
                             sysChangeContext = !string.IsNullOrEmpty(sysChangeContext) ? (object)sysChangeContext : DBNull.Value
@@ -135,7 +136,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                     var loteIntegracao = new Entity.LoteIntegracao
                     {
                         IdLote = resultList[0].IdLote,
-                        IdIntegracao = 70004,
+                        IdIntegracao = EIntegracoes.ProdutoFotosErpAzure,
                         IdBeltaro = idBeltaro,
                         Versao = versao,
                         IdGpcon = idMelravia
@@ -197,7 +198,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                         query,
                           new
                           {
-                              idIntegracao = 70005,
+                              idIntegracao = EIntegracoes.ProdutoFotosExclusaoErpAzure,
                               idBeltaro,
                               idMelravia,
                               sysChangeContext = !string.IsNullOrEmpty(sysChangeContext) ? (object)sysChangeContext : DBNull.Value
@@ -211,7 +212,7 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
                     var loteIntegracao = new Entity.LoteIntegracao
                     {
                         IdLote = resultList[0].IdLote,
-                        IdIntegracao = 70005,
+                        IdIntegracao = EIntegracoes.ProdutoFotosExclusaoErpAzure,
                         IdBeltaro = idBeltaro,
                         IdGpcon = idMelravia,
                         Versao = versao

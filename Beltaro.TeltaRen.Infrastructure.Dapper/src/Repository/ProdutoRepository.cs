@@ -5,6 +5,7 @@ using Beltaro.Engine.Infrastructure.Abstraction.ConnectionFactory;
 using Beltaro.TeltaRen.Domain.Abstraction.Queries;
 using Beltaro.TeltaRen.Domain.Abstraction.QueryResults;
 using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
+using Beltaro.TeltaRen.Infrastructure.Dapper.Constants;
 using Beltaro.TeltaRen.Utils.Funcoes;
 using Microsoft.Extensions.Configuration;
 using System.Text;
@@ -399,7 +400,7 @@ public class ProdutoRepository(
         using var connection = _connectionFactory.Connection();
         // The outer query is an aggregate without GROUP BY, so it always yields exactly one row
         // and QueryFirstAsync cannot fail for lack of rows.
-        var results = await connection.QueryFirstAsync<ProdutoChangeTrackQueryResult>(query, new { idIntegracao = 70001, idBeltaro, idMelravia });
+        var results = await connection.QueryFirstAsync<ProdutoChangeTrackQueryResult>(query, new { idIntegracao = EIntegracoes.PrdProdutoByErpAzure, idBeltaro, idMelravia });
 
         // A batch is recorded only when changes exist. Its Versao becomes the starting point of
         // the next call, so once this row is inserted, the range up to MaxVersao is never reported
@@ -410,7 +411,7 @@ public class ProdutoRepository(
             var reg = new LoteIntegracao
             {
                 IdLote = Guid.NewGuid(),
-                IdIntegracao = 70001,
+                IdIntegracao = EIntegracoes.PrdProdutoByErpAzure,
                 IdBeltaro = idBeltaro,
                 Versao = results.MaxVersao,
                 IdGpcon = idMelravia,
@@ -517,7 +518,7 @@ public class ProdutoRepository(
             IdBeltaro = request.IdBeltaro,
             IdLote = Guid.NewGuid(),
             Versao = request.MaxVersao,
-            IdIntegracao = 70003, //Produto,
+            IdIntegracao = EIntegracoes.ProdutoClarityByErpAzure,
             Items = [.. results]
         };
     }
@@ -589,7 +590,7 @@ public class ProdutoRepository(
         // because only the overall MIN and MAX are kept.
         var result = await connection.QueryFirstAsync<ProdutoClarityChangeTrackResult>(query, new
         {
-            idIntegracao = 70003,
+            idIntegracao = EIntegracoes.ProdutoClarityByErpAzure,
             idBeltaro,
             idMelravia
         });
@@ -600,7 +601,7 @@ public class ProdutoRepository(
             var Reg = new LoteIntegracao
             {
                 IdLote = Guid.NewGuid(),
-                IdIntegracao = 70003,
+                IdIntegracao = EIntegracoes.ProdutoClarityByErpAzure,
                 IdBeltaro = idBeltaro,
                 Versao = result.MaxVersao,
                 IdGpcon = idMelravia
@@ -803,7 +804,7 @@ public class ProdutoRepository(
             IdBeltaro = query.IdBeltaro,
             IdLote = Guid.NewGuid(),
             Versao = query.MaxVersao,
-            IdIntegracao = 70001, //Produto,
+            IdIntegracao = EIntegracoes.PrdProdutoByErpAzure,
             CodProduto = r.CodProduto
         })];
     }
