@@ -217,7 +217,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     throw new Exception(" O valor do Indicador CFOP não pode ser nulo e/ou vazio !");
                 }
 
-                newItem.IndicadorCfop = produtosBarra.Produtos.IndicadorCfop ?? 11;
+                newItem.IndicadorCfop = produtosBarra.Produtos.IndicadorCfop ?? (byte)IndicadorCfopEnum.Uso_Indefinido;
                 // Example: a unit price of 19.90 and a quantity of 3 give 59.70.
                 newItem.ValorItem = item.PrecoUnitario * item.QtdeItem;
 

@@ -950,7 +950,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     // been processed; after that they stay fixed.
                     if (!jaAtualizouAutorizado)
                     {
-                        if (createdLojaCfeSat.StatusCfe == 5)
+                        if (createdLojaCfeSat.StatusCfe == (short)StatusCfeEnun.CfeAutorizada)
                         {
                             jaAtualizouAutorizado = true;
                         }

@@ -474,7 +474,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 entidade.ClassifFiscal = itemFiscal != null ? itemFiscal.ClassifFiscal : string.Empty;
                 // A missing CFOP indicator defaults to 11 here. The check further down still
                 // rejects a source record whose indicator is null.
-                entidade.IndicadorCfop = itemFiscal != null ? itemFiscal.IndicadorCfop ?? 11 : (byte)11;
+                entidade.IndicadorCfop = itemFiscal != null ? itemFiscal.IndicadorCfop ?? (byte)IndicadorCfopEnum.Uso_Indefinido : (byte)IndicadorCfopEnum.Uso_Indefinido;
                 entidade.Referencia = itemFiscal != null ? itemFiscal.CodigoItem : string.Empty;
                 entidade.ContaContabil = itemFiscal != null ? itemFiscal.ContaContabil : string.Empty;
                 entidade.IdCestNcm = itemFiscal != null ? itemFiscal.IdCestNcm : (int?)null;
@@ -486,7 +486,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 entidade.Unidade = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.Unidade : string.Empty;
                 entidade.TributOrigem = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.TributOrigem : string.Empty;
                 entidade.ClassifFiscal = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.ClassifFiscal : string.Empty;
-                entidade.IndicadorCfop = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.IndicadorCfop ?? 11 : (byte)11;
+                entidade.IndicadorCfop = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.IndicadorCfop ?? (byte)IndicadorCfopEnum.Uso_Indefinido : (byte)IndicadorCfopEnum.Uso_Indefinido;
                 entidade.Referencia = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.Produto1 : string.Empty;
                 entidade.ContaContabil = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.ContaContabil : string.Empty;
                 entidade.IdCestNcm = produtosBarra != null && produtosBarra.Produtos != null ? produtosBarra.Produtos.IdCestNcm : (int?)null;
