@@ -1,8 +1,7 @@
 namespace Beltaro.TeltaRen.Domain.Abstraction.Queries;
 
 /// <summary>
-/// The class is named GetFilialQuery although its file name says GetAll. Search for it by class
-/// name.
+/// Asks for one branch by its description (Filial); GetFilialQueryHandler returns its data.
 /// </summary>
 public class GetFilialQuery
 {

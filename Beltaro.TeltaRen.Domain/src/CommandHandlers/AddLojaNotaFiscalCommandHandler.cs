@@ -313,7 +313,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                 if (request?.StatusNfe == Entity.StatusNfeEnum.DigitadaLiberada && string.IsNullOrWhiteSpace(item.TributIcms))
                 {
-                    // This writes back into the request item, so line 295 picks up "00" instead of
+                    // This writes back into the request item, so TributIcms below picks up "00" instead of
                     // the product's own value.
                     item.TributIcms = "00";
                 }
