@@ -123,9 +123,9 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             // branch or supplier fails first.
             await FillCodigoTerceiro(request, lojaNotaFiscal);
 
-            var fillIItens = await FillItens(request, filial.Uf, filial.DescricaoFilial, filial.CodigoFilial);
+            var itensPreenchidos = await FillItens(request, filial.Uf, filial.DescricaoFilial, filial.CodigoFilial);
 
-            lojaNotaFiscal.LojaNotaFiscalItems = fillIItens.itens;
+            lojaNotaFiscal.LojaNotaFiscalItems = itensPreenchidos.itens;
 
             /////////PREENCHIMENTO SEFAZ/////////// 
             lojaNotaFiscal.DataParaTransferencia = DateTime.Now;

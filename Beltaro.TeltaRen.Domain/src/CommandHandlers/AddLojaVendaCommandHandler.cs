@@ -567,12 +567,12 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 await context.SaveChangesAsync(cancellationToken);
             }
 
-            var consultaIntermediador2 = await intermediadorLoja.ByIntermediadorCnpj(cadIntermediador.CnpjIntermediador).AsQueryable().FirstOrDefaultAsync();
+            var intermediadorCadastrado = await intermediadorLoja.ByIntermediadorCnpj(cadIntermediador.CnpjIntermediador).AsQueryable().FirstOrDefaultAsync();
 
             int idIntermediador;
-            if (consultaIntermediador2 != null)
+            if (intermediadorCadastrado != null)
             {
-                idIntermediador = consultaIntermediador2.IdIntermediador;
+                idIntermediador = intermediadorCadastrado.IdIntermediador;
             }
             else
             {

@@ -46,7 +46,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             var moedaPadrao = lstParametros.FirstOrDefault(p => p.Parametro?.Trim() == "MOEDA_PADRAO")?.ValorAtual;
             var tipoPedido = lstParametros.FirstOrDefault(p => p.Parametro?.Trim() == "TIPO_VENDA")?.ValorAtual;
             var transportadoraPadrao = lstParametros.FirstOrDefault(p => p.Parametro?.Trim() == "TRANSPORTADORA_PADRAO")?.ValorAtual;
-            var freteIPadrao = lstParametros.FirstOrDefault(p => p.Parametro?.Trim() == "FRETE_PAGO")?.ValorAtual;
+            var fretePagoPadrao = lstParametros.FirstOrDefault(p => p.Parametro?.Trim() == "FRETE_PAGO")?.ValorAtual;
             var statusVendaDefault = lstParametros.FirstOrDefault(p => p.Parametro?.Trim() == "STATUS_VENDAS_DEFAULT")?.ValorAtual;
 
             entityVenda.Aprovacao = "N";
@@ -72,7 +72,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             entityVenda.TipoFrete = "01";
             entityVenda.Transportadora = !string.IsNullOrWhiteSpace(transportadoraPadrao) ? transportadoraPadrao : throw new AppException("Verifique transportadora padrão no parâmetro TRANSPORTADORA_PADRAO!");
             // Convert.ToByte throws if FRETE_PAGO is not a whole number from 0 to 255.
-            entityVenda.EntregaCif = Convert.ToByte(!string.IsNullOrWhiteSpace(freteIPadrao) ? freteIPadrao : throw new AppException("Verifique parâmetro FRETE_PAGO!"));
+            entityVenda.EntregaCif = Convert.ToByte(!string.IsNullOrWhiteSpace(fretePagoPadrao) ? fretePagoPadrao : throw new AppException("Verifique parâmetro FRETE_PAGO!"));
             // This overwrites the "N" set at the start of the block, so the approval status always
             // comes from STATUS_VENDAS_DEFAULT.
             entityVenda.Aprovacao = !string.IsNullOrWhiteSpace(statusVendaDefault) ? statusVendaDefault : throw new AppException("Verifique parâmetro STATUS_VENDAs_DEFAULT!");

@@ -296,14 +296,14 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 {
                     Fornecedor entidadeFornecedor = _mapper.Map<Fornecedor>(request);
                     Parametros parametrosTipoFornec = await dataModule.ParametrosRepository.GetAsync(a => a.Parametro.ToUpper().Trim() == "TIPO_FORNEC_PADRAO");
-                    string tFornecedorPadr = parametrosTipoFornec.ValorAtual;
+                    string fornecedorPadrao = parametrosTipoFornec.ValorAtual;
                     Parametros parametrosCondPgto = await dataModule.ParametrosRepository.GetAsync(a => a.Parametro.ToUpper().Trim() == "COND_PGTO_PADRAO");
-                    string condicaoPadr = parametrosCondPgto.ValorAtual;
-                    if (!string.IsNullOrWhiteSpace(tFornecedorPadr))
+                    string condicaoPadrao = parametrosCondPgto.ValorAtual;
+                    if (!string.IsNullOrWhiteSpace(fornecedorPadrao))
                     {
-                        entidadeFornecedor.Tipo = tFornecedorPadr;
-                        string subTipoFornece = (await dataModule.FornecedorSubTipoRepository.GetAsync(a => a.Tipo.ToUpper().Trim() == entidadeFornecedor.Tipo.ToUpper().Trim())).SubTipoFornecedor;
-                        entidadeFornecedor.SubtipoFornecedor = !string.IsNullOrWhiteSpace(subTipoFornece) ? subTipoFornece : null;
+                        entidadeFornecedor.Tipo = fornecedorPadrao;
+                        string subTipoFornecedor = (await dataModule.FornecedorSubTipoRepository.GetAsync(a => a.Tipo.ToUpper().Trim() == entidadeFornecedor.Tipo.ToUpper().Trim())).SubTipoFornecedor;
+                        entidadeFornecedor.SubtipoFornecedor = !string.IsNullOrWhiteSpace(subTipoFornecedor) ? subTipoFornecedor : null;
                     }
                     else
                     {
@@ -313,7 +313,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                     entidadeFornecedor.CgcCpf = request.CgcCpf;
                     entidadeFornecedor.Fornecedor1 = request.FornecedorNome;
                     entidadeFornecedor.ForneceMatConsumo = true;
-                    entidadeFornecedor.CondicaoPgto = !string.IsNullOrWhiteSpace(condicaoPadr) ? condicaoPadr : "01";
+                    entidadeFornecedor.CondicaoPgto = !string.IsNullOrWhiteSpace(condicaoPadrao) ? condicaoPadrao : "01";
                     entidadeFornecedor.CqforClassificacao = null;
                     entidadeFornecedor.CadastroCliFor = cadastroClifor;
                     entidadeFornecedor.Clifor = cadastroClifor.Clifor; entidadeFornecedor.CodFornecedor = cadastroClifor.CodClifor;
