@@ -169,17 +169,17 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
             List<string> naturezasOperacaoList = naturezasOperacao.Select(x => x.NaturezaOperacaoCodigo).ToList();
             // Only the in-state operation nature is used, because dentroEstado is always true
             // here.
-            var lojaNaz = _lojasNaturezaOperacaoQuery.ByNaturezaOperacaoCodigoList(naturezasOperacaoList).AsQueryable().Where(x => x.OperacaoDentroEstado.Equals(dentroEstado)).FirstOrDefault();
-            CtbLxTipoOperacao ctbLxTipoOperacao = _ctbLxTipoOperacaoQuery.ByCtbLxTipoOperacao((int)lojaNaz.CtbTipoOperacao).AsQueryable().FirstOrDefault();
-            string ltipoOperacao = ("E");
-            string natureza = lojaNaz.NaturezaEntrada;
+            var lojaNaturezaOperacao = _lojasNaturezaOperacaoQuery.ByNaturezaOperacaoCodigoList(naturezasOperacaoList).AsQueryable().Where(x => x.OperacaoDentroEstado.Equals(dentroEstado)).FirstOrDefault();
+            CtbLxTipoOperacao ctbLxTipoOperacao = _ctbLxTipoOperacaoQuery.ByCtbLxTipoOperacao((int)lojaNaturezaOperacao.CtbTipoOperacao).AsQueryable().FirstOrDefault();
+            string entradaSaida = ("E");
+            string natureza = lojaNaturezaOperacao.NaturezaEntrada;
 
             // An empty or missing entry nature means the operation is an outgoing one. In that
             // case the exit nature is used with type "S".
-            if (lojaNaz.NaturezaEntrada == null || lojaNaz.NaturezaEntrada.Equals(""))
+            if (lojaNaturezaOperacao.NaturezaEntrada == null || lojaNaturezaOperacao.NaturezaEntrada.Equals(""))
             {
-                ltipoOperacao = "S";
-                natureza = lojaNaz.NaturezaSaida;
+                entradaSaida = "S";
+                natureza = lojaNaturezaOperacao.NaturezaSaida;
             }
             var dadosFilial = await _filialQuery.ByCliFor(request.CodigoFilial.Trim())
                 .AsQueryable()
@@ -222,7 +222,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 newItem.ValorItem = item.PrecoUnitario * item.QtdeItem;
 
                 var taxException =  
-                    await _notaFiscalRepository.InvoiceTaxException(ctbLxTipoOperacao.CtbTipoOperacao, request.CodigoCliente?? filial.CodFilial, newItem.IndicadorCfop, ltipoOperacao, filial.DescricaoFilial, request.DataAutorizacaoCfe.Date, newItem.TributOrigem, item.CodigoFiscalOperacao, produtosBarra.Produto, filial.DescricaoFilial, "P", natureza, codigoLoja);
+                    await _notaFiscalRepository.InvoiceTaxException(ctbLxTipoOperacao.CtbTipoOperacao, request.CodigoCliente?? filial.CodFilial, newItem.IndicadorCfop, entradaSaida, filial.DescricaoFilial, request.DataAutorizacaoCfe.Date, newItem.TributOrigem, item.CodigoFiscalOperacao, produtosBarra.Produto, filial.DescricaoFilial, "P", natureza, codigoLoja);
 
                 // Without a tax exception the line cannot be taxed, so the whole receipt is
                 // rejected with the lookup keys in the message.
