@@ -1,10 +1,10 @@
-// Pieces of another version of this handler, moved here out of AddProdutoCommandHandler.2.cs and .3.cs:
+// Pieces of another version of this handler:
 // its command carries SkuDetalheProduto, CanalVenda, IDClasFiscal, IdPrdProduto, IdPrdGrade, CodigoProduto
 // and Status, its ProdutoBaseInfo PrdSKUProduto, CodMarca and BaseMarca, its article PrdArtigoAtributo,
 // and it keys the banners by description. The 019 AddProdutoCommand and the rest of the class (keyed by
 // banner code) have none of these, so this file stays out of the build (see the .csproj). The version in
-// the build takes CriaProdutoAsync from .5, CriaOuAtualizaSkus from .6, ObterBandeirasRedeAsync and
-// ProcessaVarianteValorCorAsync from .7, CriaPrdArtigoAtributo from .4, and the colour and size
+// the build takes CriaProdutoAsync from .CriaProduto, CriaOuAtualizaSkus from .Skus, ObterBandeirasRedeAsync and
+// ProcessaVarianteValorCorAsync from .BandeirasVarianteCor, CriaPrdArtigoAtributo from .AtributosBandeiras, and the colour and size
 // attributes from src/Beltaro/BrileTia/Domain/CommandHandlers/AddProdutoCommandHandler.cs.
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;

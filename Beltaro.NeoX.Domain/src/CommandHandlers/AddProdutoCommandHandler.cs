@@ -17,7 +17,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     private readonly NeoXContext _context;
     private readonly ISqlExecuteRepository _sqlExecuteRepository;
     private readonly ICommandHandler<AddProdutoMercadologicoCommand, int> _prdMercadologicoHandler;
-    // The other pieces of this class name the context xv (context in .5) and the SQL repository xw.
+    // The other pieces of this class name the context xv (context in .CriaProduto) and the SQL repository xw.
     private NeoXContext xv => _context;
     private ISqlExecuteRepository xw => _sqlExecuteRepository;
 
