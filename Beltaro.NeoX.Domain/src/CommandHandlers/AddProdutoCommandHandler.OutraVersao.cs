@@ -5,7 +5,7 @@
 // banner code) have none of these, so this file stays out of the build (see the .csproj). The version in
 // the build takes CriaProdutoAsync from .CriaProduto, CriaOuAtualizaSkus from .Skus, ObterBandeirasRedeAsync and
 // ProcessaVarianteValorCorAsync from .BandeirasVarianteCor, CriaPrdArtigoAtributo from .AtributosBandeiras, and the colour and size
-// attributes from src/Beltaro/BrileTia/Domain/CommandHandlers/AddProdutoCommandHandler.cs.
+// attributes from .TcsAtributos.
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Commands;
