@@ -54,7 +54,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             new("DESCATRIBUTO", SqlDbType.VarChar, 60) { Value = descAtributo }
         ];
 
-        await xw.ExecuteSqlRawAsync(sql, sqlParameters, cancellationToken);
+        await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, sqlParameters, cancellationToken);
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     /// </summary>
     private async Task CriaArtigoCanalVenda(PrdArtigo prdArtigo)
     {
-        var canalVendas = await xv.LjvCanalVenda
+        var canalVendas = await _context.LjvCanalVenda
                .Where(i => i.IdBeltaro == prdArtigo.IdBeltaro)
                .Select(i => i.IdLjvCanalVenda)
                .ToListAsync();
@@ -105,7 +105,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         // Only category attribute ids that exist in TcsAtributos are attached; ids missing
         // there are dropped silently. AsNoTracking is used because these rows are only read to
         // build new PrdArtigoAtributo entries.
-        var tcsAtributosFiltrados = await xv.TcsAtributos.AsNoTracking()
+        var tcsAtributosFiltrados = await _context.TcsAtributos.AsNoTracking()
             .Where(x => listaAtributos.Contains(x.IdAtributo))
             .ToListAsync(cancellationToken);
 
@@ -157,7 +157,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             .First(x => x.DescAtributoDefinicao == nomeAtributoTamanho)
             .IdAtributoDefinicao;
 
-        var atributosTam = await xv.TcsAtributos
+        var atributosTam = await _context.TcsAtributos
             .AsNoTracking()
             .Select(x => new TcsAtributo { IdAtributoDefinicao = x.IdAtributoDefinicao, CodAtributo = x.CodAtributo, IdAtributo = x.IdAtributo })
             .Where(x => x.IdAtributoDefinicao == definicaoTamanho)
@@ -249,7 +249,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                         new("POSICAO", SqlDbType.TinyInt) { Value = tam.Posicao },
                     ];
 
-                    await xw.ExecuteSqlRawAsync(sql, sqlParameters, cancellationToken);
+                    await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, sqlParameters, cancellationToken);
                 }
             }
         }

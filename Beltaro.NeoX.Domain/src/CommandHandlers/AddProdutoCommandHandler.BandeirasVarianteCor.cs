@@ -26,7 +26,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// Two codes that match after trimming make ToDictionaryAsync throw on the duplicate key.
         /// </summary>
         private async Task<Dictionary<string, int>> ObterBandeirasRedeAsync(int idBeltaro) =>
-            await xv.TbcBandeiraRede.AsNoTracking()
+            await _context.TbcBandeiraRede.AsNoTracking()
             .Where(i => i.IdBeltaro == idBeltaro)
             .Select(i => new { i.CodBandeiraRede, i.IdBandeiraRede })
             .ToDictionaryAsync(b => b.CodBandeiraRede.TrimEnd(), b => b.IdBandeiraRede);
@@ -38,7 +38,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             var definicaoCor = atributosDefinicao.Select(x => new { x.IdAtributoDefinicao, x.DescAtributoDefinicao }).First(x => x.DescAtributoDefinicao.Equals(nomeAtributoCor)).IdAtributoDefinicao;
             // Loads every colour attribute once, before the loop, so each SKU colour is matched in
             // memory instead of by one query per colour.
-            var atributosBanco = await xv.TcsAtributos.AsNoTracking().Select(x => new { x.IdAtributoDefinicao, x.CodAtributo, x.IdAtributo }).Where(x => x.IdAtributoDefinicao == definicaoCor).ToListAsync();
+            var atributosBanco = await _context.TcsAtributos.AsNoTracking().Select(x => new { x.IdAtributoDefinicao, x.CodAtributo, x.IdAtributo }).Where(x => x.IdAtributoDefinicao == definicaoCor).ToListAsync();
 
             foreach (var cor in listDefinicaoCor)
             {

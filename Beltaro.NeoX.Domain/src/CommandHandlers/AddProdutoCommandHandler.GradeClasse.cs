@@ -30,7 +30,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // The lookup trims IntexGrade the same way the insert parameter does. Both paths
             // therefore compare the same text, so padding from the external system does not create
             // a second grid.
-            var prdGrade = await xv.PrdGrade.AsNoTracking().Include(i => i.PrdGradePosicaos).FirstOrDefaultAsync(i => i.IdBeltaro == request.IdBeltaro && i.IdAtributoDefinicao == tcsAtributoDefinicao.IdAtributoDefinicao && i.DescGrade == request.IntexGrade.SafeTrim(), cancellationToken);
+            var prdGrade = await _context.PrdGrade.AsNoTracking().Include(i => i.PrdGradePosicaos).FirstOrDefaultAsync(i => i.IdBeltaro == request.IdBeltaro && i.IdAtributoDefinicao == tcsAtributoDefinicao.IdAtributoDefinicao && i.DescGrade == request.IntexGrade.SafeTrim(), cancellationToken);
 
             if (prdGrade == null)
             {
@@ -76,7 +76,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 // The batch runs in one round trip. The id comes back through the output
                 // parameter, not a result set.
-                await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
+                await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
 
                 // The object is built locally from the output id rather than re-queried. DescGrade
                 // here holds the untrimmed request value, while the stored row holds the trimmed
@@ -98,7 +98,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// </summary>
         private async Task<short> CriaGrupoClasse(int idBeltaro, CancellationToken cancellationToken)
         {
-            var intGrupoClasse = await xv.PrdGrupoClasse
+            var intGrupoClasse = await _context.PrdGrupoClasse
                                                 .AsNoTracking()
                                                 .Where(x => x.IdBeltaro == idBeltaro && x.DescGrupoClasse == descGrupoClasse)
                                                 .Select(x => x.IdGrupoClasse)
@@ -143,7 +143,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     new SqlParameter("INSERTEDID", SqlDbType.Int) { Direction = ParameterDirection.Output }
                 };
 
-                await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
+                await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
                 // The column is read as short. An identity beyond 32767 would make Convert.ToInt16
                 // throw an OverflowException.
                 intGrupoClasse = Convert.ToInt16(parameters[^1].Value);
@@ -159,7 +159,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // This fixed description is part of the lookup key. Changing it would create a new
             // class row for every tenant on the next run.
             var descClasse = "Produto Padrão VisualBeltaro";
-            var prdGrupoMercadologico = await xv.PrdMercadologicoGrupo.AsNoTracking()
+            var prdGrupoMercadologico = await _context.PrdMercadologicoGrupo.AsNoTracking()
                                                                             .Where(x => x.DescPrdGrupoMercadologico == descGrupoClasse && x.IdBeltaro == request.IdBeltaro)
                                                                             .Select(x => new PrdMercadologicoGrupo
                                                                             {
@@ -172,7 +172,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // group id.
             var intGrupoMercadologico = prdGrupoMercadologico?.IdPrdGrupoMercadologico ?? 9;
 
-            var intClasse = await xv.PrdClasse
+            var intClasse = await _context.PrdClasse
                                                 .AsNoTracking()
                                                 .Where(x => x.IdBeltaro == request.IdBeltaro && x.IdGrupoClasse == idGrupoClasse
                                                     && x.IdPrdGrupoMercadologico == intGrupoMercadologico && x.DescClasse == descClasse)
@@ -232,7 +232,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     new SqlParameter("INSERTEDID", SqlDbType.Int) { Direction = ParameterDirection.Output }
                 };
 
-                await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
+                await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
                 // Convert.ToInt16 throws if the new identity exceeds the short range.
                 intClasse = Convert.ToInt16(parameters[^1].Value);
             }
@@ -250,7 +250,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // dereferences null.
             var tcsAtributoDefinicaoCor = atributosDefinicao.Find(x => x.DescAtributoDefinicao == nomeAtributoTamanho);
 
-            var intClasseVariante = await xv.PrdClasseVariante.AsNoTracking()
+            var intClasseVariante = await _context.PrdClasseVariante.AsNoTracking()
                                                 .Where(x => x.DescClasseVariante == descClasseVariante && x.IdBeltaro == idBeltaro
                                                     && x.IdAtributoDefinicaoHorizontal == tcsAtributoDefinicaoCor.IdAtributoDefinicao && x.IdClasse == idClasse)
                                                 .Select(i => i.IdClasseVariante)
@@ -302,7 +302,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     new SqlParameter("INSERTEDID", SqlDbType.Int) { Direction = ParameterDirection.Output }
                 };
 
-                await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
+                await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
                 intClasseVariante = Convert.ToInt32(parameters[^1].Value);
             }
             return intClasseVariante;
@@ -321,7 +321,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // colour definition yields null, and that null fails when the IDATRIBUTO parameter is
             // built.
             var prdAtributoDefinicao = atributosDefinicao.Select(x => new AtributoDefinicao { IdAtributoDefinicao = x.IdAtributoDefinicao, DescAtributoDefinicao = x.DescAtributoDefinicao }).FirstOrDefault(x => x.DescAtributoDefinicao == nomeAtributoCor);
-            var intClasseVarianteNivel = await xv.PrdClasseVarianteNivel.AsNoTracking()
+            var intClasseVarianteNivel = await _context.PrdClasseVarianteNivel.AsNoTracking()
                                                 .Where(x => x.IdClasseVariante == idClasseVariante && x.IdBeltaro == idBeltaro && x.NivelClasseVariante == nivelClasseVariante)
                                                 .Select(x => x.IdPrdClasseVarianteNivel)
                                                 .FirstOrDefaultAsync(cancellationToken);
@@ -373,7 +373,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     new SqlParameter("INSERTEDID", SqlDbType.Int) { Direction = ParameterDirection.Output }
                 };
 
-                await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
+                await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
                 intClasseVarianteNivel = Convert.ToInt32(parameters[^1].Value);
             }
             return intClasseVarianteNivel;

@@ -31,7 +31,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     /// </summary>
     private async Task CriaProdutoAsync(AddProdutoCommand request, int idPrdMercadologico, CancellationToken cancellationToken)
     {
-        var prdArtigo = await xv.PrdArtigos
+        var prdArtigo = await _context.PrdArtigos
             .Include(i => i.PrdArtigoCanalVenda)
             .Include(i => i.PrdArtigoVarianteValors)
             .Include(i => i.PrdArtigoBandeiras)
@@ -55,7 +55,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                 IndicaArtigoEstocavel = true,
                 IndicaGradeParcialEstq = false,
             };
-            xv.PrdArtigos.Add(prdArtigo);
+            _context.PrdArtigos.Add(prdArtigo);
         }
 
         // With an explicit channel list, only the requested channels are linked. Without one,
@@ -66,12 +66,12 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             {
                 // Both queries use FirstAsync, so the request fails with an exception when no
                 // matching active channel exists rather than skipping it.
-                var idCanalVenda = await xv.LjvCanalVenda
+                var idCanalVenda = await _context.LjvCanalVenda
                     .Where(i => i.IdBeltaro == prdArtigo.IdBeltaro && i.Ativo == true)
                     .Select(i => i.IdLjvCanalVenda)
                     .FirstAsync();
 
-                var idLjvCanalVenda = await xv.LjvCanalVenda
+                var idLjvCanalVenda = await _context.LjvCanalVenda
                     .Where(i => i.IdBeltaro == prdArtigo.IdBeltaro
                         && i.IdLjvcodPlat == item.Codigo
                         && i.IdLjvcodPlat == idCanalVenda
@@ -109,7 +109,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
 
         // The cast to int? makes "no matching network" come back as null instead of 0. This lets
         // HasValue tell a missing row apart from an id of 0.
-        int? idRedeEmpresa = await xv.LxAdmRedeEmpresas
+        int? idRedeEmpresa = await _context.LxAdmRedeEmpresas
             .Where(i => i.IdBeltaro == request.IdBeltaro
                 && i.Inativo == false
                 && i.IndicaIntegradoMatriz == false)
@@ -120,7 +120,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         {
             // Here FirstOrDefaultAsync returns 0 when there is no default banner, and in that case
             // the banner step is skipped entirely.
-            int idBandeiraRedePadrao = await xv.TbcBandeiraRedes
+            int idBandeiraRedePadrao = await _context.TbcBandeiraRedes
                 .Where(i => i.IdRedeEmpresa == idRedeEmpresa.Value && i.IndicaBandeiraPadrao == true)
                 .Select(i => i.IdBandeiraRede)
                 .FirstOrDefaultAsync(cancellationToken);
@@ -161,7 +161,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                             // The match is on either the code or the description. If nothing
                             // matches, idAtributo stays 0 and a link with IdAtributo 0 is still
                             // added.
-                            idAtributo = await xv.TcsAtributos
+                            idAtributo = await _context.TcsAtributos
                                 .Where(x => x.IdAtributoDefinicao == item.IdAtributoDefinicao
                                 && (x.CodAtributo == codigoBarra.Cor || x.DescAtributo == codigoBarra.Cor))
                                 .Select(x => x.IdAtributo)
@@ -170,7 +170,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                         break;
                     case "MARCA":
                         {
-                            idAtributo = await xv.TcsAtributos
+                            idAtributo = await _context.TcsAtributos
                                 .Where(x => x.IdAtributoDefinicao == item.IdAtributoDefinicao
                                         && (x.CodAtributo == produtoBaseInfo.CodMarca
                                             || x.DescAtributo == produtoBaseInfo.BaseMarca))
@@ -215,7 +215,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             // First throws if a SKU code from the request is not among the base product's SKUs.
             var codBar = produtoBaseInfo.PrdSKUProduto.First(i => i.CodSku == codSku);
 
-            var atributo = await xv.TcsAtributos
+            var atributo = await _context.TcsAtributos
                 .FirstOrDefaultAsync(i => (i.CodAtributo == codBar.Cor && i.IdAtributoDefinicao == definicaoCor) || (i.DescAtributo == codBar.Cor && i.IdAtributoDefinicao == definicaoCor))
                 ?? throw new AppException("ProcessaVarianteValorCor Error: Atributo Cor não encontrado!");
 
@@ -247,7 +247,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     /// </summary>
     private async Task<Dictionary<string, int>> ObterBandeirasExistentesAsync(int idBeltaro)
     {
-        return await xv.TbcBandeiraRedes
+        return await _context.TbcBandeiraRedes
             .Where(x => x.IdBeltaro == idBeltaro && x.Inativo == false)
             .Select(x => new { x.DescBandeiraRede, x.IdBandeiraRede })
             .ToDictionaryAsync(x => x.DescBandeiraRede, x => x.IdBandeiraRede);
@@ -261,7 +261,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     {
         foreach (var sku in request.SkuDetalheProduto.SKUs)
         {
-            var prdSkuProduto = await xv.PrdSkuProdutos
+            var prdSkuProduto = await _context.PrdSkuProdutos
                 .Include(i => i.PrdSkuCodigoBarras)
                 .Include(i => i.PrdSkuPreco)
                 .Include(i => i.PrdSkuExterno)
@@ -295,7 +295,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             // reformatting normalises leading zeros: "007" is looked up as "7".
             var codAtributoCor = int.Parse(sku.Valor1);
             // FirstAsync throws when no attribute has that code under the definition.
-            prdSkuProduto.IdSkuVal1 = await xv.TcsAtributos
+            prdSkuProduto.IdSkuVal1 = await _context.TcsAtributos
                                             .Where(i => i.IdBeltaro == request.IdBeltaro && i.CodAtributo == codAtributoCor.ToString()
                                                 && i.IdAtributoDefinicao == valorCor.IdAtributoDefinicao)
                                             .Select(i => i.IdAtributo)
@@ -305,7 +305,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             prdSkuProduto.IdSkuDef2 = valorTam.IdAtributoDefinicao;
 
             var codAtributoTam = int.Parse(sku.Valor2);
-            prdSkuProduto.IdSkuVal2 = await xv.TcsAtributos
+            prdSkuProduto.IdSkuVal2 = await _context.TcsAtributos
                                             .Where(i => i.IdBeltaro == request.IdBeltaro && i.CodAtributo == codAtributoTam.ToString()
                                                 && i.IdAtributoDefinicao == valorTam.IdAtributoDefinicao)
                                             .Select(i => i.IdAtributo)
@@ -339,7 +339,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             // This existence check is separate from the insert, and the insert has no
             // duplicate handling. A concurrent insert of the same link reaches the catch block
             // below.
-            var prdProdutoVarianteExpansaoBeltaro = await xv.PrdProdutoExpansaoBeltaro.AsNoTracking()
+            var prdProdutoVarianteExpansaoBeltaro = await _context.PrdProdutoExpansaoBeltaro.AsNoTracking()
                                                                     .FirstOrDefaultAsync(x => x.IdBeltaro == request.IdBeltaro && x.IdPrdProduto == request.IdPrdProduto
                                                                         && x.IdAtributoDefinicao == prdAtributoDefinicao.IdAtributoDefinicao,
                                                                         cancellationToken: cancellationToken);
@@ -359,7 +359,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                     new SqlParameter("IDGRADE", SqlDbType.Int) { Value = tcsProdutoExpansaoBeltaro.IdGrade },
                 };
 
-                await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
+                await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
             }
         }
         catch (Exception)
@@ -390,7 +390,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
 
             // The check is keyed on tenant, product and attribute. The size and colour links
             // therefore coexist as two rows for the same product.
-            var addAtributoProduto = await xv.PrdProdutoExpansaoBeltaro.AsNoTracking()
+            var addAtributoProduto = await _context.PrdProdutoExpansaoBeltaro.AsNoTracking()
                                                                 .FirstOrDefaultAsync(x => x.IdBeltaro == request.IdBeltaro && x.IdPrdProduto == request.IdPrdProduto
                                                                         && x.IdAtributoDefinicao == prdAtributoDefinicao.IdAtributoDefinicao,
                                                                         cancellationToken: cancellationToken);
@@ -412,7 +412,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                     new SqlParameter("IDGRADE", SqlDbType.Int) { Value = prdProdutoExpansaoBeltaro.IdGrade },
                 };
 
-                await xw.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
+                await _sqlExecuteRepository.ExecuteSqlRawAsync(sql, parameters, cancellationToken: cancellationToken);
             }
         }
         catch (Exception)

@@ -22,7 +22,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             .Distinct()
             .ToList();
 
-        var fornecedoresDb = await xv
+        var fornecedoresDb = await _context
             .TbcPfjs.Where(p => cpfs.Contains(p.CnpjCpf) && p.IdBeltaro == prdSkuProduto.IdBeltaro)
             .ToDictionaryAsync(p => p.CnpjCpf, p => p.IdPfj);
 
@@ -34,7 +34,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         // The database filter uses the trimmed symbols as sent, while the lookup key is
         // upper-cased; grouping keeps the first row per normalized symbol so duplicate spellings
         // cannot throw in ToDictionary.
-        var unidadesMedida = (await xv
+        var unidadesMedida = (await _context
                 .TbcUnidadeMedidas.Where(u => simbolos.Contains(u.SimboloUnidade) && u.IdBeltaro == prdSkuProduto.IdBeltaro)
                 .ToListAsync())
             .GroupBy(u => u.SimboloUnidade?.Trim().ToUpper())
@@ -138,7 +138,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         foreach (var prdSkuProduto in prdArtigo.PrdSkuProdutos.Where(i => i.ExIdItemFiscal == null).ToList())
         {
             // Attaching puts the entity under tracking so the assignment below is saved.
-            xv.Attach(prdSkuProduto);
+            _context.Attach(prdSkuProduto);
             prdSkuProduto.ExIdItemFiscal = prdSkuProduto.PrdItemFiscalSkus.FirstOrDefault()?.IdItemFiscal;
         }
 
@@ -147,10 +147,10 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                      .Where(i => i.PrdItemFiscal.ExIdArtigo == null)
                      .ToList())
         {
-            xv.Attach(prdItemFiscalSku);
+            _context.Attach(prdItemFiscalSku);
             prdItemFiscalSku.PrdItemFiscal.ExIdArtigo = prdArtigo.IdArtigo;
         }
 
-        await xv.SaveChangesAsync(cancellationToken);
+        await _context.SaveChangesAsync(cancellationToken);
     }
 }

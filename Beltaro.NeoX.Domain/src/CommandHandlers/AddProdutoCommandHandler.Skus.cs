@@ -26,7 +26,7 @@
 
             // Only the classification without an ExTipi code is accepted; a missing one aborts
             // before any sku is touched.
-            var classifFiscal = await xv.LcfClassificacaoFiscals.AsNoTracking().Select(x => new
+            var classifFiscal = await _context.LcfClassificacaoFiscals.AsNoTracking().Select(x => new
                 {
                     x.IdClassifFiscal,
                     x.CodClassifFiscal,
@@ -37,7 +37,7 @@
             int? idCest = null;
             if (!string.IsNullOrWhiteSpace(request.IntexCodCest))
             {
-                idCest = await xv.LcfCodEspecificadorStClassifs.AsNoTracking()
+                idCest = await _context.LcfCodEspecificadorStClassifs.AsNoTracking()
                     .Where(i => i.IdClassifFiscalNavigation.IdClassifFiscal == classifFiscal.IdClassifFiscal && i.IdCestNavigation.CodCest == request.IntexCodCest)
                     .Select(i => i.IdCest)
                     .FirstOrDefaultAsync();
@@ -52,12 +52,12 @@
 
             // Colour codes are matched trimmed but case-sensitive, and a repeated code here makes
             // ToDictionaryAsync throw.
-            var atributosCor = await xv.TcsAtributos.AsNoTracking()
+            var atributosCor = await _context.TcsAtributos.AsNoTracking()
                .Where(x => x.IdAtributoDefinicao == definicaoCor)
                .ToDictionaryAsync(x => x.CodAtributo.Trim());
 
             // lista/array com TODOS os TcsAtributo de um Definicao
-            var atributosTamanho = await xv.TcsAtributos.AsNoTracking()
+            var atributosTamanho = await _context.TcsAtributos.AsNoTracking()
                 .Where(x => x.IdAtributoDefinicao == definicaoTamanho)
                 .ToListAsync();
 

@@ -29,7 +29,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // The lookup is filtered only by the untrimmed codes, so a stored code that differs
             // from the request value only by surrounding spaces is not returned and will be
             // created again.
-            var listTcsAtributo = await this.xv.TcsAtributos
+            var listTcsAtributo = await this._context.TcsAtributos
                 .Where(x
                     => x.IdBeltaro == request.IdBeltaro
                     && x.IdAtributoDefinicao == atributo.IdAtributoDefinicao
@@ -64,7 +64,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 .Select(sku => sku.Valor2)
                 .ToList();
 
-            var listTcsAtributo = await this.xv.TcsAtributos
+            var listTcsAtributo = await this._context.TcsAtributos
                 .Where(x
                     => x.IdBeltaro == request.IdBeltaro
                     && x.IdAtributoDefinicao == atributo!.IdAtributoDefinicao

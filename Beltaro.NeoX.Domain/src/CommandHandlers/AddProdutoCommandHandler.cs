@@ -17,9 +17,6 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
     private readonly NeoXContext _context;
     private readonly ISqlExecuteRepository _sqlExecuteRepository;
     private readonly ICommandHandler<AddProdutoMercadologicoCommand, int> _prdMercadologicoHandler;
-    // The other pieces of this class name the context xv (context in .CriaProduto) and the SQL repository xw.
-    private NeoXContext xv => _context;
-    private ISqlExecuteRepository xw => _sqlExecuteRepository;
 
     private readonly string nomeAtributoTamanho;
     private readonly string nomeAtributoCor;
