@@ -248,7 +248,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 geraRomaneioRetorno.IdBeltaro = filial.IdBeltaro;
                 geraRomaneioRetorno.IdStkDeposito = loja.IdStkDeposito;
                 geraRomaneioRetorno.IdStkRomaneio = romaneio.IdStkRomaneio;
-                geraRomaneioRetorno.LxStatusRomaneio = (int)romaneio.LxStatusRomaneio!;
+                geraRomaneioRetorno.LxStatusRomaneio = romaneio.LxStatusRomaneio;
                 geraRomaneioRetorno.NumeroRomaneio = romaneio.NumeroRomaneio;
                 geraRomaneioRetorno.GeraRomaneioRetornoItemLista = new List<GeraRomaneioRetornoItem>();
                 var cont = 1;
@@ -433,7 +433,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         // When the order item id is known it is settled directly; otherwise the
                         // order is searched by number, branch and SKU.
                         BaixarItemPedidoPorIdLgePedidoItem((int)item.IdLgePedidoItem, item.QtdeRomaneioItem);
-                        stkRomaneioItem.IdLgePedidoItem = (int?)item.IdLgePedidoItem;
+                        stkRomaneioItem.IdLgePedidoItem = item.IdLgePedidoItem;
                     }
                     else
                     {

@@ -1409,7 +1409,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     {
                         // Items is read at the same index as the element-name array. Its value is
                         // stored as text.
-                        cst = ((object[])impostoISSQN.Items)[index].ToString();
+                        cst = impostoISSQN.Items[index].ToString();
                     }
                     novoImposto.IdImposto = (short)ImpostoEnum.ISSQN;
                     origImposto.CodSituacaoTributaria = cst;

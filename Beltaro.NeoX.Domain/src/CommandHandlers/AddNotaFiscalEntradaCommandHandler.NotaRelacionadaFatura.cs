@@ -40,7 +40,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         case ItemChoiceType1.refNFe:
                             try
                             {
-                                string chaveAcesso = (String)notaRelacionadaXml.Item.ToString();
+                                string chaveAcesso = notaRelacionadaXml.Item.ToString();
                                 // Positions follow the NF-e access key layout: UF(2), AAMM(4),
                                 // CNPJ(14), model(2), series(3), number(9).
                                 string DataEmissao = chaveAcesso.Substring(2, 4);

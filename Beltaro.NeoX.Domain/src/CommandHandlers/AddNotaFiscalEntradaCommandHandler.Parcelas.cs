@@ -350,7 +350,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
             ultimaParcela.ValorParcela += resto;
         }
 
-        return (ICollection<LnfNotaFiscalEntradaParcela>)listaParcelas;
+        return listaParcelas;
     }
 
     private static LnfNotaFiscalEntradaParcela CalculaParcela(DateTime vencimento, LnfCondicaoPagamentoParcela parc, int contador, decimal valorTotalNF, int idBeltaro)

@@ -103,7 +103,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             decimal retorno = 0;
             // Items holds the tax groups of different types side by side, so each one is matched
             // on its exact runtime type.
-            foreach (object a in ((object[])item.imposto.Items))
+            foreach (object a in item.imposto.Items)
             {
                 Type at = a.GetType();
                 if (at == typeof(TNFeInfNFeDetImpostoICMS))
@@ -260,7 +260,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         private static decimal GetValorImpostoApuracao(TNFeInfNFeDet item)
         {
             decimal vImposto = 0;
-            foreach (object i in ((object[])item.imposto.Items))
+            foreach (object i in item.imposto.Items)
             {
                 Type at = i.GetType();
                 if (at == typeof(TNFeInfNFeDetImpostoICMS))
@@ -366,32 +366,32 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
             // The PIS and COFINS groups are read outside the loop, so item.imposto.PIS and COFINS
             // must be present. PIS forms other than the three listed add nothing.
-            Type pis = ((object)item.imposto.PIS.Item).GetType();
+            Type pis = item.imposto.PIS.Item.GetType();
             if (pis == typeof(TNFeInfNFeDetImpostoPISPISAliq))
             {
-                TNFeInfNFeDetImpostoPISPISAliq valor = (TNFeInfNFeDetImpostoPISPISAliq)((object)item.imposto.PIS.Item);
+                TNFeInfNFeDetImpostoPISPISAliq valor = (TNFeInfNFeDetImpostoPISPISAliq)item.imposto.PIS.Item;
                 vImposto += decimal.Parse("0" + valor.vPIS);
             }
             else if (pis == typeof(TNFeInfNFeDetImpostoPISPISOutr))
             {
-                TNFeInfNFeDetImpostoPISPISOutr valor = (TNFeInfNFeDetImpostoPISPISOutr)((object)item.imposto.PIS.Item);
+                TNFeInfNFeDetImpostoPISPISOutr valor = (TNFeInfNFeDetImpostoPISPISOutr)item.imposto.PIS.Item;
                 vImposto += decimal.Parse("0" + valor.vPIS);
             }
             else if (pis == typeof(TNFeInfNFeDetImpostoPISPISQtde))
             {
-                TNFeInfNFeDetImpostoPISPISQtde valor = (TNFeInfNFeDetImpostoPISPISQtde)((object)item.imposto.PIS.Item);
+                TNFeInfNFeDetImpostoPISPISQtde valor = (TNFeInfNFeDetImpostoPISPISQtde)item.imposto.PIS.Item;
                 vImposto += decimal.Parse("0" + valor.vPIS);
             }
 
-            Type cofins = ((object)item.imposto.COFINS.Item).GetType();
+            Type cofins = item.imposto.COFINS.Item.GetType();
             if (cofins == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSAliq))
             {
-                TNFeInfNFeDetImpostoCOFINSCOFINSAliq valor = (TNFeInfNFeDetImpostoCOFINSCOFINSAliq)((object)item.imposto.COFINS.Item);
+                TNFeInfNFeDetImpostoCOFINSCOFINSAliq valor = (TNFeInfNFeDetImpostoCOFINSCOFINSAliq)item.imposto.COFINS.Item;
                 vImposto += decimal.Parse("0" + valor.vCOFINS);
             }
             else if (cofins == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSOutr))
             {
-                TNFeInfNFeDetImpostoCOFINSCOFINSOutr valor = (TNFeInfNFeDetImpostoCOFINSCOFINSOutr)((object)item.imposto.COFINS.Item);
+                TNFeInfNFeDetImpostoCOFINSCOFINSOutr valor = (TNFeInfNFeDetImpostoCOFINSCOFINSOutr)item.imposto.COFINS.Item;
                 // ItemsElementName and Items are parallel arrays. Index i names the element whose
                 // value sits in Items[i], and only vCOFINS entries are summed.
                 for (int i = 0; i < valor.ItemsElementName.Length; i++)
@@ -404,7 +404,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             }
             else if (cofins == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSQtde))
             {
-                TNFeInfNFeDetImpostoCOFINSCOFINSQtde valor = (TNFeInfNFeDetImpostoCOFINSCOFINSQtde)((object)item.imposto.COFINS.Item);
+                TNFeInfNFeDetImpostoCOFINSCOFINSQtde valor = (TNFeInfNFeDetImpostoCOFINSCOFINSQtde)item.imposto.COFINS.Item;
                 vImposto += decimal.Parse("0" + valor.vCOFINS);
             }
 

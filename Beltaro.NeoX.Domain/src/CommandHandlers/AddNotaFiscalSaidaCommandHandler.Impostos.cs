@@ -21,7 +21,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         {
             // Tax catalogue loaded once per line. Only the II and IOF branches look entries up in
             // it by CodImpostoXml; every other branch uses a fixed IdImposto.
-            List<LcfImposto> itensImposto = (List<LcfImposto>)_lcfImpostoQuery.All().AsQueryable().ToList();
+            List<LcfImposto> itensImposto = _lcfImpostoQuery.All().AsQueryable().ToList();
             List<LnfNotaFiscalItemSaidaImposto> lista = new List<LnfNotaFiscalItemSaidaImposto>();
             // Items holds one object per tax group present in the XML (ICMS, IPI, II, ISSQN), so
             // the branch is chosen by runtime type. An object of any other type is skipped without
@@ -1300,7 +1300,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     int indexCST = Array.IndexOf(itemIssqn.ItemsElementName, ItemsChoiceType1.indISS);
                     if (indexCST >= 0)
                     {
-                        codigoSituacaoTributaria = ((object[])itemIssqn.Items)[indexCST].ToString();
+                        codigoSituacaoTributaria = itemIssqn.Items[indexCST].ToString();
                     }
 
                     novoItemImposto.IdImposto = 40;
