@@ -42,9 +42,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             // other field in the command is ignored.
             if (request.IdImpostoRegra > 0)
             {
-                var resutado = await InativaOuAtivaExcecaoImposto(request);
-
-                return resutado;
+                return await InativaOuAtivaExcecaoImposto(request);
             }
 
             ValidarRequest(request);
@@ -282,8 +280,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
             if (filtroAdicional != null)
             {
-                var body2 = filtroAdicional.Body;
-                comparacao = Expression.AndAlso(comparacao, body2);
+                comparacao = Expression.AndAlso(comparacao, filtroAdicional.Body);
             }
 
             return Expression.Lambda<Func<TEntidade, bool>>(comparacao, param);

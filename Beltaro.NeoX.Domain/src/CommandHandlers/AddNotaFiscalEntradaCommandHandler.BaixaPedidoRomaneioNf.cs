@@ -90,8 +90,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         {
             var query = _lgePedidoQuery.ByNumeroPedido(Numero).ByIdFilialPedido(Filial).AsQueryable();
             // Items are included because TentaEncerrarPedido reads every item's status.
-            var pedido = query.Include(i => i.LgePedidoItems).FirstOrDefault();
-            return pedido;
+            return query.Include(i => i.LgePedidoItems).FirstOrDefault();
         }
         private int BaixarItemPedido(LgePedidoItem pedidoItem, decimal Qtde)
         {
@@ -139,8 +138,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         private LgePedidoStatus GetPedidoStatusByDomain(int domainStatusPedido)
         {
             var query = _lgePedidoStatusQuery.ByLxStatusLgePedido(domainStatusPedido).AsQueryable();
-            var pedidoStatus = query.FirstOrDefault();
-            return pedidoStatus;
+            return query.FirstOrDefault();
         }
         /// <summary>
         /// Settles one order item and then re-evaluates the whole order. Throws when the order or
@@ -172,8 +170,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         private LgePedido GetPedidoByIdLgePedidoItem(int idLgePedidoItem)
         {
             var query = _lgePedidoQuery.ByIdLgePedidoItem(idLgePedidoItem).AsQueryable();
-            var pedido = query.FirstOrDefault();
-            return pedido;
+            return query.FirstOrDefault();
         }
 
         /// <summary>
@@ -211,8 +208,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         // quantity is used up, get no relation row.
                         if (qtdeRestante > 0 && qtdeRelacionada > 0)
                         {
-                            StkRomaneioItemRelacao relacao = new StkRomaneioItemRelacao();
-                            relacao = new StkRomaneioItemRelacao
+                            StkRomaneioItemRelacao relacao = new StkRomaneioItemRelacao
                             {
                                 IdBeltaro = romaneioItem.IdBeltaro,
                                 IdStkRomaneioItem = romaneioItem.IdStkRomaneioItem,
