@@ -16,80 +16,80 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
     /// </summary>
     private static string ObterOrigem(TNFeInfNFeDetImposto imposto)
     {
-        foreach (object Item in imposto.Items)
+        foreach (object grupoImposto in imposto.Items)
         {
-            if (Item.GetType() == typeof(TNFeInfNFeDetImpostoICMS))
+            if (grupoImposto.GetType() == typeof(TNFeInfNFeDetImpostoICMS))
             {
-                TNFeInfNFeDetImpostoICMS v = (TNFeInfNFeDetImpostoICMS)Item;
+                TNFeInfNFeDetImpostoICMS icms = (TNFeInfNFeDetImpostoICMS)grupoImposto;
                 // A null ICMS choice item throws NullReferenceException here.
-                var type = v.Item.GetType();
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS00))
+                var tipoIcms = icms.Item.GetType();
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS00))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS00)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS00)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS10))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS10))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS10)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS10)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS20))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS20))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS20)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS20)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS30))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS30))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS30)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS30)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS40))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS40))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS40)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS40)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS51))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS51))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS51)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS51)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS60))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS60))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS60)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS60)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS70))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS70))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS70)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS70)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMS90))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS90))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMS90)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMS90)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMSPart)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMSPart)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMSSN101))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN101))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMSSN101)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMSSN101)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMSSN102))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN102))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMSSN102)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMSSN102)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMSSN201)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMSSN201)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMSSN202)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMSSN202)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMSSN500))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN500))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMSSN500)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMSSN500)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMSSN900)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMSSN900)icms.Item).orig.ToString();
                 }
-                if (type == typeof(TNFeInfNFeDetImpostoICMSICMSST))
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSST))
                 {
-                    return ((TNFeInfNFeDetImpostoICMSICMSST)v.Item).orig.ToString();
+                    return ((TNFeInfNFeDetImpostoICMSICMSST)icms.Item).orig.ToString();
                 }
             }
         }
@@ -104,107 +104,107 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
     /// </summary>
     private static decimal GetValorImpostoApuracao(TNFeInfNFeDet item)
     {
-        decimal num = 0m;
-        foreach (object Item in item.imposto.Items)
+        decimal valorImposto = 0m;
+        foreach (object grupoImposto in item.imposto.Items)
         {
-            Type type = Item.GetType();
-            if (type == typeof(TNFeInfNFeDetImpostoICMS))
+            Type tipoGrupo = grupoImposto.GetType();
+            if (tipoGrupo == typeof(TNFeInfNFeDetImpostoICMS))
             {
-                object Item2 = ((TNFeInfNFeDetImpostoICMS)Item).Item;
-                Type type2 = Item2.GetType();
-                if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS00))
+                object icms = ((TNFeInfNFeDetImpostoICMS)grupoImposto).Item;
+                Type tipoIcms = icms.GetType();
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS00))
                 {
                     // Prefixing "0" lets a null or empty field parse as zero instead of throwing.
                     // For example, "12.34" becomes "012.34". decimal.Parse uses the current
                     // culture, so a culture with a comma decimal separator reads "012.34"
                     // differently or fails.
-                    num += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS00)Item2).vICMS);
+                    valorImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS00)icms).vICMS);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS10))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS10))
                 {
-                    TNFeInfNFeDetImpostoICMSICMS10 tNFeInfNFeDetImpostoICMSICMS = (TNFeInfNFeDetImpostoICMSICMS10)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS.vICMS);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMS10 icms10 = (TNFeInfNFeDetImpostoICMSICMS10)icms;
+                    valorImposto += decimal.Parse("0" + icms10.vICMS);
+                    valorImposto += decimal.Parse("0" + icms10.vICMSST);
+                    valorImposto += decimal.Parse("0" + icms10.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS20))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS20))
                 {
-                    num += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS20)Item2).vICMS);
+                    valorImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS20)icms).vICMS);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS30))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS30))
                 {
-                    TNFeInfNFeDetImpostoICMSICMS30 tNFeInfNFeDetImpostoICMSICMS2 = (TNFeInfNFeDetImpostoICMSICMS30)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS2.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS2.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMS30 icms30 = (TNFeInfNFeDetImpostoICMSICMS30)icms;
+                    valorImposto += decimal.Parse("0" + icms30.vICMSST);
+                    valorImposto += decimal.Parse("0" + icms30.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS40))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS40))
                 {
                     // ICMS40 holds a single choice element. Its value is only read as ICMS when
                     // the element name says vICMS, so other element kinds are not added.
-                    if (((TNFeInfNFeDetImpostoICMSICMS40)Item2).ItemElementName == ItemChoiceType6.vICMS)
+                    if (((TNFeInfNFeDetImpostoICMSICMS40)icms).ItemElementName == ItemChoiceType6.vICMS)
                     {
-                        num += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS40)Item2).Item);
+                        valorImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS40)icms).Item);
                     }
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS51))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS51))
                 {
-                    num += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS51)Item2).vICMS);
+                    valorImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS51)icms).vICMS);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS70))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS70))
                 {
-                    TNFeInfNFeDetImpostoICMSICMS70 tNFeInfNFeDetImpostoICMSICMS3 = (TNFeInfNFeDetImpostoICMSICMS70)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vICMS);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMS70 icms70 = (TNFeInfNFeDetImpostoICMSICMS70)icms;
+                    valorImposto += decimal.Parse("0" + icms70.vICMS);
+                    valorImposto += decimal.Parse("0" + icms70.vICMSST);
+                    valorImposto += decimal.Parse("0" + icms70.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS90))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS90))
                 {
-                    TNFeInfNFeDetImpostoICMSICMS90 tNFeInfNFeDetImpostoICMSICMS4 = (TNFeInfNFeDetImpostoICMSICMS90)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS4.vICMS);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS4.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMS90 icms90 = (TNFeInfNFeDetImpostoICMSICMS90)icms;
+                    valorImposto += decimal.Parse("0" + icms90.vICMS);
+                    valorImposto += decimal.Parse("0" + icms90.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
                 {
-                    TNFeInfNFeDetImpostoICMSICMSPart tNFeInfNFeDetImpostoICMSICMSPart = (TNFeInfNFeDetImpostoICMSICMSPart)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSPart.vICMS);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSPart.vICMSST);
+                    TNFeInfNFeDetImpostoICMSICMSPart icmsPart = (TNFeInfNFeDetImpostoICMSICMSPart)icms;
+                    valorImposto += decimal.Parse("0" + icmsPart.vICMS);
+                    valorImposto += decimal.Parse("0" + icmsPart.vICMSST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
                 {
-                    TNFeInfNFeDetImpostoICMSICMSSN201 tNFeInfNFeDetImpostoICMSICMSSN = (TNFeInfNFeDetImpostoICMSICMSSN201)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMSSN201 icmsSn201 = (TNFeInfNFeDetImpostoICMSICMSSN201)icms;
+                    valorImposto += decimal.Parse("0" + icmsSn201.vICMSST);
+                    valorImposto += decimal.Parse("0" + icmsSn201.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
                 {
-                    TNFeInfNFeDetImpostoICMSICMSSN202 tNFeInfNFeDetImpostoICMSICMSSN2 = (TNFeInfNFeDetImpostoICMSICMSSN202)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN2.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN2.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMSSN202 icmsSn202 = (TNFeInfNFeDetImpostoICMSICMSSN202)icms;
+                    valorImposto += decimal.Parse("0" + icmsSn202.vICMSST);
+                    valorImposto += decimal.Parse("0" + icmsSn202.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
                 {
-                    TNFeInfNFeDetImpostoICMSICMSSN900 tNFeInfNFeDetImpostoICMSICMSSN3 = (TNFeInfNFeDetImpostoICMSICMSSN900)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN3.vICMS);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN3.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN3.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMSSN900 icmsSn900 = (TNFeInfNFeDetImpostoICMSICMSSN900)icms;
+                    valorImposto += decimal.Parse("0" + icmsSn900.vICMS);
+                    valorImposto += decimal.Parse("0" + icmsSn900.vICMSST);
+                    valorImposto += decimal.Parse("0" + icmsSn900.vFCPST);
                 }
             }
-            else if (type == typeof(TNFeInfNFeDetImpostoII))
+            else if (tipoGrupo == typeof(TNFeInfNFeDetImpostoII))
             {
-                num += decimal.Parse("0" + ((TNFeInfNFeDetImpostoII)Item).vII);
+                valorImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoII)grupoImposto).vII);
             }
-            else if (type == typeof(TIpi))
+            else if (tipoGrupo == typeof(TIpi))
             {
-                TIpi tIpi = (TIpi)Item;
+                TIpi ipi = (TIpi)grupoImposto;
                 // Only the taxed IPI form carries a value. Other IPI forms add nothing.
-                if (tIpi.Item.GetType() == typeof(TIpiIPITrib))
+                if (ipi.Item.GetType() == typeof(TIpiIPITrib))
                 {
-                    num += decimal.Parse("0" + ((TIpiIPITrib)tIpi.Item).vIPI);
+                    valorImposto += decimal.Parse("0" + ((TIpiIPITrib)ipi.Item).vIPI);
                 }
             }
-            else if (type == typeof(TNFeInfNFeDetImpostoISSQN))
+            else if (tipoGrupo == typeof(TNFeInfNFeDetImpostoISSQN))
             {
-                num += decimal.Parse("0" + ((TNFeInfNFeDetImpostoISSQN)Item).vISSQN);
+                valorImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoISSQN)grupoImposto).vISSQN);
             }
         }
 
@@ -212,35 +212,35 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
         // assumed to be non-null.
         if (item.impostoDevol != null)
         {
-            num += decimal.Parse("0" + item.impostoDevol.IPI.vIPIDevol);
+            valorImposto += decimal.Parse("0" + item.impostoDevol.IPI.vIPIDevol);
         }
 
         // PIS and COFINS are read without a null check, so an item without either group throws
         // NullReferenceException. PIS and COFINS groups of other types add nothing.
-        Type type3 = item.imposto.PIS.Item.GetType();
-        if (type3 == typeof(TNFeInfNFeDetImpostoPISPISAliq))
+        Type tipoPis = item.imposto.PIS.Item.GetType();
+        if (tipoPis == typeof(TNFeInfNFeDetImpostoPISPISAliq))
         {
             TNFeInfNFeDetImpostoPISPISAliq tNFeInfNFeDetImpostoPISPISAliq = (TNFeInfNFeDetImpostoPISPISAliq)item.imposto.PIS.Item;
-            num += decimal.Parse("0" + tNFeInfNFeDetImpostoPISPISAliq.vPIS);
+            valorImposto += decimal.Parse("0" + tNFeInfNFeDetImpostoPISPISAliq.vPIS);
         }
-        else if (type3 == typeof(TNFeInfNFeDetImpostoPISPISOutr))
+        else if (tipoPis == typeof(TNFeInfNFeDetImpostoPISPISOutr))
         {
             TNFeInfNFeDetImpostoPISPISOutr tNFeInfNFeDetImpostoPISPISOutr = (TNFeInfNFeDetImpostoPISPISOutr)item.imposto.PIS.Item;
-            num += decimal.Parse("0" + tNFeInfNFeDetImpostoPISPISOutr.vPIS);
+            valorImposto += decimal.Parse("0" + tNFeInfNFeDetImpostoPISPISOutr.vPIS);
         }
-        else if (type3 == typeof(TNFeInfNFeDetImpostoPISPISQtde))
+        else if (tipoPis == typeof(TNFeInfNFeDetImpostoPISPISQtde))
         {
             TNFeInfNFeDetImpostoPISPISQtde tNFeInfNFeDetImpostoPISPISQtde = (TNFeInfNFeDetImpostoPISPISQtde)item.imposto.PIS.Item;
-            num += decimal.Parse("0" + tNFeInfNFeDetImpostoPISPISQtde.vPIS);
+            valorImposto += decimal.Parse("0" + tNFeInfNFeDetImpostoPISPISQtde.vPIS);
         }
 
-        Type type4 = item.imposto.COFINS.Item.GetType();
-        if (type4 == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSAliq))
+        Type tipoCofins = item.imposto.COFINS.Item.GetType();
+        if (tipoCofins == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSAliq))
         {
             TNFeInfNFeDetImpostoCOFINSCOFINSAliq tNFeInfNFeDetImpostoCOFINSCOFINSAliq = (TNFeInfNFeDetImpostoCOFINSCOFINSAliq)item.imposto.COFINS.Item;
-            num += decimal.Parse("0" + tNFeInfNFeDetImpostoCOFINSCOFINSAliq.vCOFINS);
+            valorImposto += decimal.Parse("0" + tNFeInfNFeDetImpostoCOFINSCOFINSAliq.vCOFINS);
         }
-        else if (type4 == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSOutr))
+        else if (tipoCofins == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSOutr))
         {
             TNFeInfNFeDetImpostoCOFINSCOFINSOutr tNFeInfNFeDetImpostoCOFINSCOFINSOutr = (TNFeInfNFeDetImpostoCOFINSCOFINSOutr)item.imposto.COFINS.Item;
             // COFINSOutr stores values in a parallel choice array. Only entries tagged vCOFINS are
@@ -250,17 +250,17 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
             {
                 if (tNFeInfNFeDetImpostoCOFINSCOFINSOutr.ItemsElementName[i] == ItemsChoiceType4.vCOFINS)
                 {
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoCOFINSCOFINSOutr.Items[i]);
+                    valorImposto += decimal.Parse("0" + tNFeInfNFeDetImpostoCOFINSCOFINSOutr.Items[i]);
                 }
             }
         }
-        else if (type4 == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSQtde))
+        else if (tipoCofins == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSQtde))
         {
             TNFeInfNFeDetImpostoCOFINSCOFINSQtde tNFeInfNFeDetImpostoCOFINSCOFINSQtde = (TNFeInfNFeDetImpostoCOFINSCOFINSQtde)item.imposto.COFINS.Item;
-            num += decimal.Parse("0" + tNFeInfNFeDetImpostoCOFINSCOFINSQtde.vCOFINS);
+            valorImposto += decimal.Parse("0" + tNFeInfNFeDetImpostoCOFINSCOFINSQtde.vCOFINS);
         }
 
-        return num;
+        return valorImposto;
     }
     /// <summary>
     /// Sums only the taxes added on top of the product price. These are ICMS-ST and FCP-ST where
@@ -269,80 +269,80 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
     /// </summary>
     public static decimal GetValorImpostoAgregado(TNFeInfNFeDet item)
     {
-        decimal num = 0m;
-        foreach (object Item in item.imposto.Items)
+        decimal valorImposto = 0m;
+        foreach (object grupoImposto in item.imposto.Items)
         {
-            Type type = Item.GetType();
-            if (type == typeof(TNFeInfNFeDetImpostoICMS))
+            Type tipoGrupo = grupoImposto.GetType();
+            if (tipoGrupo == typeof(TNFeInfNFeDetImpostoICMS))
             {
-                object Item2 = ((TNFeInfNFeDetImpostoICMS)Item).Item;
-                Type type2 = Item2.GetType();
-                if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS10))
+                object icms = ((TNFeInfNFeDetImpostoICMS)grupoImposto).Item;
+                Type tipoIcms = icms.GetType();
+                if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS10))
                 {
-                    TNFeInfNFeDetImpostoICMSICMS10 tNFeInfNFeDetImpostoICMSICMS = (TNFeInfNFeDetImpostoICMSICMS10)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMS10 icms10 = (TNFeInfNFeDetImpostoICMSICMS10)icms;
+                    valorImposto += decimal.Parse("0" + icms10.vICMSST);
+                    valorImposto += decimal.Parse("0" + icms10.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS30))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS30))
                 {
-                    TNFeInfNFeDetImpostoICMSICMS30 tNFeInfNFeDetImpostoICMSICMS2 = (TNFeInfNFeDetImpostoICMSICMS30)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS2.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS2.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMS30 icms30 = (TNFeInfNFeDetImpostoICMSICMS30)icms;
+                    valorImposto += decimal.Parse("0" + icms30.vICMSST);
+                    valorImposto += decimal.Parse("0" + icms30.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS70))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS70))
                 {
-                    TNFeInfNFeDetImpostoICMSICMS70 tNFeInfNFeDetImpostoICMSICMS3 = (TNFeInfNFeDetImpostoICMSICMS70)Item2;
+                    TNFeInfNFeDetImpostoICMSICMS70 icms70 = (TNFeInfNFeDetImpostoICMSICMS70)icms;
                     // For CST 70 ICMS-ST and FCP-ST are added here. The assessment total also adds
                     // own ICMS for this CST.
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS3.vFCPST);
+                    valorImposto += decimal.Parse("0" + icms70.vICMSST);
+                    valorImposto += decimal.Parse("0" + icms70.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMS90))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS90))
                 {
-                    TNFeInfNFeDetImpostoICMSICMS90 tNFeInfNFeDetImpostoICMSICMS4 = (TNFeInfNFeDetImpostoICMSICMS90)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMS4.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMS90 icms90 = (TNFeInfNFeDetImpostoICMSICMS90)icms;
+                    valorImposto += decimal.Parse("0" + icms90.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
                 {
-                    TNFeInfNFeDetImpostoICMSICMSPart tNFeInfNFeDetImpostoICMSICMSPart = (TNFeInfNFeDetImpostoICMSICMSPart)Item2;
+                    TNFeInfNFeDetImpostoICMSICMSPart icmsPart = (TNFeInfNFeDetImpostoICMSICMSPart)icms;
                     // For the partition group only ICMS-ST is added, because that type carries no
                     // FCP-ST field read here.
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSPart.vICMSST);
+                    valorImposto += decimal.Parse("0" + icmsPart.vICMSST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
                 {
-                    TNFeInfNFeDetImpostoICMSICMSSN201 tNFeInfNFeDetImpostoICMSICMSSN = (TNFeInfNFeDetImpostoICMSICMSSN201)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMSSN201 icmsSn201 = (TNFeInfNFeDetImpostoICMSICMSSN201)icms;
+                    valorImposto += decimal.Parse("0" + icmsSn201.vICMSST);
+                    valorImposto += decimal.Parse("0" + icmsSn201.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
                 {
-                    TNFeInfNFeDetImpostoICMSICMSSN202 tNFeInfNFeDetImpostoICMSICMSSN2 = (TNFeInfNFeDetImpostoICMSICMSSN202)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN2.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN2.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMSSN202 icmsSn202 = (TNFeInfNFeDetImpostoICMSICMSSN202)icms;
+                    valorImposto += decimal.Parse("0" + icmsSn202.vICMSST);
+                    valorImposto += decimal.Parse("0" + icmsSn202.vFCPST);
                 }
-                else if (type2 == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
+                else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
                 {
-                    TNFeInfNFeDetImpostoICMSICMSSN900 tNFeInfNFeDetImpostoICMSICMSSN3 = (TNFeInfNFeDetImpostoICMSICMSSN900)Item2;
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN3.vICMSST);
-                    num += decimal.Parse("0" + tNFeInfNFeDetImpostoICMSICMSSN3.vFCPST);
+                    TNFeInfNFeDetImpostoICMSICMSSN900 icmsSn900 = (TNFeInfNFeDetImpostoICMSICMSSN900)icms;
+                    valorImposto += decimal.Parse("0" + icmsSn900.vICMSST);
+                    valorImposto += decimal.Parse("0" + icmsSn900.vFCPST);
                 }
             }
-            else if (type == typeof(TNFeInfNFeDetImpostoII))
+            else if (tipoGrupo == typeof(TNFeInfNFeDetImpostoII))
             {
-                num += decimal.Parse("0" + ((TNFeInfNFeDetImpostoII)Item).vII);
+                valorImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoII)grupoImposto).vII);
             }
-            else if (type == typeof(TIpi))
+            else if (tipoGrupo == typeof(TIpi))
             {
-                TIpi tIpi = (TIpi)Item;
-                if (tIpi.Item.GetType() == typeof(TIpiIPITrib))
+                TIpi ipi = (TIpi)grupoImposto;
+                if (ipi.Item.GetType() == typeof(TIpiIPITrib))
                 {
-                    num += decimal.Parse("0" + ((TIpiIPITrib)tIpi.Item).vIPI);
+                    valorImposto += decimal.Parse("0" + ((TIpiIPITrib)ipi.Item).vIPI);
                 }
             }
         }
 
-        return num;
+        return valorImposto;
     }
     /// <summary>
     /// Chooses the combined operation and purpose code from the invoice's emission purpose. Purpose
