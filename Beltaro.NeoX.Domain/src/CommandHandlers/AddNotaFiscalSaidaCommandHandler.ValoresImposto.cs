@@ -352,48 +352,45 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
     /// </summary>
     private int IdOperacaoFinalidade(LnfNotaFiscalSaida notaSaida, TNFeInfNFeDetProd tagProd)
     {
-        int num = 0;
-        int num2 = 4;
-        int num3 = 1;
-        int num4 = 2;
-        if (notaSaida.LxFinalidadeEmissaoNf == num2)
+        int idOperacaoFinalidade = 0;
+        if (notaSaida.LxFinalidadeEmissaoNf == (short)Abstraction.Enumerators.FinalidadeEmissaoNf.Devolução)
         {
             return 2500990;
         }
 
-        if (notaSaida.LxFinalidadeEmissaoNf == num3)
+        if (notaSaida.LxFinalidadeEmissaoNf == (short)Abstraction.Enumerators.FinalidadeEmissaoNf.NormalRetorno)
         {
-            short num5 = 0;
+            short cfop = 0;
             if (tagProd != null && !string.IsNullOrEmpty(tagProd.CFOP))
             {
                 // Prefixing "1" turns a CFOP such as "5102" into 15102 before the cast to short.
                 // The cast to short wraps silently, because the build does not check arithmetic by
                 // default. Any CFOP above "2767" therefore gives a wrong or negative key. A
-                // negative key fails the num5 > 0 test and falls through to the default.
-                num5 = (short)Convert.ToInt32("1" + tagProd.CFOP);
+                // negative key fails the cfop > 0 test and falls through to the default.
+                cfop = (short)Convert.ToInt32("1" + tagProd.CFOP);
             }
 
-            if (num5 > 0)
+            if (cfop > 0)
             {
                 // Both rules are always looked up. The donation rule wins over the general CFOP
                 // rule when both exist.
-                LcfRegraCfop regraCFOPDoacaoByCFOP = _lcfRegraCfopQuery.GetRegraCFOPDoacaoByCFOP(num5);
-                LcfRegraCfop regraCFOPByCFOP = _lcfRegraCfopQuery.GetRegraCFOPByCFOP(num5);
+                LcfRegraCfop regraCFOPDoacaoByCFOP = _lcfRegraCfopQuery.GetRegraCFOPDoacaoByCFOP(cfop);
+                LcfRegraCfop regraCFOPByCFOP = _lcfRegraCfopQuery.GetRegraCFOPByCFOP(cfop);
                 if (regraCFOPDoacaoByCFOP != null)
                 {
-                    string text = regraCFOPDoacaoByCFOP.IdOperacao.ToString();
+                    string idOperacao = regraCFOPDoacaoByCFOP.IdOperacao.ToString();
                     // The result is the operation id and the purpose id joined as text. For
                     // example, operation 2000 and purpose 100 give 2000100. Convert.ToInt32 throws
                     // OverflowException once the joined digits pass int.MaxValue.
-                    num = Convert.ToInt32(text + regraCFOPDoacaoByCFOP.IdFinalidade);
+                    idOperacaoFinalidade = Convert.ToInt32(idOperacao + regraCFOPDoacaoByCFOP.IdFinalidade);
                 }
                 else if (regraCFOPByCFOP != null)
                 {
                     // A general rule with no donation rule keeps its operation id and takes the
                     // fixed purpose suffix 990. For example, operation 2100 becomes 2100990.
-                    num = Convert.ToInt32(regraCFOPByCFOP.IdOperacao.ToString() + "990");
+                    idOperacaoFinalidade = Convert.ToInt32(regraCFOPByCFOP.IdOperacao.ToString() + "990");
                 }
-                else if (regraCFOPByCFOP == null && num5 > 0)
+                else if (regraCFOPByCFOP == null && cfop > 0)
                 {
                     // These keys are CFOPs 5408, 5409, 6408 and 6409, each with the "1" prefix.
                     // Only these four map to 2200990 when no CFOP rule matches. Every other
@@ -406,26 +403,26 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
                             16409
                         };
 
-                    num = ((!list.Contains(num5)) ? 2000990 : 2200990);
+                    idOperacaoFinalidade = ((!list.Contains(cfop)) ? 2000990 : 2200990);
                 }
                 else
                 {
-                    num = 2000990;
+                    idOperacaoFinalidade = 2000990;
                 }
             }
             else
             {
-                num = 2000990;
+                idOperacaoFinalidade = 2000990;
             }
         }
-        else if (notaSaida.LxFinalidadeEmissaoNf == num4)
+        else if (notaSaida.LxFinalidadeEmissaoNf == (short)Abstraction.Enumerators.FinalidadeEmissaoNf.Complementar)
         {
             // This is an eight-digit value, unlike the seven-digit codes the other branches
             // produce.
-            num = 20009901;
+            idOperacaoFinalidade = 20009901;
         }
 
-        return num;
+        return idOperacaoFinalidade;
     }
     private LcfModeloFiscal GetModeloFiscal(string mod)
     {
