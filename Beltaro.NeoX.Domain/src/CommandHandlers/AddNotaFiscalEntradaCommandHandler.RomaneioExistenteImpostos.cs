@@ -103,59 +103,59 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             decimal retorno = 0;
             // Items holds the tax groups of different types side by side, so each one is matched
             // on its exact runtime type.
-            foreach (object a in item.imposto.Items)
+            foreach (object grupoImposto in item.imposto.Items)
             {
-                Type at = a.GetType();
-                if (at == typeof(TNFeInfNFeDetImpostoICMS))
+                Type tipoGrupo = grupoImposto.GetType();
+                if (tipoGrupo == typeof(TNFeInfNFeDetImpostoICMS))
                 {
-                    object l = ((TNFeInfNFeDetImpostoICMS)a).Item;
-                    Type lt = l.GetType();
-                    if (lt == typeof(TNFeInfNFeDetImpostoICMSICMS10))
+                    object icms = ((TNFeInfNFeDetImpostoICMS)grupoImposto).Item;
+                    Type tipoIcms = icms.GetType();
+                    if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS10))
                     {
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS10)l).vICMSST);
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS10)l).vFCPST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS10)icms).vICMSST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS10)icms).vFCPST);
                     }
-                    else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMS30))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS30))
                     {
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS30)l).vICMSST);
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS30)l).vFCPST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS30)icms).vICMSST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS30)icms).vFCPST);
                     }
-                    else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMS70))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS70))
                     {
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS70)l).vICMSST);
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS70)l).vFCPST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS70)icms).vICMSST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS70)icms).vFCPST);
                     }
-                    else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMS90))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS90))
                     {
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS90)l).vFCPST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS90)icms).vFCPST);
                     }
-                    else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
                     {
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSPart)l).vICMSST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSPart)icms).vICMSST);
                     }
-                    else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
                     {
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN201)l).vICMSST);
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN201)l).vFCPST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN201)icms).vICMSST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN201)icms).vFCPST);
                     }
-                    else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
                     {
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN202)l).vICMSST);
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN202)l).vFCPST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN202)icms).vICMSST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN202)icms).vFCPST);
                     }
-                    else if (lt == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
                     {
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN900)l).vICMSST);
-                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN900)l).vFCPST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN900)icms).vICMSST);
+                        retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMSSN900)icms).vFCPST);
                     }
                 }
-                else if (at == typeof(TNFeInfNFeDetImpostoII))
+                else if (tipoGrupo == typeof(TNFeInfNFeDetImpostoII))
                 {
-                    retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoII)a).vII);
+                    retorno += decimal.Parse("0" + ((TNFeInfNFeDetImpostoII)grupoImposto).vII);
                 }
-                else if (at == typeof(TIpi))
+                else if (tipoGrupo == typeof(TIpi))
                 {
-                    TIpi ipi = (TIpi)a;
+                    TIpi ipi = (TIpi)grupoImposto;
                     // Only the taxed IPI form carries vIPI. Any other IPI form contributes 0.
                     if (ipi.Item.GetType() == typeof(TIpiIPITrib))
                     {
@@ -260,101 +260,101 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         private static decimal GetValorImpostoApuracao(TNFeInfNFeDet item)
         {
             decimal vImposto = 0;
-            foreach (object i in item.imposto.Items)
+            foreach (object grupoImposto in item.imposto.Items)
             {
-                Type at = i.GetType();
-                if (at == typeof(TNFeInfNFeDetImpostoICMS))
+                Type tipoGrupo = grupoImposto.GetType();
+                if (tipoGrupo == typeof(TNFeInfNFeDetImpostoICMS))
                 {
-                    object o = ((TNFeInfNFeDetImpostoICMS)i).Item;
-                    Type ot = o.GetType();
-                    if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS00))
+                    object icms = ((TNFeInfNFeDetImpostoICMS)grupoImposto).Item;
+                    Type tipoIcms = icms.GetType();
+                    if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS00))
                     {
-                        vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS00)o).vICMS);
+                        vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS00)icms).vICMS);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS10))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS10))
                     {
-                        TNFeInfNFeDetImpostoICMSICMS10 valor = (TNFeInfNFeDetImpostoICMSICMS10)o;
+                        TNFeInfNFeDetImpostoICMSICMS10 valor = (TNFeInfNFeDetImpostoICMSICMS10)icms;
                         vImposto += decimal.Parse("0" + valor.vICMS);
                         vImposto += decimal.Parse("0" + valor.vICMSST);
                         vImposto += decimal.Parse("0" + valor.vFCPST);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS20))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS20))
                     {
-                        vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS20)o).vICMS);
+                        vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS20)icms).vICMS);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS30))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS30))
                     {
-                        TNFeInfNFeDetImpostoICMSICMS30 valor = (TNFeInfNFeDetImpostoICMSICMS30)o;
+                        TNFeInfNFeDetImpostoICMSICMS30 valor = (TNFeInfNFeDetImpostoICMSICMS30)icms;
                         vImposto += decimal.Parse("0" + valor.vICMSST);
                         vImposto += decimal.Parse("0" + valor.vFCPST);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS40))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS40))
                     {
                         // ICMS40 carries one choice element. It is added only when that element is
                         // vICMS.
-                        if (((TNFeInfNFeDetImpostoICMSICMS40)o).ItemElementName == ItemChoiceType6.vICMS)
+                        if (((TNFeInfNFeDetImpostoICMSICMS40)icms).ItemElementName == ItemChoiceType6.vICMS)
                         {
-                            vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS40)o).Item);
+                            vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS40)icms).Item);
                         }
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS51))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS51))
                     {
-                        vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS51)o).vICMS);
+                        vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoICMSICMS51)icms).vICMS);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS70))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS70))
                     {
-                        TNFeInfNFeDetImpostoICMSICMS70 valor = (TNFeInfNFeDetImpostoICMSICMS70)o;
+                        TNFeInfNFeDetImpostoICMSICMS70 valor = (TNFeInfNFeDetImpostoICMSICMS70)icms;
                         vImposto += decimal.Parse("0" + valor.vICMS);
                         vImposto += decimal.Parse("0" + valor.vICMSST);
                         vImposto += decimal.Parse("0" + valor.vFCPST);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMS90))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMS90))
                     {
-                        TNFeInfNFeDetImpostoICMSICMS90 valor = (TNFeInfNFeDetImpostoICMSICMS90)o;
+                        TNFeInfNFeDetImpostoICMSICMS90 valor = (TNFeInfNFeDetImpostoICMSICMS90)icms;
                         vImposto += decimal.Parse("0" + valor.vICMS);
                         vImposto += decimal.Parse("0" + valor.vFCPST);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSPart))
                     {
-                        TNFeInfNFeDetImpostoICMSICMSPart valor = (TNFeInfNFeDetImpostoICMSICMSPart)o;
+                        TNFeInfNFeDetImpostoICMSICMSPart valor = (TNFeInfNFeDetImpostoICMSICMSPart)icms;
                         vImposto += decimal.Parse("0" + valor.vICMS);
                         vImposto += decimal.Parse("0" + valor.vICMSST);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN201))
                     {
-                        TNFeInfNFeDetImpostoICMSICMSSN201 valor = (TNFeInfNFeDetImpostoICMSICMSSN201)o;
+                        TNFeInfNFeDetImpostoICMSICMSSN201 valor = (TNFeInfNFeDetImpostoICMSICMSSN201)icms;
                         vImposto += decimal.Parse("0" + valor.vICMSST);
                         vImposto += decimal.Parse("0" + valor.vFCPST);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN202))
                     {
-                        TNFeInfNFeDetImpostoICMSICMSSN202 valor = (TNFeInfNFeDetImpostoICMSICMSSN202)o;
+                        TNFeInfNFeDetImpostoICMSICMSSN202 valor = (TNFeInfNFeDetImpostoICMSICMSSN202)icms;
                         vImposto += decimal.Parse("0" + valor.vICMSST);
                         vImposto += decimal.Parse("0" + valor.vFCPST);
                     }
-                    else if (ot == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
+                    else if (tipoIcms == typeof(TNFeInfNFeDetImpostoICMSICMSSN900))
                     {
-                        TNFeInfNFeDetImpostoICMSICMSSN900 valor = (TNFeInfNFeDetImpostoICMSICMSSN900)o;
+                        TNFeInfNFeDetImpostoICMSICMSSN900 valor = (TNFeInfNFeDetImpostoICMSICMSSN900)icms;
                         vImposto += decimal.Parse("0" + valor.vICMS);
                         vImposto += decimal.Parse("0" + valor.vICMSST);
                         vImposto += decimal.Parse("0" + valor.vFCPST);
                     }
                 }
-                else if (at == typeof(TNFeInfNFeDetImpostoII))
+                else if (tipoGrupo == typeof(TNFeInfNFeDetImpostoII))
                 {
-                    vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoII)i).vII);
+                    vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoII)grupoImposto).vII);
                 }
-                else if (at == typeof(TIpi))
+                else if (tipoGrupo == typeof(TIpi))
                 {
-                    TIpi ipiSaida = (TIpi)i;
+                    TIpi ipiSaida = (TIpi)grupoImposto;
                     if (ipiSaida.Item.GetType() == typeof(TIpiIPITrib))
                     {
                         vImposto += decimal.Parse("0" + ((TIpiIPITrib)ipiSaida.Item).vIPI);
                     }
                 }
-                else if (at == typeof(TNFeInfNFeDetImpostoISSQN))
+                else if (tipoGrupo == typeof(TNFeInfNFeDetImpostoISSQN))
                 {
-                    vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoISSQN)i).vISSQN);
+                    vImposto += decimal.Parse("0" + ((TNFeInfNFeDetImpostoISSQN)grupoImposto).vISSQN);
                 }
             }
 
