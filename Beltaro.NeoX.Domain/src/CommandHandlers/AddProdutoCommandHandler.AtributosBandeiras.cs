@@ -264,15 +264,15 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         if (bandeirasRequest is null || bandeirasRequest.Count == 0)
         {
             // fluxo padrão: envia a bandeira padrão como "S"
-            ProcessarBandeiraPadraoAsync(prdArtigo, idBandeiraRedePadrao);
+            ProcessarBandeiraPadrao(prdArtigo, idBandeiraRedePadrao);
             return; // já fez o comportamento padrão
         }
 
         // fluxo customizado: usa a lista vinda do request
-        ProcessarBandeirasCustomizadasAsync(prdArtigo, bandeirasRequest, bandeirasExistentes);
+        ProcessarBandeirasCustomizadas(prdArtigo, bandeirasRequest, bandeirasExistentes);
     }
 
-    private static void ProcessarBandeiraPadraoAsync(PrdArtigo prdArtigo, int idBandeiraRedePadrao)
+    private static void ProcessarBandeiraPadrao(PrdArtigo prdArtigo, int idBandeiraRedePadrao)
     {
         var prdArtigoBandeira = prdArtigo.PrdArtigoBandeiras.FirstOrDefault(i => i.IdBeltaro == prdArtigo.IdBeltaro && i.IdArtigo == prdArtigo.IdArtigo && i.IdBandeiraRede == idBandeiraRedePadrao);
         if (prdArtigoBandeira is null)
@@ -306,7 +306,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         }
     }
 
-    private static void ProcessarBandeirasCustomizadasAsync(PrdArtigo prdArtigo, List<BandeiraRede> bandeirasRequest, Dictionary<string, int> bandeirasExistentes)
+    private static void ProcessarBandeirasCustomizadas(PrdArtigo prdArtigo, List<BandeiraRede> bandeirasRequest, Dictionary<string, int> bandeirasExistentes)
     {
         var vinculadas = bandeirasRequest
             .Select(b => new PrdArtigoBandeira
