@@ -2,7 +2,7 @@ namespace Beltaro.NeoX.Domain.Abstraction.Common;
 
 /// <summary>
 /// Tax ids (LcfImposto.IdImposto) that the invoice imports write for each tax of an item. The
-/// numbers are the ones the outgoing-invoice import writes as literals for the same taxes.
+/// numbers are the ones the outgoing-invoice import writes for the same taxes.
 /// </summary>
 public enum ImpostoEnum
 {

@@ -1,6 +1,7 @@
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Commands;
+using Beltaro.NeoX.Domain.Abstraction.Common;
 using Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml;
 using Beltaro.NeoX.Entity;
 using System;
@@ -83,7 +84,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 9;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCP_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = item00.CST.ToString();
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item00.pFCP);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item00.vFCP);
@@ -127,7 +128,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                         // 15 is the substitution record. It keeps the ST base mode, reduction
                         // percentage and added-margin percentage alongside base, rate and amount.
-                        novoItemImposto.IdImposto = 15;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_ST;
                         novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDoFCPTrib.CodModalidadeBase = item10.modBCST.ToString();
                         novoItemIPDoFCPTrib.ValorBaseImpostoDevOrig = decimal.Parse("0" + item10.vBCST);
@@ -157,7 +158,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 9;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCP_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item10.pFCP);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item10.vFCP);
@@ -185,7 +186,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                             // 100 is the FCP-ST record, built only when all three FCP-ST fields
                             // are present.
-                            novoItemImposto.IdImposto = 100;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCPST_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item10.pFCPST);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item10.vFCPST);
@@ -229,7 +230,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 9;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCP_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item20.pFCP);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item20.vFCP);
@@ -260,7 +261,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             // 12 is the relief record. Base, rate and amount are fixed at zero,
                             // and only the relieved amount and reason code are kept, so the relief
                             // adds nothing to the taxed totals.
-                            novoItemImposto.IdImposto = 12;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_DESONERADO;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0");
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0");
@@ -286,7 +287,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         TNFeInfNFeDetImpostoICMSICMS30 item30 = (TNFeInfNFeDetImpostoICMSICMS30)itemImpostoICMS.Item;
                         string codigoSituacaoTributaria = item30.CST.ToString();
 
-                        novoItemImposto.IdImposto = 15;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_ST;
 
                         novoItemIPDo.CodSituacaoTributaria = codigoSituacaoTributaria;
                         // The ST fields go on the main DevOrig here, unlike CST 10, 70 and 90,
@@ -308,7 +309,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 100;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCPST_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item30.pFCPST);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item30.vFCPST);
@@ -334,7 +335,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 12;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_DESONERADO;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0");
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0");
@@ -380,7 +381,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                 novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                                 novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                                novoItemImposto.IdImposto = 12;
+                                novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_DESONERADO;
                                 novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                                 novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0");
                                 novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0");
@@ -433,7 +434,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 9;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCP_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item51.pFCP);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item51.vFCP);
@@ -475,7 +476,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                             // 101 is the withheld FCP-ST record, built only when base, rate and
                             // amount are all present.
-                            novoItemImposto.IdImposto = 101;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCP_RETENCAO_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.ValorBaseImpostoDevOrig = decimal.Parse("0" + item60.vBCFCPSTRet);
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item60.pFCPSTRet);
@@ -506,7 +507,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 102;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.EST_RETENCAO_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.ValorBaseImpostoDevOrig = decimal.Parse("0" + item60.vBCEfet);
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item60.pICMSEfet);
@@ -535,7 +536,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 103;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.SUBSTITUTO_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item60.vICMSSubstituto);
 
@@ -571,7 +572,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                         novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                        novoItemImposto.IdImposto = 15;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_ST;
                         novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDoFCPTrib.CodModalidadeBase = item70.modBCST.ToString();
                         novoItemIPDoFCPTrib.ValorBaseImpostoDevOrig = decimal.Parse("0" + item70.vBCST);
@@ -599,7 +600,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 9;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCP_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item70.pFCP);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item70.vFCP);
@@ -625,7 +626,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 100;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCPST_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item70.pFCPST);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item70.vFCPST);
@@ -651,7 +652,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 12;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_DESONERADO;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0");
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0");
@@ -694,7 +695,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                         novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                        novoItemImposto.IdImposto = 15;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_ST;
                         novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDoFCPTrib.CodModalidadeBase = item90.modBCST.ToString();
                         novoItemIPDoFCPTrib.ValorBaseImpostoDevOrig = decimal.Parse("0" + item90.vBCST);
@@ -722,7 +723,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 9;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCP_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item90.pFCP);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item90.vFCP);
@@ -750,7 +751,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 100;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCPST_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item90.pFCPST);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item90.vFCPST);
@@ -776,7 +777,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 12;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_DESONERADO;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0");
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0");
@@ -818,7 +819,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                         novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                        novoItemImposto.IdImposto = 15;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_ST;
                         novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDoFCPTrib.CodModalidadeBase = itemPart.modBCST.ToString();
                         novoItemIPDoFCPTrib.ValorBaseImpostoDevOrig = decimal.Parse("0" + itemPart.vBCST);
@@ -844,7 +845,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         TNFeInfNFeDetImpostoICMSICMSSN101 item101 = (TNFeInfNFeDetImpostoICMSICMSSN101)itemImpostoICMS.Item;
                         string codigoSituacaoTributaria = item101.CSOSN.ToString();
 
-                        novoItemImposto.IdImposto = 91;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.CREDITO_IPTU_ICMS;
 
                         novoItemIPDo.CodSituacaoTributaria = codigoSituacaoTributaria;
                         // CSOSN 101: the credit rate and credit amount are stored as rate and
@@ -859,7 +860,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         TNFeInfNFeDetImpostoICMSICMSSN102 item102 = (TNFeInfNFeDetImpostoICMSICMSSN102)itemImpostoICMS.Item;
                         string codigoSituacaoTributaria = item102.CSOSN.ToString();
 
-                        novoItemImposto.IdImposto = 91;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.CREDITO_IPTU_ICMS;
 
                         novoItemIPDo.CodSituacaoTributaria = codigoSituacaoTributaria;
                     }
@@ -870,7 +871,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         TNFeInfNFeDetImpostoICMSICMSSN201 item201 = (TNFeInfNFeDetImpostoICMSICMSSN201)itemImpostoICMS.Item;
                         string codigoSituacaoTributaria = item201.CSOSN.ToString();
 
-                        novoItemImposto.IdImposto = 91;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.CREDITO_IPTU_ICMS;
 
                         novoItemIPDo.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDo.Aliquota = decimal.Parse("0" + item201.pCredSN);
@@ -883,7 +884,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                         novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                        novoItemImposto.IdImposto = 15;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_ST;
                         novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDoFCPTrib.CodModalidadeBase = item201.modBCST.ToString();
                         novoItemIPDoFCPTrib.ValorBaseImpostoDevOrig = decimal.Parse("0" + item201.vBCST);
@@ -911,7 +912,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 100;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCPST_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item201.pFCPST);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item201.vFCPST);
@@ -935,7 +936,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         TNFeInfNFeDetImpostoICMSICMSSN202 item202 = (TNFeInfNFeDetImpostoICMSICMSSN202)itemImpostoICMS.Item;
                         string codigoSituacaoTributaria = item202.CSOSN.ToString();
 
-                        novoItemImposto.IdImposto = 15;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_ST;
 
                         novoItemIPDo.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDo.CodModalidadeBase = item202.modBCST.ToString();
@@ -955,7 +956,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 100;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCPST_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item202.pFCPST);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item202.vFCPST);
@@ -996,7 +997,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 101;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCP_RETENCAO_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item500.pFCPSTRet);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item500.vFCPSTRet);
@@ -1024,7 +1025,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 102;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.EST_RETENCAO_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item500.pICMSEfet);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item500.vICMSEfet);
@@ -1051,7 +1052,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 103;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.SUBSTITUTO_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item500.vICMSSubstituto);
 
@@ -1071,7 +1072,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         TNFeInfNFeDetImpostoICMSICMSSN900 item900 = (TNFeInfNFeDetImpostoICMSICMSSN900)itemImpostoICMS.Item;
                         string codigoSituacaoTributaria = item900.CSOSN.ToString();
 
-                        novoItemImposto.IdImposto = 91;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.CREDITO_IPTU_ICMS;
 
                         novoItemIPDo.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDo.CodModalidadeBase = item900.modBC.ToString();
@@ -1087,7 +1088,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                         novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                        novoItemImposto.IdImposto = 15;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.ICMS_ST;
                         novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDoFCPTrib.CodModalidadeBase = item900.modBCST.ToString();
                         novoItemIPDoFCPTrib.ValorBaseImpostoDevOrig = decimal.Parse("0" + item900.vBCST);
@@ -1115,7 +1116,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                         // A second record with IdImposto 91 holds only the credit rate and amount,
                         // so this item yields two records with the same tax id.
-                        novoItemImposto.IdImposto = 91;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.CREDITO_IPTU_ICMS;
                         novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                         novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item900.pCredSN);
                         novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item900.vCredICMSSN);
@@ -1139,7 +1140,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                             novoItemIPDoFCPTrib = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                             novoItemIPDoFCPTrib.IdBeltaro = novoItem.IdBeltaro;
 
-                            novoItemImposto.IdImposto = 100;
+                            novoItemImposto.IdImposto = (short)ImpostoEnum.FCPST_ICMS;
                             novoItemIPDoFCPTrib.CodSituacaoTributaria = codigoSituacaoTributaria;
                             novoItemIPDoFCPTrib.Aliquota = decimal.Parse("0" + item900.pFCPST);
                             novoItemIPDoFCPTrib.ValorImpostoDevOrig = decimal.Parse("0" + item900.vFCPST);
@@ -1188,7 +1189,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         TIpiIPITrib itemIpiTrib = (TIpiIPITrib)itemIpi.Item;
 
                         //INSERE APENAS INFORMAÇÕES SOMENTE SE CASO O IMPORTO FOR TRIBUTADO
-                        novoItemImposto.IdImposto = 20;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.IPI_TAXADO;
 
                         novoItemIPDo.CodSituacaoTributaria = itemIpiTrib.CST.ToString();
                         // IPI has no base mode, so the field is set explicitly to null.
@@ -1219,7 +1220,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         // rate and amount.
                         TIpiIPINT itemIpiNT = (TIpiIPINT)itemIpi.Item;
 
-                        novoItemImposto.IdImposto = 20;
+                        novoItemImposto.IdImposto = (short)ImpostoEnum.IPI_TAXADO;
 
                         novoItemIPDo.CodSituacaoTributaria = itemIpiNT.CST.ToString();
                     }
@@ -1303,7 +1304,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         codigoSituacaoTributaria = itemIssqn.Items[indexCST].ToString();
                     }
 
-                    novoItemImposto.IdImposto = 40;
+                    novoItemImposto.IdImposto = (short)ImpostoEnum.ISSQN;
 
                     novoItemIPDo.CodSituacaoTributaria = codigoSituacaoTributaria;
                     novoItemIPDo.ValorBaseImpostoDevOrig = decimal.Parse("0" + itemIssqn.vBC);
@@ -1340,7 +1341,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 {
                     TNFeInfNFeDetImpostoPISPISAliq itemPISPISAliq = (TNFeInfNFeDetImpostoPISPISAliq)itemPis.Item;
 
-                    novoItemImpostoPis.IdImposto = 50;
+                    novoItemImpostoPis.IdImposto = (short)ImpostoEnum.PIS_OPER_TRIBU;
                     novoItemImpostoPisDevOrig.CodSituacaoTributaria = itemPISPISAliq.CST.ToString();
                     novoItemImpostoPisDevOrig.CodModalidadeBase = null;
                     novoItemImpostoPisDevOrig.ValorBaseImpostoDevOrig = decimal.Parse("0" + itemPISPISAliq.vBC);
@@ -1352,7 +1353,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 {
                     TNFeInfNFeDetImpostoPISPISOutr itemPISPISOutr = (TNFeInfNFeDetImpostoPISPISOutr)itemPis.Item;
 
-                    novoItemImpostoPis.IdImposto = 50;
+                    novoItemImpostoPis.IdImposto = (short)ImpostoEnum.PIS_OPER_TRIBU;
                     // The CST is left-padded to two digits, so "1" becomes "01". The other PIS
                     // variants store the CST unpadded.
                     novoItemImpostoPisDevOrig.CodSituacaoTributaria = itemPISPISOutr.CST.ToString().PadLeft(2, '0');
@@ -1377,7 +1378,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 {
                     TNFeInfNFeDetImpostoPISPISNT itemPISPISNT = (TNFeInfNFeDetImpostoPISPISNT)itemPis.Item;
 
-                    novoItemImpostoPis.IdImposto = 50;
+                    novoItemImpostoPis.IdImposto = (short)ImpostoEnum.PIS_OPER_TRIBU;
                     novoItemImpostoPisDevOrig.CodSituacaoTributaria = itemPISPISNT.CST.ToString();
                 }
                 else if (itemPisType == typeof(TNFeInfNFeDetImpostoPISPISQtde))
@@ -1385,7 +1386,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     // A quantity-based PIS has no percentage base, so only the amount is kept.
                     TNFeInfNFeDetImpostoPISPISQtde itemPISPISQtde = (TNFeInfNFeDetImpostoPISPISQtde)itemPis.Item;
 
-                    novoItemImpostoPis.IdImposto = 50;
+                    novoItemImpostoPis.IdImposto = (short)ImpostoEnum.PIS_OPER_TRIBU;
                     novoItemImpostoPisDevOrig.CodSituacaoTributaria = itemPISPISQtde.CST.ToString();
                     novoItemImpostoPisDevOrig.CodModalidadeBase = null;
                     novoItemImpostoPisDevOrig.ValorImpostoDevOrig = decimal.Parse("0" + itemPISPISQtde.vPIS);
@@ -1419,7 +1420,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 if (itemCofinsType == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSAliq))
                 {
                     TNFeInfNFeDetImpostoCOFINSCOFINSAliq itemCofinsAliq = (TNFeInfNFeDetImpostoCOFINSCOFINSAliq)itemCofins.Item;
-                    novoItemImpostoCofins.IdImposto = 60;
+                    novoItemImpostoCofins.IdImposto = (short)ImpostoEnum.COFINS_OP_TRIB;
                     novoItemImpostoCofinsDevol.CodSituacaoTributaria = itemCofinsAliq.CST.ToString();
                     novoItemImpostoCofinsDevol.CodModalidadeBase = null;
                     // vBC is parsed without the "0" prefix, unlike the other fields.
@@ -1430,13 +1431,13 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 else if (itemCofinsType == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSNT))
                 {
                     TNFeInfNFeDetImpostoCOFINSCOFINSNT itemCofinsNT = (TNFeInfNFeDetImpostoCOFINSCOFINSNT)itemCofins.Item;
-                    novoItemImpostoCofins.IdImposto = 60;
+                    novoItemImpostoCofins.IdImposto = (short)ImpostoEnum.COFINS_OP_TRIB;
                     novoItemImpostoCofinsDevol.CodSituacaoTributaria = itemCofinsNT.CST.ToString();
                 }
                 else if (itemCofinsType == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSOutr))
                 {
                     TNFeInfNFeDetImpostoCOFINSCOFINSOutr itemCofinsOutr = (TNFeInfNFeDetImpostoCOFINSCOFINSOutr)itemCofins.Item;
-                    novoItemImpostoCofins.IdImposto = 60;
+                    novoItemImpostoCofins.IdImposto = (short)ImpostoEnum.COFINS_OP_TRIB;
                     novoItemImpostoCofinsDevol.CodSituacaoTributaria = itemCofinsOutr.CST.ToString();
                     novoItemImpostoCofinsDevol.ValorImpostoDevOrig = decimal.Parse("0" + itemCofinsOutr.vCOFINS);
                     // As with PIS, the choice array names each entry. Only pCOFINS and vBC are
@@ -1458,7 +1459,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 else if (itemCofinsType == typeof(TNFeInfNFeDetImpostoCOFINSCOFINSQtde))
                 {
                     TNFeInfNFeDetImpostoCOFINSCOFINSQtde itemCofinsQtde = (TNFeInfNFeDetImpostoCOFINSCOFINSQtde)itemCofins.Item;
-                    novoItemImpostoCofins.IdImposto = 60;
+                    novoItemImpostoCofins.IdImposto = (short)ImpostoEnum.COFINS_OP_TRIB;
                     novoItemImpostoCofinsDevol.CodSituacaoTributaria = itemCofinsQtde.CST.ToString();
                     novoItemImpostoCofinsDevol.CodModalidadeBase = null;
                     novoItemImpostoCofinsDevol.ValorImpostoDevOrig = decimal.Parse("0" + itemCofinsQtde.vCOFINS);
@@ -1486,7 +1487,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 novoItemIPDo.IdBeltaro = novoItem.IdBeltaro;
                 // 21 is the returned-IPI record. pDevol, the returned percentage, is stored as the
                 // rate, with no base, so the base is zero.
-                novoItemImposto.IdImposto = 21;
+                novoItemImposto.IdImposto = (short)ImpostoEnum.IPI_DEVOLUCAO_ITENS;
                 novoItemIPDo.Aliquota = decimal.Parse("0" + itemDevol.pDevol);
                 novoItemIPDo.ValorImpostoDevOrig = decimal.Parse("0" + itemDevol.IPI.vIPIDevol);
 
