@@ -1,6 +1,7 @@
 using Beltaro.Engine.AspNetCore.Middleware.Error;
 using Beltaro.Engine.Infrastructure.Abstraction.Handler;
 using Beltaro.NeoX.Domain.Abstraction.Commands;
+using Beltaro.NeoX.Domain.Abstraction.Models.Enum;
 using Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Enumerable;
 using Beltaro.NeoX.Domain.Abstraction.Models.NotasFiscais.Xml;
 using Beltaro.NeoX.Entity;
@@ -174,20 +175,20 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         QtdeItemRelacionada = item.QtdeItem,
                         IdBeltaro = item.IdBeltaro
                     };
-                    // Purposes other than 4, 2 and 1 leave both relation codes unset.
+                    // Purposes other than these three leave both relation codes unset.
                     switch (notaEntrada.LxFinalidadeEmissaoNf)
                     {
-                        case 4:
-                            nfItem.LxDoctoRelacionado = 12;
-                            nfItem.LxTipoNfRelacao = 20;
+                        case (short)Abstraction.Enumerators.FinalidadeEmissaoNf.Devolução:
+                            nfItem.LxDoctoRelacionado = (short)TipoDocumentoRelacionado.Venda;
+                            nfItem.LxTipoNfRelacao = (byte)TipoNotaFiscal.NotaDevolucaoTotal;
                             break;
-                        case 2:
-                            nfItem.LxDoctoRelacionado = 11;
-                            nfItem.LxTipoNfRelacao = 99;
+                        case (short)Abstraction.Enumerators.FinalidadeEmissaoNf.Complementar:
+                            nfItem.LxDoctoRelacionado = (short)TipoDocumentoRelacionado.Devolucao;
+                            nfItem.LxTipoNfRelacao = (byte)TipoNotaFiscal.NF_DEVOLUCAO;
                             break;
-                        case 1:
-                            nfItem.LxDoctoRelacionado = 11;
-                            nfItem.LxTipoNfRelacao = 80;
+                        case (short)Abstraction.Enumerators.FinalidadeEmissaoNf.NormalRetorno:
+                            nfItem.LxDoctoRelacionado = (short)TipoDocumentoRelacionado.Devolucao;
+                            nfItem.LxTipoNfRelacao = (byte)TipoNotaFiscal.NotaDevolucao;
                             break;
                     }
                     nf_lista.Add(nfItem);
