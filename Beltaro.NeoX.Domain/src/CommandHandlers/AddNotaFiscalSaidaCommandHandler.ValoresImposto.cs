@@ -365,7 +365,7 @@ public partial class AddNotaFiscalSaidaCommandHandler : ICommandHandler<AddNotaF
             {
                 // Prefixing "1" turns a CFOP such as "5102" into 15102 before the cast to short.
                 // The cast to short wraps silently, because the build does not check arithmetic by
-                // default. Any CFOP above "2767" therefore gives a wrong or negative key. A
+                // default. Every four-digit CFOP fits; a longer one gives a wrong or negative key. A
                 // negative key fails the cfop > 0 test and falls through to the default.
                 cfop = (short)Convert.ToInt32("1" + tagProd.CFOP);
             }

@@ -18,7 +18,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         /// </summary>
         protected async Task CriarTcsAtributos(AddProdutoCommand request, List<AtributoDefinicao> atributoDefinicao, CancellationToken cancellationToken)
         {
-            // If no definition has the colour code, atributo is null and the query below throws.
+            // If no definition has the colour name, atributo is null and the query below throws.
             var atributo = atributoDefinicao.FirstOrDefault(attr => attr.DescAtributoDefinicao == nomeAtributoCor);
 
             var listCodAtributos = request
