@@ -314,22 +314,22 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             string comando = "";
 
 
-            string StkRomaneioItemRelacao = "";
+            string valoresRelacao = "";
 
 
             foreach (var item in romaneioItemRelacaoLista)
             {
-                StkRomaneioItemRelacao = "(";
-                StkRomaneioItemRelacao += item.IdBeltaro.ToString();
-                StkRomaneioItemRelacao += ", " + item.IdStkRomaneioItem.ToString();
-                StkRomaneioItemRelacao += ", " + (item.IdRomaneioNfRelacionada == null ? "NULL" : item.IdRomaneioNfRelacionada.ToString());
-                StkRomaneioItemRelacao += ", " + (item.IdStkRomaneioItemRelacionado == null ? "NULL" : item.IdStkRomaneioItemRelacionado.ToString());
+                valoresRelacao = "(";
+                valoresRelacao += item.IdBeltaro.ToString();
+                valoresRelacao += ", " + item.IdStkRomaneioItem.ToString();
+                valoresRelacao += ", " + (item.IdRomaneioNfRelacionada == null ? "NULL" : item.IdRomaneioNfRelacionada.ToString());
+                valoresRelacao += ", " + (item.IdStkRomaneioItemRelacionado == null ? "NULL" : item.IdStkRomaneioItemRelacionado.ToString());
                 // The decimal separator is forced to a dot so SQL Server can parse it under
                 // cultures that use a comma.
-                StkRomaneioItemRelacao += ", " + (item.QtdeRomaneioItem == null ? "NULL" : item.QtdeRomaneioItem.ToString().Replace(",", "."));
-                StkRomaneioItemRelacao += ")";
+                valoresRelacao += ", " + (item.QtdeRomaneioItem == null ? "NULL" : item.QtdeRomaneioItem.ToString().Replace(",", "."));
+                valoresRelacao += ")";
 
-                listaComandos.Add(StkRomaneioItemRelacao);
+                listaComandos.Add(valoresRelacao);
             }
 
             comando = "INSERT INTO [LX_STK].[STK_ROMANEIO_ITEM_RELACAO]";
