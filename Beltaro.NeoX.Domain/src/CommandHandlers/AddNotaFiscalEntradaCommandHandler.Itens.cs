@@ -65,7 +65,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
             // Busca trazida para verificação dos códigos aduaneiros dos itens 
             var listaDeclaracaoImportacao = _lnfDiDeclaracaoImportacaosQuery.ByListDI(dIs).AsQueryable().ToList(); ;
-            var listaDispensaArmazenagemnt = _lnfDiAdicaosQuery.ByListADI(dIAdis).AsQueryable().ToList();
+            var listaAdicoes = _lnfDiAdicaosQuery.ByListADI(dIAdis).AsQueryable().ToList();
             var listaUfs = _geoUnidadeFederacaoQuery.ByListUFs(ufs).AsQueryable().ToList();
 
             // Laço para varrer a lista de itens
@@ -214,7 +214,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
 
                 // Declaração de Importação
                 if (itemProduto.DI != null)
-                    notaFiscalItemEntrada.LnfNotaFiscalItemEntradaAdicaoItems = NotaFiscalItemEntradaDeclaracaoImportacao(notaFiscalItemEntrada, det, notaEntrada.IdPfjEmissor, notaEntrada.IdPfjDestinatario.Value, listaDeclaracaoImportacao, listaDispensaArmazenagemnt, listaUfs);
+                    notaFiscalItemEntrada.LnfNotaFiscalItemEntradaAdicaoItems = NotaFiscalItemEntradaDeclaracaoImportacao(notaFiscalItemEntrada, det, notaEntrada.IdPfjEmissor, notaEntrada.IdPfjDestinatario.Value, listaDeclaracaoImportacao, listaAdicoes, listaUfs);
 
                 lstNotaFiscalItemEntrada.Add(notaFiscalItemEntrada);
             }
@@ -233,9 +233,9 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
             decimal? vlrDesconto = !string.IsNullOrEmpty(nota.NFe.infNFe.total.ICMSTot.vDesc) ? decimal.Parse(nota.NFe.infNFe.total.ICMSTot.vDesc) : 0;
 
             //Seta somente se a diferença dos de desconto for maior que zero
-            var valorDestoqueNf = (vlrDesconto - notaEntrada.ValorDescontoItem);
-            if (valorDestoqueNf > 0)
-                notaEntrada.ValorDescontoNf = valorDestoqueNf;
+            var valorDescontoNf = (vlrDesconto - notaEntrada.ValorDescontoItem);
+            if (valorDescontoNf > 0)
+                notaEntrada.ValorDescontoNf = valorDescontoNf;
 
             return lstNotaFiscalItemEntrada;
         }
