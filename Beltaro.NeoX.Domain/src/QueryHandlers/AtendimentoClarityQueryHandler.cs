@@ -15,18 +15,18 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
         :
             IQueryHandler<AtendimentoClarityRequestQuery, List<LjvAtendimentoClarityView>>
     {
-        private IAtendimentoQuery rn;
+        private IAtendimentoQuery _atendimentoQuery;
 
         public AtendimentoClarityQueryHandler(
             IAtendimentoQuery query
         )
         {
-            rn = query;
+            _atendimentoQuery = query;
         }
 
         public async Task<List<LjvAtendimentoClarityView>> Handle(AtendimentoClarityRequestQuery request, CancellationToken cancellationToken = default)
         {
-            var atendimentos = await rn.AsQueryable()
+            var atendimentos = await _atendimentoQuery.AsQueryable()
                 .AsNoTracking()
                 .Where(x =>
                     x.IdAtendimento == request.IdAtendimento)
