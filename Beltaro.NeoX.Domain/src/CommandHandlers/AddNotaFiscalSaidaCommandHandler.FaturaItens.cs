@@ -81,7 +81,7 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
         private async Task<ICollection<LnfNotaFiscalXml>> CriaNotaFiscalXML(LnfNotaFiscalSaida notaSaida,
             TEnviNFe nota)
         {
-            var notas = await _nfXmlHandler.Handle(
+            return await _nfXmlHandler.Handle(
                 new AddNotaFiscalXmlCommand
                 {
                     IdNotaFiscalSaida = notaSaida.IdNotaFiscalSaida,
@@ -94,20 +94,17 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     NfDanfeChave = notaSaida.NfDanfeChave,
                     Nota = nota
                 });
-
-            return notas;
         }
 
         private async Task<ICollection<LnfNotaFiscalPagamento>> CriaNotaFiscalPagamento(LnfNotaFiscalSaida notaSaida,
             TEnviNFe nota)
         {
-            var notaPagmento = await _nfPgtoHandler
+            return await _nfPgtoHandler
                 .Handle(new AddNotaFiscalPagamentoCommand
                 {
                     NotaFiscal = nota,
                     IdNotaFiscalSaida = notaSaida.IdNotaFiscalSaida
                 });
-            return notaPagmento;
         }
         private async Task<ICollection<LnfNotaFiscalCupomReferenciado>> CriaNotaFiscalCupomReferenciado(
             LnfNotaFiscalSaida notaSaida,

@@ -143,7 +143,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         await CriarTcsAtributos(request, atributosDefinicao, cancellationToken);
         await CriarTcsAtributosTamanho(request, atributosDefinicao, cancellationToken);
 
-        var produtoBaseInfo = new ProdutoBaseInfo()
+        return new ProdutoBaseInfo()
         {
             IdClasseVariante = idClasseVariante,
             IdClasse = idClasse,
@@ -155,8 +155,6 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             PrdMercadologico = prdMercadologico,
             AtributosDefinicao = atributosDefinicao
         };
-
-        return produtoBaseInfo;
     }
 
     /// <summary>

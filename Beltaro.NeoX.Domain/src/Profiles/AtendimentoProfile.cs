@@ -94,7 +94,7 @@ namespace Beltaro.NeoX.Domain.Profiles
                             // all equal. This row's LjvAtendimentoItem and LcfImposto must be
                             // loaded, and both SKU ids must have a value. If nothing matches, the
                             // result is null, unlike the empty object below.
-                            var imposto = nf.Where(qr => qr.IdAtendimentoImposto == src.IdAtendimentoImposto
+                            return nf.Where(qr => qr.IdAtendimentoImposto == src.IdAtendimentoImposto
                                                          && qr.IdAtendimento == src.LjvAtendimentoItem.IdAtendimento
                                                          && qr.IdAtendimentoItem == src.LjvAtendimentoItem.IdAtendimentoItem
                                                          && qr.IdSku.Value == src.LjvAtendimentoItem.IdSku.Value
@@ -108,7 +108,6 @@ namespace Beltaro.NeoX.Domain.Profiles
                                                  NfSerie = sl.NfSerie,
                                                  ValorImposto = sl.ValorImposto,
                                              }).FirstOrDefault();
-                            return imposto;
                         }
                         return new LnfNotaFiscalImpostoView();
                     }))

@@ -27,10 +27,8 @@ public class AuthenticationQueryHandler : ICommandHandler<AuthenticationRequestQ
         
         // The body can be read here only after the status check, because reading it is part of
         // each branch.
-        var authentication = (response.StatusCode == HttpStatusCode.OK) ? 
+        return (response.StatusCode == HttpStatusCode.OK) ? 
                              JsonConvert.DeserializeObject<AuthenticationView>(await response.Content.ReadAsStringAsync(cancellationToken))
                              : throw new AuthenticationException(await response.Content.ReadAsStringAsync(cancellationToken));
-        
-        return authentication;
     }
 }

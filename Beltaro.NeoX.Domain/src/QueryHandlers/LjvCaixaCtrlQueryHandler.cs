@@ -24,7 +24,7 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
         {
             // The projection runs in the database, so navigation chains become joins, and no
             // entity is tracked.
-            var ljvCaixaCtrl = await _ljvCaixaCtrlQuery.AsQueryable()
+            return await _ljvCaixaCtrlQuery.AsQueryable()
                 .Select(i => new LjvCaixaCtrlIView
                 {
                     IdCaixaCtrl = i.IdCaixaCtrl,
@@ -39,8 +39,6 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
                     Periodo = i.VwLjvCaixaCtrlPeriodo.Periodo
                 }
                 ).FirstOrDefaultAsync(i => i.IdCaixaCtrl == request.IdCaixaCtrl, cancellationToken);
-
-            return ljvCaixaCtrl;
         }
     }
 }

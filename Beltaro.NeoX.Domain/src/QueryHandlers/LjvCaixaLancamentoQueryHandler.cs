@@ -23,7 +23,7 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
         {
             // All navigation paths are translated into one SQL query. Missing related rows yield
             // null or default fields rather than an exception.
-            var ljvCaixaLancameto = await _ljvCaixaLancamentoQuery.AsQueryable()
+            return await _ljvCaixaLancamentoQuery.AsQueryable()
                 .Select(i => new LjvCaixaLancamentoView
                 {
                     IdCaixaLancamento = i.IdCaixaLancamento,
@@ -45,8 +45,6 @@ namespace Beltaro.NeoX.Domain.QueryHandlers
                     Periodo = i.IdCaixaCtrlNavigation.VwLjvCaixaCtrlPeriodo.Periodo
                 })
                 .FirstOrDefaultAsync(i => i.IdCaixaLancamento == request.IdCaixaLancamento, cancellationToken);
-
-            return ljvCaixaLancameto;
         }
     }
 }
