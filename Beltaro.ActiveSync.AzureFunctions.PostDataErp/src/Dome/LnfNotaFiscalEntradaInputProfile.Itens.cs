@@ -177,17 +177,17 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
     /// Returns null when the source has no items, so callers get no IRRF command rather than a
     /// zero.
     /// </summary>
-    private static AddIrrfCommand GetIssqn(Models.Models.NeoX.Queries.LnfNotaFiscalEntradaRequestQuery.Item src)
+    private static AddIrrfCommand GetIrrf(Models.Models.NeoX.Queries.LnfNotaFiscalEntradaRequestQuery.Item src)
     {
         if (src.LnfNotaFiscalItemEntradas is not null && src.LnfNotaFiscalItemEntradas.Count > 0)
         {
-            var issqn = src.LnfNotaFiscalItemEntradas?.ToList();
+            var itens = src.LnfNotaFiscalItemEntradas?.ToList();
 
             double? totalIRRF = null; double? irrfItem = null;
 
             // This loops over every item of the invoice, not only the one being mapped, so each
             // line carries the same invoice-wide IRRF total.
-            foreach (var item in issqn)
+            foreach (var item in itens)
             {
                 var impostosItem = item.LnfNotaFiscalItemEntradaImpostos.ToList();
 
