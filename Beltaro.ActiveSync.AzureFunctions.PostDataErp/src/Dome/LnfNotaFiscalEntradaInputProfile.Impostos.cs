@@ -24,7 +24,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
         // results.
         if (src.LnfNotaFiscalItemEntradas != null)
         {
-            var AddImpostos = src.LnfNotaFiscalItemEntradas;
+            var itens = src.LnfNotaFiscalItemEntradas;
 
             // These commands are created once, outside the loop. If several fiscal rows match the
             // item, each pass overwrites the same fields, so the last matching row decides the
@@ -42,7 +42,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
 
             // Both keys must match. Rows with the same sequence but a different IdItemFiscal
             // belong to another item.
-            foreach (var ItemImposto in AddImpostos.Where(x =>
+            foreach (var ItemImposto in itens.Where(x =>
                          x.ItemSequencia == item.ItemSequencia && x.IdItemFiscal == item.IdItemFiscal))
             {
                 // Materialised once because the list is filtered again for almost every field

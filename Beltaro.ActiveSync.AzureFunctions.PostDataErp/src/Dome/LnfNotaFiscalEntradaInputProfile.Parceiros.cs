@@ -174,32 +174,32 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
 
             try
             {
-                var tbcProjEmissor = src.TbcPfjEmissor;
-                var enderecoTbc = GetTbcPfjEndereco(tbcProjEmissor.TbcPfjEnderecos);
+                var tbcPfjEmissor = src.TbcPfjEmissor;
+                var enderecoTbc = GetTbcPfjEndereco(tbcPfjEmissor.TbcPfjEnderecos);
 
                 dest.Parceiro = new AddParceiroCommand
                 {
-                    Bairro = tbcProjEmissor?.Bairro,
-                    Cep = tbcProjEmissor?.Cep,
-                    Cnpj = !string.IsNullOrEmpty(tbcProjEmissor?.CnpjCpf) && tbcProjEmissor?.CnpjCpf.Length > 11 ? tbcProjEmissor?.CnpjCpf : null,
-                    Codigo = tbcProjEmissor?.CodigoPfj,
+                    Bairro = tbcPfjEmissor?.Bairro,
+                    Cep = tbcPfjEmissor?.Cep,
+                    Cnpj = !string.IsNullOrEmpty(tbcPfjEmissor?.CnpjCpf) && tbcPfjEmissor?.CnpjCpf.Length > 11 ? tbcPfjEmissor?.CnpjCpf : null,
+                    Codigo = tbcPfjEmissor?.CodigoPfj,
                     CodigoCNAE = null,
-                    Complemento = tbcProjEmissor.Complemento,
-                    Cpf = !string.IsNullOrEmpty(tbcProjEmissor?.CnpjCpf) && tbcProjEmissor?.CnpjCpf.Length <= 11 ? tbcProjEmissor?.CnpjCpf : null,
-                    Ddd = tbcProjEmissor?.DddFixo,
-                    Email = tbcProjEmissor?.Email,
+                    Complemento = tbcPfjEmissor.Complemento,
+                    Cpf = !string.IsNullOrEmpty(tbcPfjEmissor?.CnpjCpf) && tbcPfjEmissor?.CnpjCpf.Length <= 11 ? tbcPfjEmissor?.CnpjCpf : null,
+                    Ddd = tbcPfjEmissor?.DddFixo,
+                    Email = tbcPfjEmissor?.Email,
                     Endereco = enderecoTbc?.Logradouro ?? MSG_ENDERECO_NAO_PREENCHIDO,
-                    Nome = tbcProjEmissor?.RazaoSocialNomeCompleto,
+                    Nome = tbcPfjEmissor?.RazaoSocialNomeCompleto,
                     IndCPRB = null,
                     InscricaoEstadual = null,
                     InscricaoMunicipal = null,
                     InscricaoSuframa = null,
-                    MunicipioCodigoIBGE = GetCodMunicipioIbge(tbcProjEmissor.GeoCeps?.GeoMunicipio?.CodMunicipioIbge),
-                    NomeFantasia = tbcProjEmissor?.NomeFantasiaApelido,
+                    MunicipioCodigoIBGE = GetCodMunicipioIbge(tbcPfjEmissor.GeoCeps?.GeoMunicipio?.CodMunicipioIbge),
+                    NomeFantasia = tbcPfjEmissor?.NomeFantasiaApelido,
                     Numero = enderecoTbc?.Numero,
                     Obras = null,
                     PaisCodigoIBGE = 1058,
-                    Telefone = tbcProjEmissor?.TbcPfjTelefones?.Where(x => x.Inativo == false)?.FirstOrDefault()?.Telefone,
+                    Telefone = tbcPfjEmissor?.TbcPfjTelefones?.Where(x => x.Inativo == false)?.FirstOrDefault()?.Telefone,
                     TipoParceiro = 0
                 };
             }

@@ -59,34 +59,34 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                 // Returns null, not an empty list, when the first entry item has no related item.
                 if (itemRelacionado == null) return null;
 
-                var un = src.LnfNotaFiscalItemEntradas.FirstOrDefault()?.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemEntradaRelacionadas.Cast<LnfNotaFiscalItemRelacionado>()
+                var relacionados = src.LnfNotaFiscalItemEntradas.FirstOrDefault()?.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemEntradaRelacionadas.Cast<LnfNotaFiscalItemRelacionado>()
                     .Select(itemr => new { itemr, nfReferenciado = new AddDocumentosFiscaisReferenciadoCommand() })
                     .Select(a => (a.itemr, a.nfReferenciado));
 
-                foreach (var (itemr, @add) in un)
+                foreach (var (itemr, nfReferenciado) in relacionados)
                 {
                     LnfNotaFiscalRelacionado? rel = itemr.IdNotaFiscalRelacionadaNavigation;
 
-                    @add.Operacao = 0;
-                    @add.Emitente = 0;
-                    @add.Parceiro = new();
+                    nfReferenciado.Operacao = 0;
+                    nfReferenciado.Emitente = 0;
+                    nfReferenciado.Parceiro = new();
                     // The model comes from the invoice's own fiscal model, not the related
                     // document, and throws if LcfModeloFiscal is null.
-                    @add.Modelo = Convert.ToInt32(src.LcfModeloFiscal.CodModeloFiscal);
-                    @add.Serie = rel?.SerieNf;
-                    @add.Subserie = null;
+                    nfReferenciado.Modelo = Convert.ToInt32(src.LcfModeloFiscal.CodModeloFiscal);
+                    nfReferenciado.Serie = rel?.SerieNf;
+                    nfReferenciado.Subserie = null;
                     // A missing related number maps to 0, and a missing emission date maps to
                     // DateTime.MinValue, so these fields are never null.
-                    @add.NumeroDocumento = rel?.NumeroNf != null
+                    nfReferenciado.NumeroDocumento = rel?.NumeroNf != null
                         ? Convert.ToInt64(rel?.NumeroNf)
                         : 0;
 
-                    @add.DataEmissao = rel?.DataEmissaoNf != null
+                    nfReferenciado.DataEmissao = rel?.DataEmissaoNf != null
                         ? Convert.ToDateTime(itemr.IdNotaFiscalRelacionadaNavigation?.DataEmissaoNf)
                         : DateTime.MinValue;
-                    @add.ChaveNFe = rel?.ChaveAcessoNf;
+                    nfReferenciado.ChaveNFe = rel?.ChaveAcessoNf;
 
-                    commands.Add(@add);
+                    commands.Add(nfReferenciado);
                 }
 
                 return commands;
