@@ -100,37 +100,37 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
         // weights are present.
         if (src.TbcTransportadora != null)
         {
-            var a = src.TbcTransportadora;
+            var transportadora = src.TbcTransportadora;
             dest.Transporte = new AddTransporteCommand
             {
                 Transportadora = new AddTransportadoraCommand
                 {
-                    Bairro = a?.TbcPfj?.Bairro,
-                    Cep = a?.TbcPfj?.Cep,
-                    Cnpj = string.IsNullOrEmpty(a?.TbcPfj?.CnpjCpf) || !(a.TbcPfj?.CnpjCpf.Length > 11)
+                    Bairro = transportadora?.TbcPfj?.Bairro,
+                    Cep = transportadora?.TbcPfj?.Cep,
+                    Cnpj = string.IsNullOrEmpty(transportadora?.TbcPfj?.CnpjCpf) || !(transportadora.TbcPfj?.CnpjCpf.Length > 11)
                         ? null
-                        : a.TbcPfj?.CnpjCpf,
-                    Codigo = a?.TbcPfj?.CodigoPfj,
+                        : transportadora.TbcPfj?.CnpjCpf,
+                    Codigo = transportadora?.TbcPfj?.CodigoPfj,
                     CodigoCNAE = null,
-                    Complemento = a?.TbcPfj?.Complemento,
-                    Cpf = string.IsNullOrEmpty(a?.TbcPfj?.CnpjCpf) || !(a.TbcPfj?.CnpjCpf.Length <= 11)
+                    Complemento = transportadora?.TbcPfj?.Complemento,
+                    Cpf = string.IsNullOrEmpty(transportadora?.TbcPfj?.CnpjCpf) || !(transportadora.TbcPfj?.CnpjCpf.Length <= 11)
                         ? null
-                        : a.TbcPfj?.CnpjCpf,
-                    Ddd = a.TbcPfj?.DddFixo,
-                    Email = a.TbcPfj?.Email,
-                    Endereco = a?.TbcPfj?.Logradouro ?? "Endereço não cadastrado",
-                    Nome = a?.TbcPfj?.RazaoSocialNomeCompleto,
+                        : transportadora.TbcPfj?.CnpjCpf,
+                    Ddd = transportadora.TbcPfj?.DddFixo,
+                    Email = transportadora.TbcPfj?.Email,
+                    Endereco = transportadora?.TbcPfj?.Logradouro ?? "Endereço não cadastrado",
+                    Nome = transportadora?.TbcPfj?.RazaoSocialNomeCompleto,
                     InscricaoEstadual = null,
                     InscricaoMunicipal = null,
                     InscricaoSuframa = null,
-                    MunicipioCodigoIBGE = a?.TbcPfj?.GeoCeps?.GeoMunicipio?.CodMunicipioIbge == null
+                    MunicipioCodigoIBGE = transportadora?.TbcPfj?.GeoCeps?.GeoMunicipio?.CodMunicipioIbge == null
                         ? 0
-                        : (int)GetCodMunicipioIbge(a?.TbcPfj?.GeoCeps?.GeoMunicipio?.CodMunicipioIbge)!,
-                    NomeFantasia = a?.TbcPfj?.NomeFantasiaApelido,
-                    Numero = a?.TbcPfj?.Numero,
+                        : (int)GetCodMunicipioIbge(transportadora?.TbcPfj?.GeoCeps?.GeoMunicipio?.CodMunicipioIbge)!,
+                    NomeFantasia = transportadora?.TbcPfj?.NomeFantasiaApelido,
+                    Numero = transportadora?.TbcPfj?.Numero,
                     Obras = null,
                     PaisCodigoIBGE = DomePaisCodigoIBGE.BRASIL,
-                    Telefone = a?.TbcPfj?.TbcPfjTelefones?.FirstOrDefault()?.Telefone,
+                    Telefone = transportadora?.TbcPfj?.TbcPfjTelefones?.FirstOrDefault()?.Telefone,
                     TipoParceiro = 0
                 },
                 PlacaVeiculo = null,
@@ -159,35 +159,35 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
     /// </summary>
     public static int? GetTipoFrete(int tipoFrete)
     {
-        int? tipoFrete1 = null;
+        int? tipoFreteDome = null;
         switch (tipoFrete)
         {
             case 1:
-                tipoFrete1 = 1;
+                tipoFreteDome = 1;
                 break;
             case 2:
-                tipoFrete1 = 1;
+                tipoFreteDome = 1;
                 break;
             case 9:
-                tipoFrete1 = 9;
+                tipoFreteDome = 9;
                 break;
             case 4:
-                tipoFrete1 = 4;
+                tipoFreteDome = 4;
                 break;
             default:
                 if (tipoFrete == 100)
                 {
-                    tipoFrete1 = 1;
+                    tipoFreteDome = 1;
                 }
                 else if (tipoFrete == 3) //Ambos
                 {
-                    tipoFrete1 = 2;
+                    tipoFreteDome = 2;
                 }
 
                 break;
         }
 
-        return tipoFrete1;
+        return tipoFreteDome;
     }
 
     private static int? AdicionarInscricaoEstadual(string inscricaoEstadual)
@@ -263,30 +263,30 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
             return;
         }
         
-        var a = src.TbcPfjEmissor;
+        var emissor = src.TbcPfjEmissor;
         dest.Parceiro = new AddParceiroCommand
         {
-            Bairro = a?.Bairro,
-            Cep = a?.Cep,
-            Cnpj = string.IsNullOrEmpty(a?.CnpjCpf) || !(a?.CnpjCpf.Length > 11) ? null : a?.CnpjCpf,
-            Codigo = a?.CodigoPfj.Trim(),
+            Bairro = emissor?.Bairro,
+            Cep = emissor?.Cep,
+            Cnpj = string.IsNullOrEmpty(emissor?.CnpjCpf) || !(emissor?.CnpjCpf.Length > 11) ? null : emissor?.CnpjCpf,
+            Codigo = emissor?.CodigoPfj.Trim(),
             CodigoCNAE = null,
-            Complemento = a?.Complemento,
-            Cpf = string.IsNullOrEmpty(a?.CnpjCpf) || !(a?.CnpjCpf.Length <= 11) ? null : a?.CnpjCpf,
-            Ddd = a?.DddFixo,
-            Email = a?.Email,
-            Endereco = a?.Logradouro ?? "Endereço não cadastrado",
-            Nome = a?.RazaoSocialNomeCompleto,
+            Complemento = emissor?.Complemento,
+            Cpf = string.IsNullOrEmpty(emissor?.CnpjCpf) || !(emissor?.CnpjCpf.Length <= 11) ? null : emissor?.CnpjCpf,
+            Ddd = emissor?.DddFixo,
+            Email = emissor?.Email,
+            Endereco = emissor?.Logradouro ?? "Endereço não cadastrado",
+            Nome = emissor?.RazaoSocialNomeCompleto,
             IndCPRB = null,
             InscricaoEstadual = null,
             InscricaoMunicipal = null,
             InscricaoSuframa = null,
-            MunicipioCodigoIBGE = GetCodMunicipioIbge(a.GeoCeps?.GeoMunicipio?.CodMunicipioIbge),
-            NomeFantasia = a?.NomeFantasiaApelido,
-            Numero = a?.Numero,
+            MunicipioCodigoIBGE = GetCodMunicipioIbge(emissor.GeoCeps?.GeoMunicipio?.CodMunicipioIbge),
+            NomeFantasia = emissor?.NomeFantasiaApelido,
+            Numero = emissor?.Numero,
             Obras = null,
             PaisCodigoIBGE = DomePaisCodigoIBGE.BRASIL,
-            Telefone = a?.FoneFixo,
+            Telefone = emissor?.FoneFixo,
             TipoParceiro = 0
         };
     }

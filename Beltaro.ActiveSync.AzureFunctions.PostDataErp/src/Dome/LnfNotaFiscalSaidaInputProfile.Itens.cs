@@ -14,7 +14,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
 
             if (src.LnfNotaFiscalItemSaidas != null)
             {
-                int cccounter = src.LnfNotaFiscalItemSaidas.Count;
+                int count = src.LnfNotaFiscalItemSaidas.Count;
             }
 
         }
@@ -168,7 +168,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
         {
             if (item != null && src != null)
             {
-                List<AddInformacoesAdicionaisCommand> adicionar = new();
+                List<AddInformacoesAdicionaisCommand> informacoesAdicionais = new();
 
                 var registro = new AddInformacoesAdicionaisCommand()
                 {
@@ -204,7 +204,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     LocalColetaEntrega = AdcionarLocalDeEntrega(src),
                 };
 
-                 adicionar.Add(registro);
+                 informacoesAdicionais.Add(registro);
                 return null;
             }
             return null;

@@ -89,7 +89,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
             var tbcPfj = src.PfjEnderecoColeta;
             if (tbcPfj != null)
             {
-                var AddLocalColetaEntregaCommand = new AddLocalColetaEntregaCommand
+                var localColetaEntrega = new AddLocalColetaEntregaCommand
                 {
                     EnderecoColeta = tbcPfj.Logradouro,
                     BairroColeta = tbcPfj.Bairro,
@@ -116,9 +116,9 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
                 }; 
 
                 // Takes the first phone not flagged inactive, or null when none exists.
-                AddLocalColetaEntregaCommand.TelefoneColeta = tbcPfj.TbcPfjTelefones.Where(x => x.Inativo == false)?.FirstOrDefault()?.Telefone;
+                localColetaEntrega.TelefoneColeta = tbcPfj.TbcPfjTelefones.Where(x => x.Inativo == false)?.FirstOrDefault()?.Telefone;
 
-                return AddLocalColetaEntregaCommand;
+                return localColetaEntrega;
             }
         }
 
@@ -127,47 +127,47 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
 
     public static List<AddDocumentosFiscaisReferenciadoCommand> GetSerieDocumentoFiscalRelacionado(LnfNotaFiscalSaidaRequestQuery.Item src)
     {
-        List<AddDocumentosFiscaisReferenciadoCommand> AddDocumentosFiscaisReferenciado = new List<AddDocumentosFiscaisReferenciadoCommand>();
+        List<AddDocumentosFiscaisReferenciadoCommand> documentosReferenciados = new List<AddDocumentosFiscaisReferenciadoCommand>();
 
         if (src.LnfNotaFiscalItemSaidas != null && src.LnfNotaFiscalItemSaidas.Count > 0)
         {
             var item = src.LnfNotaFiscalItemSaidas.FirstOrDefault();
 
-            var firstOrDefault = item?.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemSaidaRelacionadas?.FirstOrDefault();
+            var primeiroRelacionado = item?.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemSaidaRelacionadas?.FirstOrDefault();
 
             // An item with no related notes yields null, not an empty list, even though the return
             // type is a non-nullable list.
-            if (firstOrDefault == null)
+            if (primeiroRelacionado == null)
             {
                 return null;
             }
 
             // Only the first item's related-note links are read, so references hanging off later
             // items are not emitted. The list keeps the order of that collection.
-            foreach (LnfNotaFiscalItemRelacionado? result in item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemSaidaRelacionadas)
+            foreach (LnfNotaFiscalItemRelacionado? relacionado in item.LnfNotaFiscalItemRelacionadoIdNotaFiscalItemSaidaRelacionadas)
             {
-                var AddDocumentosFiscaisReferenciad = new AddDocumentosFiscaisReferenciadoCommand();
+                var documentoReferenciado = new AddDocumentosFiscaisReferenciadoCommand();
                 
-                AddDocumentosFiscaisReferenciad.Operacao = 1;
-                AddDocumentosFiscaisReferenciad.Emitente = 0;
-                AddDocumentosFiscaisReferenciad.Parceiro = new AddParceiroCommand();
+                documentoReferenciado.Operacao = 1;
+                documentoReferenciado.Emitente = 0;
+                documentoReferenciado.Parceiro = new AddParceiroCommand();
                 // Falls back to model 55 when the series has no fiscal model code. A non-numeric
                 // code makes Convert.ToInt32 throw.
-                AddDocumentosFiscaisReferenciad.Modelo = ((src == null || src?.MvdDocumentoSerie?.IdModeloFiscalNavigation?.CodModeloFiscal == null) ? 55 : Convert.ToInt32(src?.MvdDocumentoSerie?.IdModeloFiscalNavigation?.CodModeloFiscal));
-                AddDocumentosFiscaisReferenciad.Serie = result.IdNotaFiscalRelacionadaNavigation?.SerieNf;
-                AddDocumentosFiscaisReferenciad.Subserie = null;
+                documentoReferenciado.Modelo = ((src == null || src?.MvdDocumentoSerie?.IdModeloFiscalNavigation?.CodModeloFiscal == null) ? 55 : Convert.ToInt32(src?.MvdDocumentoSerie?.IdModeloFiscalNavigation?.CodModeloFiscal));
+                documentoReferenciado.Serie = relacionado.IdNotaFiscalRelacionadaNavigation?.SerieNf;
+                documentoReferenciado.Subserie = null;
 
                 // A missing related note number becomes 0 rather than null.
-                AddDocumentosFiscaisReferenciad.NumeroDocumento = (result.IdNotaFiscalRelacionadaNavigation?.NumeroNf != null) ? Convert.ToInt64(result.IdNotaFiscalRelacionadaNavigation?.NumeroNf) : 0;
+                documentoReferenciado.NumeroDocumento = (relacionado.IdNotaFiscalRelacionadaNavigation?.NumeroNf != null) ? Convert.ToInt64(relacionado.IdNotaFiscalRelacionadaNavigation?.NumeroNf) : 0;
                 // A missing issue date becomes DateTime.MinValue, so consumers must treat that
                 // value as "unknown".
-                AddDocumentosFiscaisReferenciad.DataEmissao = (result.IdNotaFiscalRelacionadaNavigation?.DataEmissaoNf != null) ? Convert.ToDateTime(result.IdNotaFiscalRelacionadaNavigation?.DataEmissaoNf) : DateTime.MinValue;
-                AddDocumentosFiscaisReferenciad.ChaveNFe = result.IdNotaFiscalRelacionadaNavigation?.ChaveAcessoNf;
-                AddDocumentosFiscaisReferenciado.Add(AddDocumentosFiscaisReferenciad);
+                documentoReferenciado.DataEmissao = (relacionado.IdNotaFiscalRelacionadaNavigation?.DataEmissaoNf != null) ? Convert.ToDateTime(relacionado.IdNotaFiscalRelacionadaNavigation?.DataEmissaoNf) : DateTime.MinValue;
+                documentoReferenciado.ChaveNFe = relacionado.IdNotaFiscalRelacionadaNavigation?.ChaveAcessoNf;
+                documentosReferenciados.Add(documentoReferenciado);
 
             }
 
-            return AddDocumentosFiscaisReferenciado;
+            return documentosReferenciados;
         }
         
         // Null is also returned when the invoice has no items at all.
