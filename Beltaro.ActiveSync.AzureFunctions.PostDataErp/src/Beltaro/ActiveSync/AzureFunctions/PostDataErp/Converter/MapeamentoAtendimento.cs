@@ -10,10 +10,10 @@ public static class MapeamentoAtendimento
 {
     public static AddLojaVendaCommandInput MapearAtendimento(LjvAtendimentoView atendimento)
     {
-        // eix is the sign multiplier for exchanges. With ValorTotal 150 on a TROCA, TotalVenda
+        // sinalTroca is the sign multiplier for exchanges. With ValorTotal 150 on a TROCA, TotalVenda
         // becomes -150. It also turns the surcharge into a negative discount, so a discount of 10
         // with a surcharge of 4 gives Desconto 6.
-        var eix = -1;
+        var sinalTroca = -1;
         var reg = new AddLojaVendaCommandInput();
 
         // Every total here is zero when the sale is cancelled. The amounts then move to
@@ -30,7 +30,7 @@ public static class MapeamentoAtendimento
             CpfcnpjCliente = atendimento.CrmPfj?.CnpjCpf,
             Data = atendimento.DataAtendimento,
             DataHoraCancelamento = atendimento.DataHoraCancelamento,
-            Desconto = atendimento.AtendimentoCancelado ? 0 : (atendimento.ValorDescontoSubtotal + atendimento.ValorAcrescimoSubtotal * eix) ?? 0,
+            Desconto = atendimento.AtendimentoCancelado ? 0 : (atendimento.ValorDescontoSubtotal + atendimento.ValorAcrescimoSubtotal * sinalTroca) ?? 0,
             DescontoPgto = 0,
             DescontoPgtoCanc = 0,
             Digitacao = atendimento.HoraFim ?? atendimento.DataAtendimento,
@@ -51,7 +51,7 @@ public static class MapeamentoAtendimento
                 ? 0
                 : atendimento.LxTipoAtendimento.Codigo == TipoAtendimento.VENDA
                     ? atendimento.ValorTotal ?? 0
-                    : (atendimento.ValorTotal * eix) ?? 0,
+                    : (atendimento.ValorTotal * sinalTroca) ?? 0,
             ValorCancelado = atendimento.AtendimentoCancelado
                 ? atendimento.LjvAtendimentoItems.Sum(s => s.ValorItem) ?? 0
                 : 0,
@@ -528,7 +528,7 @@ public static class MapeamentoAtendimento
     /// </summary>
     static List<AddVendaParcelasCommand> MapearVendaParcelas(List<LjvAtendimentoPgtoView> atendimentoPgtos, bool atendimentoCancelado, TipoAtendimento tipoAtendimento)
     {
-        var eix = -1;
+        var sinalTroca = -1;
         var retorno = new List<AddVendaParcelasCommand>();
         if (atendimentoPgtos.Count() > 0)
         {
@@ -554,9 +554,9 @@ public static class MapeamentoAtendimento
                     RedeControladora = atendimentoPgto.IdRedeControladora,
                     TipoPgto = atendimentoPgto.LjvTipoPgto.SiglaDePara,
                     Troco = !atendimentoCancelado ? atendimentoPgto.Troco : 0,
-                    Valor = !atendimentoCancelado ? (((tipoAtendimento.Equals(TipoAtendimento.TROCA)) ? atendimentoPgto.Valor * eix : atendimentoPgto.Valor) ?? 0) : 0,
+                    Valor = !atendimentoCancelado ? (((tipoAtendimento.Equals(TipoAtendimento.TROCA)) ? atendimentoPgto.Valor * sinalTroca : atendimentoPgto.Valor) ?? 0) : 0,
                     ValorCancelado = !atendimentoCancelado ? 0 : atendimentoPgto.Valor ?? 0,
-                    ValorMoeda = !atendimentoCancelado ? ((tipoAtendimento.Equals(TipoAtendimento.TROCA)) ? atendimentoPgto.Valor * eix : atendimentoPgto.Valor) : 0,
+                    ValorMoeda = !atendimentoCancelado ? ((tipoAtendimento.Equals(TipoAtendimento.TROCA)) ? atendimentoPgto.Valor * sinalTroca : atendimentoPgto.Valor) : 0,
                     ValorTac = 0,
                     Vencimento = atendimentoPgto.Vencimento,
                     VendaParcelasMFE = MapearVendaParcelasMFE(atendimentoPgto),
@@ -612,7 +612,7 @@ public static class MapeamentoAtendimento
     static List<AddLojaVendaProdutoCommand> MapearLojaVendaProduto(
         List<LjvAtendimentoItemView> atendimentoItems, bool atendimentoCancelado, TipoAtendimento tipoAtendimento)
     {
-        var eix = -1;
+        var sinalTroca = -1;
         var retorno = new List<AddLojaVendaProdutoCommand>();
         foreach (var atendimentoItem in atendimentoItems)
         {
@@ -631,11 +631,11 @@ public static class MapeamentoAtendimento
                 Qtde = (atendimentoCancelado || atendimentoItem.ItemCancelado)
                     ? 0
                     : (tipoAtendimento.Equals(TipoAtendimento.TROCA))
-                        ? (int)atendimentoItem.QtdeItem * eix
+                        ? (int)atendimentoItem.QtdeItem * sinalTroca
                         : (int)atendimentoItem.QtdeItem,
                 QtdeCancelada = (atendimentoCancelado || atendimentoItem.ItemCancelado)
                     ? (tipoAtendimento.Equals(TipoAtendimento.TROCA))
-                            ? (int)atendimentoItem.QtdeItem * eix
+                            ? (int)atendimentoItem.QtdeItem * sinalTroca
                             : (int)atendimentoItem.QtdeItem
                     : 0,
                 ValorIpi = atendimentoItem.LjvAtendimentoImpostos
