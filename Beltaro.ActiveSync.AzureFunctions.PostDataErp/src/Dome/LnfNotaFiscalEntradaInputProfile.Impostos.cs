@@ -37,8 +37,6 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
             var Issqn = new AddIssqnCommand();
             var Ii = new AddIiCommand();
             var Inss = new AddInssCommand();
-            // Always null here, so Icms.AtivoPermanente is never filled by this method.
-            var AtivoPermanente = (AddAtivoPermanenteCommand)null;
 
             // Both keys must match. Rows with the same sequence but a different IdItemFiscal
             // belong to another item.
@@ -107,7 +105,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
                     x.LcfImposto.CodImposto == "10" && x.IdImposto == x.LcfImposto.IdImposto &&
                     x?.LcfImposto?.LcfImpostoCsts?.Exists(i => i.IdImpostoCst is 20) == true).Select(x =>
                     Convert.ToDouble(x.Aliquota)).FirstOrDefault();
-                Icms.AtivoPermanente = AtivoPermanente;
+                Icms.AtivoPermanente = null;
                 // The helper results are recomputed from each matching row, so, like the values
                 // above, the last row wins.
                 Icms.Difal = AdicionarDifal(ItemImposto);

@@ -40,7 +40,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
 
         //adição dos itens.
 
-        var addItemDetalheCommand = new AddItemDetalheCommand
+        return new AddItemDetalheCommand
         {
 
 
@@ -118,8 +118,6 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
             RessarcimentosComplementosICMSST = null,
             Importacoes = null
         };
-
-        return addItemDetalheCommand;
     }
 
 

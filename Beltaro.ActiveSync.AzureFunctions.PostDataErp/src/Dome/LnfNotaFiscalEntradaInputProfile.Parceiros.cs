@@ -105,7 +105,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                 var enderecoTbc = GetTbcPfjEndereco(dadoParceiro.TbcPfjEnderecos);
 
                 // Codigo is trimmed here, while AfterParceiro sends CodigoPfj as it is.
-                var item = new AddParceiroCommand
+                return new AddParceiroCommand
                 {
                     Bairro = dadoParceiro?.Bairro,
                     Cep = dadoParceiro?.Cep,
@@ -130,7 +130,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     Telefone = dadoParceiro?.TbcPfjTelefones?.Where(x => x.Inativo == false)?.FirstOrDefault()?.Telefone,
                     TipoParceiro = 2
                 };
-                return item;
             }
             catch (Exception ex)
             {

@@ -26,8 +26,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
             }
 
             var transp = src.TbcTransportadora;
-            var fiscalCommand = dest;
-            fiscalCommand.Transporte = new AddTransporteCommand
+            dest.Transporte = new AddTransporteCommand
             {
                 PlacaVeiculo = null,
                 ViaTransporte = src.TbcTransportadora.LxViaTransporte.ToString(),
@@ -99,10 +98,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
         /// </summary>
         public static TbcPfjEndereco GetTbcPfjEndereco(List<TbcPfjEndereco> enderecos)
         {
-            // This new instance is always overwritten on the next line.
-            TbcPfjEndereco clienteEndereco = new();
-
-            clienteEndereco = enderecos.FirstOrDefault(x => x.IndicaPrincipal);
+            TbcPfjEndereco clienteEndereco = enderecos.FirstOrDefault(x => x.IndicaPrincipal);
 
             if (clienteEndereco == null)
                 clienteEndereco = enderecos.FirstOrDefault();

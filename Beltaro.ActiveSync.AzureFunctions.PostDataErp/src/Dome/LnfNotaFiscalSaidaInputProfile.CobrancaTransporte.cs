@@ -309,10 +309,8 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
 
     public static TbcPfjEndereco GetTbcPfjEndereco(List<TbcPfjEndereco> enderecos)
     {
-        // The new instance is discarded at once; the result is the principal address, else the
-        // first one, and null for an empty list.
-        var endereco = new TbcPfjEndereco();
-        endereco = enderecos.Where(x => x.IndicaPrincipal).FirstOrDefault();
+        // The result is the principal address, else the first one, and null for an empty list.
+        var endereco = enderecos.Where(x => x.IndicaPrincipal).FirstOrDefault();
         if (endereco == null)
         {
             endereco = enderecos.FirstOrDefault();

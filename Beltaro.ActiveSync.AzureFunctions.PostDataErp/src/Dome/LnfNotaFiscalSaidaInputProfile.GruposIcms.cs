@@ -24,7 +24,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
         // Rate and value pass through Convert.ToInt64, which rounds to the nearest whole number
         // with halves going to even. So 7.6 becomes 8 and 12.5 becomes 12 before the double
         // conversion. Any missing code yields 0.
-        AddDiferidoCommand retorno = new()
+        return new AddDiferidoCommand()
         {
             AliquotaDiferidoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "11" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToInt64(x.Aliquota)).FirstOrDefault()),
             ValorDiferidoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "11" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToInt64(x.ValorImposto)).FirstOrDefault()),
@@ -34,8 +34,6 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
                                                                                                  x.LcfImposto.LcfImpostoCsts != null &&
                                                                                                  x.LcfImposto.LcfImpostoCsts.Exists(i => i.IdImpostoCst == 51)).Select(x => Convert.ToInt64(x.ValorImposto)).FirstOrDefault())
         };
-
-        return retorno;
     }
 
     /// <summary>
@@ -53,15 +51,13 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
 
         // The reason is the first exemption reason of the first code 12 line. It is null when
         // either is absent, while the amount falls back to 0.
-        AddDesoneradoCommand retorno = new()
+        return new AddDesoneradoCommand()
         {
             ValorDesoneradoICMS =
                 Convert.ToDouble(
                     Impostos.Where(x => x.LcfImposto.CodImposto == "12" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorBaseImposto)).FirstOrDefault()),
             MotivoDesoneradoICMS = Impostos.Where(x => x.LcfImposto.CodImposto == "12" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => x.LcfImposto.LcfMotivoDesoneracaos.FirstOrDefault()?.DescMotivoDesoneracao).FirstOrDefault()
         };
-
-        return retorno;
     }
 
     /// <summary>
@@ -77,14 +73,12 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
 
         List<LnfNotaFiscalItemSaidaImposto> Impostos = item.LnfNotaFiscalItemSaidaImpostos.ToList();
 
-        AddCreditoSimplesNacionalCommand retorno = new()
+        return new AddCreditoSimplesNacionalCommand()
         {
             BaseCalculoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "91" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorBaseImposto)).FirstOrDefault()),
             AliquotaICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "91" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.Aliquota)).FirstOrDefault()),
             ValorICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "91" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault())
         };
-
-        return retorno;
     }
 
     /// <summary>
@@ -103,7 +97,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
 
         // PercentualPartilha is cast to int, which drops the fraction, so a rate of 2.9 becomes 2.
         // The remaining fields keep their decimals.
-        AddDifalCommand retorno = new()
+        return new AddDifalCommand()
         {
             ValorBaseICMSDIFAL = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "17" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorBaseImposto)).FirstOrDefault()),
             AliquotaDestinoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "14" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.Aliquota)).FirstOrDefault()),
@@ -115,7 +109,5 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
             PercentualFCP = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "09" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.Aliquota)).FirstOrDefault()),
             ValorICMSFCP = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "09" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault())
         };
-
-        return retorno;
     }
 }

@@ -223,7 +223,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
 
             var pessoa = src.TbcPfjDestinatario;
 
-            var localColetaEntrega = new AddLocalColetaEntregaCommand()
+            return new AddLocalColetaEntregaCommand()
             {
                 TipoTransporte = null,
                 MunicipioColetaCodigoIBGE = null,
@@ -252,8 +252,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                 EmailEntrega = pessoa?.Email,
 
             };
-
-            return localColetaEntrega;
 
         }
 
