@@ -107,7 +107,7 @@ public static class MapeamentoAtendimento
     {
         if (atendimento.CrmPfj?.CnpjCpf is not null)
         {
-            var ret = new AddClientesVarejoCommand()
+            return new AddClientesVarejoCommand()
             {
                 CnpjCpf = atendimento.CrmPfj.CnpjCpf,
                 CodigoTerceiro = atendimento.CrmPfj.CodigoPfj,
@@ -130,7 +130,6 @@ public static class MapeamentoAtendimento
                     }
                 }
             };
-            return ret;
         }
         return null;
     }

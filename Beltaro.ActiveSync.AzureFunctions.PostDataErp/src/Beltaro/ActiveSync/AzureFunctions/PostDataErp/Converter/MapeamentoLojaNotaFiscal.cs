@@ -32,8 +32,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
 
             // The cancel date and cancel protocol depend on the status code, while the zeroed
             // amounts depend on IsNotaCancelada. A status of C with a blank cancel protocol
-            // therefore gets the given protocol and date but keeps its full amounts.
-            var addLojaNotafiscalCommand = new AddLojaNotaFiscalCommand
+            // therefore gets the given protocol and date but keeps its full amounts. The items in
+            // LojaNotaFiscalItens are already rate-balanced, with rounding leftovers placed on the
+            // first item.
+            return new AddLojaNotaFiscalCommand
             {
                 ChaveNfe = lnfNotaFiscalSaida.NfDanfeChave,
                 CnpjCpfTerceiro = lnfNotaFiscalSaida.TbcPfjDestinatario.CnpjCpf,
@@ -112,10 +114,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
                 Emissao = lnfNotaFiscalSaida.DataEmissao.GetValueOrDefault(),
                 DataEntradaSaida = lnfNotaFiscalSaida.DataEntradaSaida
             };
-
-            // The items in LojaNotaFiscalItens are already rate-balanced, with rounding leftovers
-            // placed on the first item.
-            return addLojaNotafiscalCommand;
         }
 
         /// <summary>
@@ -130,8 +128,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
             #endregion
 
             // TipoOrigem is Entrada only when the type code equals TipoNotaFiscal.NotaFiscalEntrada, and
-            // Saida otherwise. Recebimento follows the same test.
-            var addLojaNotafiscalCommand = new AddLojaNotaFiscalCommand
+            // Saida otherwise. Recebimento follows the same test. For a cancelled invoice,
+            // QtdeCancelada and ValorCancelado hold the item sums, while QtdeTotal, ValorTotal and
+            // ValorTotalItens are zero.
+            return new AddLojaNotaFiscalCommand
             {
                 ChaveNfe = lnfNotaFiscalEntrada.NfDanfeChave,
                 CnpjCpfTerceiro = lnfNotaFiscalEntrada.TbcPfjDestinatario.CnpjCpf,
@@ -202,10 +202,6 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter
                 Emissao = lnfNotaFiscalEntrada.DataEmissao.GetValueOrDefault(),
                 DataEntradaSaida = lnfNotaFiscalEntrada.DataEntradaSaida
             };
-
-            // For a cancelled invoice, QtdeCancelada and ValorCancelado hold the item sums, while
-            // QtdeTotal, ValorTotal and ValorTotalItens are zero.
-            return addLojaNotafiscalCommand;
         }
 
         /// <summary>
