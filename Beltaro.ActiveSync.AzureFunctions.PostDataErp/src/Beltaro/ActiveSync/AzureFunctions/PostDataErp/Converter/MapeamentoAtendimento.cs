@@ -549,7 +549,7 @@ public static class MapeamentoAtendimento
                     NumeroAprovacaoCartao = atendimentoPgto.NsuTef,
                     NumeroTitulo = atendimentoPgto.NumeroTitulo,
                     Parcela = atendimentoPgto.Parcela,
-                    ParcelasCartao = (int)atendimentoPgto.ParcelasCartao,
+                    ParcelasCartao = atendimentoPgto.ParcelasCartao,
                     RedeControladora = atendimentoPgto.IdRedeControladora,
                     TipoPgto = atendimentoPgto.LjvTipoPgto.SiglaDePara,
                     Troco = !atendimentoCancelado ? atendimentoPgto.Troco : 0,
@@ -625,7 +625,7 @@ public static class MapeamentoAtendimento
                 Comissao = 0,
                 Custo = atendimentoItem.CustoMedio,
                 DescontoItem = atendimentoItem.DescontoItem ?? 0,
-                Item = (int)atendimentoItem.SeqItem,
+                Item = atendimentoItem.SeqItem,
                 PrecoLiquido = (atendimentoItem.PrecoBrutoItem ?? 0) - (atendimentoItem.DescontoItem ?? 0),
                 Qtde = (atendimentoCancelado || atendimentoItem.ItemCancelado)
                     ? 0
