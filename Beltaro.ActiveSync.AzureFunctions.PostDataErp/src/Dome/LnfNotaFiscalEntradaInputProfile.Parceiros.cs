@@ -126,7 +126,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     NomeFantasia = dadoParceiro?.NomeFantasiaApelido,
                     Numero = enderecoTbc?.Numero,
                     Obras = null,
-                    PaisCodigoIBGE = 1058,
+                    PaisCodigoIBGE = DomePaisCodigoIBGE.BRASIL,
                     Telefone = dadoParceiro?.TbcPfjTelefones?.Where(x => x.Inativo == false)?.FirstOrDefault()?.Telefone,
                     TipoParceiro = 2
                 };
@@ -197,7 +197,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     NomeFantasia = tbcPfjEmissor?.NomeFantasiaApelido,
                     Numero = enderecoTbc?.Numero,
                     Obras = null,
-                    PaisCodigoIBGE = 1058,
+                    PaisCodigoIBGE = DomePaisCodigoIBGE.BRASIL,
                     Telefone = tbcPfjEmissor?.TbcPfjTelefones?.Where(x => x.Inativo == false)?.FirstOrDefault()?.Telefone,
                     TipoParceiro = 0
                 };

@@ -63,7 +63,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     NomeFantasia = transp?.TbcPfj?.NomeFantasiaApelido,
                     Numero = transp?.TbcPfj?.Numero,
                     Obras = null,
-                    PaisCodigoIBGE = 1058,
+                    PaisCodigoIBGE = DomePaisCodigoIBGE.BRASIL,
                     Telefone = transp?.TbcPfj?.TbcPfjTelefones?.Where(x => x.Inativo == false)?.FirstOrDefault()?.Telefone,
                     TipoParceiro = 0,
                 },

@@ -51,7 +51,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
             NomeFantasia = dadoParceiro?.NomeFantasiaApelido,
             Numero = dadoParceiro?.Numero,
             Obras = null,
-            PaisCodigoIBGE = 1058,
+            PaisCodigoIBGE = DomePaisCodigoIBGE.BRASIL,
             Telefone = dadoParceiro?.FoneFixo,
             TipoParceiro = 2
         };
