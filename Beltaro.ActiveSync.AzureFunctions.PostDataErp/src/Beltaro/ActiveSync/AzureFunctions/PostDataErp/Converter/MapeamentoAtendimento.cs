@@ -203,8 +203,8 @@ public static class MapeamentoAtendimento
                     NfNumero = ljvAtendimentoDocFiscalView.NumeroDocumento.ToString(),
                     NotaCancelada = notaCancelada,
                     Obs = null, //apenas deve ser preenchido quando of ECF falhar
-                    PesoBruto = notaCancelada ? 0 : 0, //FIML-992 Não deve ser mais enviado.
-                    PesoLiquido = notaCancelada ? 0 : 0, //FIML-992 Não deve ser mais enviado.
+                    PesoBruto = notaCancelada ? 0 : 0, //Não deve ser mais enviado.
+                    PesoLiquido = notaCancelada ? 0 : 0, //Não deve ser mais enviado.
                     PgtoIntermediador = null,
                     ProtocoloAutorizacaoNfe = ljvAtendimentoDocFiscalView.ProtocoloAutorizacao, 
                     ProtocoloCancelamentoNfe = ljvAtendimentoDocFiscalView.LxStatusNf.Codigo.MapearStatusNf().Equals(StatusNfeEnum.NFE_INUTILIZADA)
@@ -219,7 +219,7 @@ public static class MapeamentoAtendimento
                     Recebimento = false,
                     RegistroDpec = null,
                     RomaneioProduto = null,
-                    Seguro = notaCancelada ? 0 : 0, //FIML-992 Não deve ser mais enviado.
+                    Seguro = notaCancelada ? 0 : 0, //Não deve ser mais enviado.
                     SerieNf = ljvAtendimentoDocFiscalView.SerieDocumento,
                     SerieNfReferenciada = null,
                     StatusNfe = ljvAtendimentoDocFiscalView.LxStatusNf.Codigo.MapearStatusNf().ToString(),
@@ -301,8 +301,8 @@ public static class MapeamentoAtendimento
                                         (ljvAtendimentoItemView.PorcentagemItemRateio ?? 0) *
                                         ljvAtendimentoView.ValorFrete)
                 ,
-                ValorRateioSeguro = notaCancelada ? 0 : 0, //FIML-992 Não deve ser mais enviado.
-                ValorSeguro = notaCancelada ? 0 : 0, //FIML-992 Não deve ser mais enviado.
+                ValorRateioSeguro = notaCancelada ? 0 : 0, //Não deve ser mais enviado.
+                ValorSeguro = notaCancelada ? 0 : 0, //Não deve ser mais enviado.
                 LojaNotaFiscalImpostos = MapearLojaNotaFiscalImposto(ljvAtendimentoItemView.LjvAtendimentoImpostos, notaCancelada)
             });
         }
@@ -424,7 +424,7 @@ public static class MapeamentoAtendimento
                 Encargos = atendimentoItem.ValorAcrescimoSubtotalRateio,
                 itemcfe = atendimentoItem.SeqItem,
                 ObsItem = "",
-                PesoLiquido = 0, //FIML-992 Não deve ser mais enviado.
+                PesoLiquido = 0, //Não deve ser mais enviado.
                 PorcentagemItemRateio = atendimentoItem.PorcentagemItemRateio,
                 PrecoUnitario = (atendimentoItem.PrecoBrutoItem ?? 0) - (atendimentoItem.DescontoItem ?? 0),
                 QtdeItem = Convert.ToInt32(atendimentoItem.QtdeItem),
