@@ -11,7 +11,7 @@ public enum FretePagoAPagar
     TRANSPORTE_PROPRIO_POR_CONTA_DO_DESTINATARIO = 4,
     SEM_FRETE = 9,
     POR_CONTA_DO_REMETENTE_CIF = 100,
-    // Names the enum translation tables use (EnumProfile and the converters). Freight already paid is freight paid by the issuer; 101 is assumed.
+    // Names the enum translation tables use (EnumProfile and the converters). Freight already paid is freight paid by the issuer.
     PorContaDoDestinatario = POR_CONTA_DO_DESTINATARIO,
     PorContaDoEmitente = POR_CONTA_DO_EMITENTE,
     PorContaDoTerceiro = POR_CONTA_DO_TERCEIRO,

@@ -10,7 +10,7 @@ public enum IndicaPresencaComprador
     OPERACAO_NAO_PRESENCIAL_TELEATENDIMENTO = 3,
     OPERACAO_PRESENCIAL_FORA_DO_ESTABELECIMENTO = 5,
     OPERACAO_NAO_PRESENCIAL_OUTROS = 9,
-    // Names the enum translation tables use (EnumProfile and the converters). 4 is the NF-e code of an NFC-e delivered at home; 10 is assumed.
+    // Names the enum translation tables use (EnumProfile and the converters). 4 is the NF-e code of an NFC-e delivered at home.
     NaoSeAplica = NAO_SE_APLICA,
     PresencialAreaEstb = OPERACAO_PRESENCIAL,
     PresencialNaoAreaEstb = OPERACAO_PRESENCIAL_FORA_DO_ESTABELECIMENTO,

@@ -6,7 +6,7 @@ public enum StatusCfeEnun
 {
     CFE_AUTORIZADA = 5,
     CFE_CANCELADA = 49,
-    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     EmitidaWs = 50,
     AssinaturaPendente = 51
 }

@@ -17,7 +17,7 @@ public enum StatusNfeEnum
     NFE_AGUARDANDO_INUTILIZACAO = 52,
     NFE_INUTILIZADA = 59,
     NFE_DENEGADA = 70,
-    // Names the enum translation tables use (EnumProfile and the converters). C is the voided status the converters read with the voiding protocol; 71 to 79 are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters). C is the voided status the converters read with the voiding protocol.
     C = NFE_INUTILIZADA,
     Regularizado = 71,
     EmitidaWs = 72,

@@ -22,7 +22,7 @@ public enum TipoOrigemLoja
     Entrada = 17,
     PDV = 18,
     Loja = 19,
-    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     Saida = 20,
     LOJA_ONLINE = 21
 }

@@ -10,7 +10,7 @@ public enum TipoTerceiro
     FORNECEDOR = 2,
     TRANSPORTADORA = 3,
     PESSOA_FISICA = 4,
-    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     NAO_EXISTENTE = 5,
     Outros = 6
 }

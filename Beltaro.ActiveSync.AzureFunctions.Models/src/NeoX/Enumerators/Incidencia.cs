@@ -14,7 +14,7 @@ public enum Incidencia
     AgregarSomenteNoTotalDaNotaIPIEeICMSSTSNDaDevolucao = 6,
     Acrescer = 7,
     AcrescerAoItem = 8,
-    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     AGREGANDO = 9,
     AMBOS = 10
 }

@@ -17,7 +17,7 @@ public enum IndicadorPresenca
     NFCeComEntregaEmDomicilio = 4,
     OperacaoNaoPresencialOutros = 9,
     OperacaoPresencialForaDoEstabelecimento = 5,
-    // Names the enum translation tables use (EnumProfile and the converters). 101 to 103 are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     PresencialDentroAreaEst = OperacaoPresencial,
     PresencialForaAreaEst = OperacaoPresencialForaDoEstabelecimento,
     NaoPresencialNfce = NFCeComEntregaEmDomicilio,

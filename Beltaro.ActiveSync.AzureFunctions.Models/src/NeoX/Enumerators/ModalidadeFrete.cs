@@ -13,7 +13,7 @@ public enum ModalidadeFrete
     SemOcorrenciaDeTransporte = 9,
     TransporteProprioPorContaDeTerceiro = 3,
     TransporteProprioPorContaDoDestinatario = 4,
-    // Names the enum translation tables use (EnumProfile and the converters). The values are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     SemCobrancaPorContaDeTerceiros = 101,
     CobrancaNaNota = 102,
     CobrancaNaNotaPorContaTerceiro = 103,

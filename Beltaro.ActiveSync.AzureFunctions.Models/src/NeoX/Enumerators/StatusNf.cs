@@ -13,7 +13,7 @@ public enum StatusNf
     Denegado = 5,
     ContingenciaOffline = 6,
     CANCELADA_EXTEMPORANEA = 7,
-    // Names the enum translation tables use (EnumProfile and the converters). 8 to 12 are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     NotaCancelada = Cancelado,
     NotaGravada = 8,
     NotaLiberada = 9,

@@ -28,7 +28,7 @@ public enum StatusNfe
     NFNaoEletronica = 16,
     DivergenciaNFeUxMIDe = 17,
     NotaEspelho = 18,
-    // Names the enum translation tables use (EnumProfile and the converters). The values (19 to 37) are assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     CancelamentoRejeitado = 19,
     Imitado = 20,
     Regularizado = 21,

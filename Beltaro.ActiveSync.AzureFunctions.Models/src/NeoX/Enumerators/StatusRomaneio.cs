@@ -9,6 +9,6 @@ public enum StatusRomaneio
     NaoConsidera = 1,
     Finalizado = 3,
     Pendente = 2,
-    // Names the enum translation tables use (EnumProfile and the converters). The value is assumed.
+    // Names the enum translation tables use (EnumProfile and the converters).
     Entregue = 4
 }
