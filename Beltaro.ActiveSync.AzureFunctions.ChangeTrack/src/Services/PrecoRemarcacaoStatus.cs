@@ -1,5 +1,6 @@
 using Beltaro.ActiveSync.AzureFunctions.Models.Interfaces;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Change;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
 using Microsoft.Azure.Functions.Worker;
 using Microsoft.Extensions.Logging;
 
@@ -46,7 +47,7 @@ public class PrecoRemarcacaoStatus : IPrecoRemarcacaoStatus
             ID_LOTE = Guid.NewGuid(),
             ID_BELTARO = idBeltaro,
             ID_MELRAVIA = idMelravia,
-            ID_INTEGRACAO = 80002,
+            ID_INTEGRACAO = (int)IntegracaoId.PRD_REMARCACAO_STG,
             VERSAO = versao
         }, idBeltaro);
     }
