@@ -7,7 +7,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
     {
         /// <summary>
         /// Registers the mapping from a fiscal printer operation record to the fiscal coupon
-        /// command, presumably called from the profile's constructor with the other partial maps.
+        /// command; the profile's constructor calls it with the other partial maps.
         /// </summary>
         private void LjvEcfOperacaoViewMap()
         {

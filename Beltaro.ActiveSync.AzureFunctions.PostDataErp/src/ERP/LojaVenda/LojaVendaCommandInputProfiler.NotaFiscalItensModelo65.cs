@@ -10,7 +10,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP.L
     {
         /// <summary>
         /// Registers the map from a point-of-sale sale line to the back-office fiscal invoice item
-        /// command. The "65" in the method name is kept as it stands.
+        /// command, used for the model 65 documents of a sale.
         /// </summary>
         private void LjvAtendimentoItemViewModelo65Map()
         {
