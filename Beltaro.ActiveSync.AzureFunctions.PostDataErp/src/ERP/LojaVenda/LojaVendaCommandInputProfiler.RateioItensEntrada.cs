@@ -25,9 +25,9 @@ public partial class LojaVendaCommandInputProfiler : Profile
 
         var isCanceled = !string.IsNullOrEmpty(dest.ProtocoloCancelamentoNfe);
 
-        decimal? descontoTotal = 0,
-                 valorEncargosDescs = 0,
-                 valorEncargosComplementar = 0,
+        decimal? totalPorcentagemRateio = 0,
+                 totalDescontos = 0,
+                 totalEncargos = 0,
                  itemRecVlrRateioFrete = 0,
                  itemRecVlrRateioSeguro = 0;
 
@@ -71,11 +71,10 @@ public partial class LojaVendaCommandInputProfiler : Profile
                 item.ValorRateioSeguro = dest.Seguro == null || dest.Seguro == 0 ?
                     0 : decimal.Round((dest.Seguro * porcentagemItemRateio) / inc100 ?? 0, 2);
 
-                // Despite its name, this sums the percentages so that their rounding gap can be
-                // found.
-                descontoTotal += porcentagemItemRateio;
-                valorEncargosDescs += item.ValorDescontos;
-                valorEncargosComplementar += item.ValorEncargos;
+                // The percentages are summed too, so that their rounding gap can be found.
+                totalPorcentagemRateio += porcentagemItemRateio;
+                totalDescontos += item.ValorDescontos;
+                totalEncargos += item.ValorEncargos;
                 itemRecVlrRateioFrete += item.ValorRateioFrete;
                 itemRecVlrRateioSeguro += item.ValorRateioSeguro;
             }
@@ -86,21 +85,21 @@ public partial class LojaVendaCommandInputProfiler : Profile
             // Rounding leftovers go to the first item so that the percentages add to 100 and each
             // item amount adds to the invoice amount, e.g. three items of 3.33 take a 10.00
             // discount to 3.34 + 3.33 + 3.33.
-            if (descontoTotal != inc100)
+            if (totalPorcentagemRateio != inc100)
             {
                 var primeiroItem = dest.LojaNotaFiscalItens.FirstOrDefault();
-                primeiroItem.PorcentagemItemRateio += inc100 - descontoTotal;
+                primeiroItem.PorcentagemItemRateio += inc100 - totalPorcentagemRateio;
             }
             // When the invoice value is null the difference is null and the ?? adds 0.
-            if (valorEncargosDescs != dest.Desconto)
+            if (totalDescontos != dest.Desconto)
             {
                 var primeiroItem = dest.LojaNotaFiscalItens.FirstOrDefault();
-                primeiroItem.ValorDescontos += (dest.Desconto - valorEncargosDescs) ?? 0;
+                primeiroItem.ValorDescontos += (dest.Desconto - totalDescontos) ?? 0;
             }
-            if (valorEncargosComplementar != dest.Encargo)
+            if (totalEncargos != dest.Encargo)
             {
                 var primeiroItem = dest.LojaNotaFiscalItens.FirstOrDefault();
-                primeiroItem.ValorEncargos += (dest.Encargo - valorEncargosComplementar) ?? 0;
+                primeiroItem.ValorEncargos += (dest.Encargo - totalEncargos) ?? 0;
             }
             if (itemRecVlrRateioSeguro != dest.Seguro)
             {
