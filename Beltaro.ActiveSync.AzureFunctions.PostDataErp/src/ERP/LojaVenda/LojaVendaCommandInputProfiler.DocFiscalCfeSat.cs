@@ -126,7 +126,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
     /// <summary>
     /// Builds one tax entry per item tax, in the same order, with no de-duplication.
     /// </summary>
-    private static List<LojaCfSatImpostoCommand> MapearLojaCfSatImpostos(List<LjvAtendimentoImpostoView> atendimentoImpostos, LjvAtendimentoItemView atendimentoItens)
+    private static List<LojaCfSatImpostoCommand> MapearLojaCfSatImpostos(List<LjvAtendimentoImpostoView> atendimentoImpostos, LjvAtendimentoItemView atendimentoItem)
     {
         List<LojaCfSatImpostoCommand> impostos = new();
         string desc = null;
@@ -163,7 +163,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
                 TaxaImposto = impostosItem.TaxaImposto.Value,
                 ValorImposto = impostosItem.ValorImposto.Value,
                 BaseImposto = impostosItem.BaseImposto.Value,
-                ValorContabil = atendimentoItens.PrecoBrutoItem.Value,
+                ValorContabil = atendimentoItem.PrecoBrutoItem.Value,
                 ValorImpostoIsento = 0,
                 ValorImpostoNaoTributavel = 0,
                 ValorImpostoOutros = 0,
