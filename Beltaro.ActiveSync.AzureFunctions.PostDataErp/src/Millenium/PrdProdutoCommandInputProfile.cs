@@ -53,7 +53,7 @@ unidade_uso = !string.IsNullOrWhiteSpace(src.tbcUnidadeMedida.simboloUnidade) ? 
         // PrdProdutoviewMap must keep that step first.
         dest.produtos.FirstOrDefault().skus = [];
 
-        var vlr = src.prdArtigoVarianteValors.Select(s => s.tcsAtributoDefinicao.descAtributoDefinicao);
+        var labelsVariante = src.prdArtigoVarianteValors.Select(s => s.tcsAtributoDefinicao.descAtributoDefinicao);
 
         // These hold across SKUs: a SKU with no matching colour or size keeps the values found for
         // the previous SKU, and one with no earlier match gets empty strings.
@@ -63,7 +63,7 @@ unidade_uso = !string.IsNullOrWhiteSpace(src.tbcUnidadeMedida.simboloUnidade) ? 
 
         foreach (var item in src.prdSkuProdutos)
         {
-            foreach (var labelVariante in vlr)
+            foreach (var labelVariante in labelsVariante)
             {
                 // Variant values are grouped by the label of their attribute definition; several
                 // values can share one label, so every match in the group is checked.
@@ -197,14 +197,14 @@ unidade_uso = !string.IsNullOrWhiteSpace(src.tbcUnidadeMedida.simboloUnidade) ? 
         var mercadologico = src.prdArtigoMercadologicos.FirstOrDefault();
         if (mercadologico is not null)
         {
-            var idPrdMercadologico = mercadologico.idPrdMercadologicoNavigation;
+            var prdMercadologico = mercadologico.idPrdMercadologicoNavigation;
 
             // Reads the ten attribute slots tcsAtributo01 to tcsAtributo10 by reflection; index 3
             // gives "tcsAtributo03". Renaming those properties breaks the lookup silently at run
             // time.
             for (int colunasMercadologico = 1; colunasMercadologico < 11; colunasMercadologico++)
             {
-                dynamic tcsAtributo = idPrdMercadologico.GetType().GetProperty($"tcsAtributo{colunasMercadologico.ToString().PadLeft(2, '0')}").GetValue(idPrdMercadologico, null);
+                dynamic tcsAtributo = prdMercadologico.GetType().GetProperty($"tcsAtributo{colunasMercadologico.ToString().PadLeft(2, '0')}").GetValue(prdMercadologico, null);
 
                 if (tcsAtributo != null)
                 {
