@@ -208,12 +208,12 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
             var clienteSrc = src.cliente.FirstOrDefault();
             if (clienteSrc is not null)
             {
-                Endereco? enderecoEntregaSrc = null;
+                Endereco? enderecoSrc = null;
                 if (tipoEndereco.Equals("E"))
                 {
                     if (clienteSrc.endereco_entrega is not null)
                     {
-                        enderecoEntregaSrc = clienteSrc.endereco_entrega.FirstOrDefault();
+                        enderecoSrc = clienteSrc.endereco_entrega.FirstOrDefault();
                     }
 
                 }
@@ -222,26 +222,26 @@ public class LjvPedidoCommandInputProfile : AutoMapper.Profile
                     if (tipoEndereco.Equals("C"))
                     {
                         if (clienteSrc.endereco_cobranca is not null)
-                            enderecoEntregaSrc = clienteSrc.endereco_cobranca.FirstOrDefault();
+                            enderecoSrc = clienteSrc.endereco_cobranca.FirstOrDefault();
                     }
                 }
 
-                if(enderecoEntregaSrc is not null)
+                if(enderecoSrc is not null)
                 {
                     ret = new AddLjvPedidoEnderecoCommand()
                     {
-                        IdentificacaoUsuario = enderecoEntregaSrc.contato,
-                        TipoEndereco = GetTipoEndereco(enderecoEntregaSrc.desc_tipo_endereco),
-                        TipoLogradouro = TipoLogadouro(enderecoEntregaSrc.logradouro),
-                        Logradouro = enderecoEntregaSrc.logradouro,
-                        Numero = enderecoEntregaSrc.numero,
-                        Complemento = enderecoEntregaSrc.complemento,
-                        Bairro = enderecoEntregaSrc.bairro,
-                        Cidade = enderecoEntregaSrc.cidade,
-                        DescUf = enderecoEntregaSrc.estado,
-                        DescPais = enderecoEntregaSrc.nome_pais,
-                        Cep = enderecoEntregaSrc.cep,
-                        ObsEndereco = enderecoEntregaSrc.dicas_endereco,
+                        IdentificacaoUsuario = enderecoSrc.contato,
+                        TipoEndereco = GetTipoEndereco(enderecoSrc.desc_tipo_endereco),
+                        TipoLogradouro = TipoLogadouro(enderecoSrc.logradouro),
+                        Logradouro = enderecoSrc.logradouro,
+                        Numero = enderecoSrc.numero,
+                        Complemento = enderecoSrc.complemento,
+                        Bairro = enderecoSrc.bairro,
+                        Cidade = enderecoSrc.cidade,
+                        DescUf = enderecoSrc.estado,
+                        DescPais = enderecoSrc.nome_pais,
+                        Cep = enderecoSrc.cep,
+                        ObsEndereco = enderecoSrc.dicas_endereco,
                         Inativo = false
                     };
                 }
