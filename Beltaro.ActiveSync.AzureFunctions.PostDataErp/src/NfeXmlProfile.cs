@@ -1,6 +1,7 @@
 using AutoMapper;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP.CommandInput.RepositorioNfeXml;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
 
 namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles;
 
@@ -23,6 +24,6 @@ public class NfeXmlProfile : Profile
             .ForMember(dest => dest.DataEntradaSaida, opt =>
                 opt.MapFrom(src => src.IndicaNfPropria ? src.DataEmissao : src.DataEntradaSaida))
             .ForMember(dest => dest.MovimentaEstoque, opt =>
-                opt.MapFrom(src => (int)src.LxStatusRomaneio.Codigo == 3));
+                opt.MapFrom(src => src.LxStatusRomaneio.Codigo == StatusRomaneio.Finalizado));
     }
 }

@@ -38,7 +38,7 @@ internal partial class AddLojaNotaFiscalCommandBaseProfile : Profile
             .ForMember(d => d.JustificativaContingencia, opt => opt.Ignore())
             .ForMember(d => d.MarcaVolume, opt => opt.MapFrom(s => s.MarcaVolumes))
             .ForMember(d => d.MotivoCancelamentoNfe, opt => opt.MapFrom(s => s.MotivoCancelamento))
-            .ForMember(d => d.MovimentaEstoque, opt => opt.MapFrom(s => (int)s.LxStatusRomaneio.Codigo == 3))
+            .ForMember(d => d.MovimentaEstoque, opt => opt.MapFrom(s => s.LxStatusRomaneio.Codigo == StatusRomaneio.Finalizado))
             .ForMember(d => d.NfNumero, opt => opt.MapFrom(s => s.NfNumero))
             .ForMember(d => d.NotaCancelada, opt => opt.MapFrom(s => !string.IsNullOrWhiteSpace(s.ProtocoloCancelamento)))
             .ForMember(d => d.NumeroConhecimentoRelacionado, opt => opt.Ignore())
