@@ -1,6 +1,7 @@
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.ERP;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Command;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.CommandInput;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX.Enumerators;
 using AutoMapper;
 using System;
 using System.Collections.Generic;
@@ -42,11 +43,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP
                 .ForMember(d => d.DataAlteracao, opt => opt.MapFrom(s => DateTime.Now))
                 .ForMember(d => d.NomeCliente, opt => opt.MapFrom(s => s.ClienteVarejo))
                 .ForMember(d => d.RazaoSocialNomeCompleto, opt => opt.MapFrom(s => s.ClienteVarejo))
-                .ForMember(d => d.IndicadorFiscal, opt => opt.MapFrom(s => s.TipoVarejo.Equals("PESSOA FISICA") ? 99 : 11))
-                .ForMember(d => d.RegimeTributario, opt => opt.MapFrom(s => 999))
+                .ForMember(d => d.IndicadorFiscal, opt => opt.MapFrom(s => s.TipoVarejo.Equals("PESSOA FISICA") ? (int)IndicadorFiscal.PESSOA_FISICA : (int)IndicadorFiscal.EMPRESA_COMERCIAL))
+                .ForMember(d => d.RegimeTributario, opt => opt.MapFrom(s => (int)IdRegimeTributario.INDEFINIDO))
                 .ForMember(d => d.EnderecoEletronico, opt => opt.MapFrom(s => s.Email))
                 .ForMember(d => d.DescPais, opt => opt.MapFrom(s => s.Pais))
-                .ForMember(d => d.TipoEndereco, opt => opt.MapFrom(s => 99))
+                .ForMember(d => d.TipoEndereco, opt => opt.MapFrom(s => (int)LxTipoEndereco.INDEFINIDO))
                 .ForMember(d => d.TipoTelefone, opt => opt.MapFrom(s => s.Celular != null && s.Telefone == null ? 3 : 1))
                 .ForMember(d => d.DddCelular, opt => opt.MapFrom(s => s.DddCelular))
                 .ForMember(d => d.Celular, opt => opt.MapFrom(s => s.Celular))
@@ -56,7 +57,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP
                 .ForMember(d => d.Inativo, opt => opt.MapFrom(s => s.Inativo))
                 .ForMember(d => d.RgIe, opt => opt.MapFrom(s => s.RgIe))
                 .ForMember(d => d.Obs, opt => opt.MapFrom(s => s.Obs))
-                .ForMember(d => d.TipoLogradouro, opt => opt.MapFrom(s => 0))
+                .ForMember(d => d.TipoLogradouro, opt => opt.MapFrom(s => (int)TipoLogradouro.INDEFINIDO))
                 .ForMember(d => d.Logradouro, opt => opt.MapFrom(s => s.Endereco))
                 .ForMember(d => d.Bairro, opt => opt.MapFrom(s => s.Bairro))
                 .ForMember(d => d.DescUf, opt => opt.MapFrom(s => s.Uf))
@@ -167,12 +168,12 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.ERP
         static int GetTipoSexo(ClientesVarejoView clientesVarejoView)
         {
             if (clientesVarejoView.Sexo == "M")
-                return 1;
+                return (int)LxSexo.MASCULINO;
 
             if (clientesVarejoView.Sexo == "F")
-                return 2;
+                return (int)LxSexo.FEMININO;
 
-            return 3;
+            return (int)LxSexo.NAO_INFORMADO;
         }
     }
 }

@@ -136,7 +136,7 @@ public class CrmClienteCommandInputProfile : Profile
 					(
 						new AddEnderecoCommand()
 						{
-							TipoLogradouro = 0,
+							TipoLogradouro = (int)TipoLogradouro.INDEFINIDO,
 							Bairro = item.Bairro,
 							Cep = item.Cep,
 							Cidade = item.Cidade,
@@ -176,7 +176,7 @@ public class CrmClienteCommandInputProfile : Profile
 					dest.Logradouro = item.Logradouro;
 					dest.Numero = item.Numero;
 					dest.TipoEndereco = GetTipoEndereco(item, src);
-					dest.TipoLogradouro = 0;
+					dest.TipoLogradouro = (int)TipoLogradouro.INDEFINIDO;
 
 					if (item.Fone != null)
 					{
