@@ -16,7 +16,7 @@ public class CrmClienteErpCommandInputProfile : Profile
     {
         // Collections left null on the source stay null on the destination instead of becoming
         // empty.
-        _ = AllowNullCollections = true;
+        AllowNullCollections = true;
         CrmClienteErpViewMap();
     }
 

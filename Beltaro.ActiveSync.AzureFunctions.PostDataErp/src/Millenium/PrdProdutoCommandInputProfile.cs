@@ -91,9 +91,7 @@ unidade_uso = !string.IsNullOrWhiteSpace(src.tbcUnidadeMedida.simboloUnidade) ? 
                 }
             }
 
-            var codigoBarras = item.prdSkuCodigoBarras;
-
-            foreach (var codigoBarra in codigoBarras)
+            foreach (var codigoBarra in item.prdSkuCodigoBarras)
             {
                 // Only barcodes flagged as fiscal GTIN become SKUs, so a SKU with several fiscal
                 // barcodes yields one entry per barcode, and one with none yields nothing.

@@ -41,8 +41,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
 
                // The nested map uses the same mapper configuration, so the customer map must also
                // be registered.
-               var valor = context.Mapper.Map<AddClientesVarejoCommand>(src.CrmPfj);
-               return valor;
+               return context.Mapper.Map<AddClientesVarejoCommand>(src.CrmPfj);
            }))
            .ForMember(d => d.CodCaixaVendedor, opt => opt.MapFrom(s => s.LjvCaixaCtrl.LjvVendedorGerentePeriodo.CodVendedor))
            .ForMember(d => d.CodigoFilial, opt => opt.MapFrom(s => s.TbcFilial.CodigoFilial))
@@ -67,8 +66,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
                if (src.TbcIntermediadorTransacao?.CnpjIntermediador == null)
                    return null;
 
-               var valor = context.Mapper.Map<AddIntermediadorCommand>(src.TbcIntermediadorTransacao);
-               return valor;
+               return context.Mapper.Map<AddIntermediadorCommand>(src.TbcIntermediadorTransacao);
            }))
            .ForMember(d => d.LojaVendaProduto, opt => opt.MapFrom((src, dest, i, context) => context.Mapper.Map<List<LjvAtendimentoItemView>, List<AddLojaVendaProdutoCommand>>(src.LjvAtendimentoItems)))
            .ForMember(d => d.OperacaoVenda, opt => opt.MapFrom(s => s.LjvOperacaoVenda.CodOperacao))
