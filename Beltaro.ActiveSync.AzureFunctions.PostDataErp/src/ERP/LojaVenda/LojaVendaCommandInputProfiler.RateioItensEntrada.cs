@@ -18,7 +18,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
     /// </summary>
     private static void AjusteRateioCancelamentoItensEntrada(LnfNotaFiscalEntradaView src, AddLojaNotaFiscalCommand dest)
     {
-        var inc100 = 100;
+        var maximoPontosPorcentagem = 100;
         // A null item list passes this check, since null == 0 is false for a nullable count.
         if (dest.LojaNotaFiscalItens?.Count == 0)
             return;
@@ -63,13 +63,13 @@ public partial class LojaVendaCommandInputProfiler : Profile
 
                 // Item share rounded to cents, e.g. discount 10.00 at 33.33333% gives 3.33.
                 item.ValorDescontos = dest.Desconto == null || dest.Desconto == 0 ?
-                    0 : decimal.Round((dest.Desconto * porcentagemItemRateio) / inc100 ?? 0, 2);
+                    0 : decimal.Round((dest.Desconto * porcentagemItemRateio) / maximoPontosPorcentagem ?? 0, 2);
                 item.ValorEncargos = dest.Encargo == null || dest.Encargo == 0 ?
-                    0 : decimal.Round((dest.Encargo * porcentagemItemRateio) / inc100 ?? 0, 2);
+                    0 : decimal.Round((dest.Encargo * porcentagemItemRateio) / maximoPontosPorcentagem ?? 0, 2);
                 item.ValorRateioFrete = dest.Frete == null || dest.Frete == 0 ?
-                    0 : decimal.Round((dest.Frete * porcentagemItemRateio) / inc100 ?? 0, 2);
+                    0 : decimal.Round((dest.Frete * porcentagemItemRateio) / maximoPontosPorcentagem ?? 0, 2);
                 item.ValorRateioSeguro = dest.Seguro == null || dest.Seguro == 0 ?
-                    0 : decimal.Round((dest.Seguro * porcentagemItemRateio) / inc100 ?? 0, 2);
+                    0 : decimal.Round((dest.Seguro * porcentagemItemRateio) / maximoPontosPorcentagem ?? 0, 2);
 
                 // The percentages are summed too, so that their rounding gap can be found.
                 totalPorcentagemRateio += porcentagemItemRateio;
@@ -85,10 +85,10 @@ public partial class LojaVendaCommandInputProfiler : Profile
             // Rounding leftovers go to the first item so that the percentages add to 100 and each
             // item amount adds to the invoice amount, e.g. three items of 3.33 take a 10.00
             // discount to 3.34 + 3.33 + 3.33.
-            if (totalPorcentagemRateio != inc100)
+            if (totalPorcentagemRateio != maximoPontosPorcentagem)
             {
                 var primeiroItem = dest.LojaNotaFiscalItens.FirstOrDefault();
-                primeiroItem.PorcentagemItemRateio += inc100 - totalPorcentagemRateio;
+                primeiroItem.PorcentagemItemRateio += maximoPontosPorcentagem - totalPorcentagemRateio;
             }
             // When the invoice value is null the difference is null and the ?? adds 0.
             if (totalDescontos != dest.Desconto)
