@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common
 {
     /// <summary>
-    /// Item payload whose numeric fields are mostly non-nullable int. Those fields are always
-    /// serialized and default to 0 when unassigned, so an omitted value reaches the service as 0.
+    /// Item payload whose numeric fields are non-nullable (codes int, amounts double). They are
+    /// always serialized and default to 0 when unassigned, so an omitted value reaches the service as 0.
     /// </summary>
     public class AddItemCommand
     {
@@ -77,45 +77,44 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Comm
         public AddNaturezaOperacaoCommand NaturezaOperacao { get; set; }
 
         /// <summary>
-        /// Quantity and all of the amounts below are int. They hold whole numbers only, so 2.5
-        /// units or 10.99 cannot be represented here; a fractional JSON value in these fields fails
-        /// to deserialize into them.
+        /// Quantity and all of the amounts below are non-nullable doubles, as in the other Dome
+        /// models, so 2.5 units or 10.99 are held as they are and 0 is sent when not set.
         /// </summary>
         [JsonProperty("quantidade")]
-        public int Quantidade { get; set; }
+        public double Quantidade { get; set; }
 
         [JsonProperty("valorUnidade")]
-        public int ValorUnidade { get; set; }
+        public double ValorUnidade { get; set; }
 
         [JsonProperty("valorTotal")]
-        public int ValorTotal { get; set; }
+        public double ValorTotal { get; set; }
 
         [JsonProperty("valorDescontoComercial")]
-        public int ValorDescontoComercial { get; set; }
+        public double ValorDescontoComercial { get; set; }
 
         [JsonProperty("valorDescontoZonaFranca")]
-        public int ValorDescontoZonaFranca { get; set; }
+        public double ValorDescontoZonaFranca { get; set; }
 
         [JsonProperty("valorDespesaAduaneira")]
-        public int ValorDespesaAduaneira { get; set; }
+        public double ValorDespesaAduaneira { get; set; }
 
         [JsonProperty("valorFrete")]
-        public int ValorFrete { get; set; }
+        public double ValorFrete { get; set; }
 
         [JsonProperty("valorSeguro")]
-        public int ValorSeguro { get; set; }
+        public double ValorSeguro { get; set; }
 
         [JsonProperty("valorOutrasDespesas")]
-        public int ValorOutrasDespesas { get; set; }
+        public double ValorOutrasDespesas { get; set; }
 
         [JsonProperty("valorContabil")]
-        public int ValorContabil { get; set; }
+        public double ValorContabil { get; set; }
 
         [JsonProperty("valorDeducao")]
-        public int ValorDeducao { get; set; }
+        public double ValorDeducao { get; set; }
 
         [JsonProperty("valorMaterialTerceiro")]
-        public int ValorMaterialTerceiro { get; set; }
+        public double ValorMaterialTerceiro { get; set; }
 
         /// <summary>
         /// The flag and type codes down to TipoFrete are non-nullable ints. Each is always emitted,
