@@ -1,5 +1,6 @@
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome.CommandInput.Common;
 using Beltaro.ActiveSync.AzureFunctions.Models.Models.Millenium.Command;
+using Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX;
 using Newtonsoft.Json;
 
 namespace Beltaro.ActiveSync.Tests;
@@ -20,5 +21,13 @@ public class AsModelsTests
         var perfil = JsonConvert.DeserializeObject<AddPerfilImpostoProdutoCommand>("{\"al_icms\":17.5,\"al_pis\":1.65,\"al_cofins\":7.6}");
 
         Assert.Equal((17.5m, 1.65m, 7.6m), (perfil.al_icms, perfil.al_pis, perfil.al_cofins));
+    }
+
+    [Fact]
+    public void Atendimento_no_documento_guarda_imposto_agregado()
+    {
+        var atendimento = JsonConvert.DeserializeObject<LjvAtendimentoInDocView>("{\"ValorImpostoAgregado\":12.34}");
+
+        Assert.Equal(12.34m, atendimento.ValorImpostoAgregado);
     }
 }

@@ -18,11 +18,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.NeoX
         public decimal? ValorAcrescimoSubtotal { get; set; }
         public decimal? QtdeMercadoriaServico { get; set; }
 
-        /// <summary>
-        /// This property has no setter and no initializer, so this class itself never gives it a
-        /// value.
-        /// </summary>
-        public decimal? ValorImpostoAgregado { get; }
+        public decimal? ValorImpostoAgregado { get; set; }
 
         public decimal? ValorMercadoriaServico { get;  set; }
         public decimal? ValorTotal { get;  set; }
