@@ -78,7 +78,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
             .ForMember(dest => dest.DescontoUnitario, opt => opt.MapFrom(src => Convert.ToDouble(src.ValorDescontoItem ?? 0)))
             .ForMember(dest => dest.Frete, opt => opt.MapFrom(src => Convert.ToDouble(src.ValorFrete ?? 0)))
             .ForMember(dest => dest.Mercadoria, opt => opt.MapFrom(src => Convert.ToDouble(src.ValorItem ?? 0)))
-            .ForMember(dest => dest.Quantidade, opt => opt.MapFrom(src => Convert.ToDouble(src.ValorItem ?? 0)));
+            .ForMember(dest => dest.Quantidade, opt => opt.MapFrom(src => Convert.ToDouble(src.QtdeItem)));
 
         // When MesAnoEmissao is null, the month-year is derived from DataEmissao through
         // KgEmissao. Otherwise IntMesAno converts the stored value.
