@@ -55,9 +55,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
             CreateMap<AddNotaFiscalSaidaItemCommand, LnfNotaFiscalItemSaida>().ReverseMap();
 
             // Converts command items into invoice item entities. A null list gives an empty list,
-            // never null. A discount, and any other extra cost charged on top, are added together
-            // into ValorDescontoItem. For example, a discount of 5.0 and extra costs of 2.0 store
-            // 7.0. TipoNF is always "S". The product code fills both CodigoItem and DbItemMov, and
+            // never null. The discount goes into ValorDescontoItem and any other extra cost charged
+            // on top into ValorDespesa. For example, a discount of 5.0 and extra costs of 2.0 store
+            // 5.0 and 2.0. TipoNF is always "S". The product code fills both CodigoItem and DbItemMov, and
             // ValorTotal fills both ValorItem and ValorContabil.
             CreateMap<List<AddItensNotaCommand>, List<LnfNotaFiscalItemSaida>>()
                 .ConvertUsing(src => src != null ? src.Select(s =>
@@ -71,7 +71,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                             ValorUnitario = s.PrecoUnitario,
                             ValorBrutoItem = s.ValorBrutoProdutos,
                             QuantidadeNota = s.QuantidadeDevolvida,
-                            ValorDescontoItem = System.Convert.ToDecimal(s.ValorDesconto + s.ValorDespesasAcessorias),
+                            ValorDescontoItem = System.Convert.ToDecimal(s.ValorDesconto),
+                            ValorDespesa = System.Convert.ToDecimal(s.ValorDespesasAcessorias),
                             ValorFrete = System.Convert.ToDecimal(s.ValorFrete),
                             ValorSeguro = System.Convert.ToDecimal(s.ValorSeguro),
                             DbItemMov = s.CodigoProduto,
@@ -83,10 +84,9 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
 
             // Converts invoice item entities back into command items. A null list gives an empty
             // list. Nullable numbers fall back to 0 through ??. PesoLiquido is cast directly, with
-            // no fallback. PesoBruto is always 0. ValorDesconto and ValorDespesasAcessorias are
-            // both read from ValorDescontoItem, and ValorTotal and ValorTotalTributos are both
-            // read from ValorItem. Because of this, a round trip through the map above does not
-            // give back the original split.
+            // no fallback. PesoBruto is always 0. ValorDesconto is read from ValorDescontoItem and
+            // ValorDespesasAcessorias from ValorDespesa, and ValorTotal and ValorTotalTributos are
+            // both read from ValorItem.
             CreateMap<List<LnfNotaFiscalItemSaida>, List<AddItensNotaCommand>>()
                 .ConvertUsing(src => src != null ? src.Select(s =>
                     {
@@ -100,7 +100,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                             ValorBrutoProdutos = s.ValorBrutoItem ?? 0.0,
                             QuantidadeDevolvida = s.QuantidadeNota ?? 0.0,
                             ValorDesconto = System.Convert.ToDouble(s?.ValorDescontoItem ?? 0),
-                            ValorDespesasAcessorias = System.Convert.ToDouble(s?.ValorDescontoItem ?? 0),
+                            ValorDespesasAcessorias = System.Convert.ToDouble(s?.ValorDespesa ?? 0),
                             ValorFrete = System.Convert.ToDouble(s?.ValorFrete ?? 0),
                             ValorSeguro = System.Convert.ToDouble(s?.ValorSeguro ?? 0),
                             ValorTotal = System.Convert.ToDouble(s?.ValorItem ?? 0),
