@@ -205,7 +205,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                 };
 
                  informacoesAdicionais.Add(registro);
-                return null;
+                return informacoesAdicionais;
             }
             return null;
         }
