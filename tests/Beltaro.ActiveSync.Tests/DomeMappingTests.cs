@@ -137,4 +137,19 @@ public class DomeMappingTests
 
         Assert.Null(Mapper.Map<AddDocumentoFiscalCommand>(nota).Transporte.Transportadora.Complemento);
     }
+
+    [Fact]
+    public void Outras_despesas_dos_totais_somam_as_despesas_e_nao_o_desconto()
+    {
+        var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1)] };
+        saida.LnfNotaFiscalItemSaidas[0].ValorDescontoItem = 10;
+        saida.LnfNotaFiscalItemSaidas[0].ValorDespesa = 4;
+        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item
+        {
+            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItemOriginal = 100, ValorDescontoItem = 10, ValorDespesa = 4, LnfNotaFiscalItemEntradaImpostos = [] }]
+        };
+
+        Assert.Equal(4d, Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.DescontoDespesaOutros.ValorOutrasDespesas);
+        Assert.Equal(4d, Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais.DescontoDespesaOutros.ValorOutrasDespesas);
+    }
 }

@@ -157,7 +157,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                             ValorDescontoLivreComercio = 0,
                             ValorDescontoZonaFranca = 0,
                             ValorTotalDesconto = src?.LnfNotaFiscalItemEntradas?.Sum(x => Convert.ToDouble(x?.ValorDescontoItem)) + Convert.ToDouble(src?.ValorDescontoItem),
-                            ValorOutrasDespesas = src?.LnfNotaFiscalItemEntradas?.Sum(x => Convert.ToDouble(x?.ValorDescontoItem)),
+                            ValorOutrasDespesas = src?.LnfNotaFiscalItemEntradas?.Sum(x => Convert.ToDouble(x?.ValorDespesa)),
                             ValorFrete = src?.LnfNotaFiscalItemEntradas?.Sum(x => Convert.ToDouble(x?.ValorFrete)),
                             ValorSeguro = src?.LnfNotaFiscalItemEntradas?.Sum(x => Convert.ToDouble(x?.ValorSeguro)),
                             ValorDeducoes = null

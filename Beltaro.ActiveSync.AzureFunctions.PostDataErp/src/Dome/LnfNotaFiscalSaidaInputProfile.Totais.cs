@@ -149,7 +149,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                         ValorDescontoZonaFranca = 0,
 
                         ValorTotalDesconto = src?.LnfNotaFiscalItemSaidas?.Sum(x => Convert.ToDouble(x?.ValorDescontoItem ?? 0)) + Convert.ToDouble(src?.ValorDescontoItem ?? 0),
-                        ValorOutrasDespesas = src?.LnfNotaFiscalItemSaidas?.Sum(x => Convert.ToDouble(x?.ValorDescontoItem ?? 0)),
+                        ValorOutrasDespesas = src?.LnfNotaFiscalItemSaidas?.Sum(x => Convert.ToDouble(x?.ValorDespesa ?? 0)),
                         ValorFrete = src?.LnfNotaFiscalItemSaidas?.Sum(x => Convert.ToDouble(x?.ValorFrete ?? 0)),
                         ValorSeguro = src?.LnfNotaFiscalItemSaidas?.Sum(x => Convert.ToDouble(x?.ValorSeguro ?? 0)),
                         ValorDeducoes = null
