@@ -152,4 +152,12 @@ public class DomeMappingTests
         Assert.Equal(4d, Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.DescontoDespesaOutros.ValorOutrasDespesas);
         Assert.Equal(4d, Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais.DescontoDespesaOutros.ValorOutrasDespesas);
     }
+
+    [Fact]
+    public void Irrf_dos_totais_da_nota_de_saida_soma_o_irrf_e_nao_o_iss()
+    {
+        var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1, Imposto("40", 0, 100, 5), Imposto("30", 0, 100, 1.5m))] };
+
+        Assert.Equal(1.5d, Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.Irrf.ValorIRRF);
+    }
 }

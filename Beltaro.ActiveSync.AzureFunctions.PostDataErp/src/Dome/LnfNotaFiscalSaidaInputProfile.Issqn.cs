@@ -16,10 +16,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
     public partial class LnfNotaFiscalSaidaInputProfile : Profile
     {
         /// <summary>
-        /// Builds one withholding command whose ValorIRRF is the sum of the ISS tax amounts across
-        /// all lines of the invoice. Returns null when the line collection is null or empty.
+        /// Builds one withholding command whose ValorIRRF is the sum of the IRRF tax amounts (code
+        /// "30", as for incoming invoices) across all lines of the invoice. Returns null when the
+        /// line collection is null or empty.
         /// </summary>
-        private static AddIrrfCommand GetIssqn(LnfNotaFiscalSaidaRequestQuery.Item src)
+        private static AddIrrfCommand GetIrrf(LnfNotaFiscalSaidaRequestQuery.Item src)
         {
             if (src.LnfNotaFiscalItemSaidas != null && src.LnfNotaFiscalItemSaidas.Count > 0)
             {
@@ -29,11 +30,11 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                 foreach (LnfNotaFiscalItemSaida lnfNotaFiscalItemSaida in lstLnfNotaFiscalItemSaida)
                 {
                     List<LnfNotaFiscalItemSaidaImposto> lstlnfNotaFiscalItemSaidaImposto = lnfNotaFiscalItemSaida.LnfNotaFiscalItemSaidaImpostos.ToList();
-                    // Only the first matching ISS tax of each line counts; a line without one adds
-                    // 0. Example: lines with ISS 12.50 and 7.50 give 20.00.
+                    // Only the first matching IRRF tax of each line counts; a line without one adds
+                    // 0. Example: lines with IRRF 12.50 and 7.50 give 20.00.
                     valorIRRF =
                         valorIRRF +
-                        lstlnfNotaFiscalItemSaidaImposto.Where(x => x.LcfImposto.CodImposto == ImpostosCodigos.ISS.ToString() && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault();
+                        lstlnfNotaFiscalItemSaidaImposto.Where(x => x.LcfImposto.CodImposto == 30.ToString() && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault();
                 }
 
                 return new AddIrrfCommand

@@ -141,7 +141,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                     },
                     Irrf = new AddIrrfCommand
                     {
-                        ValorIRRF = GetIssqn(src)?.ValorIRRF
+                        ValorIRRF = GetIrrf(src)?.ValorIRRF
                     },
                     DescontoDespesaOutros = new AddDescontoDespesaOutrosCommand
                     {
