@@ -24,7 +24,7 @@ public class EntradasCommandProfile : Profile
             .ForMember(x => x.HoraEntradaSaida,
                         opt => opt.MapFrom(origem => origem.LnfnfejhoEntSaidaNfe))
             .ForMember(x => x.BaseICMS,
-                        opt => opt.MapFrom(origem => origem.LnfnfevlrBasePis))
+                        opt => opt.MapFrom(origem => origem.LnfnfevlrBaseIcms))
             .ForMember(x => x.BaseIPI,
                         opt => opt.MapFrom(origem => origem.LnfnfevlrBaseIpi))
             .ForMember(x => x.BasePIS,
