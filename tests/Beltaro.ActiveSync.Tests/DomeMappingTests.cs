@@ -160,4 +160,18 @@ public class DomeMappingTests
 
         Assert.Equal(1.5d, Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.Irrf.ValorIRRF);
     }
+
+    [Fact]
+    public void Base_isenta_do_icms_vem_da_linha_de_icms_com_cst_isento()
+    {
+        var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1, Imposto("10", 40, 100, 0))] };
+        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item
+        {
+            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItemOriginal = 100,
+                LnfNotaFiscalItemEntradaImpostos = [new LnfNotaFiscalItemEntradaImposto { IdImposto = 1, ValorBaseImposto = 100, LcfImposto = Imposto("10", 40, 100, 0).LcfImposto }] }]
+        };
+
+        Assert.Equal(100d, Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.Icms.ValorBaseIsentoICMS);
+        Assert.Equal(100d, Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais.Icms.ValorBaseIsentoICMS);
+    }
 }

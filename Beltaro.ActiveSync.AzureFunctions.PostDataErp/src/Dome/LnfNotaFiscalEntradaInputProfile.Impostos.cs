@@ -71,9 +71,8 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
                     x.LcfImposto.CodImposto == "10" && x.IdImposto == x.LcfImposto.IdImposto &&
                     x?.LcfImposto?.LcfImpostoCsts?.Exists(i => i.IdImpostoCst is 0 or 10 or 20 or 101 or 102 or 201 or 202) == true).Select(x =>
                     Convert.ToDouble(x.ValorBaseImposto)).FirstOrDefault();
-                // Filters on tax code "12" rather than "10", unlike the other ICMS bases.
                 Icms.ValorBaseIsentoICMS = ImpostosList.Where(x =>
-                    x.LcfImposto.CodImposto == "12" && x.IdImposto == x.LcfImposto.IdImposto &&
+                    x.LcfImposto.CodImposto == "10" && x.IdImposto == x.LcfImposto.IdImposto &&
                     x?.LcfImposto?.LcfImpostoCsts?.Exists(i => i.IdImpostoCst is 30 or 40 or 41 or 103 or 203 or 300 or 400) == true).Select(x =>
                     Convert.ToDouble(x.ValorBaseImposto)).FirstOrDefault();
                 // CST 20 rows feed both the taxed base above and the reduced base below, with the
@@ -326,8 +325,8 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
             // In C# a comparison between a null nullable value and 0 is false, so the
             // null-assigned fields in these checks never attach a group. Only the values read from
             // the rows can do that. For example, with ValorICMS 0 and ValorBaseTributadoICMS 100,
-            // ICMS is still attached.
-            if (Icms.ValorICMS > 0 || Icms.ValorBaseICMSReduzido > 0 || Icms.ValorBaseTributadoICMS > 0)
+            // or with only an exempt base, ICMS is still attached.
+            if (Icms.ValorICMS > 0 || Icms.ValorBaseICMSReduzido > 0 || Icms.ValorBaseTributadoICMS > 0 || Icms.ValorBaseIsentoICMS > 0)
             {
                 impostos.Icms = Icms;
             }

@@ -73,7 +73,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
                 .FirstOrDefault();
 
             // The CST list decides which bucket a base lands in. The same row can fill the taxed,
-            // other and reduced bases when its CST list holds ids from more than one set.
+            // exempt, other and reduced bases when its CST list holds ids from more than one set.
             addIcms.ValorBaseTributadoICMS = itemSaidaImpostos
                 .Where(x => x.LcfImposto.CodImposto == ((int)ImpostoIcms.Icms).ToString()
                     && x.IdImposto == x.LcfImposto.IdImposto
@@ -89,7 +89,7 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
                 .FirstOrDefault();
 
             addIcms.ValorBaseIsentoICMS = itemSaidaImpostos
-                .Where(x => x.LcfImposto.CodImposto == ((int)ImpostoIcms.IcmsstBase).ToString()
+                .Where(x => x.LcfImposto.CodImposto == ((int)ImpostoIcms.Icms).ToString()
                     && x.IdImposto == x.LcfImposto.IdImposto
                     && x?.LcfImposto?.LcfImpostoCsts != null
                     && x.LcfImposto.LcfImpostoCsts.Exists(i => i.IdImpostoCst == (int)ImpostoIcmsCsts.Anv30
@@ -446,10 +446,10 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
         // the command.
         var addImpostos = new AddImpostoCommand();
 
-        // ICMS is sent when the amount, the reduced base or the taxed base is positive. For
+        // ICMS is sent when the amount, the reduced, taxed or exempt base is positive. For
         // example, a Brl20 row with base 800 and amount 0 still attaches ICMS through its reduced
         // base.
-        if (addIcms.ValorICMS > 0 || addIcms.ValorBaseICMSReduzido > 0 || addIcms.ValorBaseTributadoICMS > 0)
+        if (addIcms.ValorICMS > 0 || addIcms.ValorBaseICMSReduzido > 0 || addIcms.ValorBaseTributadoICMS > 0 || addIcms.ValorBaseIsentoICMS > 0)
             addImpostos.Icms = addIcms;
 
         // ICMS ST and IPI are attached on every call, even when all their amounts are 0.
