@@ -28,7 +28,7 @@ namespace Beltaro.NeoX.Domain.Profiles
                     .ForMember(target => target.LxStatusAtendimento, mp => mp.MapFrom(mp => new LxEnum<StatusAtendimento>(mp.LxStatusAtendimento)))
                     .ForMember(target => target.LxTipoFiscal, mp => mp.MapFrom(mp => new LxEnum<TipoFiscal>(mp.LxTipoFiscal)))
                     .ForMember(target => target.Desconto, mp => mp.MapFrom(mp => mp.ValorDescontoSubtotal))
-                    .ForMember(target => target.ValorCancelado, mp => mp.MapFrom(mp => mp.ValorMercadoriaServico))
+                    .ForMember(target => target.ValorCancelado, mp => mp.MapFrom(mp => mp.AtendimentoCancelado ? mp.ValorMercadoriaServico : 0))
             ;
 
 

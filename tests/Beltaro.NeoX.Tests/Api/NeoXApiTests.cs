@@ -88,6 +88,16 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     }
 
     [Fact]
+    public async Task VendaNaoCancelada_VoltaSemValorCancelado()
+    {
+        GravaVenda(904);
+
+        var resposta = await NeoXApiFactory.GraphQl(_factory.ClienteComToken(), "{ atendimento(input:{idAtendimento:904}) { valorCancelado } }");
+
+        Assert.Equal("""[{"valorCancelado":0}]""", resposta["data"]!["atendimento"]!.ToJsonString());
+    }
+
+    [Fact]
     public async Task DocumentoFiscalDaVenda_VoltaComSuaNotaDeSaida()
     {
         GravaVenda(903);
@@ -108,7 +118,7 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
         var vendedor = new LjvVendedor { IdVendedor = (int)id, CodVendedor = "V", IdBeltaro = 1, IdLoja = (int)id };
         var venda = new LjvAtendimento
         {
-            IdAtendimento = id, NumeroAtendimento = $"{id}", IdBeltaro = 1, IdMelravia = 1,
+            IdAtendimento = id, NumeroAtendimento = $"{id}", IdBeltaro = 1, IdMelravia = 1, ValorMercadoriaServico = id,
             CrmPfj = new CrmPfj { IdCrmPfj = id, CnpjCpf = $"{id}", CodigoPfj = $"{id}", PfPj = true, CrmPfjEnderecos = { new CrmPfjEndereco { Logradouro = "RUA A", Numero = "10" } } },
             LjvLoja = new LjvLoja { IdLoja = (int)id, CodLoja = $"{id}", DescLoja = "LOJA", IdBeltaro = 1 },
             LjvCaixaCtrl = new LjvCaixaCtrl { IdCaixaCtrl = id, IdBeltaro = 1, LjvTerminal = new LjvTerminal { IdTerminal = (int)id, CodTerminal = "T", DescTerminal = "T" },
