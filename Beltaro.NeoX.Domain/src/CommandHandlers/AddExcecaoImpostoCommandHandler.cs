@@ -342,10 +342,10 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                 x => x.CodMotivoDesoneracao,
                 x => x.IdMotivoDesoneracao);
 
-            var NaturezaReceitaTask = BuscarIdPorCodigo<LcfMotivoDesoneracao, int?>(
+            var NaturezaReceitaTask = BuscarIdPorCodigo<LcfNaturezaReceitum, int?>(
                 request.NaturezaReceita,
-                x => x.CodMotivoDesoneracao,
-                x => x.IdMotivoDesoneracao);
+                x => x.CodNaturezaReceita,
+                x => x.IdNaturezaReceita);
 
             var FilialPfjTask = BuscarIdPorCodigo<TbcFilial, int?>(
                 request.AddLcfImpostoRegraLocalCommand.CodFilial,

@@ -31,4 +31,21 @@ public class ExcecaoImpostoTests
         Assert.Equal((short?)51, regra.IdCfopExterior);
         Assert.Equal(regra.UidImpostoRegra, regra.LcfImpostoRegraLocal.UidImpostoRegra);
     }
+
+    [Fact]
+    public async Task A_natureza_da_receita_e_buscada_na_sua_tabela()
+    {
+        using var provider = DominioInMemory.Build(nameof(A_natureza_da_receita_e_buscada_na_sua_tabela));
+        var context = provider.GetRequiredService<NeoXContext>();
+        context.LcfCodigoFiscalOperacoes.Add(new LcfCodigoFiscalOperacao { IdCfop = 51, CodCfop = "5102", DescCfop = "Venda" });
+        context.Add(new LcfNaturezaReceitum { IdNaturezaReceita = 33, CodNaturezaReceita = "101", DescNaturezaReceita = "Receita" });
+        await context.SaveChangesAsync();
+        var handler = new AddExcecaoImpostoCommandHandler(provider.GetRequiredService<IMapper>(), provider.GetRequiredService<IServiceScopeFactory>(), context);
+        var comando = Comando("5102");
+        comando.NaturezaReceita = "101";
+
+        var id = await handler.Handle(comando);
+
+        Assert.Equal(33, context.LcfImpostoRegra.Single(r => r.IdImpostoRegra == id).IdNaturezaReceita);
+    }
 }
