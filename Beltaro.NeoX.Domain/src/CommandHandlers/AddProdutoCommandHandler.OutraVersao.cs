@@ -74,7 +74,6 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                 var idLjvCanalVenda = await _context.LjvCanalVenda
                     .Where(i => i.IdBeltaro == prdArtigo.IdBeltaro
                         && i.IdLjvcodPlat == item.Codigo
-                        && i.IdLjvcodPlat == idCanalVenda
                         && i.Ativo == true)
                     .Select(i => i.IdLjvCanalVenda)
                     .FirstAsync(cancellationToken);
