@@ -10,6 +10,8 @@
     using Microsoft.EntityFrameworkCore;
     using System.Linq;
     using System.Net;
+    using System.Runtime.InteropServices;
+    using System.Security.Cryptography;
     using System.Threading;
     using System.Threading.Tasks;
 
@@ -41,7 +43,8 @@
                                                        .FirstOrDefaultAsync(i => i.Usuario == request.Usuario, cancellationToken);
 
                 if (user == null || string.IsNullOrWhiteSpace(user.Passw) ||
-                    !request.Senha.Equals(Crypto.Desencripta(user.Passw.TrimEnd())))
+                    !(Crypto.Desencripta(user.Passw.TrimEnd()) is string senha &&
+                      CryptographicOperations.FixedTimeEquals(MemoryMarshal.AsBytes(request.Senha.AsSpan()), MemoryMarshal.AsBytes(senha.AsSpan()))))
                 {
                     throw new AppException(_mensagemErro, HttpStatusCode.Unauthorized);
                 }
