@@ -34,12 +34,13 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 
         public async Task<IEnumerable<KitProdutoChangeTrack>> GetChangeTrackKitProduto(int idBeltaro, int idMelravia)
         {
-            // TOP caps the rows returned per call at TopQuantityQuery, which defaults to 1000. The
-            // context text is inserted into the SQL unescaped. Unlike the other change-track
-            // queries, this one filters only on ID_BELTARO. Only products flagged
+            // TOP caps the rows returned per call at TopQuantityQuery, which defaults to 1000, taking
+            // the lowest versions first and every product tied with the last one. The context text
+            // is inserted into the SQL unescaped. Unlike the other change-track queries, this one
+            // filters only on ID_BELTARO. Only products flagged
             // ENVIA_LOJA_VAREJO = 1 are included, and product codes are trimmed.
             var _mainSqlCommand = $@"
-        SELECT TOP {_topQuantityQuery} NEWID() AS idLote,
+        SELECT TOP {_topQuantityQuery} WITH TIES NEWID() AS idLote,
             LTRIM(RTRIM(F.PRODUTO)) AS CodKitProduto,
             MAX(F.SYS_CHANGE_VERSION) AS versao,
             @idIntegracao AS idIntegracao,
@@ -58,7 +59,8 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 				AND PCT.SYS_CHANGE_OPERATION <> 'D' 
 				AND (PCT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR PCT.SYS_CHANGE_CONTEXT IS NULL)
             ) F
-        GROUP BY F.PRODUTO";
+        GROUP BY F.PRODUTO
+        ORDER BY versao";
             using var connection = _connectionFactory.Connection();
 
             // The version is read in its own round trip and passed to the main query as a
@@ -84,8 +86,8 @@ namespace Beltaro.TeltaRen.Infrastructure.Dapper.Repository
 
             // Each row carries its own NEWID(), so the batch uses the first row's id.
             Guid lote_integracao = resultList.FirstOrDefault()?.IdLote ?? Guid.NewGuid();
-            // Only the versions returned are considered, so rows left out by TOP are not counted
-            // in the recorded version.
+            // Only the versions returned are considered; rows left out by TOP all have a higher
+            // version, so the next call, which starts after the recorded one, still reads them.
             var versaoFinal = resultList.Count > 0 ? resultList.Max(r => r.Versao) : 0;
 
             // No batch is logged for an empty result, so the stored version stays where it was.
