@@ -43,10 +43,10 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         {
             // UNION removes identical (id, version) pairs, and GROUP BY then yields one row per
             // sale with the newest version. For example, a header change at 120 and an item change
-            // at 135 give one row with VERSAO 135. TOP is applied after grouping, and with no
-            // ORDER BY the rows kept when more qualify are not fixed.
+            // at 135 give one row with VERSAO 135. TOP is applied after grouping and keeps the lowest
+            // versions, with every sale tied with the last one.
             string sqlChanges = $@"SELECT 
-                                    TOP {topQuantityQuery} NEWID() AS ID_LOTE, A.ID_ATENDIMENTO, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA 
+                                    TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE, A.ID_ATENDIMENTO, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA 
                                 FROM (
 		                                SELECT CT.ID_ATENDIMENTO, SYS_CHANGE_VERSION
 		                                FROM	
@@ -100,7 +100,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                                             AND LAT.LX_TIPO_FISCAL <> 99
 	                                ) AS A 
                                 GROUP BY 
-	                                A.ID_ATENDIMENTO OPTION (RECOMPILE)";
+	                                A.ID_ATENDIMENTO ORDER BY VERSAO OPTION (RECOMPILE)";
 
 
             // The using declaration disposes the connection when the method returns, after the
@@ -124,7 +124,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
             // those that differ. A plain <> on a NULL context is not true, so without the IS NULL
             // test those rows would drop out.
             string sqlChanges = $@"SELECT 
-                                    TOP {topQuantityQuery} NEWID() AS ID_LOTE, A.ID_ATENDIMENTO, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA 
+                                    TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE, A.ID_ATENDIMENTO, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA 
                                 FROM (
 		                                SELECT B.ID_ATENDIMENTO, SYS_CHANGE_VERSION
                                         FROM	
@@ -138,7 +138,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                                             AND B.ITEM_CANCELADO = 0
                                         	AND (CT_FILHA.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT_FILHA.SYS_CHANGE_CONTEXT IS NULL) 
                                         	AND CT_FILHA.SYS_CHANGE_OPERATION <> 'D') AS A 
-                                                                        GROUP BY A.ID_ATENDIMENTO";
+                                                                        GROUP BY A.ID_ATENDIMENTO
+                                                                        ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -154,7 +155,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         public async Task<IEnumerable<StkRomaneioChange>> GetStkRomaneioChange(int _idBeltaro, int _idMelravia, string _sysChangeContext, int topQuantityQuery = 1000)
         {
             string sqlChanges = $@" SELECT  
-                                    TOP {topQuantityQuery} NEWID() AS ID_LOTE, CT.ID_STK_ROMANEIO, SYS_CHANGE_VERSION AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA
+                                    TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE, CT.ID_STK_ROMANEIO, SYS_CHANGE_VERSION AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA
                                 FROM
                                     CHANGETABLE(CHANGES LX_STK.STK_ROMANEIO, @Versao) AS CT
 				                    INNER JOIN LX_STK.STK_ROMANEIO AS R ON R.ID_STK_ROMANEIO = CT.ID_STK_ROMANEIO
@@ -181,7 +182,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
             // store without a branch never appears, whichever table changed.
             string sqlChanges = $@"
 
-                    SELECT TOP {topQuantityQuery} NEWID() AS ID_LOTE, F.ID_LOJA AS ID_LOJA, MAX(F.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA 
+                    SELECT TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE, F.ID_LOJA AS ID_LOJA, MAX(F.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA 
                     FROM (
                     SELECT
                     LJ.ID_LOJA,
@@ -291,7 +292,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                     WHERE
                     LJ.ID_BELTARO =  @_idBeltaro AND LJ.ID_MELRAVIA =  @_idMelravia AND
                     (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL) AND SYS_CHANGE_OPERATION<> 'D'
-                    ) AS F GROUP BY  F.ID_LOJA";
+                    ) AS F GROUP BY  F.ID_LOJA
+                    ORDER BY VERSAO";
 
 
             // Same connection handling as the other readers. TBC_FILIAL_INSERT is also the key for
@@ -314,7 +316,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
             // Articles are filtered only by tenant; the group filter lines are commented out.
             // ID_MELRAVIA in the output echoes the argument and does not narrow the rows.
             string sqlChanges = $@" SELECT  
-                                                        TOP {topQuantityQuery} NEWID() AS ID_LOTE,  A.ID_ARTIGO, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, 
+                                                        TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE,  A.ID_ARTIGO, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, 
                                                         @_idBeltaro AS ID_BELTARO, @_idMelravia as ID_MELRAVIA
                                                    FROM(
 		                                                    SELECT CT.ID_ARTIGO, SYS_CHANGE_VERSION
@@ -391,7 +393,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
 				                                                    AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL) 
 				                                                    AND CT.SYS_CHANGE_OPERATION <> 'D'
                                                     ) AS A
-                                                    GROUP BY A.ID_ARTIGO";
+                                                    GROUP BY A.ID_ARTIGO
+                                                    ORDER BY VERSAO";
 
             // The connection is chosen by tenant only, matching the tenant-only filter above.
             using var connection = _connectionFactory.Connection(_idBeltaro);
@@ -410,7 +413,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
             // The first two branches also require the store to be in the requested group. The
             // third branch joins the article through the price row's own ID_ARTIGO, with no store
             // or group join, so its rows are limited by tenant only.
-            string sqlChanges = $@" SELECT TOP {topQuantityQuery} NEWID() AS ID_LOTE, F.ID_SKU_PRECO, MAX(F.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia AS ID_MELRAVIA 
+            string sqlChanges = $@" SELECT TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE, F.ID_SKU_PRECO, MAX(F.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia AS ID_MELRAVIA 
                 FROM (
                 SELECT PCT.ID_SKU_PRECO
                       ,PCT.SYS_CHANGE_VERSION 
@@ -462,7 +465,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                 AND PCT.SYS_CHANGE_OPERATION <> 'D' 
                 AND (PCT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR PCT.SYS_CHANGE_CONTEXT IS NULL) 
 
-                ) F GROUP BY F.ID_SKU_PRECO";
+                ) F GROUP BY F.ID_SKU_PRECO
+                ORDER BY VERSAO";
 
             // PRD_SKU_PRECO_UPSERT is the key for both the prefix's version lookup and the rows
             // returned.
@@ -481,7 +485,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         {
             // Filtered by tenant only. The group id is echoed in the output but not used to
             // filter.
-            string sqlChanges = $@" SELECT TOP {topQuantityQuery} NEWID() AS ID_LOTE, F.ID_STK_ROMANEIO, MAX(F.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia AS ID_MELRAVIA 
+            string sqlChanges = $@" SELECT TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE, F.ID_STK_ROMANEIO, MAX(F.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao AS ID_INTEGRACAO, @_idBeltaro AS ID_BELTARO, @_idMelravia AS ID_MELRAVIA 
                 FROM (
                 SELECT PCT.ID_STK_ROMANEIO
                       ,PCT.SYS_CHANGE_VERSION 
@@ -491,7 +495,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                 AND PCT.SYS_CHANGE_OPERATION <> 'D' 
                 AND (PCT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR PCT.SYS_CHANGE_CONTEXT IS NULL) 
                 AND PC.LX_STATUS_INVENTARIO = 4 
-                ) F GROUP BY F.ID_STK_ROMANEIO";
+                ) F GROUP BY F.ID_STK_ROMANEIO
+                ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -509,7 +514,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
             // Only the first branch filters by group. The other two reach balances through article
             // or store integrations and filter by tenant only. When an integration row changes,
             // one row is produced for every balance it covers.
-            string sqlChanges = $@" SELECT TOP {topQuantityQuery} NEWID() AS ID_LOTE, A.ID_STK_SALDO_SKU, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao      AS ID_INTEGRACAO
+            string sqlChanges = $@" SELECT TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE, A.ID_STK_SALDO_SKU, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao      AS ID_INTEGRACAO
                             ,@_idBeltaro           AS ID_BELTARO, @_idMelravia         AS ID_MELRAVIA 
                             FROM(		
 					
@@ -558,7 +563,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                                AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL) 
 
                             ) AS A
-                            GROUP BY A.ID_STK_SALDO_SKU";
+                            GROUP BY A.ID_STK_SALDO_SKU
+                            ORDER BY VERSAO";
 
             // One connection per call, disposed when the method returns.
             using var connection = _connectionFactory.Connection(_idBeltaro);
@@ -598,7 +604,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         {
             // Unlike the grouped readers, TOP takes a bound parameter here, so topQuantityQuery
             // must be in the parameter object.
-            var script = $@" SELECT TOP (@topQuantityQuery)
+            var script = $@" SELECT TOP (@topQuantityQuery) WITH TIES
 			         NEWID()						AS ID_LOTE
 			        ,NFE.ID_NOTA_FISCAL_ENTRADA     AS ID_NOTA_FISCAL_ENTRADA
 			        ,SYS_CHANGE_VERSION				AS VERSAO
@@ -612,7 +618,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
 			        NFE.ID_BELTARO = @_idBeltaro
                     AND NFE.LX_STATUS_NFE IN @statusPermitidos
                     AND N_Entrada.SYS_CHANGE_OPERATION <> 'D'
-                    AND (N_Entrada.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR N_Entrada.SYS_CHANGE_CONTEXT IS NULL)";
+                    AND (N_Entrada.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR N_Entrada.SYS_CHANGE_CONTEXT IS NULL)
+                    ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -626,7 +633,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         /// </summary>
         public async Task<IEnumerable<NotaFiscalSaidaChange>> GetNotaFiscalSaidaChange(int _idBeltaro, int _idMelravia, string _sysChangeContext, int topQuantityQuery = 1000, List<int> statusPermitidos = null)
         {
-            var script = $@" SELECT TOP (@topQuantityQuery)
+            var script = $@" SELECT TOP (@topQuantityQuery) WITH TIES
                      NEWID()						AS ID_LOTE
 			        ,NFS.ID_NOTA_FISCAL_SAIDA       AS ID_NOTA_FISCAL_SAIDA
 			        ,SYS_CHANGE_VERSION				AS VERSAO
@@ -640,7 +647,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
 			        NFS.ID_BELTARO = @_idBeltaro
                     AND NFS.LX_STATUS_NFE IN @statusPermitidos
                     AND N_Saida.SYS_CHANGE_OPERATION <> 'D'
-                    AND (N_Saida.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR N_Saida.SYS_CHANGE_CONTEXT IS NULL)";
+                    AND (N_Saida.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR N_Saida.SYS_CHANGE_CONTEXT IS NULL)
+                    ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -650,7 +658,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
 
         public async Task<IEnumerable<CrmClientesUxToErpChange>> GetCrmClientesUxToErpChange(int _idBeltaro, int _idMelravia, string _sysChangeContext, int topQuantityQuery = 1000, List<int> statusPermitidos = null)
         {
-            var script = $@"	SELECT TOP {topQuantityQuery} NEWID() AS ID_LOTE,  A.ID_CRM_PFJ, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao      AS ID_INTEGRACAO
+            var script = $@"	SELECT TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE,  A.ID_CRM_PFJ, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao      AS ID_INTEGRACAO
                             ,@_idBeltaro           AS ID_BELTARO, @_idMelravia         AS ID_MELRAVIA 
                             FROM(
 								SELECT CRM.ID_CRM_PFJ, CRM.SYS_CHANGE_VERSION
@@ -687,7 +695,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
 									AND (CRM.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR (CRM.SYS_CHANGE_CONTEXT IS NULL AND CRM.SYS_CHANGE_VERSION > @VERSAO) ) 
 
 					) AS A
-					GROUP BY A.ID_CRM_PFJ";
+					GROUP BY A.ID_CRM_PFJ
+					ORDER BY VERSAO";
 
             // Shares IntegracaoId.CRM_CLIENTE with GetCrmClientesChange. A batch recorded for
             // either one moves the starting version for both.
@@ -704,7 +713,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         /// </summary>
         public async Task<IEnumerable<CrmClientesChange>> GetCrmClientesChange(int _idBeltaro, int _idMelravia, string _sysChangeContext, int topQuantityQuery = 1000, List<int> statusPermitidos = null)
         {
-            var script = $@"	SELECT TOP {topQuantityQuery} NEWID() AS ID_LOTE,  A.ID_CRM_PFJ, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao      AS ID_INTEGRACAO
+            var script = $@"	SELECT TOP {topQuantityQuery} WITH TIES NEWID() AS ID_LOTE,  A.ID_CRM_PFJ, MAX(A.SYS_CHANGE_VERSION) AS VERSAO, @idIntegracao      AS ID_INTEGRACAO
                             ,@_idBeltaro           AS ID_BELTARO, @_idMelravia         AS ID_MELRAVIA 
                             FROM(
 								SELECT CRM.ID_CRM_PFJ, CRM.SYS_CHANGE_VERSION
@@ -741,7 +750,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
 									AND (CRM.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CRM.SYS_CHANGE_CONTEXT IS NULL) 
 
 					) AS A
-					GROUP BY A.ID_CRM_PFJ";
+					GROUP BY A.ID_CRM_PFJ
+					ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -757,7 +767,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         /// </summary>
         public async Task<IEnumerable<NotaFiscalEntradaChange>> GetNotaFiscalEntradaConsumivel(int _idBeltaro, int _idMelravia, string _sysChangeContext, int topQuantityQuery = 1000)
         {
-            var script = $@" SELECT TOP (@topQuantityQuery)
+            var script = $@" SELECT TOP (@topQuantityQuery) WITH TIES
 			         NEWID()						AS ID_LOTE
 			        ,CT.ID_NOTA_FISCAL_ENTRADA      AS ID_NOTA_FISCAL_ENTRADA
 			        ,MAX(CT.SYS_CHANGE_VERSION)		AS VERSAO
@@ -778,7 +788,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                             AND CT.SYS_CHANGE_OPERATION <> 'D'
                             AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL)
                     ) CT 
-                GROUP BY CT.ID_NOTA_FISCAL_ENTRADA ";
+                GROUP BY CT.ID_NOTA_FISCAL_ENTRADA
+                ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -792,7 +803,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         /// </summary>
         public async Task<IEnumerable<NotaFiscalSaidaChange>> GetNotaFiscalSaidaConsumivel(int _idBeltaro, int _idMelravia, string _sysChangeContext, int topQuantityQuery = 1000)
         {
-            var script = $@" SELECT TOP (@topQuantityQuery)
+            var script = $@" SELECT TOP (@topQuantityQuery) WITH TIES
 			         NEWID()						AS ID_LOTE
 			        ,CT.ID_NOTA_FISCAL_SAIDA        AS ID_NOTA_FISCAL_SAIDA
 			        ,MAX(CT.SYS_CHANGE_VERSION)		AS VERSAO
@@ -812,7 +823,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                             AND CT.SYS_CHANGE_OPERATION <> 'D'
                             AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL)
                     ) CT 
-                GROUP BY CT.ID_NOTA_FISCAL_SAIDA ";
+                GROUP BY CT.ID_NOTA_FISCAL_SAIDA
+                ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -828,7 +840,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         {
             // @VERSAO here is the variable declared by the _sqlLote prefix, the same one the other
             // queries write as @Versao.
-            string sqlChanges = $@"  SELECT TOP (@topQuantityQuery)
+            string sqlChanges = $@"  SELECT TOP (@topQuantityQuery) WITH TIES
                     NEWID() AS ID_LOTE, CT.ID_CAIXA_CTRL, SYS_CHANGE_VERSION AS VERSAO, @idIntegracao AS ID_INTEGRACAO, 
                     @_idBeltaro AS ID_BELTARO, @_idMelravia AS ID_MELRAVIA 
                 FROM
@@ -839,7 +851,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                 WHERE 
 	                LCC.ID_BELTARO = @_idBeltaro AND LOJA.ID_MELRAVIA = @_idMelravia
                     AND CT.SYS_CHANGE_OPERATION <> 'D' 
-                    AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL) ";
+                    AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL)
+                    ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -853,7 +866,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         /// </summary>
         public async Task<IEnumerable<LjvCaixaLancamentoChange>> GetLjvCaixaLancamentoChange(int _idBeltaro, int _idMelravia, string _sysChangeContext, int topQuantityQuery = 1000)
         {
-            string sqlChanges = $@"  SELECT TOP (@topQuantityQuery)
+            string sqlChanges = $@"  SELECT TOP (@topQuantityQuery) WITH TIES
                     NEWID() AS ID_LOTE, CT.ID_CAIXA_LANCAMENTO, SYS_CHANGE_VERSION AS VERSAO, @idIntegracao AS ID_INTEGRACAO, 
                     @_idBeltaro AS ID_BELTARO, @_idMelravia AS ID_MELRAVIA 
                 FROM
@@ -865,7 +878,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                 WHERE 
 	                LCC.ID_BELTARO = @_idBeltaro AND LOJA.ID_MELRAVIA = @_idMelravia
                     AND CT.SYS_CHANGE_OPERATION <> 'D' 
-                    AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL) ";
+                    AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL)
+                    ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 
@@ -885,7 +899,7 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
         /// </summary>
         public async Task<IEnumerable<PrdSkuEpcChange>> GetPrdSkuEpcChange(int _idBeltaro, int _idMelravia, string _sysChangeContext, int topQuantityQuery = 1000)
         {
-            string sqlChanges = $@"  SELECT TOP (@topQuantityQuery)
+            string sqlChanges = $@"  SELECT TOP (@topQuantityQuery) WITH TIES
                     NEWID() AS ID_LOTE, SRIE.ID_PRD_SKU_EPC, SYS_CHANGE_VERSION AS VERSAO, @idIntegracao AS ID_INTEGRACAO, 
                     @_idBeltaro AS ID_BELTARO, @_idMelravia AS ID_MELRAVIA 
                 FROM
@@ -897,7 +911,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.ChangeTrackNeoX.Repositories
                 WHERE 
 	                PSE.ID_BELTARO = @_idBeltaro 
                     AND CT.SYS_CHANGE_OPERATION <> 'D' 
-                    AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL) ";
+                    AND (CT.SYS_CHANGE_CONTEXT <> {_sysChangeContext} OR CT.SYS_CHANGE_CONTEXT IS NULL)
+                    ORDER BY VERSAO";
 
             using var connection = _connectionFactory.Connection(_idBeltaro);
 

@@ -5,7 +5,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Interfaces;
 
 /// <summary>
 /// Change-tracking reads per source table, keyed by the two store ids and a change context string.
-/// Each read returns at most topQuantityQuery rows, 1000 by default.
+/// Each read returns the topQuantityQuery rows of lowest version, 1000 by default, and any more
+/// rows tied with the last one's version.
 /// </summary>
 public interface IChangeTrackRepository
 {
