@@ -179,11 +179,12 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
 
                     // The size slot is overwritten, not summed, so a repeated barcode keeps only
                     // its last quantity.
+                    var quantidadeAnterior = (int?)propertyInfo.GetValue(contagemItemOtimizado) ?? 0;
                     propertyInfo.SetValue(contagemItemOtimizado, item.Quantidade);
 
-                    // On a saved row the total is replaced by this item's quantity, unlike new
-                    // rows below, where quantities are added up.
-                    contagemItemOtimizado.QuantidadeContagem = item.Quantidade;
+                    // On a saved row the total moves by the change in this size, so it stays the
+                    // sum of the size quantities.
+                    contagemItemOtimizado.QuantidadeContagem += item.Quantidade - quantidadeAnterior;
                 }
                 //Caso não exista, cadastra a primeira entrada
                 else
