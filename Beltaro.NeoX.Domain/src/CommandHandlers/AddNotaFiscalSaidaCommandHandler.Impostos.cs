@@ -41,6 +41,8 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     // after the chain.
                     novoItemImposto.IdNotaFiscalItemSaidaNavigation = novoItem;
                     novoItemImposto.IdBeltaro = novoItem.IdBeltaro;
+                    // The extra records below reuse novoItemImposto, so the main record is kept here.
+                    LnfNotaFiscalItemSaidaImposto itemImpostoIcms = novoItemImposto;
 
                     LnfNotaFiscalItemSaidaImpostoDevOrig novoItemIPDo = new LnfNotaFiscalItemSaidaImpostoDevOrig();
                     novoItemIPDo.IdBeltaro = novoItem.IdBeltaro;
@@ -1158,17 +1160,17 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                         }
                     }
 
-                    // Runs on whatever record novoItemImposto refers to after the branch. If no
-                    // ICMS type matched, IdImposto stays 0 and nothing is added.
-                    if (novoItemImposto.IdImposto > 0)
+                    // Runs on the main ICMS record built before the branch. If no ICMS type
+                    // matched, IdImposto stays 0 and nothing is added.
+                    if (itemImpostoIcms.IdImposto > 0)
                     {
-                        novoItemImposto.ValorBaseImposto = novoItemIPDo.ValorBaseImpostoDevOrig ?? decimal.Zero;
-                        novoItemImposto.Aliquota = novoItemIPDo.Aliquota ?? decimal.Zero;
-                        novoItemImposto.ValorImposto = novoItemIPDo.ValorImpostoDevOrig ?? decimal.Zero;
+                        itemImpostoIcms.ValorBaseImposto = novoItemIPDo.ValorBaseImpostoDevOrig ?? decimal.Zero;
+                        itemImpostoIcms.Aliquota = novoItemIPDo.Aliquota ?? decimal.Zero;
+                        itemImpostoIcms.ValorImposto = novoItemIPDo.ValorImpostoDevOrig ?? decimal.Zero;
                         // Only the forward link is set here. The reverse navigation on the DevOrig
                         // record is left unset for this pair.
-                        novoItemImposto.LnfNotaFiscalItemSaidaImpostoDevOrig = novoItemIPDo;
-                        lista.Add(novoItemImposto);
+                        itemImpostoIcms.LnfNotaFiscalItemSaidaImpostoDevOrig = novoItemIPDo;
+                        lista.Add(itemImpostoIcms);
                     }
 
                 }

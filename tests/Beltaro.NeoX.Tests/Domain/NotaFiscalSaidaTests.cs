@@ -96,6 +96,23 @@ public class NotaFiscalSaidaTests : IClassFixture<NeoXApiFactory>
     }
 
     [Fact]
+    public async Task O_icms_com_fcp_grava_o_registro_do_fcp_e_o_do_icms()
+    {
+        const string filialCnpj = "73000000000101";
+        _api.Grava(Filial(filialCnpj), new TbcUnidadeMedida { IdUnidadeMedida = 73, NomeUnidade = "UN", NomeUnidadePlural = "UN", SimboloUnidade = "UN" });
+        var xml = Nfe(filialCnpj, "73000000001", "1").Replace("<vICMS>18.00</vICMS>", "<vICMS>18.00</vICMS><pFCP>2.00</pFCP><vFCP>2.00</vFCP>");
+
+        var gravada = await Importa(_api, "addNotaFiscalSaida", xml);
+
+        Assert.Contains("relational database provider", (string?)gravada["errors"]![0]!["message"]);
+        using var scope = _api.Services.CreateScope();
+        var impostos = scope.ServiceProvider.GetRequiredService<NeoXContext>().LnfNotaFiscalItemSaidaImpostos.AsNoTracking()
+            .Where(i => i.IdNotaFiscalItemSaidaNavigation.ItemSequencia == 1 && i.IdNotaFiscalItemSaidaNavigation.LnfNotaFiscalSaida.TbcPfjEmissor.CnpjCpf == filialCnpj && i.IdImposto < 50)
+            .OrderBy(i => i.IdImposto).AsEnumerable().Select(i => (i.IdImposto, i.ValorImposto)).ToList();
+        Assert.Equal([((short)9, (decimal?)2.00m), (10, 18.00m)], impostos);
+    }
+
+    [Fact]
     public async Task O_xml_que_se_declara_utf16_e_lido()
     {
         var resposta = await Importa(_api, "addNotaFiscalSaida", """<?xml version="1.0" encoding="utf-16"?>""" + Nfe("69000000000101", "69000000001", "1"));
