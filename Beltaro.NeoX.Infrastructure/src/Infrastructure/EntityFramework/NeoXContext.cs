@@ -286,13 +286,9 @@ public class NeoXContext : DbContextBase
 
         modelBuilder.HasSequence("LJV_PEDIDO_VENDEDOR_SEQ", "LX_LJV").StartsAt(6L).HasMin(6L);
 
-        // The argument order is reversed compared with the sequences above. "LX_PRD" is the
-        // sequence name and "PRD_ARTIGO" is the schema. This line and the next therefore declare
-        // two sequences with the same name in two different schemas. Code that reads them must use
-        // the schema-qualified name.
-        modelBuilder.HasSequence("LX_PRD", "PRD_ARTIGO").StartsAt(6L).HasMin(6L);
+        modelBuilder.HasSequence("PRD_ARTIGO_SEQ", "LX_PRD").StartsAt(6L).HasMin(6L);
 
         // No start or minimum is given, so this sequence uses EF Core's defaults.
-        modelBuilder.HasSequence("LX_PRD", "PRD_SKU_EMBALAGEM");
+        modelBuilder.HasSequence("PRD_SKU_EMBALAGEM_SEQ", "LX_PRD");
     }
 }
