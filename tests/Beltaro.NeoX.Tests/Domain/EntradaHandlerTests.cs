@@ -1,6 +1,7 @@
 using System.Text.Json.Nodes;
 using Beltaro.NeoX.Entity;
 using Beltaro.NeoX.Infrastructure.EntityFramework;
+using Beltaro.NeoX.Infrastructure.EntityFramework.Queries;
 using Beltaro.NeoX.Tests.Api;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
@@ -121,5 +122,18 @@ public class EntradaHandlerTests : IClassFixture<NeoXApiFactory>
         using var scope = _api.Services.CreateScope();
         Assert.Equal([Chave("11"), Chave("12")], scope.ServiceProvider.GetRequiredService<NeoXContext>().LnfNotaFiscalRelacionados
             .Where(r => r.CnpjEmitenteNf == "63000000000199").Select(r => r.ChaveAcessoNf).OrderBy(c => c).ToList());
+    }
+
+    [Fact]
+    public void O_item_do_pedido_do_fornecedor_e_achado_pela_referencia_do_fornecedor()
+    {
+        using var provider = DominioInMemory.Build(nameof(O_item_do_pedido_do_fornecedor_e_achado_pela_referencia_do_fornecedor));
+        var context = provider.GetRequiredService<NeoXContext>();
+        var sku = new PrdSkuProduto { IdSku = 1, CodSku = "S1", DescSku = "S1", CodItemFiscal = "F1" };
+        sku.PrdSkuFornecedores.Add(new PrdSkuFornecedor { DescFornecedor = "FORNECEDOR", RefFornecedor = "R1" });
+        context.AddRange(sku, new LgePedidoItem { IdLgePedidoItem = 1, IdSku = 1 });
+        context.SaveChanges();
+
+        Assert.Single(new LgePedidoItemQuery(context).ByCodItemFiscalOuReferenciaFornecedor("", "R1").AsQueryable());
     }
 }

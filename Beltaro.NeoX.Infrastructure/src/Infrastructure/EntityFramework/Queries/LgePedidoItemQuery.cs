@@ -12,12 +12,12 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
         }
 
         /// <summary>
-        /// Both arguments are tested against CodItemFiscal of the SKU, so a row matches if either
-        /// value equals that code.
+        /// A row matches if the SKU's CodItemFiscal equals codItemFiscal, or one of the SKU's
+        /// supplier references equals referenciaFornecedor.
         /// </summary>
         public ILgePedidoItemQuery ByCodItemFiscalOuReferenciaFornecedor(string codItemFiscal, string referenciaFornecedor)
         {
-            Queryable = Queryable.Where(w => w.IdSkuNavigation.CodItemFiscal == codItemFiscal || w.IdSkuNavigation.CodItemFiscal == referenciaFornecedor);
+            Queryable = Queryable.Where(w => w.IdSkuNavigation.CodItemFiscal == codItemFiscal || w.IdSkuNavigation.PrdSkuFornecedores.Any(f => f.RefFornecedor == referenciaFornecedor));
             return this;
         }
 
