@@ -1254,9 +1254,10 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                     // item of 1000 gives 20. A zero ValorItem throws DivideByZeroException, and a
                     // null ValorItem throws InvalidOperationException.
                     novoItemIPDo.Aliquota = (novoItemIPDo.ValorBaseImpostoDevOrig.Value / novoItem.ValorItem.Value) * 100;
+                    novoItemImposto.ValorBaseImposto = novoItemIPDo.ValorBaseImpostoDevOrig ?? 0;
+                    novoItemImposto.Aliquota = novoItemIPDo.Aliquota ?? 0;
+                    novoItemImposto.ValorImposto = novoItemIPDo.ValorImpostoDevOrig ?? 0;
                     novoItemImposto.LnfNotaFiscalItemSaidaImpostoDevOrig = novoItemIPDo;
-                    // This record is added without copying base, rate and amount onto it. Those
-                    // values exist only on its DevOrig.
                     lista.Add(novoItemImposto);
 
                     // IOF is carried inside the II group and becomes a separate record, looked up

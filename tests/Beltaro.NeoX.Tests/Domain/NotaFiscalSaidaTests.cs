@@ -113,6 +113,24 @@ public class NotaFiscalSaidaTests : IClassFixture<NeoXApiFactory>
     }
 
     [Fact]
+    public async Task O_imposto_de_importacao_grava_base_e_valor_no_registro()
+    {
+        const string filialCnpj = "74000000000101";
+        _api.Grava(Filial(filialCnpj), new TbcUnidadeMedida { IdUnidadeMedida = 74, NomeUnidade = "UN", NomeUnidadePlural = "UN", SimboloUnidade = "UN" },
+            new LcfImposto { IdImposto = 74, CodImposto = "II", DescImposto = "II", CodImpostoXml = "II" },
+            new LcfImposto { IdImposto = 75, CodImposto = "IOF", DescImposto = "IOF", CodImpostoXml = "IOF" });
+        var xml = Nfe(filialCnpj, "74000000001", "1").Replace("</ICMS>", "</ICMS><II><vBC>100.00</vBC><vDespAdu>0.00</vDespAdu><vII>10.00</vII><vIOF>0.00</vIOF></II>");
+
+        var gravada = await Importa(_api, "addNotaFiscalSaida", xml);
+
+        Assert.Contains("relational database provider", (string?)gravada["errors"]![0]!["message"]);
+        using var scope = _api.Services.CreateScope();
+        var ii = scope.ServiceProvider.GetRequiredService<NeoXContext>().LnfNotaFiscalItemSaidaImpostos.AsNoTracking()
+            .Single(i => i.IdImposto == 74 && i.IdNotaFiscalItemSaidaNavigation.ItemSequencia == 1 && i.IdNotaFiscalItemSaidaNavigation.LnfNotaFiscalSaida.TbcPfjEmissor.CnpjCpf == filialCnpj);
+        Assert.Equal((100.00m, 10.00m), (ii.ValorBaseImposto, ii.ValorImposto));
+    }
+
+    [Fact]
     public async Task O_xml_que_se_declara_utf16_e_lido()
     {
         var resposta = await Importa(_api, "addNotaFiscalSaida", """<?xml version="1.0" encoding="utf-16"?>""" + Nfe("69000000000101", "69000000001", "1"));
