@@ -74,12 +74,4 @@ namespace Beltaro.ActiveSync.AzureFunctions.Models.Models.Dome
         Anv500 = 500,
         Anv900 = 900
     }
-
-    /// <summary>
-    /// Tax codes used as text (ISS.ToString() gives "40").
-    /// </summary>
-    public static class ImpostosCodigos
-    {
-        public const int ISS = 40;
-    }
 }
