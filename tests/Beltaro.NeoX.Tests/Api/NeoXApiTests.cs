@@ -90,9 +90,9 @@ public class NeoXApiTests : IClassFixture<NeoXApiFactory>
     [Fact]
     public async Task VendaNaoCancelada_VoltaSemValorCancelado()
     {
-        GravaVenda(904);
+        GravaVenda(950);
 
-        var resposta = await NeoXApiFactory.GraphQl(_factory.ClienteComToken(), "{ atendimento(input:{idAtendimento:904}) { valorCancelado } }");
+        var resposta = await NeoXApiFactory.GraphQl(_factory.ClienteComToken(), "{ atendimento(input:{idAtendimento:950}) { valorCancelado } }");
 
         Assert.Equal("""[{"valorCancelado":0}]""", resposta["data"]!["atendimento"]!.ToJsonString());
     }
