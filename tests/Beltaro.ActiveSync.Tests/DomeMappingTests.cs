@@ -174,4 +174,14 @@ public class DomeMappingTests
         Assert.Equal(100d, Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.Icms.ValorBaseIsentoICMS);
         Assert.Equal(100d, Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais.Icms.ValorBaseIsentoICMS);
     }
+
+    [Fact]
+    public void Icms_diferido_da_nota_de_saida_guarda_os_centavos()
+    {
+        var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1, Imposto("10", 0, 100, 18), Imposto("10", 51, 100, 12.5m), Imposto("11", 51, 100, 7.6m))] };
+
+        var diferido = Assert.Single(Mapper.Map<AddDocumentoFiscalCommand>(saida).Itens).Imposto.Icms.Diferido;
+
+        Assert.Equal((7.6d, 12.5d), (diferido.ValorDiferidoICMS, diferido.ValorOperacaoICMS));
+    }
 }

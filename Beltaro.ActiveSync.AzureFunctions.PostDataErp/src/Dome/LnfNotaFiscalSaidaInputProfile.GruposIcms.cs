@@ -21,18 +21,16 @@ public partial class LnfNotaFiscalSaidaInputProfile : Profile
         // Materialised once so each field below can run its own filter over the same tax lines.
         List<LnfNotaFiscalItemSaidaImposto> Impostos = item.LnfNotaFiscalItemSaidaImpostos.ToList();
 
-        // Rate and value pass through Convert.ToInt64, which rounds to the nearest whole number
-        // with halves going to even. So 7.6 becomes 8 and 12.5 becomes 12 before the double
-        // conversion. Any missing code yields 0.
+        // Rate and values keep their decimals, so 7.6 stays 7.6. Any missing code yields 0.
         return new AddDiferidoCommand()
         {
-            AliquotaDiferidoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "11" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToInt64(x.Aliquota)).FirstOrDefault()),
-            ValorDiferidoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "11" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToInt64(x.ValorImposto)).FirstOrDefault()),
+            AliquotaDiferidoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "11" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.Aliquota)).FirstOrDefault()),
+            ValorDiferidoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "11" && x.IdImposto == x.LcfImposto.IdImposto).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault()),
             ValorOperacaoICMS = Convert.ToDouble(Impostos.Where(x => x.LcfImposto.CodImposto == "10" &&
                                                                                                  x.IdImposto == x.LcfImposto.IdImposto &&
                                                                                                  x.LcfImposto != null &&
                                                                                                  x.LcfImposto.LcfImpostoCsts != null &&
-                                                                                                 x.LcfImposto.LcfImpostoCsts.Exists(i => i.IdImpostoCst == 51)).Select(x => Convert.ToInt64(x.ValorImposto)).FirstOrDefault())
+                                                                                                 x.LcfImposto.LcfImpostoCsts.Exists(i => i.IdImpostoCst == 51)).Select(x => Convert.ToDouble(x.ValorImposto)).FirstOrDefault())
         };
     }
 
