@@ -184,4 +184,20 @@ public class DomeMappingTests
 
         Assert.Equal((7.6d, 12.5d), (diferido.ValorDiferidoICMS, diferido.ValorOperacaoICMS));
     }
+
+    [Fact]
+    public void Totais_das_notas_nao_repetem_o_valor_das_mercadorias_como_servicos()
+    {
+        var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1)] };
+        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item
+        {
+            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItem = 100, ValorItemOriginal = 100, LnfNotaFiscalItemEntradaImpostos = [] }]
+        };
+
+        var totais = Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais;
+        var totaisEntrada = Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais;
+
+        Assert.Equal((100d, 0d), (totais.ValorMercadorias, totais.ValorServicos));
+        Assert.Equal((100d, 0d), (totaisEntrada.ValorMercadorias, totaisEntrada.ValorServicos));
+    }
 }

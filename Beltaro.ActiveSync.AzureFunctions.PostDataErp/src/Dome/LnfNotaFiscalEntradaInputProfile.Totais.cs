@@ -163,7 +163,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                             ValorDeducoes = null
                         },
                         ValorMercadorias = src?.LnfNotaFiscalItemEntradas?.Sum(x => Convert.ToDouble(x?.ValorItem)),
-                        ValorServicos = src?.LnfNotaFiscalItemEntradas?.Sum(x => Convert.ToDouble(x?.ValorItem)),
+                        // No item is sent as a service item (TipoItem), so the services total is 0.
+                        ValorServicos = 0,
                         ValorDocumento = Convert.ToDouble(src?.ValorTotalNf)
                     };
                 }

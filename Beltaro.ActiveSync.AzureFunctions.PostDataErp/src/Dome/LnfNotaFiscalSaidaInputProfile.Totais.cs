@@ -155,7 +155,8 @@ namespace Beltaro.ActiveSync.AzureFunctions.PostDataErp.Converter.Profiles.Dome
                         ValorDeducoes = null
                     },
                     ValorMercadorias = src?.LnfNotaFiscalItemSaidas?.Sum(x => Convert.ToDouble(x?.ValorItem ?? 0)),
-                    ValorServicos = src?.LnfNotaFiscalItemSaidas?.Sum(x => Convert.ToDouble(x?.ValorItem ?? 0)),
+                    // No item is sent as a service item (TipoItem), so the services total is 0.
+                    ValorServicos = 0,
                     ValorDocumento = Convert.ToDouble(src?.ValorTotalNf ?? 0)
                 };
             }
