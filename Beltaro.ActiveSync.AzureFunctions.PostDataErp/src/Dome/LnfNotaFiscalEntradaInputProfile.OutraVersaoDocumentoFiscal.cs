@@ -166,7 +166,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
         // Each member has its own null guard. Missing text values become string.Empty, and missing
         // numeric values such as the municipality code and the weights become null, so an absent
         // carrier or address still yields a command with empty fields. Carrier data comes from
-        // TbcPfjTransportadora, municipality data comes from TbcPfjEndTransportadora, and the
+        // TbcPfjTransportadora, municipality and state data from TbcPfjEndTransportadora, and the
         // volume and weight data come from TbvShpVl.
         CreateMap<LnfNotaFiscalEntradaTransportadora, AddTransportadoraCommand>()
             .ForMember(dest => dest.CpfCnpjTransportadora, src =>
@@ -195,7 +195,7 @@ public partial class LnfNotaFiscalEntradaInputProfile : Profile
                                           : string.Empty))
             .ForMember(dest => dest.UfTransportadora, src =>
                 src.MapFrom(x => x != null && x.TbcPfjEndTransportadora != null 
-                                          ? x.TbcPfjEndTransportadora.CodigoMunicIbge 
+                                          ? x.TbcPfjEndTransportadora.Uf 
                                           : string.Empty))
             .ForMember(dest => dest.PlacaVeiculo, src =>
                 src.MapFrom(x => x != null ? x.Placa : string.Empty))
