@@ -88,6 +88,17 @@ public class LojaVendaMappingTests
     }
 
     [Fact]
+    public void Nfce_cancelada_leva_a_quantidade_dos_itens_nao_cancelados_para_a_quantidade_cancelada()
+    {
+        var atendimento = Atendimento();
+        atendimento.LjvAtendimentoDocFiscais[0].LxStatusNf = new LxStatusNf { Codigo = StatusNf.Cancelado };
+
+        var nfce = Assert.Single(Mapper.Map<InputData>(atendimento).DocFiscalNfeNfce);
+
+        Assert.Equal<(decimal?, decimal?)>((3m, 0m), (nfce.QtdeCancelada, nfce.QtdeTotal));
+    }
+
+    [Fact]
     public void MapearAtendimento_monta_a_venda_com_totais_itens_e_parcelas()
     {
         var venda = MapeamentoAtendimento.MapearAtendimento(Atendimento()).Input;

@@ -68,7 +68,7 @@ public partial class LojaVendaCommandInputProfiler : Profile
             PesoLiquido = 0,
             ProtocoloAutorizacaoNfe = docFiscal.ProtocoloAutorizacao,
             ProtocoloCancelamentoNfe = statusNfe.Equals(StatusNfeEnum.NFE_INUTILIZADA) ? docFiscal.ProtocoloInutilizacao : docFiscal.ProtocoloCancelamento,
-            QtdeCancelada = isCanceled ? src.LjvAtendimentoItems.Where(x => x.ItemCancelado).Sum(i => i.QtdeItem) : 0,
+            QtdeCancelada = isCanceled ? src.LjvAtendimentoItems.Where(x => !x.ItemCancelado).Sum(i => i.QtdeItem) : 0,
             QtdeTotal = isCanceled ? 0 : src.LjvAtendimentoItems.Where(i => !i.ItemCancelado).Sum(i => i.QtdeItem),
             Recebimento = false,
             RegistroDpec = null,
