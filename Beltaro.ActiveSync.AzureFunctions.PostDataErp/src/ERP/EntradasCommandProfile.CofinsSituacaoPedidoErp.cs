@@ -38,7 +38,7 @@ public partial class EntradasCommandProfile : Profile
                 .ForMember(dest => dest.Cidade, opt => opt.MapFrom(s => s.Municipio))
                 .ForMember(dest => dest.CodCidadeIbge, opt => opt.MapFrom(s => s.GeoMunicipio.CodMunicipioIbge))
                 .ForMember(dest => dest.Estado, opt => opt.MapFrom(s => s.Uf))
-                .ForMember(dest => dest.RazaoSocial, opt => opt.MapFrom(s => s.Pais));
+                .ForMember(dest => dest.RazaoSocial, opt => opt.MapFrom(s => s.RazaoSocialNomeCompleto));
     }
 
     #endregion
