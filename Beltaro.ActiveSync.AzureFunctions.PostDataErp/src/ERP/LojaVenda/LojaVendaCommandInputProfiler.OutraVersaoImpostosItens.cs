@@ -17,6 +17,14 @@ public partial class LojaVendaCommandInputProfiler : Profile
     /// </summary>
     public LojaVendaCommandInputProfiler()
     {
+        // Customer, address, intermediary and payment maps, defined in the other parts of this class.
+        CrmPfjViewMap();
+        CrmPfjViewEnderecoMap();
+        TbcIntermediadorTransacaoViewMap();
+        LjvAtendimentoPgtoViewMap();
+        LjvAtendimentoPgtoViewMFEMap();
+        LjvAtendimentoPgtoViewCartao();
+
         // Electronic tax receipt item map. Sums run over the item's ICMS tax rows only.
         CreateMap<LjvAtendimentoItemView, LojaCfSatItemCommand>()
             .ForMember(x => x.PrecoLiquido, opt => opt.MapFrom(s => s.PrecoBrutoItem.GetValueOrDefault() - s.DescontoItem))
