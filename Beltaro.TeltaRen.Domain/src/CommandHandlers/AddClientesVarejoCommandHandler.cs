@@ -87,6 +87,7 @@ public class AddClientesVarejoCommandHandler : ICommandHandler<AddClienteVarejoC
     {
         if (request.Enderecos == null)
         {
+            await AddOrUpdateTelefones(contato, request.Telefones, string.Empty);
             return;
         }
 
@@ -134,7 +135,8 @@ public class AddClientesVarejoCommandHandler : ICommandHandler<AddClienteVarejoC
                 enderecoExistente.DataParaTransferencia = DateTime.Now;
         }
 
-        // Phones get linked to the id of the last address handled in the loop above.
+        // Phones get linked to the id of the last address handled in the loop above, or to none
+        // when there is no address.
         await AddOrUpdateTelefones(contato, request.Telefones, sequenceEndereco);
     }
 
@@ -159,7 +161,7 @@ public class AddClientesVarejoCommandHandler : ICommandHandler<AddClienteVarejoC
                 sequenceTelefone = await _sequenceRepository.GetNewSequence("CONTATO_TELEFONE.ID_TELEFONE");
                 telefoneExistente = new ContatoTelefone
                 {
-                    IdEndereco = Convert.ToInt32(seqEndereco),
+                    IdEndereco = string.IsNullOrEmpty(seqEndereco) ? null : Convert.ToInt32(seqEndereco),
                     IdTelefone = Convert.ToInt32(sequenceTelefone),
                     CodigoContato = contato.CodigoContato
                 };

@@ -69,6 +69,23 @@ public class ClientesVarejoTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Equal(context.ContatoEnderecos.Single(e => e.CodigoContato == contato).IdEndereco, context.ContatoTelefones.Single(t => t.CodigoContato == contato).IdEndereco);
     }
 
+    [Fact]
+    public async Task Telefone_sem_lista_de_enderecos_e_gravado_sem_endereco()
+    {
+        var comSequencia = factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<ISequenceRepository, SequenciaContador>()));
+        var client = await ApiClient.Autenticado(comSequencia);
+
+        var post = await client.PostAsJsonAsync("/v1/ClientesVarejo", new { codigoCliente = "SQ-02", nomeTerceiro = "Eva Luz", cnpjCpf = "SQ02",
+            telefones = new[] { new { ddd = "81", telefone = "30002000", tipoTelefone = 1 } } });
+        Assert.Equal(HttpStatusCode.OK, post.StatusCode);
+
+        using var scope = comSequencia.Services.CreateScope();
+        var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+        var contato = context.Contatos.Single(c => c.CpfCgc == "SQ02").CodigoContato;
+        var telefone = context.ContatoTelefones.Single(t => t.CodigoContato == contato);
+        Assert.Equal(("81", "30002000", (int?)null), (telefone.Ddd, telefone.Telefone, telefone.IdEndereco));
+    }
+
     private class SequenciaContador : ISequenceRepository
     {
         private static int ultimo = 9000;
