@@ -370,7 +370,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 // every item. For example, discount -5, Encargo 2, price 10 and qty 3 give 5 + 2 +
                 // 30 = 37.
                 nfItem.ValorItem = ((item.DescontoItem < 0 ? item.DescontoItem * -1 : item.DescontoItem) + request.Encargo + (item.PrecoUnitario * item.QtdeItem));
-                nfItem.PrecoUnitario = ((item.DescontoItem < 0 ? item.DescontoItem * -1 : item.DescontoItem) + request.Encargo + (item.PrecoUnitario * item.QtdeItem));
+                nfItem.PrecoUnitario = item.PrecoUnitario;
 
                 // DescontoItem is stored as the item's charges plus its signed request discount.
                 nfItem.DescontoItem = item.ValorEncargos + item.DescontoItem;

@@ -3,7 +3,9 @@ using System.Net.Http.Json;
 using System.Text.Json;
 using Beltaro.TeltaRen.Entity;
 using Beltaro.TeltaRen.Infrastructure.EntityFramework;
+using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.TestHost;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Program = Beltaro.TeltaRen.Api.Program;
@@ -97,5 +99,41 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
             Assert.Equal(0, entrada.LojaEntradasProdutos.Single().QtdeEntrada);
             Assert.Equal(("Ana", "NF0003"), (entrada.Responsavel, entrada.FilialOrigem));
         }
+    }
+    [Fact]
+    public async Task Item_da_nota_guarda_o_preco_unitario_enviado()
+    {
+        // The tax exception comes from a stand-in here instead of the SQL Server function.
+        var comExcecao = factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<INotaFiscalRepository, ExcecaoFixa>()));
+        var client = await ApiClient.Autenticado(comExcecao);
+        using (var scope = comExcecao.Services.CreateScope())
+        {
+            // The branch, its store, the operation nature and a product with its barcode.
+            var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja Preco", Clifor = "NF0004", Uf = "PE" });
+            context.Filiais.Add(new Filial { DescricaoFilial = "Loja Preco", Clifor = "NF0004", CodFilial = "NF0004", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
+            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "NF0004", Filial = "Loja Preco" });
+            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 82, NaturezaOperacaoCodigo = "5103" });
+            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "5103", OperacaoDentroEstado = true, CtbTipoOperacao = 3, NaturezaEntrada = "E" });
+            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 3 });
+            context.Produtos.Add(new Produto { Produto1 = "NP1", ClassifFiscal = "6109", Unidade = "UN", TributOrigem = "0", IndicadorCfop = 1, DescProduto = "CAMISA" });
+            context.ProdutosBarras.Add(new ProdutosBarra { CodigoBarra = "NB1", Produto = "NP1", CorProduto = "01", Grade = "P", Tamanho = 1 });
+            context.SaveChanges();
+        }
+
+        var nota = string.Format(Nota, "NF0004", "000300", 82).Replace("lojaNotaFiscalItens: []", """
+            encargo: 0, lojaNotaFiscalItens: [{ itemNfe: 1, qtdeItem: 3, codigoBarra: "NB1", precoUnitario: 10, descontoItem: 0, tributIcms: "00",
+              codigoFiscalOperacao: "5102", codigoItem: "NP1", lojaNotaFiscalImpostos: [] }]
+            """);
+        var mutation = await client.GraphQl($"mutation {{ addLojaNotaFiscal(input: {nota}) {{ lojaNotaFiscalItems {{ precoUnitario valorItem }} }} }}");
+
+        var item = mutation.GetProperty("data").GetProperty("addLojaNotaFiscal").GetProperty("lojaNotaFiscalItems")[0];
+        Assert.Equal((10m, 30m), (item.GetProperty("precoUnitario").GetDecimal(), item.GetProperty("valorItem").GetDecimal()));
+    }
+
+    private class ExcecaoFixa : INotaFiscalRepository
+    {
+        public Task<TaxException> InvoiceTaxException(int ctbTipoOperacao, string cliFor, int indicadorCfop, string entradaSaida, string filial, DateTime emissao, string tributOrigem,
+            string codigoFiscalOperacao, string referencia, string nomeCliFor, string tipoItem, string natureza, string codFilial) => Task.FromResult(new TaxException { TaxExceptionId = 1 });
     }
 }
