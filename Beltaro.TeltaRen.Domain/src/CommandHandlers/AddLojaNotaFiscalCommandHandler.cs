@@ -367,13 +367,14 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 nfItem.DataParaTransferencia = DateTime.Now;
 
                 // The discount is taken as a positive amount, and the header Encargo is added to
-                // every item. For example, discount -5, Encargo 2, price 10 and qty 3 give 5 + 2 +
-                // 30 = 37.
-                nfItem.ValorItem = ((item.DescontoItem < 0 ? item.DescontoItem * -1 : item.DescontoItem) + request.Encargo + (item.PrecoUnitario * item.QtdeItem));
+                // every item; a missing discount or Encargo counts as 0. For example, discount -5,
+                // Encargo 2, price 10 and qty 3 give 5 + 2 + 30 = 37.
+                nfItem.ValorItem = ((item.DescontoItem < 0 ? item.DescontoItem * -1 : item.DescontoItem ?? 0) + (request.Encargo ?? 0) + (item.PrecoUnitario * item.QtdeItem));
                 nfItem.PrecoUnitario = item.PrecoUnitario;
 
-                // DescontoItem is stored as the item's charges plus its signed request discount.
-                nfItem.DescontoItem = item.ValorEncargos + item.DescontoItem;
+                // DescontoItem is stored as the item's charges plus its signed request discount,
+                // either counting as 0 when missing.
+                nfItem.DescontoItem = (item.ValorEncargos ?? 0) + (item.DescontoItem ?? 0);
                 nfItem.LojaNotaFiscalImpostos = await FillImpostos(item.LojaNotaFiscalImpostos, nfItem);
 
                 // Only tax rows with IdImposto 2 add to the total that is returned with the items.

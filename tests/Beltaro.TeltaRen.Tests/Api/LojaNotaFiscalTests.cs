@@ -100,8 +100,9 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
             Assert.Equal(("Ana", "NF0003"), (entrada.Responsavel, entrada.FilialOrigem));
         }
     }
+
     [Fact]
-    public async Task Item_da_nota_guarda_o_preco_unitario_enviado()
+    public async Task Item_da_nota_guarda_o_preco_unitario_enviado_e_seu_valor_sem_encargo()
     {
         // The tax exception comes from a stand-in here instead of the SQL Server function.
         var comExcecao = factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<INotaFiscalRepository, ExcecaoFixa>()));
@@ -129,6 +130,15 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
 
         var item = mutation.GetProperty("data").GetProperty("addLojaNotaFiscal").GetProperty("lojaNotaFiscalItems")[0];
         Assert.Equal((10m, 30m), (item.GetProperty("precoUnitario").GetDecimal(), item.GetProperty("valorItem").GetDecimal()));
+
+        // A note sent without a header charge and an item sent without charges keep the item's value and discount.
+        var semEncargo = string.Format(Nota, "NF0004", "000301", 82).Replace("lojaNotaFiscalItens: []", """
+            lojaNotaFiscalItens: [{ itemNfe: 1, qtdeItem: 3, codigoBarra: "NB1", precoUnitario: 10, descontoItem: 2, tributIcms: "00",
+              codigoFiscalOperacao: "5102", codigoItem: "NP1", lojaNotaFiscalImpostos: [] }]
+            """);
+        var semEncargoItem = (await client.GraphQl($"mutation {{ addLojaNotaFiscal(input: {semEncargo}) {{ lojaNotaFiscalItems {{ valorItem descontoItem }} }} }}"))
+            .GetProperty("data").GetProperty("addLojaNotaFiscal").GetProperty("lojaNotaFiscalItems")[0];
+        Assert.Equal((32m, 2m), (semEncargoItem.GetProperty("valorItem").GetDecimal(), semEncargoItem.GetProperty("descontoItem").GetDecimal()));
     }
 
     private class ExcecaoFixa : INotaFiscalRepository
