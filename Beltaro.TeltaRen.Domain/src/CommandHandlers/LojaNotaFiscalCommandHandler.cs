@@ -805,10 +805,9 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 entidad = await _dataModule.FornecedorRepository.GetAsync(x => x.CodFornecedor.ToLower().Trim() == cadastroClifor.Clifor.ToLower().Trim());
             }
 
-            // A supplier found without a CPF/CNPJ is treated as absent, and a new one is created.
-            if (entidad == null ||
-                (entidad != null && string.IsNullOrWhiteSpace(entidad.CgcCpf))
-                )
+            // Only when no supplier is found is a new one created. One found by code without a
+            // CPF/CNPJ is updated below and takes the request's CPF/CNPJ.
+            if (entidad == null)
             {
                 Fornecedor entidadeFornecedor = _mapper.Map<Fornecedor>(request);
                 Parametros? tipoFornecedorPadrao = await _dataModule.ParametrosRepository.GetAsync(a => a.Parametro.ToUpper().Trim() == "TIPO_FORNEC_PADRAO");
@@ -845,6 +844,7 @@ public class LojaNotaFiscalCommandHandler : ICommandHandler<LojaNotaFiscalComman
                 return entidadeFornecedor;
             }
             entidad.Inativo = false;
+            entidad.CgcCpf = string.IsNullOrWhiteSpace(entidad.CgcCpf) ? request.CgcCpf : entidad.CgcCpf;
             entidad.ForneceMatConsumo = true;
             entidad.DiasDescontoVencimento = request.DiasDescontoVencimento;
             entidad.DescontoVencimento = request.DescontoVencimento;

@@ -141,6 +141,42 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
         Assert.Equal((32m, 2m), (semEncargoItem.GetProperty("valorItem").GetDecimal(), semEncargoItem.GetProperty("descontoItem").GetDecimal()));
     }
 
+    [Fact]
+    public async Task Fornecedor_achado_pelo_codigo_sem_CNPJ_e_atualizado_com_o_CNPJ_da_nota()
+    {
+        var comExcecao = factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<INotaFiscalRepository, ExcecaoFixa>()));
+        var client = await ApiClient.Autenticado(comExcecao);
+        using (var scope = comExcecao.Services.CreateScope())
+        {
+            // The branch, its store, the operation nature, a product with its barcode, the supplier defaults and a supplier stored without CNPJ.
+            var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja Fornecida", Clifor = "NF0005", Uf = "PE" });
+            context.Filiais.Add(new Filial { DescricaoFilial = "Loja Fornecida", Clifor = "NF0005", CodFilial = "NF0005", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
+            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "NF0005", Filial = "Loja Fornecida" });
+            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 83, NaturezaOperacaoCodigo = "1104" });
+            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "1104", OperacaoDentroEstado = true, CtbTipoOperacao = 4, NaturezaEntrada = "E" });
+            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 4 });
+            context.Produtos.Add(new Produto { Produto1 = "NP2", ClassifFiscal = "6109", Unidade = "UN", TributOrigem = "0", IndicadorCfop = 1, DescProduto = "CAMISA" });
+            context.ProdutosBarras.Add(new ProdutosBarra { CodigoBarra = "NB2", Produto = "NP2", CorProduto = "01", Grade = "P", Tamanho = 1 });
+            context.Parametros.AddRange(new Parametros { Parametro = "TIPO_FORNEC_PADRAO", ValorAtual = "" }, new Parametros { Parametro = "COND_PGTO_PADRAO", ValorAtual = "" });
+            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Fornecedor Sem Doc", Clifor = "FS0001", CodClifor = "FS0001", CgcCpf = "" });
+            context.Fornecedores.Add(new Fornecedor { Fornecedor1 = "Fornecedor Sem Doc", Clifor = "FS0001", CodFornecedor = "FS0001", CgcCpf = "" });
+            context.SaveChanges();
+        }
+
+        var post = await client.PostAsJsonAsync("/v1/LojaNotaFiscal", new { codigoFilial = "NF0005", nfNumero = "000400", serieNf = "1", idOperacaoFinalidade = 83, emissao = "2024-01-02", statusNfe = 1,
+            fornecedorCommand = new { fornecedorNome = "Fornecedor Sem Doc", codFornecedor = "FS0001", cgcCpf = "11222333000181", cadastroCliFor = new { razaoSocial = "Fornecedor Sem Doc Ltda" } },
+            lojaNotaFiscalItens = new[] { new { itemNfe = 1, qtdeItem = 2, codigoBarra = "NB2", precoUnitario = 5, tributIcms = "00", codigoFiscalOperacao = "1102", codigoItem = "NP2",
+                lojaNotaFiscalImpostos = Array.Empty<object>() } } });
+
+        Assert.True(post.StatusCode == HttpStatusCode.OK, await post.Content.ReadAsStringAsync());
+        using (var scope = comExcecao.Services.CreateScope())
+        {
+            var fornecedor = scope.ServiceProvider.GetRequiredService<TeltaRenContext>().Fornecedores.Single(f => f.Clifor == "FS0001");
+            Assert.Equal(("Fornecedor Sem Doc", "11222333000181"), (fornecedor.Fornecedor1, fornecedor.CgcCpf));
+        }
+    }
+
     private class ExcecaoFixa : INotaFiscalRepository
     {
         public Task<TaxException> InvoiceTaxException(int ctbTipoOperacao, string cliFor, int indicadorCfop, string entradaSaida, string filial, DateTime emissao, string tributOrigem,
