@@ -292,7 +292,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 Fornecedor fornecedor = await dataModule.FornecedorRepository.GetAsync(x => x.CgcCpf.ToLower().Trim() == request.CgcCpf.ToLower().Trim());
                 if (fornecedor == null && !string.IsNullOrWhiteSpace(cadastroClifor.Clifor)) fornecedor = await dataModule.FornecedorRepository.GetAsync(x => x.Clifor.ToLower().Trim() == cadastroClifor.Clifor.ToLower().Trim());
                 if (fornecedor == null && !string.IsNullOrWhiteSpace(cadastroClifor.Clifor)) fornecedor = await dataModule.FornecedorRepository.GetAsync(x => x.CodFornecedor.ToLower().Trim() == cadastroClifor.Clifor.ToLower().Trim());
-                if (fornecedor == null || string.IsNullOrWhiteSpace(fornecedor.CgcCpf))
+                if (fornecedor == null)
                 {
                     Fornecedor entidadeFornecedor = _mapper.Map<Fornecedor>(request);
                     Parametros parametrosTipoFornec = await dataModule.ParametrosRepository.GetAsync(a => a.Parametro.ToUpper().Trim() == "TIPO_FORNEC_PADRAO");
@@ -324,6 +324,7 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 else
                 {
                     fornecedor.Inativo = false;
+                    fornecedor.CgcCpf = string.IsNullOrWhiteSpace(fornecedor.CgcCpf) ? request.CgcCpf : fornecedor.CgcCpf;
                     fornecedor.ForneceMatConsumo = true;
                     fornecedor.DiasDescontoVencimento = request.DiasDescontoVencimento;
                     fornecedor.DescontoVencimento = request.DescontoVencimento;

@@ -158,7 +158,7 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
             context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 4 });
             context.Produtos.Add(new Produto { Produto1 = "NP2", ClassifFiscal = "6109", Unidade = "UN", TributOrigem = "0", IndicadorCfop = 1, DescProduto = "CAMISA" });
             context.ProdutosBarras.Add(new ProdutosBarra { CodigoBarra = "NB2", Produto = "NP2", CorProduto = "01", Grade = "P", Tamanho = 1 });
-            context.Parametros.AddRange(new Parametros { Parametro = "TIPO_FORNEC_PADRAO", ValorAtual = "" }, new Parametros { Parametro = "COND_PGTO_PADRAO", ValorAtual = "" });
+            SemeiaParametrosDoFornecedor(context);
             context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Fornecedor Sem Doc", Clifor = "FS0001", CodClifor = "FS0001", CgcCpf = "" });
             context.Fornecedores.Add(new Fornecedor { Fornecedor1 = "Fornecedor Sem Doc", Clifor = "FS0001", CodFornecedor = "FS0001", CgcCpf = "" });
             context.SaveChanges();
@@ -175,6 +175,36 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
             var fornecedor = scope.ServiceProvider.GetRequiredService<TeltaRenContext>().Fornecedores.Single(f => f.Clifor == "FS0001");
             Assert.Equal(("Fornecedor Sem Doc", "11222333000181"), (fornecedor.Fornecedor1, fornecedor.CgcCpf));
         }
+    }
+
+    [Fact]
+    public async Task Entrada_com_fornecedor_achado_pelo_codigo_sem_CNPJ_passa_do_fornecedor()
+    {
+        var client = await ApiClient.Autenticado(factory);
+        using (var scope = factory.Services.CreateScope())
+        {
+            // The supplier defaults and a supplier stored without CNPJ.
+            var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+            SemeiaParametrosDoFornecedor(context);
+            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Fornecedor Entrada Sem Doc", Clifor = "FS0002", CodClifor = "FS0002", CgcCpf = "" });
+            context.Fornecedores.Add(new Fornecedor { Fornecedor1 = "Fornecedor Entrada Sem Doc", Clifor = "FS0002", CodFornecedor = "FS0002", CgcCpf = "" });
+            context.SaveChanges();
+        }
+
+        var post = await client.PostAsJsonAsync("/v1/Entradas", new { filial = "Filial Sem Cadastro", nfEntrada = "1", serieNfEntrada = "1",
+            fornecedorCommand = new { fornecedorNome = "Fornecedor Entrada Sem Doc", codFornecedor = "FS0002", cgcCpf = "11222333000262", cadastroCliFor = new { razaoSocial = "Fornecedor Entrada Ltda" } } });
+
+        // The supplier step passes and the entry stops at the next one, the unknown branch.
+        Assert.Contains("Filial Filial Sem Cadastro não encontrada no TELTAREN.", await post.Content.ReadAsStringAsync());
+    }
+
+    /// <summary>
+    /// The supplier type and payment condition parameters, left blank; the store is shared, so they are added once.
+    /// </summary>
+    private static void SemeiaParametrosDoFornecedor(TeltaRenContext context)
+    {
+        if (!context.Parametros.Any(p => p.Parametro == "TIPO_FORNEC_PADRAO"))
+            context.Parametros.AddRange(new Parametros { Parametro = "TIPO_FORNEC_PADRAO", ValorAtual = "" }, new Parametros { Parametro = "COND_PGTO_PADRAO", ValorAtual = "" });
     }
 
     private class ExcecaoFixa : INotaFiscalRepository
