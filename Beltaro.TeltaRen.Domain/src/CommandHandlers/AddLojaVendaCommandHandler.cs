@@ -941,8 +941,9 @@ namespace Beltaro.TeltaRen.Domain.CommandHandlers
                 }
 
 
-                // Throws when the request has no freight value.
-                CFeSat.Encargo = request.ValorFrete.Value;
+                // The sale's freight, when it has one, becomes the coupon's charge; otherwise the
+                // coupon keeps the charge it was sent with.
+                CFeSat.Encargo = request.ValorFrete ?? CFeSat.Encargo;
 
                     var createdLojaCfeSat = await ljcfSatHandler.Handle(CFeSat);
 

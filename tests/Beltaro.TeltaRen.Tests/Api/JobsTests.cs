@@ -2,7 +2,9 @@ using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
 using Beltaro.TeltaRen.Entity;
+using Beltaro.TeltaRen.Infrastructure.Abstraction.Repository;
 using Beltaro.TeltaRen.Infrastructure.EntityFramework;
+using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Beltaro.TeltaRen.Tests.Api;
@@ -76,6 +78,55 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
 
         Assert.Contains("Filial SEM não encontrada!", mutation.ToString());
         Assert.Contains("Filial SEM não encontrada!", await post.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task Venda_com_cupom_SAT_sem_frete_e_gravada()
+    {
+        // The coupon id comes from a counter here instead of the SQL Server control table.
+        var comContador = factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<ILojaCfSatRepository, ContadorCfSat>()));
+        var client = await ApiClient.Autenticado(comContador);
+        using (var scope = comContador.Services.CreateScope())
+        {
+            // The branch with its store and terminal, the sale operation, the seller, a product with its barcode,
+            // the operation nature of the coupon and the coupon's fiscal series.
+            var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja SAT", Clifor = "VS0001", Uf = "PE" });
+            context.Filiais.Add(new Filial { DescricaoFilial = "Loja SAT", Clifor = "VS0001", CodFilial = "VS0001", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
+            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "VS0001", Filial = "Loja SAT" });
+            context.LojaTerminais.Add(new LojaTerminai { CodigoFilial = "VS0001", Terminal = "01", Periodo = "", SequencialLancCaixa = "" });
+            context.LjvOperacaoVenda.Add(new LjvOperacaoVendum { CodOperacao = "VSO1" });
+            context.LojaVendedores.Add(new LojaVendedore { Vendedor = "VSV1", CodigoFilial = "VS0001" });
+            context.Produtos.Add(new Produto { Produto1 = "VP1", ClassifFiscal = "6109" });
+            context.ProdutosBarras.Add(new ProdutosBarra { CodigoBarra = "VB1", Produto = "VP1", CorProduto = "01", Grade = "P", Tamanho = 1 });
+            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 84, NaturezaOperacaoCodigo = "5105" });
+            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "5105", OperacaoDentroEstado = true, CtbTipoOperacao = 5, NaturezaSaida = "S" });
+            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 5 });
+            context.CtbEspecieSeries.Add(new CtbEspecieSerie { EspecieSerie = 5901, DescEspecieSerie = "CF-e SAT", NumeroModeloFiscal = "59",
+                SerieNf = [new SerieNf { Serie = "VS59", Descricao = "SAT", AnoFiscal = "2024", CodSerieSintegra = "59" }] });
+            context.SaveChanges();
+        }
+
+        var venda = await client.PostAsJsonAsync("/v1/LojaVenda", new { codigoFilial = "VS0001", idAtendimento = 8401, terminal = "01", data = "2024-01-02", digitacao = "2024-01-02",
+            operacaoVenda = "VSO1", codigoVendedor = "VSV1", totalVenda = 20, valorVendaProd = 20,
+            lojaVendaProduto = new[] { new { item = 1, codigoBarra = "VB1", qtde = 1, precoLiquido = 20 } },
+            docFiscalCfeSat = new[] { new { codigoFilial = "VS0001", terminal = "01", cfNumero = 501, idEquipamento = 9, idOperacaoFinalidade = 84, statusCfe = 5,
+                dataAutorizacaoCfe = "2024-01-02", valorTotal = 20 } } });
+
+        Assert.True(venda.StatusCode == HttpStatusCode.OK, await venda.Content.ReadAsStringAsync());
+        using (var scope = comContador.Services.CreateScope())
+        {
+            var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
+            Assert.Equal("501", context.LojaVendaPgtos.Single(p => p.CodigoFilial == "VS0001").NumeroCupomFiscal);
+            Assert.Equal(0m, context.LojaCfSats.Single(c => c.CodigoFilial == "VS0001").Encargo);
+        }
+    }
+
+    private class ContadorCfSat : ILojaCfSatRepository
+    {
+        private static int ultimo = 8400;
+
+        public int ProximoIdLojaCfSat(string codigoFilial) => Interlocked.Increment(ref ultimo);
     }
 
     [Fact]
