@@ -88,8 +88,8 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 		}
 
 		/// <summary>
-		/// Ids and codes are matched independently, not as pairs. For {1:"A", 2:"B"}, the row
-		/// (1,"B") also matches.
+		/// Ids and codes are matched as pairs. For {1:"A", 2:"B"}, the rows (1,"A") and (2,"B")
+		/// match, and (1,"B") does not.
 		/// </summary>
 		public IQueryable<TcsAtributo> FilterTcsAtributoByDicionary(Dictionary<int, string> atributoDicionario)
         {
@@ -97,10 +97,10 @@ namespace Beltaro.NeoX.Infrastructure.EntityFramework.Queries
 			// the rows are tracked.
 			var atributosList = atributoDicionario.Select(kvp => new { kvp.Key, kvp.Value }).ToList();
 			var ids = atributosList.Select(kvp => kvp.Key).Distinct().ToList();
-			var cods = atributosList.Select(kvp => kvp.Value).Distinct().ToList();
+			var pares = atributosList.Select(kvp => kvp.Key + "|" + kvp.Value).Distinct().ToList();
 
 			var tcsAtributo = _Context.TcsAtributos
-				.Where(a => ids.Contains(a.IdAtributoDefinicao) && cods.Contains(a.CodAtributo));
+				.Where(a => ids.Contains(a.IdAtributoDefinicao) && pares.Contains(a.IdAtributoDefinicao.ToString() + "|" + a.CodAtributo));
 				
 			return tcsAtributo.AsQueryable();
         }
