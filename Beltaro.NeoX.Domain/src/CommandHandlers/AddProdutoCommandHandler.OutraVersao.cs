@@ -290,12 +290,12 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             var valorCor = atributosDefinicao.First(i => i.DescAtributoDefinicao.Equals("COR", StringComparison.OrdinalIgnoreCase));
             prdSkuProduto.IdSkuDef1 = valorCor.IdAtributoDefinicao;
 
-            // Valor1 and Valor2 must be integer strings, otherwise int.Parse throws. Parsing and
-            // reformatting normalises leading zeros: "007" is looked up as "7".
-            var codAtributoCor = int.Parse(sku.Valor1);
+            // Valor1 and Valor2 are looked up as given, but an integer string is parsed and
+            // reformatted to normalise leading zeros: "007" is looked up as "7", "P" as "P".
+            var codAtributoCor = int.TryParse(sku.Valor1, out var cor) ? cor.ToString() : sku.Valor1;
             // FirstAsync throws when no attribute has that code under the definition.
             prdSkuProduto.IdSkuVal1 = await _context.TcsAtributos
-                                            .Where(i => i.IdBeltaro == request.IdBeltaro && i.CodAtributo == codAtributoCor.ToString()
+                                            .Where(i => i.IdBeltaro == request.IdBeltaro && i.CodAtributo == codAtributoCor
                                                 && i.IdAtributoDefinicao == valorCor.IdAtributoDefinicao)
                                             .Select(i => i.IdAtributo)
                                             .FirstAsync();
@@ -303,9 +303,9 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
             var valorTam = atributosDefinicao.First(i => i.DescAtributoDefinicao.Equals("TAMANHO", StringComparison.OrdinalIgnoreCase));
             prdSkuProduto.IdSkuDef2 = valorTam.IdAtributoDefinicao;
 
-            var codAtributoTam = int.Parse(sku.Valor2);
+            var codAtributoTam = int.TryParse(sku.Valor2, out var tam) ? tam.ToString() : sku.Valor2;
             prdSkuProduto.IdSkuVal2 = await _context.TcsAtributos
-                                            .Where(i => i.IdBeltaro == request.IdBeltaro && i.CodAtributo == codAtributoTam.ToString()
+                                            .Where(i => i.IdBeltaro == request.IdBeltaro && i.CodAtributo == codAtributoTam
                                                 && i.IdAtributoDefinicao == valorTam.IdAtributoDefinicao)
                                             .Select(i => i.IdAtributo)
                                             .FirstAsync();
