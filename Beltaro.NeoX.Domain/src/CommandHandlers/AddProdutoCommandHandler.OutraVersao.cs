@@ -92,17 +92,19 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         else
             await CriaArtigoCanalVenda(prdArtigo);
 
-        // Attributes and variant values are built only when SKU details are present.
-        // ObterProdutoBase is called again for each step instead of being reused.
+        // Attributes are built only when SKU details are present, and variant values only when
+        // these also hold a SKUs list. ObterProdutoBase is called again for each step instead of
+        // being reused.
         if (request.SkuDetalheProduto is not null)
         {
             await CriaPrdArtigoAtributo(prdArtigo, await ObterProdutoBase(request), cancellationToken);
 
-            await CriaPrdArtigoVarianteValor(prdArtigo, request.SkuDetalheProduto.SKUs, await ObterProdutoBase(request), cancellationToken);
+            if (request.SkuDetalheProduto.SKUs is not null)
+                await CriaPrdArtigoVarianteValor(prdArtigo, request.SkuDetalheProduto.SKUs, await ObterProdutoBase(request), cancellationToken);
         }
 
-        // SKUs need both SkuDetalheProduto and its SKUs list. The attribute steps above only check
-        // SkuDetalheProduto, so they still run when SKUs is null.
+        // SKUs need both SkuDetalheProduto and its SKUs list. The attribute step above only checks
+        // SkuDetalheProduto, so it still runs when SKUs is null.
         if (request.SkuDetalheProduto is not null && request.SkuDetalheProduto.SKUs is not null)
             await CriaProdutoSku(prdArtigo, request, (await ObterProdutoBase(request)).AtributosDefinicao);
 
