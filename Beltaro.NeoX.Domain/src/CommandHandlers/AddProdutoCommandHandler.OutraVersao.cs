@@ -59,7 +59,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         }
 
         // With an explicit channel list, only the requested channels are linked. Without one,
-        // every channel of the IdBeltaro is linked.
+        // every channel of the IdBeltaro is linked. Channels already linked are skipped either way.
         if (request.CanalVenda is not null && request.CanalVenda.Any())
         {
             foreach (var item in request.CanalVenda)
@@ -78,7 +78,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
                     .Select(i => i.IdLjvCanalVenda)
                     .FirstAsync(cancellationToken);
 
-                if (idLjvCanalVenda != 0)
+                if (idLjvCanalVenda != 0 && !prdArtigo.PrdArtigoCanalVenda.Any(i => i.IdLjvCanalVenda == idLjvCanalVenda))
                 {
                     var prdArtigoCanalVenda = new PrdArtigoCanalVendum()
                     {
