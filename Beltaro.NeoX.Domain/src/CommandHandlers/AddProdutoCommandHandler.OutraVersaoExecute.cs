@@ -49,7 +49,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
 
         try
         {
-            // This save assigns prdArtigo.IdBeltaro, which the attribute rows and the follow-up
+            // This save assigns prdArtigo.IdArtigo, which the attribute rows and the follow-up
             // update both depend on.
             await db.SaveChangesAsync(cancellationToken);
         }
@@ -85,7 +85,7 @@ public partial class AddProdutoCommandHandler : ICommandHandler<AddProdutoComman
         // item and its attributes committed.
         await mediator.Send(new UpdateProdutoCommand
         {
-            IdProduto = prdArtigo.IdBeltaro,
+            IdProduto = prdArtigo.IdArtigo,
             CodigoNcm = request.CodigoNcm,
             IdUnidadeMedida = request.CodigoUnidadeMedida,
             CdTipoStatus = request.CodigoStatus,
