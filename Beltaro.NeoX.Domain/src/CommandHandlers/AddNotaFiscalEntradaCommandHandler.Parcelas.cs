@@ -38,7 +38,7 @@ public partial class AddNotaFiscalEntradaCommandHandler : ICommandHandler<AddNot
             // When both ids are given, this lookup runs last and its result replaces the earlier
             // one.
             if (idCondicaoPagamento.HasValue && idCondicaoPagamento > 0)
-                condicaoPagamento = _lnfCondicaoPagamentoQuery.ByExIdCondicaoPagamento(idCondicaoPagamento.Value).AsQueryable().FirstOrDefault();
+                condicaoPagamento = _lnfCondicaoPagamentoQuery.ByIdCondicaoPagamento(idCondicaoPagamento.Value).AsQueryable().FirstOrDefault();
         }
         catch
         {

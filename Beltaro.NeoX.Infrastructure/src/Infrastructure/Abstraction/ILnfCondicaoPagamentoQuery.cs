@@ -7,5 +7,6 @@ namespace Beltaro.NeoX.Infrastructure.Abstraction
     public interface ILnfCondicaoPagamentoQuery : IQuery<LnfCondicaoPagamento>
     {
         ILnfCondicaoPagamentoQuery ByExIdCondicaoPagamento(int exIdCondicaoPagamento);
+        ILnfCondicaoPagamentoQuery ByIdCondicaoPagamento(int idCondicaoPagamento);
     }
 }
