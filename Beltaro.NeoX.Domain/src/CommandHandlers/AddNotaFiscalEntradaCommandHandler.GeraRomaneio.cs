@@ -377,13 +377,13 @@ namespace Beltaro.NeoX.Domain.CommandHandlers
                                     {
                                         if (item != null && item.Count > 0)
                                         {
-                                            foreach (var romaneioItensSku in item)
+                                            foreach (var romaneioItensSku in item.Where(g => g.ExIdSku.HasValue))
                                             {
-                                                // Each link row is matched to the first returned
-                                                // item with the same product. If two rows share a
-                                                // product, they point to the same receipt item. If
-                                                // no returned item matches, romaneioItem is null and
-                                                // the next line throws.
+                                                // Each link row with a product, as posted above, is
+                                                // matched to the first returned item with the same
+                                                // product. If two rows share a product, they point
+                                                // to the same receipt item. Rows without a product
+                                                // were not posted and are left unlinked.
                                                 var romaneioItem = retorno.GeraRomaneioRetornoItemLista.FirstOrDefault(
                                                     f => (f.IdSku) == (romaneioItensSku.ExIdSku));
                                                 romaneioItensSku.IdNotaFiscalEntradaRomaneioNavigation = romaneio;
