@@ -42,11 +42,11 @@ public static class ServiceCollectionExtensions
         return databaseConfiguration;
     }
 
-    private static IServiceCollection UseSqlServer(this IServiceCollection services) => services.AddSingleton<IDatabaseProviderResolver, SqlServer.SqlServerDatabaseResolver>();
+    private static IServiceCollection UseSqlServer(this IServiceCollection services) => services.AddScoped<IDatabaseProviderResolver, SqlServer.SqlServerDatabaseResolver>();
 
     private static IServiceCollection UseInMemoryDatabase(this IServiceCollection services) => services.AddSingleton<IDatabaseProviderResolver, InMemory.InMemoryDatabaseResolver>();
 
-    private static IServiceCollection UseCosmosDB(this IServiceCollection services) => services.AddSingleton<IDatabaseProviderResolver, CosmosDB.CosmosDBDatabaseResolver>();
+    private static IServiceCollection UseCosmosDB(this IServiceCollection services) => services.AddScoped<IDatabaseProviderResolver, CosmosDB.CosmosDBDatabaseResolver>();
 
     /// <summary>
     /// A new table is built on every call. Every provider's context has the default scoped lifetime,

@@ -112,6 +112,28 @@ public class TeltaRenContextTests
         Assert.Equal(["Loja A", "Loja B"], await context.Filiais.Where(f => f.MatrizFiscal == "Matriz").Select(f => f.DescricaoFilial).OrderBy(n => n).ToListAsync());
     }
 
+    [Theory]
+    [InlineData("CosmosDB")]
+    [InlineData("SqlServer")]
+    public void TheContextResolvesInARequestScopeWithScopeValidationOn(string provider)
+    {
+        var configuration = new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string?>
+            {
+                ["Database:Provider"] = provider,
+                ["Database:ConnectionString"] = "Server=localhost;Database=Loja",
+                ["Database:Name"] = "Loja"
+            })
+            .Build();
+        // As the development host builds it: a scoped service taken into a singleton is refused.
+        using var services = new ServiceCollection()
+            .AddErpDatabaseProvider<TeltaRenContext>(configuration)
+            .BuildServiceProvider(validateScopes: true);
+        using var scope = services.CreateScope();
+
+        Assert.NotNull(scope.ServiceProvider.GetRequiredService<TeltaRenContext>());
+    }
+
     [Fact]
     public async Task NextDocumentIdIsTheBranchMaximumPlusOneAndZeroForABlankBranch()
     {
