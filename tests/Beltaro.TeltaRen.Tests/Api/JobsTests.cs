@@ -91,17 +91,12 @@ public class JobsTests(ApiFactory factory) : IClassFixture<ApiFactory>
             // The branch with its store and terminal, the sale operation, the seller, a product with its barcode,
             // the operation nature of the coupon and the coupon's fiscal series.
             var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
-            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja SAT", Clifor = "VS0001", Uf = "PE" });
-            context.Filiais.Add(new Filial { DescricaoFilial = "Loja SAT", Clifor = "VS0001", CodFilial = "VS0001", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
-            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "VS0001", Filial = "Loja SAT" });
+            LojaNotaFiscalTests.SemeiaFilial(context, "VS0001", "Loja SAT", 84, "5105", 5, new LojasNaturezaOperacao { NaturezaSaida = "S" });
             context.LojaTerminais.Add(new LojaTerminai { CodigoFilial = "VS0001", Terminal = "01", Periodo = "", SequencialLancCaixa = "" });
             context.LjvOperacaoVenda.Add(new LjvOperacaoVendum { CodOperacao = "VSO1" });
             context.LojaVendedores.Add(new LojaVendedore { Vendedor = "VSV1", CodigoFilial = "VS0001" });
             context.Produtos.Add(new Produto { Produto1 = "VP1", ClassifFiscal = "6109" });
             context.ProdutosBarras.Add(new ProdutosBarra { CodigoBarra = "VB1", Produto = "VP1", CorProduto = "01", Grade = "P", Tamanho = 1 });
-            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 84, NaturezaOperacaoCodigo = "5105" });
-            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "5105", OperacaoDentroEstado = true, CtbTipoOperacao = 5, NaturezaSaida = "S" });
-            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 5 });
             context.CtbEspecieSeries.Add(new CtbEspecieSerie { EspecieSerie = 5901, DescEspecieSerie = "CF-e SAT", NumeroModeloFiscal = "59",
                 SerieNf = [new SerieNf { Serie = "VS59", Descricao = "SAT", AnoFiscal = "2024", CodSerieSintegra = "59" }] });
             context.SaveChanges();

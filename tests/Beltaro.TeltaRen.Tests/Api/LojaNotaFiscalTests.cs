@@ -29,12 +29,7 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
         {
             // The branch, its store and the operation nature the invoice handler looks up.
             var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
-            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja Nota", Clifor = "NF0002", Uf = "PE" });
-            context.Filiais.Add(new Filial { DescricaoFilial = "Loja Nota", Clifor = "NF0002", CodFilial = "NF0002", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
-            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "NF0002", Filial = "Loja Nota" });
-            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 78, NaturezaOperacaoCodigo = "5102" });
-            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "5102", OperacaoDentroEstado = true, CtbTipoOperacao = 1, NaturezaEntrada = "E" });
-            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 1 });
+            SemeiaFilial(context, "NF0002", "Loja Nota", 78, "5102", 1, new LojasNaturezaOperacao { NaturezaEntrada = "E" });
             context.SaveChanges();
         }
 
@@ -75,12 +70,7 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
         {
             // The branch, its store, the operation nature and the receipt of the transfer that the invoice made.
             var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
-            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja Cancela", Clifor = "NF0003", Uf = "PE" });
-            context.Filiais.Add(new Filial { DescricaoFilial = "Loja Cancela", Clifor = "NF0003", CodFilial = "NF0003", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
-            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "NF0003", Filial = "Loja Cancela" });
-            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 80, NaturezaOperacaoCodigo = "5152" });
-            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "5152", OperacaoDentroEstado = true, CtbTipoOperacao = 2, NaturezaEntrada = "E" });
-            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 2 });
+            SemeiaFilial(context, "NF0003", "Loja Cancela", 80, "5152", 2, new LojasNaturezaOperacao { NaturezaEntrada = "E" });
             context.LojaEntradas.Add(new LojaEntrada { RomaneioProduto = "RC1", Filial = "Loja Destino", FilialOrigem = "NF0003", NumeroNfTransferencia = "000200", SerieNfEntrada = "1",
                 Fornecedor = "Loja Cancela", Responsavel = "Ana", TipoEntradaSaida = "T", DescTipoEntradaSaida = "T", CgcFornecedor = "", Obs = "", QtdeTotal = 3,
                 LojaEntradasProdutos = { new LojaEntradasProduto { Produto = "P1", CorProduto = "01", QtdeEntrada = 3, En1 = 3, CorSortidaTrocada = "", PedidoCompra = "", Pedido = "", ItemImpressao = "", LjPedidoCompra = "" } } });
@@ -104,21 +94,14 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
     [Fact]
     public async Task Item_da_nota_guarda_o_preco_unitario_enviado_e_seu_valor_sem_encargo()
     {
-        // The tax exception comes from a stand-in here instead of the SQL Server function.
-        var comExcecao = factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<INotaFiscalRepository, ExcecaoFixa>()));
+        var comExcecao = ComExcecaoFixa();
         var client = await ApiClient.Autenticado(comExcecao);
         using (var scope = comExcecao.Services.CreateScope())
         {
             // The branch, its store, the operation nature and a product with its barcode.
             var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
-            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja Preco", Clifor = "NF0004", Uf = "PE" });
-            context.Filiais.Add(new Filial { DescricaoFilial = "Loja Preco", Clifor = "NF0004", CodFilial = "NF0004", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
-            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "NF0004", Filial = "Loja Preco" });
-            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 82, NaturezaOperacaoCodigo = "5103" });
-            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "5103", OperacaoDentroEstado = true, CtbTipoOperacao = 3, NaturezaEntrada = "E" });
-            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 3 });
-            context.Produtos.Add(new Produto { Produto1 = "NP1", ClassifFiscal = "6109", Unidade = "UN", TributOrigem = "0", IndicadorCfop = 1, DescProduto = "CAMISA" });
-            context.ProdutosBarras.Add(new ProdutosBarra { CodigoBarra = "NB1", Produto = "NP1", CorProduto = "01", Grade = "P", Tamanho = 1 });
+            SemeiaFilial(context, "NF0004", "Loja Preco", 82, "5103", 3, new LojasNaturezaOperacao { NaturezaEntrada = "E" });
+            SemeiaProduto(context, "NP1", "NB1");
             context.SaveChanges();
         }
 
@@ -144,20 +127,14 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
     [Fact]
     public async Task Fornecedor_achado_pelo_codigo_sem_CNPJ_e_atualizado_com_o_CNPJ_da_nota()
     {
-        var comExcecao = factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<INotaFiscalRepository, ExcecaoFixa>()));
+        var comExcecao = ComExcecaoFixa();
         var client = await ApiClient.Autenticado(comExcecao);
         using (var scope = comExcecao.Services.CreateScope())
         {
             // The branch, its store, the operation nature, a product with its barcode, the supplier defaults and a supplier stored without CNPJ.
             var context = scope.ServiceProvider.GetRequiredService<TeltaRenContext>();
-            context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Loja Fornecida", Clifor = "NF0005", Uf = "PE" });
-            context.Filiais.Add(new Filial { DescricaoFilial = "Loja Fornecida", Clifor = "NF0005", CodFilial = "NF0005", Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
-            context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = "NF0005", Filial = "Loja Fornecida" });
-            context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = 83, NaturezaOperacaoCodigo = "1104" });
-            context.LojasNaturezaOperacaos.Add(new LojasNaturezaOperacao { NaturezaOperacaoCodigo = "1104", OperacaoDentroEstado = true, CtbTipoOperacao = 4, NaturezaEntrada = "E" });
-            context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = 4 });
-            context.Produtos.Add(new Produto { Produto1 = "NP2", ClassifFiscal = "6109", Unidade = "UN", TributOrigem = "0", IndicadorCfop = 1, DescProduto = "CAMISA" });
-            context.ProdutosBarras.Add(new ProdutosBarra { CodigoBarra = "NB2", Produto = "NP2", CorProduto = "01", Grade = "P", Tamanho = 1 });
+            SemeiaFilial(context, "NF0005", "Loja Fornecida", 83, "1104", 4, new LojasNaturezaOperacao { NaturezaEntrada = "E" });
+            SemeiaProduto(context, "NP2", "NB2");
             SemeiaParametrosDoFornecedor(context);
             context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = "Fornecedor Sem Doc", Clifor = "FS0001", CodClifor = "FS0001", CgcCpf = "" });
             context.Fornecedores.Add(new Fornecedor { Fornecedor1 = "Fornecedor Sem Doc", Clifor = "FS0001", CodFornecedor = "FS0001", CgcCpf = "" });
@@ -201,6 +178,30 @@ public class LojaNotaFiscalTests(ApiFactory factory) : IClassFixture<ApiFactory>
     /// <summary>
     /// The supplier type and payment condition parameters, left blank; the store is shared, so they are added once.
     /// </summary>
+    /// <summary>The branch with its store, and the operation nature of the finality with its accounting operation type.</summary>
+    internal static void SemeiaFilial(TeltaRenContext context, string codigo, string nome, int finalidade, string natureza, int tipoOperacao, LojasNaturezaOperacao naturezaOperacao)
+    {
+        context.CadastroCliFors.Add(new CadastroCliFor { NomeClifor = nome, Clifor = codigo, Uf = "PE" });
+        context.Filiais.Add(new Filial { DescricaoFilial = nome, Clifor = codigo, CodFilial = codigo, Empresa = 1, CgcCpf = "", Regiao = "", TipoTributacao = "" });
+        context.LojasVarejos.Add(new LojasVarejo { CodigoFilial = codigo, Filial = nome });
+        context.NatOpDeParas.Add(new NatOpDePara { IdOperacaoFinalidade = finalidade, NaturezaOperacaoCodigo = natureza });
+        naturezaOperacao.NaturezaOperacaoCodigo = natureza;
+        naturezaOperacao.OperacaoDentroEstado = true;
+        naturezaOperacao.CtbTipoOperacao = tipoOperacao;
+        context.LojasNaturezaOperacaos.Add(naturezaOperacao);
+        context.CtbLxTipoOperacaos.Add(new CtbLxTipoOperacao { CtbTipoOperacao = tipoOperacao });
+    }
+
+    /// <summary>The tax exception comes from a stand-in here instead of the SQL Server function.</summary>
+    private WebApplicationFactory<Program> ComExcecaoFixa() => factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddScoped<INotaFiscalRepository, ExcecaoFixa>()));
+
+    /// <summary>A product with its barcode.</summary>
+    private static void SemeiaProduto(TeltaRenContext context, string produto, string codigoBarra)
+    {
+        context.Produtos.Add(new Produto { Produto1 = produto, ClassifFiscal = "6109", Unidade = "UN", TributOrigem = "0", IndicadorCfop = 1, DescProduto = "CAMISA" });
+        context.ProdutosBarras.Add(new ProdutosBarra { CodigoBarra = codigoBarra, Produto = produto, CorProduto = "01", Grade = "P", Tamanho = 1 });
+    }
+
     private static void SemeiaParametrosDoFornecedor(TeltaRenContext context)
     {
         if (!context.Parametros.Any(p => p.Parametro == "TIPO_FORNEC_PADRAO"))
