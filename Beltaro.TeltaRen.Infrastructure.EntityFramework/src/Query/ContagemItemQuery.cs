@@ -13,8 +13,8 @@ namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.Query
         }
 
         /// <summary>
-        /// The two lists are matched independently, so any product paired with any listed colour
-        /// matches, not only the given pairs.
+        /// The two lists are parallel: each product is matched with the colour at the same index,
+        /// as a pair.
         /// </summary>
         public IContagemItemQuery ByChavePrimariaList(
             string nomeContagem,
@@ -26,10 +26,10 @@ namespace Beltaro.TeltaRen.Infrastructure.EntityFramework.Query
             if (!string.IsNullOrEmpty(nomeContagem) &&
                 produtos.Any() && coresProduto.Any())
             {
+                var pares = produtos.Zip(coresProduto, (produto, cor) => produto + "|" + cor).ToList();
                 Queryable = Queryable.Where(x =>
                     x.NomeContagem.Equals(nomeContagem) &&
-                    produtos.Contains(x.Produto) &&
-                    coresProduto.Contains(x.CorProduto));
+                    pares.Contains(x.Produto.Trim() + "|" + x.CorProduto.Trim()));
             }
 
             return this;

@@ -20,6 +20,7 @@ public class TeltaRenContextTests
             .Build();
         return new ServiceCollection()
             .AddErpDatabaseProvider<TeltaRenContext>(configuration)
+            .AddErpDatabaseProvider<TeltaRenEstoqueContext>(configuration)
             .AddQuerySpecification()
             .BuildServiceProvider();
     }
@@ -66,6 +67,21 @@ public class TeltaRenContextTests
             .SingleAsync(n => n.CodigoFilial == "000002" && n.NfNumero == "000777");
         Assert.Equal("loja@exemplo.com", lida.EmailNfe);
         Assert.Equal(70m, lida.LojaNotaFiscalItems.Single().ValorItem);
+    }
+
+    [Fact]
+    public async Task CountItemsAreLoadedByTheirProductAndColourPairsOnly()
+    {
+        using var services = Services();
+        var context = services.GetRequiredService<TeltaRenEstoqueContext>();
+        foreach (var (produto, cor) in new[] { ("P1", "01"), ("P2", "02"), ("P1", "02") })
+            context.Add(new ContagemItem { NomeContagem = "PARES", Produto = produto, CorProduto = cor });
+        await context.SaveChangesAsync();
+
+        var itens = services.GetRequiredService<IContagemItemQuery>()
+            .ByChavePrimariaList("PARES", new List<string> { "P1", "P2" }, new List<string> { "01", "02" }).AsQueryable().ToList();
+
+        Assert.Equal(new[] { "P1/01", "P2/02" }, itens.Select(i => i.Produto + "/" + i.CorProduto).Order());
     }
 
     [Fact]
@@ -128,6 +144,7 @@ public class TeltaRenContextTests
         // As the development host builds it: a scoped service taken into a singleton is refused.
         using var services = new ServiceCollection()
             .AddErpDatabaseProvider<TeltaRenContext>(configuration)
+            .AddErpDatabaseProvider<TeltaRenEstoqueContext>(configuration)
             .BuildServiceProvider(validateScopes: true);
         using var scope = services.CreateScope();
 
