@@ -138,16 +138,20 @@ public class DomeMappingTests
         Assert.Null(Mapper.Map<AddDocumentoFiscalCommand>(nota).Transporte.Transportadora.Complemento);
     }
 
+    private static LnfNotaFiscalEntradaRequestQuery.Item Entrada(params LnfNotaFiscalItemEntradaImposto[] impostos) => new()
+    {
+        LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItem = 100, ValorItemOriginal = 100, LnfNotaFiscalItemEntradaImpostos = [.. impostos] }]
+    };
+
     [Fact]
     public void Outras_despesas_dos_totais_somam_as_despesas_e_nao_o_desconto()
     {
         var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1)] };
         saida.LnfNotaFiscalItemSaidas[0].ValorDescontoItem = 10;
         saida.LnfNotaFiscalItemSaidas[0].ValorDespesa = 4;
-        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item
-        {
-            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItemOriginal = 100, ValorDescontoItem = 10, ValorDespesa = 4, LnfNotaFiscalItemEntradaImpostos = [] }]
-        };
+        var entrada = Entrada();
+        entrada.LnfNotaFiscalItemEntradas[0].ValorDescontoItem = 10;
+        entrada.LnfNotaFiscalItemEntradas[0].ValorDespesa = 4;
 
         Assert.Equal(4d, Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.DescontoDespesaOutros.ValorOutrasDespesas);
         Assert.Equal(4d, Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais.DescontoDespesaOutros.ValorOutrasDespesas);
@@ -165,11 +169,7 @@ public class DomeMappingTests
     public void Base_isenta_do_icms_vem_da_linha_de_icms_com_cst_isento()
     {
         var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1, Imposto("10", 40, 100, 0))] };
-        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item
-        {
-            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItemOriginal = 100,
-                LnfNotaFiscalItemEntradaImpostos = [new LnfNotaFiscalItemEntradaImposto { IdImposto = 1, ValorBaseImposto = 100, LcfImposto = Imposto("10", 40, 100, 0).LcfImposto }] }]
-        };
+        var entrada = Entrada(new LnfNotaFiscalItemEntradaImposto { IdImposto = 1, ValorBaseImposto = 100, LcfImposto = Imposto("10", 40, 100, 0).LcfImposto });
 
         Assert.Equal(100d, Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais.Icms.ValorBaseIsentoICMS);
         Assert.Equal(100d, Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais.Icms.ValorBaseIsentoICMS);
@@ -189,13 +189,8 @@ public class DomeMappingTests
     public void Totais_das_notas_nao_repetem_o_valor_das_mercadorias_como_servicos()
     {
         var saida = new Item { LnfNotaFiscalItemSaidas = [ItemSaida(1)] };
-        var entrada = new LnfNotaFiscalEntradaRequestQuery.Item
-        {
-            LnfNotaFiscalItemEntradas = [new LnfNotaFiscalItemEntrada { ItemSequencia = 1, QtdeItem = 1, ValorItem = 100, ValorItemOriginal = 100, LnfNotaFiscalItemEntradaImpostos = [] }]
-        };
-
         var totais = Mapper.Map<AddDocumentoFiscalCommand>(saida).Totais;
-        var totaisEntrada = Mapper.Map<AddDocumentoFiscalCommand>(entrada).Totais;
+        var totaisEntrada = Mapper.Map<AddDocumentoFiscalCommand>(Entrada()).Totais;
 
         Assert.Equal((100d, 0d), (totais.ValorMercadorias, totais.ValorServicos));
         Assert.Equal((100d, 0d), (totaisEntrada.ValorMercadorias, totaisEntrada.ValorServicos));
